@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+
+namespace MELTETIX.ModooPos.App.model.orderServer
+{
+    /// <summary>
+    /// Table lock request; the table comes from the envelope's floor and table ids.
+    /// </summary>
+    public class RequestLockTable : Request
+    {
+
+    }
+}
