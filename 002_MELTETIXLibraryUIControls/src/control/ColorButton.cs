@@ -652,7 +652,12 @@ namespace MELTETIX.Library.UIControls.control
             None = 0,
             SettingDefault = 4097,
             SettingPopup1 = 4098,
-            SettingPopup2 = 4099
+            SettingPopup2 = 4099,
+
+            NONE = None,
+            Setting_Default = SettingDefault,
+            Setting_Popup1 = SettingPopup1,
+            Setting_Popup2 = SettingPopup2
         }
 
 

@@ -26,6 +26,11 @@ namespace MELTETIX.Library.UIControls.control
 			SettingDefault = 0x1001,
 			SettingPopup1 = 0x1002,
 			SettingPopup2 = 0x1003,
+
+			Custom = None,
+			NormalColor = SettingDefault,
+			GoodColor = SettingPopup1,
+			BadColor = SettingPopup2,
 		}
 		#endregion
 

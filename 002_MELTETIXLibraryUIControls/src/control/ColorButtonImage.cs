@@ -17,12 +17,18 @@ namespace MELTETIX.Library.UIControls.control
             Right,
             VertialCenter,
             Bottom,
+            Top = VertialCenter,
+            TopCenter = VertialCenter,
             None = 99,
         }
 
         public enum SelectDrawMode
         {
             BottomLineColor,
+            /// <summary>
+            /// 묶음 버튼: 선택은 Focus 색으로만 보이고 따로 그리는 것은 없다.
+            /// </summary>
+            GroupButton,
             None = 99,
         }
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using MELTETIX.Library.UIControls.common;
 using MELTETIX.Library.UIControls.image;
-using MELTETIX.Library.UIControls.renderer;
 namespace MELTETIX.Library.UIControls.control
 {
     /// <summary>

@@ -1,6 +1,4 @@
-using MELTETIX.Library.UIControls.animation;
 using MELTETIX.Library.UIControls.control;
-using MELTETIX.Library.UIControls.customComponent;
 using System;
 using System.ComponentModel;
 using System.Drawing;

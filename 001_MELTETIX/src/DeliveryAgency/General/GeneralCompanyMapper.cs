@@ -1,4 +1,3 @@
-using DeliveryAgency.Exceptions.Naver;
 using DeliveryAgency.Model;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.deliveryAgency;

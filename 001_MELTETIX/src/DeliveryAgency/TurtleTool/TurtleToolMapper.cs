@@ -3,10 +3,14 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.model;
+using MELTETIX.ModooPos.App.model.deliveryAgency;
 using DeliveryAgency.Model;
 using DeliveryAgency.TurtleTool.Model;
 using System.Globalization;
 using System.Linq;
+using ResponseCallList = DeliveryAgency.Model.ResponseCallList;
+using ResponseDepositList = DeliveryAgency.Model.ResponseDepositList;
+using ResponseCheckCharge = DeliveryAgency.TurtleTool.Model.ResponseCheckCharge;
 
 namespace DeliveryAgency.TurtleTool
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace QUADARIO.CydeNia.App
+namespace MELTETIX.ModooPos.App.model
 {//Y/N 항목 리스트
 
     /// <summary>
@@ -11,6 +11,7 @@ namespace QUADARIO.CydeNia.App
     public class ItemDataBase
     {
         public string m_strText = string.Empty;
+        public string Text { get { return m_strText; } }
 
         public ItemDataBase(string strText)
         {
@@ -26,6 +27,7 @@ namespace QUADARIO.CydeNia.App
     public class ItemDataInt : ItemDataBase
     {
         public int m_nValue = 0;
+        public int Value { get { return m_nValue; } }
 
         public ItemDataInt(int nValue, string strText)
             : base(strText)
@@ -37,6 +39,7 @@ namespace QUADARIO.CydeNia.App
     public class ItemDataString : ItemDataBase
     {
         public string m_strValue = string.Empty;
+        public string Value { get { return m_strValue; } }
 
         public ItemDataString(string strValue, string strText)
             : base(strText)

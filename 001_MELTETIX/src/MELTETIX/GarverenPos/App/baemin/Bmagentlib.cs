@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace MELTETIX.GarverenPos.App.baemin
+namespace MELTETIX.ModooPos.App.baemin
 {
     /// <summary>
     /// Static bridge to bmagentlib.dll. All string constants are sent to or compared with the

@@ -1,20 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using MELTETIX.GarverenPos.App.ui;
+using MELTETIX.ModooPos.App.ui;
 using Newtonsoft.Json;
-using MELTETIX.GarverenPos.App.model;
-using MELTETIX.GarverenPos.App.model.openapi.acct.data;
+using MELTETIX.ModooPos.App.model;
+using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using QUADARIO.CydeNia.App.POS;
 using QUADARIO.CydeNia.App.Model;
 using DeliveryAgency;
-using MELTETIX.GarverenPos.App.model.db;
-using MELTETIX.GarverenPos.App.baemin;
-using MELTETIX.GarverenPos.App.orderRelay.general.model;
-using MELTETIX.GarverenPos.App.posSync;
-using MELTETIX.GarverenPos.App.model.openapi.reward.data;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.baemin;
+using MELTETIX.ModooPos.App.orderRelay.general.model;
+using MELTETIX.ModooPos.App.posSync;
+using MELTETIX.ModooPos.App.model.openapi.reward.data;
 
-namespace MELTETIX.GarverenPos.App.common
+namespace MELTETIX.ModooPos.App.common
 {
     class GlobalValue
     {
@@ -289,6 +289,8 @@ namespace MELTETIX.GarverenPos.App.common
         // 업장상태 값
         public enum StoreStatusValue
         {
+            // 상태를 아직 받지 못함
+            None = -1,
             /// <summary>
             /// Numeric values are kept explicit; Close is the default status until the store
             /// reports otherwise.

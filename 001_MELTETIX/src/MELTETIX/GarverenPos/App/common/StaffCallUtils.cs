@@ -1,9 +1,9 @@
-using MELTETIX.GarverenPos.App.common;
-using MELTETIX.GarverenPos.App.Printer;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.Printer;
 using nid = Nanoid.Nanoid;
 using System;
 
-namespace MELTETIX.GarverenPos.App.common
+namespace MELTETIX.ModooPos.App.common
 {
     /// <summary>
     /// Builds staff-call records from table requests and prints them on the staff-call printer.
@@ -14,7 +14,7 @@ namespace MELTETIX.GarverenPos.App.common
         /// Returns null when the request or its call_staff part is null, or when building the
         /// record throws; the error is logged and toasted.
         /// </summary>
-        public static MELTETIX.GarverenPos.App.model.db.TStaffCall convertToTStaffCall(string sales_date, MELTETIX.GarverenPos.App.model.orderServer.RequestCallStaff requestCallStaff)
+        public static MELTETIX.ModooPos.App.model.db.TStaffCall convertToTStaffCall(string sales_date, MELTETIX.ModooPos.App.model.orderServer.RequestCallStaff requestCallStaff)
         {
             try
             {
@@ -22,7 +22,7 @@ namespace MELTETIX.GarverenPos.App.common
                 {
                     // Each conversion makes a fresh nanoid key, so converting the same request
                     // twice gives two distinct records.
-                    MELTETIX.GarverenPos.App.model.db.TStaffCall staffCall = new model.db.TStaffCall
+                    MELTETIX.ModooPos.App.model.db.TStaffCall staffCall = new model.db.TStaffCall
                     {
                         staff_call_id = nid.Generate(),
                         sales_date = sales_date,
@@ -59,7 +59,7 @@ namespace MELTETIX.GarverenPos.App.common
         /// <summary>
         /// Uses the current GlobalValue.SalesDate as the record's sales date.
         /// </summary>
-        public static MELTETIX.GarverenPos.App.model.db.TStaffCall convertToTStaffCall(MELTETIX.GarverenPos.App.model.orderServer.RequestCallStaff requestCallStaff)
+        public static MELTETIX.ModooPos.App.model.db.TStaffCall convertToTStaffCall(MELTETIX.ModooPos.App.model.orderServer.RequestCallStaff requestCallStaff)
         {
             return convertToTStaffCall(GlobalValue.SalesDate, requestCallStaff);
         }
@@ -68,9 +68,9 @@ namespace MELTETIX.GarverenPos.App.common
         /// Parameter keys must match the names the PRINT_STAFF_CALL layout reads; floor and table
         /// names may be null.
         /// </summary>
-        public static void print(MELTETIX.GarverenPos.App.model.db.TStaffCall staffCall, string floor_name, string table_name)
+        public static void print(MELTETIX.ModooPos.App.model.db.TStaffCall staffCall, string floor_name, string table_name)
         {
-            MELTETIX.GarverenPos.App.Printer.CPrintParamDic cpd = new Printer.CPrintParamDic();
+            MELTETIX.ModooPos.App.Printer.CPrintParamDic cpd = new Printer.CPrintParamDic();
             cpd.Add("staffCall", staffCall);
             cpd.Add("floor_name", floor_name);
             cpd.Add("table_name", table_name);
@@ -81,7 +81,7 @@ namespace MELTETIX.GarverenPos.App.common
         /// <summary>
         /// Null staffCall is ignored; print errors are logged and toasted rather than thrown.
         /// </summary>
-        public static void print(MELTETIX.GarverenPos.App.model.db.TStaffCall staffCall, bool refreshTableName)
+        public static void print(MELTETIX.ModooPos.App.model.db.TStaffCall staffCall, bool refreshTableName)
         {
             try
             {
@@ -98,8 +98,8 @@ namespace MELTETIX.GarverenPos.App.common
                 {
                     // Ordinal comparison; an id not found in the cached lists yields a null name,
                     // not an error.
-                    floor_name = string.IsNullOrEmpty(staffCall.floor_id) ? null : MELTETIX.GarverenPos.App.GlobalValue.Floors?.Find(o => string.Compare(o.floor_id, staffCall.floor_id) == 0)?.floor_name;
-                    table_name = string.IsNullOrEmpty(staffCall.table_id) ? null : MELTETIX.GarverenPos.App.GlobalValue.Tables?.Find(o => string.Compare(o.table_id, staffCall.table_id) == 0)?.table_name;
+                    floor_name = string.IsNullOrEmpty(staffCall.floor_id) ? null : GlobalValue.Floors?.Find(o => string.Compare(o.floor_id, staffCall.floor_id) == 0)?.floor_name;
+                    table_name = string.IsNullOrEmpty(staffCall.table_id) ? null : GlobalValue.Tables?.Find(o => string.Compare(o.table_id, staffCall.table_id) == 0)?.table_name;
                 }
                 print(staffCall, floor_name, table_name);
             }

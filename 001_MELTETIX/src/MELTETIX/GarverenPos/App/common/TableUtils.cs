@@ -1,9 +1,9 @@
-using MELTETIX.GarverenPos.App.db;
-using MELTETIX.GarverenPos.App.model.db;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model.db;
 using QUADARIO.CydeNia.App.PackageOrder;
 using System;
 
-namespace MELTETIX.GarverenPos.App.common
+namespace MELTETIX.ModooPos.App.common
 {
     /// <summary>
     /// Table and floor lookups that log failures and return null instead of throwing.

@@ -1,12 +1,12 @@
-using MELTETIX.GarverenPos.App.openapi;
-using MELTETIX.GarverenPos.App.openapi.acct;
-using MELTETIX.GarverenPos.App.openapi.store;
+using MELTETIX.ModooPos.App.openapi;
+using MELTETIX.ModooPos.App.openapi.acct;
+using MELTETIX.ModooPos.App.openapi.store;
 using QUADARIO.CydeNia.App.Model;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace MELTETIX.GarverenPos.App.common
+namespace MELTETIX.ModooPos.App.common
 {
     /// <summary>
     /// Sends order-placed and pickup notification messages to the customer's phone; delivery orders
@@ -40,8 +40,8 @@ namespace MELTETIX.GarverenPos.App.common
                         // waiting number, goods text.
                         string goods = OrderUtils.getTextingStringOrderGoods(order);
 
-                        MELTETIX.GarverenPos.App.model.openapi.RestApiResult<MELTETIX.GarverenPos.App.model.openapi.acct.response.AcctResponseBase> ret =
-                            MELTETIX.GarverenPos.App.openapi.acct.Texting.send(GlobalValue.LoginAuthorization, order?.ORDER_NO, "order_placed", resend, order?.TEXTING_PHONE, new List<string>
+                        MELTETIX.ModooPos.App.model.openapi.RestApiResult<MELTETIX.ModooPos.App.model.openapi.acct.response.AcctResponseBase> ret =
+                            MELTETIX.ModooPos.App.openapi.acct.Texting.send(GlobalValue.LoginAuthorization, order?.ORDER_NO, "order_placed", resend, order?.TEXTING_PHONE, new List<string>
                             {
                                 GlobalValue.ProfileData.store_name,
                                 order.TEXTING_PHONE,
@@ -131,8 +131,8 @@ namespace MELTETIX.GarverenPos.App.common
                         // message.
                         string goods = OrderUtils.getTextingStringOrderGoods(order);
 
-                        MELTETIX.GarverenPos.App.model.openapi.RestApiResult<MELTETIX.GarverenPos.App.model.openapi.acct.response.AcctResponseBase> ret =
-                            MELTETIX.GarverenPos.App.openapi.acct.Texting.send(GlobalValue.LoginAuthorization, order?.ORDER_NO, "order_pickup", resend, order?.TEXTING_PHONE, new List<string>
+                        MELTETIX.ModooPos.App.model.openapi.RestApiResult<MELTETIX.ModooPos.App.model.openapi.acct.response.AcctResponseBase> ret =
+                            MELTETIX.ModooPos.App.openapi.acct.Texting.send(GlobalValue.LoginAuthorization, order?.ORDER_NO, "order_pickup", resend, order?.TEXTING_PHONE, new List<string>
                             {
                                 GlobalValue.ProfileData.store_name,
                                 order.TEXTING_PHONE,

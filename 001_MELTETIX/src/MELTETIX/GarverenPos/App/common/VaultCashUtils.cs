@@ -1,9 +1,9 @@
-using MELTETIX.GarverenPos.App.db;
-using MELTETIX.GarverenPos.App.Printer;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.Printer;
 using QUADARIO.CydeNia.App.Model;
 using System;
 
-namespace MELTETIX.GarverenPos.App.common
+namespace MELTETIX.ModooPos.App.common
 {
     /// <summary>
     /// Cash-drawer ledger entries. Each row stores an in amount, an out amount and the running

@@ -1,11 +1,11 @@
 using log4net;
-using MELTETIX.LanroVia.App.baemin.model;
-using MELTETIX.LanroVia.App.common;
-using MELTETIX.LanroVia.App.db;
-using MELTETIX.LanroVia.App.model;
-using MELTETIX.LanroVia.App.model.db;
-using MELTETIX.LanroVia.App.openapi.baemin;
-using MELTETIX.LanroVia.App.openapi.naver;
+using MELTETIX.ModooPos.App.baemin.model;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.openapi.baemin;
+using MELTETIX.ModooPos.App.openapi.naver;
 using MELTETIX.LanroVia.Auxiliary;
 using Nanoid;
 using Newtonsoft.Json;
@@ -17,7 +17,7 @@ using QUADARIO.CydeNia.App.Model.Naver.Geocoding;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.V2.Model;
 
-namespace MELTETIX.LanroVia.App.baemin
+namespace MELTETIX.ModooPos.App.baemin
 {
     class BmagentUtils
     {

@@ -1,6 +1,6 @@
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
-using MELTETIX.LanroVia.App.db;
+using MELTETIX.ModooPos.App.db;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,9 +8,9 @@ using System.Linq;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using System.Data.SqlClient;
-using MELTETIX.LanroVia.App.common;
+using MELTETIX.ModooPos.App.common;
 
-namespace MELTETIX.LanroVia.App.db
+namespace MELTETIX.ModooPos.App.db
 {
     /// <summary>
     /// CRM 관련 DB담당 클래스입니다.
@@ -18,7 +18,7 @@ namespace MELTETIX.LanroVia.App.db
     /// 타시스템에서 IBaseDAO를 구현하지 못하는 문제가 생겨서 
     /// CRM를 담담하는 DAO 클래스로 수정하였다.
     /// </summary>
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         #region 고객검색 : Select CustomerList
         /// <summary>
@@ -514,7 +514,7 @@ namespace MELTETIX.LanroVia.App.db
             }
             catch (Exception E)
             {
-                QUADARIO.CydeNia.Log.Error(E.Message);
+                Log.Error(E.Message);
             }
             return -99;
         }
@@ -552,7 +552,7 @@ namespace MELTETIX.LanroVia.App.db
             }
             catch (Exception E)
             {
-                QUADARIO.CydeNia.Log.Error(E);
+                Log.Error(E);
                 common.ToastsManager.toastsWarning( "insertReplaceCustomer : " + E.Message , 10 * 1000 );
             }
             return -99;

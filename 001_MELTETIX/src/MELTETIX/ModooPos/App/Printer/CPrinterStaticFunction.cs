@@ -40,6 +40,14 @@ namespace MELTETIX.ModooPos.App.Printer
             iCurY = iY;
             iTextHeight = iHeight;
         }
+
+        /// <summary>
+        /// 새 출력 작업을 위해 왼쪽 정렬, 처음 위치로 되돌린다.
+        /// </summary>
+        public void Init()
+        {
+            Init(EPRINT_ALIGN.LEFT, 0, 0, 0);
+        }
     }
 
     public class PrintReceiptOption

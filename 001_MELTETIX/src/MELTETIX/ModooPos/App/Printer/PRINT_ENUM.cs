@@ -58,6 +58,17 @@ namespace MELTETIX.ModooPos.App.Printer
         PRINT_STAFF_CALL,
         //영수증 재출력은 미리 보기가 없다.
         PRINT_RECEIPT,
+
+        // 호출하는 곳에서 쓰는 다른 이름 (값은 위의 항목과 같다)
+        SHOP_ORDER = FIRST_PRINT_ONE_OPTION__SHOP_ORDER,
+        DELIVERY_ORDER = FIRST_PRINT_ONE_OPTION__DELIVERY_ORDER,
+        // 순수 매장 주문의 픽업 영수증, 그 외 주문의 고객 영수증
+        FIRST_PRINT_ONE_OPTION__PICKUP_RECEIPT = FIRST_PRINT_ONE_OPTION__SHOP_RECEIPT,
+        FIRST_PRINT_ONE_OPTION__CLIENT_RECEIPT = FIRST_PRINT_ONE_OPTION__DELIVERY_RECEIPT,
+        // 배달대행(메이트) 주문: 라이더용 배달전표, 매장 주문은 고객 주문서
+        FIRST_PRINT_ONE_OPTION__RIDER_MATE = FIRST_PRINT_ONE_OPTION__DELIVERY_STATEMENT,
+        FIRST_PRINT_ONE_OPTION__DELIVERY_MATE_SHOP = FIRST_PRINT_ONE_OPTION__SHOP_BILL,
+        FIRST_PRINT_ONE_OPTION__DELIVERY_MATE_SHOP_CHECK = FIRST_PRINT_ONE_OPTION__SHOP_BILL,
     }
 
     /// <summary>
@@ -104,6 +115,7 @@ namespace MELTETIX.ModooPos.App.Printer
         ETC_DEFAULT_TEXT_BOLD,       //기타 프린트 (일반 문장 굵게만 있을 경우 사용)
         ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT,       //기타 프린트 (일반 문장 굵은 부문  2배 높이)
         ETC_PASS_STYLE,              //기타 프린트 (간격이 필요할 경우 사용)
+        ETC_BIG_TEXT_HEADER,         //기타 프린트 (가로세로 2배 제목)
     }
 
     /// <summary>
@@ -166,6 +178,36 @@ namespace MELTETIX.ModooPos.App.Printer
         /// Count of option kinds; keep it last.
         /// </summary>
         MAX_COUNT,
+
+        // 호출하는 곳에서 쓰는 다른 이름 (값은 위의 항목과 같다)
+        OPTION_MAX = MAX_COUNT,
+        DELIVERY_STATMENT = DELIVERY_STATEMENT,
+        // 출력 위치별 이름: 주방/바/하단은 배달 출력물, 카운터/조리완료/배달/포장은 매장 출력물
+        ON_BAR = DELIVERY_STATEMENT,
+        ON_KITCHEN = DELIVERY_ORDER,
+        ON_BOTTOM = DELIVERY_RECEIPT,
+        ON_COUNTER = SHOP_BILL,
+        ON_COOKING_COMPLETE = SHOP_ORDER,
+        ON_DELIVER = SHOP_RECEIPT,
+        ON_TAKEOUT = KIOSK_ORDER,
+    }
+
+    /// <summary>
+    /// 출력 옵션 목록(PRINT_OPTION_LIST)에서 기능별로 쓰는 옵션의 위치
+    /// </summary>
+    public enum EPRINT_OPTION_INDEX
+    {
+        // 다른 기기 결제 취소 전표는 매장 영수증 설정을 따른다.
+        CANCEL_PAYMENT = EPRINT_OPTION_TYPE.SHOP_RECEIPT,
+    }
+
+    /// <summary>
+    /// CPrinterStatic.PRINTER_SUPORTED 의 위치 (이름의 번호는 PRINTER_TYPE 값)
+    /// </summary>
+    public enum EPRINTER_SUPPORTED_INDEX
+    {
+        INDEX_1_TRP300_DEF = PRINTER_TYPE.SERIAL_PRT - 1,
+        INDEX_4_SPP_N300_LAN = PRINTER_TYPE.SERIAL_NETWORK - 1,
     }
     //프린트 타입
     public enum EPRINT_DOCUMENT_TYPE
@@ -271,6 +313,9 @@ namespace MELTETIX.ModooPos.App.Printer
         /// Ten printer slots, 0 through 9; MAX_COUNT equals 10.
         /// </summary>
         MAX_COUNT,
+
+        // 영수증 프린터(첫번째 프린터)
+        RECEIPT = INDEX_0,
     }
 
     /// <summary>
@@ -324,7 +369,10 @@ namespace MELTETIX.ModooPos.App.Printer
         DOUBLE_WIDTH,
         DOUBLE_WIDTH_HEIGHT,
 
-        MAX_COUNT
+        MAX_COUNT,
+
+        // 폰트 크기를 적용하지 않음(기본 크기로 출력)
+        DO_NOT_APPLY = -1,
     }
 
     /// <summary>
@@ -382,7 +430,7 @@ namespace MELTETIX.ModooPos.App.Printer
     public struct SBEMIN_SIGUNGU
     {
         public string strBeMin;
-        public string strGaltevex;
+        public string strMybell;
     }
 
     public struct SPRINTER_PROPERTY_DATA

@@ -344,5 +344,81 @@ namespace MELTETIX.ModooPos.App.Printer
                 this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("합     계 : {0,15}원, {1,8}건", salesCloseEx.getTotalAmount_CloseDeliveryAppInfo().ToString("###,0"), salesCloseEx.getTotalCount_CloseDeliveryAppInfo().ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false); ;
             }
         }
+
+        /// <summary>
+        /// 정산 보고서의 매장 매출만 출력한다.
+        /// </summary>
+        public void PrintSalesClose_Total2Shop(SalesCloseEx salesCloseEx)
+        {
+            if (salesCloseEx == null) return;
+
+            int shopTotal = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
+
+            PrintSalesClose_Total2Header(salesCloseEx, "[ 매장 정산 보고서 ]");
+
+            this.T_DrawText(EPRINT_ALIGN.CENTER, "------------- 매장 매출 내역 -------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주 문  수 : {0,15}건", salesCloseEx.SHOP_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0,15}원", salesCloseEx.SHOP_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("카     드 : {0,15}원", salesCloseEx.SHOP_CARD.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            if (salesCloseEx.SHOP_FINTECH != 0)
+            {
+                this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("간편 결제 : {0,15}원", salesCloseEx.SHOP_FINTECH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            }
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("기     타 : {0,15}원", salesCloseEx.SHOP_PRE.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("미 수  금 : {0,15}원", salesCloseEx.SHOP_UNPAID.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.CENTER, "-----------------------------------------", EPRINT_REGION.ETC_DEFAULT_TEXT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("합     계 : {0,15}원", shopTotal.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, "", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+        }
+
+        /// <summary>
+        /// 정산 보고서의 배달 매출과 배달앱별 상세 매출만 출력한다.
+        /// </summary>
+        public void PrintSalesClose_Total2Delivery(SalesCloseEx salesCloseEx)
+        {
+            if (salesCloseEx == null) return;
+
+            int deliveryTotal = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
+
+            PrintSalesClose_Total2Header(salesCloseEx, "[ 배달 정산 보고서 ]");
+
+            this.T_DrawText(EPRINT_ALIGN.CENTER, "------------- 배달 매출 내역 -------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주 문  수 : {0,15}건", salesCloseEx.DELIVERY_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0,15}원", salesCloseEx.DELIVERY_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("카     드 : {0,15}원", salesCloseEx.DELIVERY_CARD.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            if (salesCloseEx.DELIVERY_FINTECH != 0)
+            {
+                this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("간편 결제 : {0,15}원", salesCloseEx.DELIVERY_FINTECH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            }
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("기     타 : {0,15}원", salesCloseEx.DELIVERY_PRE.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("미 수  금 : {0,15}원", salesCloseEx.DELIVERY_UNPAID.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.CENTER, "-----------------------------------------", EPRINT_REGION.ETC_DEFAULT_TEXT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("합     계 : {0,15}원", deliveryTotal.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, "", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+
+            if (salesCloseEx.DELIVERY_APP_INFO_LIST != null && salesCloseEx.DELIVERY_APP_INFO_LIST.Count > 0)
+            {
+                this.T_DrawText(EPRINT_ALIGN.CENTER, "------------- 배달 상세 매출 -------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+                foreach (SalesCloseDeliveryAppInfo sCDAInfo in salesCloseEx.DELIVERY_APP_INFO_LIST)
+                {
+                    string szHeader = salesCloseEx.getHeaderString_CloseDeliveryAppInfo(sCDAInfo.APP_COMPANY);
+                    string szFormat = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - Encoding.Default.GetBytes(szHeader).Length);
+                    this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(szFormat, szHeader, sCDAInfo.APP_AMOUNT.ToString("###,0"), sCDAInfo.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+                }
+                this.T_DrawText(EPRINT_ALIGN.CENTER, "-----------------------------------------", EPRINT_REGION.ETC_DEFAULT_TEXT, false);
+                this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("합     계 : {0,15}원, {1,8}건", salesCloseEx.getTotalAmount_CloseDeliveryAppInfo().ToString("###,0"), salesCloseEx.getTotalCount_CloseDeliveryAppInfo().ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            }
+        }
+
+        // 매장/배달 정산 보고서 공통 머리글(제목, 매장, 정산 기준일과 기간)
+        private void PrintSalesClose_Total2Header(SalesCloseEx salesCloseEx, string title)
+        {
+            this.T_DrawText(EPRINT_ALIGN.CENTER, title, EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.CENTER, "==========================================", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("매       장 : {0}", Program.GetMyInfoString(EMyInfoType.COMP_NAME)), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("정산 기준일 : {0}", salesCloseEx.LAST_SALES_CLOSE_DATE), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("기간 : {0} ~ {1}", salesCloseEx.PREV_CREATE_DATE.Substring(0, salesCloseEx.PREV_CREATE_DATE.Length - 3), salesCloseEx.LAST_CREATE_DATE.Substring(0, salesCloseEx.LAST_CREATE_DATE.Length - 3)), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+            this.T_DrawText(EPRINT_ALIGN.LEFT, "", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+        }
     }
 }

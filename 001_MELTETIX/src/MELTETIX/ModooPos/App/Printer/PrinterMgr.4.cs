@@ -796,5 +796,19 @@ namespace MELTETIX.ModooPos.App.Printer
         {
             printOrderPagerNo(order, itemData.ITEM_FONT_DATA);
         }
+
+        // 대기번호가 있는 주문만 출력한다.
+        private void printOrderWaitingNo(Order order, PrintFontData printFontData)
+        {
+            if (string.IsNullOrEmpty(order?.ORDER_WAITING_NO)) return;
+            T_DrawText(EPRINT_ALIGN.LEFT, $"대기번호: {order.ORDER_WAITING_NO}", printFontData);
+        }
+
+        // 진동벨 번호가 있는 주문만 출력한다.
+        private void printOrderPagerNo(Order order, PrintFontData printFontData)
+        {
+            if (string.IsNullOrEmpty(order?.PAGER_NO)) return;
+            T_DrawText(EPRINT_ALIGN.LEFT, $"진동벨번호: {order.PAGER_NO}", printFontData);
+        }
     }
 }

@@ -158,12 +158,31 @@ namespace MELTETIX.ModooPos.App.Printer
                     {
                         var str = string.Format(" + {0}", subMenu);
                         T_DrawText(EPRINT_ALIGN.LEFT, str, itemData.ITEM_FONT_DATA);
-                        break;
                     }
                 }
             }
             catch (System.Exception)
             { }
+        }
+
+        /// <summary>
+        /// 서브메뉴 메모(SUB_MENU_NOTE, 서브메뉴마다 한 줄)를 줄 단위 서브메뉴 목록으로 나눈다.
+        /// </summary>
+        private static string[] getSubMenus(string subMenuNote)
+        {
+            if (string.IsNullOrEmpty(subMenuNote))
+            {
+                return new string[0];
+            }
+            List<string> subMenus = new List<string>();
+            foreach (string line in subMenuNote.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (line.Trim().Length > 0)
+                {
+                    subMenus.Add(line.Trim());
+                }
+            }
+            return subMenus.ToArray();
         }
 
         /// <summary>

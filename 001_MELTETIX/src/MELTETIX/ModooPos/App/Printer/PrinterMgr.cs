@@ -26,7 +26,7 @@ namespace MELTETIX.ModooPos.App.Printer
         public bool mIsConnected;
         private List<string> mlstSupportedPrinter;
         string mStrPrinterName = string.Empty;
-        private SPRINT_DATA m_PrintData = null;
+        private SPRINT_DATA m_PrintData;
         private EPRINTER_INDEX m_ePrinterIndex = EPRINTER_INDEX.RECEIPT;
         protected System.Timers.Timer m_CloseTimer = null;
 
@@ -820,6 +820,10 @@ namespace MELTETIX.ModooPos.App.Printer
 
                 case EPRINT_REGION.ETC_PASS_STYLE:
                     eFontSize = EPRINT_REGION_FONT_SIZE.DEFAULT;
+                    break;
+
+                case EPRINT_REGION.ETC_BIG_TEXT_HEADER:
+                    eFontSize = EPRINT_REGION_FONT_SIZE.DOUBLE_WIDTH_HEIGHT;
                     break;
 
                 default:

@@ -215,6 +215,7 @@ namespace MELTETIX.ModooPos.App.Printer
         /// </summary>
         public enum PrintingStyle
         {
+            None = 0,
             Reverse = 2,
             Updown = 4,
             Bold = 8,

@@ -1338,7 +1338,7 @@ namespace MELTETIX.ModooPos.App.common
                 foreach (TGoodsCategory goodsCategory in goodsCategories)
                 {
                     // 판매중상태인것만 불러온다.
-                    if (goodsCategory != null && !string.IsNullOrEmpty(goodsCategory.goods_category_id) && StringUtils.isGoodsHidden(goodsCategory.goods_group_status) == false)
+                    if (goodsCategory != null && !string.IsNullOrEmpty(goodsCategory.goods_category_id) && isGoodsHidden(goodsCategory.goods_group_status) == false)
                     {
 
                         result = dao.saveDisplayMenuCategory(order_type, DISPLAY_NO, goodsCategory.goods_category_id, "Y");
@@ -1420,7 +1420,7 @@ namespace MELTETIX.ModooPos.App.common
                         }
                         // Hidden goods, including those with an empty status, are skipped here,
                         // and the index does not advance for them.
-                        if (good != null && !string.IsNullOrEmpty(good.goods_id) && !StringUtils.isGoodsHidden(good.goods_status))
+                        if (good != null && !string.IsNullOrEmpty(good.goods_id) && !isGoodsHidden(good.goods_status))
                         {
                             int page_index = index / perPageGoods;
                             int page_item_index = index % perPageGoods;

@@ -12,7 +12,7 @@ using QUADARIO.CydeNia.App.Utils;
 
 namespace MELTETIX.ModooPos.App.db
 {
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
 		public DaoBaseCRM()
 		{

@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using MELTETIX.ModooPos.App.common;
 
 namespace MELTETIX.ModooPos.App.prvision
 {
@@ -53,6 +54,9 @@ namespace MELTETIX.ModooPos.App.prvision
 
         public string CKEDITOR_URL { get; private set; }
         public string CKEDITORVIEWER_URL { get; private set; }
+        // 기존 API (메서드 이름을 뒤에 붙여 호출)
+        public string CYDENIA_API_URL { get; private set; }
+        public string CYDENIA_API_GRPURL { get; private set; }
 
         public static ProvisionData getDefault()
         {
@@ -119,6 +123,8 @@ namespace MELTETIX.ModooPos.App.prvision
                 Uri u = new Uri(acct);
                 this.CKEDITOR_URL = new Uri(u, "ckeditor/ckeditor.html").AbsoluteUri;
                 this.CKEDITORVIEWER_URL = new Uri(u, "ckeditor/ckeditor_viewer.html").AbsoluteUri;
+                this.CYDENIA_API_URL = new Uri(u, "cydenia/api/").AbsoluteUri;
+                this.CYDENIA_API_GRPURL = new Uri(u, "cydenia/api/group/").AbsoluteUri;
             }
             catch (Exception ex)
             {

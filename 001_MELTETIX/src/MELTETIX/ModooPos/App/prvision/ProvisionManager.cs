@@ -21,13 +21,24 @@ namespace MELTETIX.ModooPos.App.prvision
 
         public static ProvisionData Provision { get; private set; } = ProvisionData.getDefault();
 
+        // App.config 의 ProvisionBaseUrl 이 있으면 그 주소에서만 받습니다. (경로는 그대로)
+        private static List<ProvisionServer> getServers()
+        {
+            string baseUrl = System.Configuration.ConfigurationManager.AppSettings["ProvisionBaseUrl"];
+            if (string.IsNullOrEmpty(baseUrl))
+            {
+                return _servers;
+            }
+            return _servers.Take(1).Select(o => new ProvisionServer() { url = new Uri(new Uri(baseUrl), new Uri(o.url).PathAndQuery.TrimStart('/')).AbsoluteUri, timeout = o.timeout }).ToList();
+        }
+
         // 결과 : -99 : 예외발생 , -1 : 실패, 0 ~ N : 성공
         public static int provisioning()
         {
             ProvisionManager.Provision = ProvisionData.getDefault();
             try
             {
-                foreach (var pair in _servers.Select((value, index) => new { value, index }))
+                foreach (var pair in getServers().Select((value, index) => new { value, index }))
                 {
                     using (WebClientExtended __webclient = new WebClientExtended(pair.value.timeout))
                     {

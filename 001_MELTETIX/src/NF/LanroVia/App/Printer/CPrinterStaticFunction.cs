@@ -5,22 +5,22 @@ using System.Collections.Generic;  // IList
 using System.Management;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
-using NF.LanroVia.App.common;
-using NF.LanroVia.App.db;
-using NF.LanroVia.App.Printer.winPrinter;
-using NF.LanroVia.App.order;
-using NF.LanroVia.App.model;
-using NF.LanroVia.App.model.db;
-using NF.LanroVia.App.model.payment;
-using NF.LanroVia.App.model.CheckPrintData;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.Printer.winPrinter;
+using MELTETIX.ModooPos.App.order;
+using MELTETIX.ModooPos.App.model;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.model.payment;
+using MELTETIX.ModooPos.App.model.CheckPrintData;
 using System.Linq;
-using NF.LanroVia.App.Printer;
-using NF.LanroVia.App.ui;
+using MELTETIX.ModooPos.App.Printer;
+using MELTETIX.ModooPos.App.ui;
 using System.ServiceProcess;
 using System.Threading;
-using MessageBox = NF.LanroVia.App.common.MessageBox;
+using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
-namespace NF.LanroVia.App.Printer
+namespace MELTETIX.ModooPos.App.Printer
 {
     public class CPrinterStaticFunction
     {
@@ -34,7 +34,7 @@ namespace NF.LanroVia.App.Printer
         {
             string sRet = "";
 
-            DaoBaseCRM daoCRM = new NF.LanroVia.App.db.DaoBaseCRM();
+            DaoBaseCRM daoCRM = new MELTETIX.ModooPos.App.db.DaoBaseCRM();
             if (daoCRM != null)
             {
                 IList<CommonCode>listCC = daoCRM.SelectCommonCodeByGroup("PREPAIDCOMPANY", "CODE", "");
@@ -357,7 +357,7 @@ namespace NF.LanroVia.App.Printer
                         }
                     }
 
-                    DaoBaseCRM daoCRM = new NF.LanroVia.App.db.DaoBaseCRM();
+                    DaoBaseCRM daoCRM = new MELTETIX.ModooPos.App.db.DaoBaseCRM();
                     // 항상 최신 주문 정보로 출력하기 위해서 주문 정보를 새로 DB에서 가져온다.
                     Order OD = daoCRM.SelectOrderByOrderID(param.m_strOrderNo);
                     // The lookup by order number comes first and the UUID is only the fallback. If
@@ -810,7 +810,7 @@ namespace NF.LanroVia.App.Printer
                         }
                     }
 
-                    DaoBaseCRM dao = new NF.LanroVia.App.db.DaoBaseCRM();
+                    DaoBaseCRM dao = new MELTETIX.ModooPos.App.db.DaoBaseCRM();
                     // 항상 최신 주문 정보로 출력하기 위해서 주문 정보를 새로 DB에서 가져온다.
                     string orderNo = param.m_strOrderNo;
 
@@ -1393,7 +1393,7 @@ namespace NF.LanroVia.App.Printer
                         case EPRINT_PROCESS_MODE.FIRST_PRINT_TABLE_MOVE:
                         case EPRINT_PROCESS_MODE.FIRST_PRINT_TABLE_MERGE:
                             {
-                                DaoBaseCRM daoCRM = new NF.LanroVia.App.db.DaoBaseCRM();
+                                DaoBaseCRM daoCRM = new MELTETIX.ModooPos.App.db.DaoBaseCRM();
 
                                 string sOrderNo = param.m_ParamDic.m_Dic["orderNo"] as string;
                                 string title = param.m_ParamDic.m_Dic["title"] as string;

@@ -1,10 +1,11 @@
 using Newtonsoft.Json;
-using NF.LanroVia.App.baemin.model;
+using MELTETIX.ModooPos.App.baemin.model;
+using MELTETIX.ModooPos.App.common;
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
-namespace NF.LanroVia.App.baemin
+namespace MELTETIX.ModooPos.App.baemin
 {
     public class BmagentApi
     {

@@ -444,7 +444,7 @@ namespace QUADARIO.CydeNia.App.Payment
         /// </summary>
         public static ECOMMON_PAYMENT_RETURN Cancel_Cash(int iComPort,
                                             QUADARIO.CydeNia.App.Model.PaymentDetail PD,
-                                            QUADARIO.CydeNia.App.ECANCEL_REASON_CODE_CASH eCancelReasonCode,
+                                            ECANCEL_REASON_CODE_CASH eCancelReasonCode,
                                             bool bOutput_Display,
                                             bool bMulti_Dealer,
                                             string strTerminal_No,

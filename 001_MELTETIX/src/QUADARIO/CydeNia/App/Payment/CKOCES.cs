@@ -31,6 +31,23 @@ namespace QUADARIO.CydeNia.App.Payment
 		[DllImport("Term.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall, EntryPoint = "TradeCmd", ExactSpelling = true, SetLastError = true)]
 		public unsafe static extern int TradeCmd(byte* pReq);
 
+		/// <summary>
+		/// 응답이 있는 전송: 단말기 응답 전문을 받아 strOutMsg 에 담는다.
+		/// </summary>
+		private unsafe static ECOMMON_PAYMENT_RETURN TradeData(ref string strOutMsg)
+		{
+			byte[] byOut = new byte[4096];
+			int iRet;
+			fixed (byte* pOut = byOut)
+			{
+				iRet = TradeCmd(pOut);
+			}
+			strOutMsg = Encoding.Default.GetString(byOut).TrimEnd('\0');
+			if (iRet < 0 || strOutMsg.Length == 0)
+				return ECOMMON_PAYMENT_RETURN.TERMINAL_READ_ERROR;
+			return ECOMMON_PAYMENT_RETURN.SUCCESS;
+		}
+
 		public static ECOMMON_PAYMENT_RETURN Request_ProcessInfo(int iComPort, StringBuilder strbReq, ref string strOutMsg)
 		{
 			ECOMMON_PAYMENT_RETURN result = ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
@@ -89,11 +106,11 @@ namespace QUADARIO.CydeNia.App.Payment
 			strbBase = CPaymentMgr.insertLeftZero(strbBase, "A120", 4);
 			strbBase = CPaymentMgr.insertLeftZero(strbBase, strMonth, 2);
 			int iTemp = 0;
-			if (!CPaymentMgr.ParseText2Int(strAmount, out iTemp))
+			if (!CPaymentMgr.ParseText2Int(strAmount, ref iTemp))
 				return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 
 			int iTaxTemp = 0;
-			if (!CPaymentMgr.ParseText2Int(strTax, out iTaxTemp))
+			if (!CPaymentMgr.ParseText2Int(strTax, ref iTaxTemp))
 				return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 
 			// The terminal expects the amount without tax in the first 9-digit field and the tax
@@ -139,7 +156,7 @@ namespace QUADARIO.CydeNia.App.Payment
 			strbBase = CPaymentMgr.insertLeftZero(strbBase, "A", 1);
 			strbBase = CPaymentMgr.insertLeftZero(strbBase, "A130", 4);
 			int iTemp = 0;
-			if (!CPaymentMgr.ParseText2Int(strDeal_Separation, out iTemp))
+			if (!CPaymentMgr.ParseText2Int(strDeal_Separation, ref iTemp))
 				return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 
 			// Only the two deal separations are accepted. Approval sends 10 or 20 here, and
@@ -157,11 +174,11 @@ namespace QUADARIO.CydeNia.App.Payment
 					return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 			}
 			int iAmount = 0;
-			if (!CPaymentMgr.ParseText2Int(strAmount, out iAmount))
+			if (!CPaymentMgr.ParseText2Int(strAmount, ref iAmount))
 				return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 
 			int iTaxTemp = 0;
-			if (!CPaymentMgr.ParseText2Int(strTax, out iTaxTemp))
+			if (!CPaymentMgr.ParseText2Int(strTax, ref iTaxTemp))
 				return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 
 			// This does the same net-of-tax split as the card request. The cash request uses the
@@ -187,7 +204,7 @@ namespace QUADARIO.CydeNia.App.Payment
 			strbBase = CPaymentMgr.insertLeftZero(strbBase, "A", 1);
 			strbBase = CPaymentMgr.insertLeftZero(strbBase, "A130", 4);
 			int iTemp = 0;
-			if (!CPaymentMgr.ParseText2Int(PD.APPROVAL_CASH_DEAL_SEPARATION, out iTemp))
+			if (!CPaymentMgr.ParseText2Int(PD.APPROVAL_CASH_DEAL_SEPARATION, ref iTemp))
 				return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
 
 			switch ((PAYMENT_CASH_DEAL_SEPARATION)iTemp)
@@ -281,7 +298,7 @@ namespace QUADARIO.CydeNia.App.Payment
 				RMgr.PluseOffset(4);
 				RMgr.ParseResult(CPaymentStatic.SUBJECT_MAIN, 4, EPARSE_RESULT_TYPE.DEFAULT);
 				string strTemp2 = "";
-				if (!RMgr.FindResult(CPaymentStatic.SUBJECT_MAIN, out strTemp2))
+				if (!RMgr.FindResult(CPaymentStatic.SUBJECT_MAIN, ref strTemp2))
 				{
 					return ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR;
 				}
@@ -348,7 +365,7 @@ namespace QUADARIO.CydeNia.App.Payment
 				RMgr.ParseResult(CPaymentStatic.SUBJECT_MAIN, 4, EPARSE_RESULT_TYPE.DEFAULT);
 				PAYMENT_TYPE eType2 = PAYMENT_TYPE.NONE;
 				string strTemp = "";
-				if (!RMgr.FindResult(CPaymentStatic.SUBJECT_MAIN, out strTemp))
+				if (!RMgr.FindResult(CPaymentStatic.SUBJECT_MAIN, ref strTemp))
 				{
 					return ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR;
 				}
@@ -465,13 +482,13 @@ namespace QUADARIO.CydeNia.App.Payment
 			{
 				string strAmount = "";
 				string strTax = "";
-				if (!RMgr.FindResult(CPaymentStatic.AMOUNT, out strAmount) || !RMgr.FindResult(CPaymentStatic.TAX, out strTax))
+				if (!RMgr.FindResult(CPaymentStatic.AMOUNT, ref strAmount) || !RMgr.FindResult(CPaymentStatic.TAX, ref strTax))
 				{
 					return ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
 				}
 				int iTempAmount = 0;
 				int iTempTax = 0;
-				if (!CPaymentMgr.ParseText2Int(strAmount, out iTempAmount) || !CPaymentMgr.ParseText2Int(strTax, out iTempTax))
+				if (!CPaymentMgr.ParseText2Int(strAmount, ref iTempAmount) || !CPaymentMgr.ParseText2Int(strTax, ref iTempTax))
 				{
 					return ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
 				}

@@ -38,6 +38,23 @@ namespace QUADARIO.CydeNia.App.Payment
         // 응답이 있는 전송
         [System.Runtime.InteropServices.DllImport("Term_D500.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern unsafe int TradeCmd(byte* pReq);
+
+        /// <summary>
+        /// 응답이 있는 전송: 단말기 응답 전문을 받아 strOutMsg 에 담는다.
+        /// </summary>
+        private static unsafe ECOMMON_PAYMENT_RETURN TradeData(ref string strOutMsg)
+        {
+            byte[] byOut = new byte[4096];
+            int iRet;
+            fixed (byte* pOut = byOut)
+            {
+                iRet = TradeCmd(pOut);
+            }
+            strOutMsg = Encoding.Default.GetString(byOut).TrimEnd('\0');
+            if (iRet < 0 || strOutMsg.Length == 0)
+                return ECOMMON_PAYMENT_RETURN.TERMINAL_READ_ERROR;
+            return ECOMMON_PAYMENT_RETURN.SUCCESS;
+        }
         #endregion
         
 

@@ -329,7 +329,7 @@ namespace QUADARIO.CydeNia.App.Payment
 
             // The result manager must be created before m_Result can take entries. Failure here
             // returns before any points are used.
-            if (cmgr.Create(" ") == false)
+            if (cmgr.Create(" ", 10, null) == false)
             {
                 return false;
             }
@@ -364,7 +364,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 cmgr.m_Result.Add(CPaymentStatic.TAX, iTax.ToString());
                 cmgr.m_Result.Add("주문 번호", strOrderNo);
 
-                SaveResult2File(cmgr.m_Result);
+                SaveResult2File(cmgr.m_Result, true);
 
                 if (!SaveApprovalData2DB(strOrderNo, ORDER_UUID, PAYMENT_TYPE.LOCAL_CASH, cmgr, "", iApprovalNoneTaxAmount, out string out_paymentID))
                 {
@@ -503,7 +503,7 @@ namespace QUADARIO.CydeNia.App.Payment
                     // The terminal parses its own raw cancel output into cmgr and may overwrite
                     // strExplain.
                     ICardTerminal terminal = CardTerminalFactory.GetCardTerminal();
-                    iReturn = terminal.ParseCancelResultData((PAYMENT_TYPE)PD.APPROVAL_TYPE, strOutPut, cmgr, ref strExplain);
+                    iReturn = terminal.ParseCancelResultData((PAYMENT_TYPE)PD.APPROVAL_TYPE, strOutPut, cmgr, ref strExplain, null);
                     if (iReturn != ECOMMON_PAYMENT_RETURN.SUCCESS)
                     {
                         return;
@@ -519,7 +519,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 case PAYMENT_TYPE.LOCAL_CASH:
                     // Local cash has no terminal output, so the result record is built here from
                     // the stored payment row.
-                    if (cmgr.Create("") == false) { return; }
+                    if (cmgr.Create("", 10, null) == false) { return; }
                     cmgr.m_Result.Add("현금 취소:", "현금 영수증 없음");
                     cmgr.m_Result.Add(CPaymentStatic.AMOUNT, PD.APPROVAL_AMOUNT);
                     cmgr.m_Result.Add(CPaymentStatic.DEAL_DATE, PD.DEAL_DATE);
@@ -685,7 +685,7 @@ namespace QUADARIO.CydeNia.App.Payment
         /// no printer is selected (index below 0), local cash printing is off while checked, or the
         /// user answers No.
         /// </summary>
-        public static void PrintPaymentReceipt(DaoBaseCRM Dao, string orderUuid, string strOrderNo, string strDiscountType, int iDiscount, int discountAmount, Form Parent, int iPaymentSplitNo, bool isCheckLocalCashPrint = false)
+        public static void PrintPaymentReceipt(DaoBaseCRM Dao, string orderUuid, string strOrderNo, string strDiscountType, int iDiscount, int discountAmount, Form Parent = null, int iPaymentSplitNo = -1, bool isCheckLocalCashPrint = false)
         {
             if (Dao == null) { return; }
             if (Settings.Data.Payment.PAYMENT_PRINT_SELECT_INDEX < 0) { return; } // 프린터 없음

@@ -361,7 +361,7 @@ namespace QUADARIO.CydeNia.App.Payment
             return false;
         }
 
-        public static int Get_PamentSplit_SplitNo(string strOrderNo, int PAYMENT_CHANGE_NO, DaoBaseCRM pDao)
+        public static int Get_PamentSplit_SplitNo(string strOrderNo, int PAYMENT_CHANGE_NO, DaoBaseCRM pDao = null)
         {
             try
             {

@@ -96,9 +96,9 @@ namespace QUADARIO.CydeNia.App.Payment
                 // Lines are split by approval type: approval lines are cancelled one by one in the
                 // loop below, every other line goes to the worker as P_ETC, and one live
                 // simple-pay line decides whether a barcode is read.
-                List<PaymentDetail> P_APPROVAL_ALLOW = PDList?.Where(o => o.APPROVAL_TYPE == (int)PaymentDetail.EAPPROVAL_TYPE.AL && o.APPROVAL_CHANGE_TYPE != (int)APPROVAL_TYPE.APPROVAL_CANCEL)?.ToList();
+                List<PaymentDetail> P_APPROVAL_ALLOW = PDList?.Where(o => o.APPROVAL_TYPE == (int)PaymentDetail.EAPPROVAL_TYPE.AL && o.APPROVAL_CHANGE_TYPE != (int)PAYMENT_TYPE.APPROVAL_CANCEL)?.ToList();
                 List<PaymentDetail> P_ETC = PDList?.Where(o => o.APPROVAL_TYPE != (int)PaymentDetail.EAPPROVAL_TYPE.AL)?.ToList();
-                PaymentDetail P_APPROVAL_SIMPLE = PDList?.Where(o => o.APPROVAL_TYPE == (int)PaymentDetail.EAPPROVAL_TYPE.SIMPLE_ID && o.APPROVAL_CHANGE_TYPE != (int)APPROVAL_TYPE.APPROVAL_CANCEL)?.FirstOrDefault();
+                PaymentDetail P_APPROVAL_SIMPLE = PDList?.Where(o => o.APPROVAL_TYPE == (int)PaymentDetail.EAPPROVAL_TYPE.SIMPLE_ID && o.APPROVAL_CHANGE_TYPE != (int)PAYMENT_TYPE.APPROVAL_CANCEL)?.FirstOrDefault();
                 // Nothing to cancel exists only when both the non-approval list and the live
                 // approval list are empty; either one alone is enough to continue.
                 if ((P_ETC?.Count ?? 0) < 1)
@@ -125,7 +125,7 @@ namespace QUADARIO.CydeNia.App.Payment
                     bool _cancelCheck = (P_ETC?.Count ?? 0) < 1;
                     foreach (PaymentDetail paymentDetail in P_APPROVAL_ALLOW)
                     {
-                        if (paymentDetail.APPROVAL_TYPE == (int)PaymentDetail.EAPPROVAL_TYPE.AL && paymentDetail.APPROVAL_CHANGE_TYPE != (int)APPROVAL_TYPE.APPROVAL_CANCEL)
+                        if (paymentDetail.APPROVAL_TYPE == (int)PaymentDetail.EAPPROVAL_TYPE.AL && paymentDetail.APPROVAL_CHANGE_TYPE != (int)PAYMENT_TYPE.APPROVAL_CANCEL)
                         {
                             // 현금영수증/세금계산서 발행 취소
                             IssueCashReceipt issueCashReceipt = dao.GetIssueCashReceipt(order.ORDER_NO, paymentDetail.PAYMENT_ID);
@@ -376,7 +376,7 @@ namespace QUADARIO.CydeNia.App.Payment
         public static void CancelPaymentWithoutDevice(DaoBaseCRM pDao, Order pOrder
                                                                 , List<PaymentDetail> payments
                                                                 , List<TReward> rewards
-                                                                , bool onlyApprovalRewards)
+                                                                , bool onlyApprovalRewards = false)
         {
             if (pOrder == null)
             {

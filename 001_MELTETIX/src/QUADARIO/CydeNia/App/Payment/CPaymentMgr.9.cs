@@ -69,9 +69,9 @@ namespace QUADARIO.CydeNia.App.Payment
 
                     CancelApproval(
                         ArgWork.m_PD[0], ArgWork.m_Dao, GetCurrentPort(), ArgWork.barcode,
-                        out ArgResult.m_bCancelApproval,
-                        out ArgResult.m_bChangeDB,
-                        out ArgResult.m_strExplain);
+                        ref ArgResult.m_bCancelApproval,
+                        ref ArgResult.m_bChangeDB,
+                        ref ArgResult.m_strExplain);
                 }
                 else if (ArgWork.m_PD.Count == 2)
                 {
@@ -79,9 +79,9 @@ namespace QUADARIO.CydeNia.App.Payment
 
                     CancelApproval(
                         ArgWork.m_PD[0], ArgWork.m_Dao, GetCurrentPort(), ArgWork.barcode,
-                        out ArgResult.m_bCancelApproval,
-                        out ArgResult.m_bChangeDB,
-                        out ArgResult.m_strExplain);
+                        ref ArgResult.m_bCancelApproval,
+                        ref ArgResult.m_bChangeDB,
+                        ref ArgResult.m_strExplain);
 
                     String str0 = ArgResult.m_strExplain;
 
@@ -123,9 +123,9 @@ namespace QUADARIO.CydeNia.App.Payment
                         ////////////////////
                         CancelApproval(
                             ArgWork.m_PD[1], ArgWork.m_Dao, GetCurrentPort(), ArgWork.barcode,
-                            out ArgResult.m_bCancelApproval,
-                            out ArgResult.m_bChangeDB,
-                            out ArgResult.m_strExplain);
+                            ref ArgResult.m_bCancelApproval,
+                            ref ArgResult.m_bChangeDB,
+                            ref ArgResult.m_strExplain);
 
                         // The second payment's message comes first and the first payment's message
                         // follows, so the dialog shows both results.
@@ -173,7 +173,7 @@ namespace QUADARIO.CydeNia.App.Payment
                         {
                             ArgResult.payments?.ForEach(p =>
                             {
-                                this.cancelRewardPoint(ArgResult.m_Dao, ref ArgResult.m_Order, p, ArgResult.rewards, true);
+                                cancelRewardPoint(ArgResult.m_Dao, ref ArgResult.m_Order, p, ArgResult.rewards, true);
                             });
                         }
 
@@ -371,7 +371,7 @@ namespace QUADARIO.CydeNia.App.Payment
 
             eRetParse = cardTerminal.ParseApprovalResultData(
                 PAYMENT_TYPE.APPROVAL_RECEIPT_CASH, strOutput,
-                ApprovalResultMgr, out strRefExplain, ApprovalResult);
+                ApprovalResultMgr, ref strRefExplain, ApprovalResult);
 
             // The raw parsed result and the input sent are saved to a file before any field
             // checks, so a later failure still leaves a record.
@@ -389,21 +389,21 @@ namespace QUADARIO.CydeNia.App.Payment
                 bApproval = true;
 
                 string strDealDate = string.Empty;
-                if (ApprovalResultMgr.FindResult(CPaymentStatic.DEAL_DATE, out strDealDate) == false)
+                if (ApprovalResultMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate) == false)
                 {
                     bSaveDB = false;
                     return;
                 }
 
                 string strApprovalNo = string.Empty;
-                if (ApprovalResultMgr.FindResult(CPaymentStatic.APPROVAL_NO, out strApprovalNo) == false)
+                if (ApprovalResultMgr.FindResult(CPaymentStatic.APPROVAL_NO, ref strApprovalNo) == false)
                 {
                     bSaveDB = false;
                     return;
                 }
 
                 string strTaxOutCardNo = String.Empty;
-                if (ApprovalResultMgr.FindResult(CPaymentStatic.PRINT_CARD_NO, out strTaxOutCardNo) == false)
+                if (ApprovalResultMgr.FindResult(CPaymentStatic.PRINT_CARD_NO, ref strTaxOutCardNo) == false)
                 {
                     bSaveDB = false;
                     return;
@@ -414,7 +414,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 int iSaleAmount = 0;
                 int iTax = 0;
 
-                if (ApprovalResultMgr.FindResult(CPaymentStatic.AMOUNT, out strTmp) == false)
+                if (ApprovalResultMgr.FindResult(CPaymentStatic.AMOUNT, ref strTmp) == false)
                 {
                     bSaveDB = false;
                     return;
@@ -428,7 +428,7 @@ namespace QUADARIO.CydeNia.App.Payment
                     return;
                 }
 
-                if (ApprovalResultMgr.FindResult(CPaymentStatic.TAX, out strTmp) == false)
+                if (ApprovalResultMgr.FindResult(CPaymentStatic.TAX, ref strTmp) == false)
                 {
                     bSaveDB = false;
                     return;
@@ -529,7 +529,7 @@ namespace QUADARIO.CydeNia.App.Payment
             eRetSend = cardTerminal.Cancel_Cash(
                 iComPort, paymentDetail_Cancel, eCancelReasonCode,
                 bOutput_Display, bMulti_Dealer, strTerminal_No, bOutput_Statement,
-                out strInMsg, out strOutMsg);
+                ref strInMsg, ref strOutMsg);
 
             return eRetSend;
         }
@@ -595,7 +595,7 @@ namespace QUADARIO.CydeNia.App.Payment
             //파싱 및 DB 업데이트
             eRet = cardTerminal.ParseCancelResultData(
                 (PAYMENT_TYPE)PD.APPROVAL_TYPE, strOutput,
-                ApprovalResultMgr, out strExplain);
+                ApprovalResultMgr, ref strExplain, null);
 
             if (eRet != ECOMMON_PAYMENT_RETURN.SUCCESS) return;
 
@@ -606,7 +606,7 @@ namespace QUADARIO.CydeNia.App.Payment
             //파싱 전 입력된 데이타를 입력
             ApprovalResultMgr.m_Result.Add("입력값:", strInput);
 
-            SaveResult2File(ApprovalResultMgr.m_Result);
+            SaveResult2File(ApprovalResultMgr.m_Result, false);
 
             if (eRet == ECOMMON_PAYMENT_RETURN.SUCCESS)
             {
@@ -618,11 +618,11 @@ namespace QUADARIO.CydeNia.App.Payment
                 string strDealDate = string.Empty;
                 // Missing fields are not checked here, so the cancel number and date may be stored
                 // empty.
-                ApprovalResultMgr.FindResult(CPaymentStatic.DEAL_DATE, out strDealDate);
+                ApprovalResultMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate);
 
                 //승인번호
                 string strApprovalNo = string.Empty;
-                ApprovalResultMgr.FindResult(CPaymentStatic.APPROVAL_NO, out strApprovalNo);
+                ApprovalResultMgr.FindResult(CPaymentStatic.APPROVAL_NO, ref strApprovalNo);
 
                 //DB 업데이트
                 {

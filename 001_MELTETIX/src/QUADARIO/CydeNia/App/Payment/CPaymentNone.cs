@@ -845,7 +845,7 @@ namespace QUADARIO.CydeNia.App.Payment
         /// </summary>
         public string tr_code { get; set; }
 
-        public CAuthReqData(string amount, string month, string tax, string tid, string business_no, string tr_code)
+        public CAuthReqData(string amount, string month, string tax, string tid, string business_no = null, string tr_code = null)
         {
             this.AMOUNT = amount;
             this.MONTH = month;

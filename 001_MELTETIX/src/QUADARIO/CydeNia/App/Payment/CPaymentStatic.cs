@@ -519,5 +519,34 @@ namespace QUADARIO.CydeNia.App.Payment
         public static readonly List<SimplePaymentService> SimplePayments = new List<SimplePaymentService>() { SimplePaymentIntegrated, SimplePaymentKakaoPay, SimplePaymentZeropay };
 
         #endregion
+
+        #region 단말기 통신 제어 문자 / KSNET 응답 코드
+
+        public const byte STX = 0x02;
+        public const byte ETX = 0x03;
+
+        // KSNET CAT 응답 코드(응답 프레임 6번째 바이트). 성공 0, 응답 전 초기값 1(CKSNet_RES),
+        // 나머지는 ECOMMON_PAYMENT_RETURN 의 KSNET 코드 순서를 따른다.
+        public const byte RESCODE_SUCCESS = 0x00;
+        public const byte RESCODE_INIT = 0x01;
+        public const byte RESCODE_KSNET_CHECK_NETWORK_SUCCESS = 0x02;
+        public const byte RESCODE_KSNET_CHECK_NETWORK_IC_CARD = 0x03;
+        public const byte RESCODE_KSNET_START_COMMUNICATION = 0x04;
+        public const byte RESCODE_KSNET_SEND_MONEY = 0x05;
+        public const byte RESCODE_KSNET_REMOVE_IC_CARD = 0x06;
+        public const byte RESCODE_KSNET_BLOCK_IC_CARD = 0x07;
+        public const byte RESCODE_KSNET_FALL_BACK = 0x08;
+        public const byte RESCODE_KSNET_FIRST_REJECTION = 0x09;
+        public const byte RESCODE_KSNET_START_DIGITAL_SIGN = 0x0A;
+        public const byte RESCODE_KSNET_END_DIGITAL_SIGN = 0x0B;
+        public const byte RESCODE_KSNET_ERROR_COMMUNICATION = 0x0C;
+        public const byte RESCODE_KSNET_COMMUNICATION_CANCEL_NET_SUCCESS = 0x0D;
+        public const byte RESCODE_KSNET_COMMUNICATION_CANCEL_NET_FAIELD = 0x0E;
+        public const byte RESCODE_KSNET_CACEL_NET_SUCCESS_REMOVE_IC_CARD = 0x0F;
+        public const byte RESCODE_KSNET_CACEL_NET_FAILED_REMOVE_IC_CARD = 0x10;
+        public const byte RESCODE_KSNET_CACEL_NET_SUCCESS_SECOND_REJECTION = 0x11;
+        public const byte RESCODE_KSNET_CACEL_NET_FAILED_SECOND_REJECTION = 0x12;
+
+        #endregion
     }
 }

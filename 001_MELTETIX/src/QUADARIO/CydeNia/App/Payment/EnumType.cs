@@ -258,5 +258,6 @@ namespace QUADARIO.CydeNia.App.Payment
         REMOVE_BOTH_SPACE = 2,
         NICE_CHECK_FILE_SPERATOR = 3,
         VARIABLE_SIZE = 4,
+        CHECK_FILE_SPERATOR = NICE_CHECK_FILE_SPERATOR,
     }
 }

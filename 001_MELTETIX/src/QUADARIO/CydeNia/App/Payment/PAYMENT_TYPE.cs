@@ -30,5 +30,57 @@ namespace QUADARIO.CydeNia.App.Payment
         /// This value keeps a payment out of processing when device linkage fails.
         /// </summary>
         APPROVAL_NO_DEVICE = 3000,     // 결제 진행시 코드 연동 이슈가 발생할 경우 이 결제를 포함해서 결제진행하지 않도록 하기 위한 값
+
+        APPROVAL_INCOME = 7,           // 현금영수증 소득공제 승인
+
+        // 호출하는 곳에서 쓰는 다른 이름 (값은 위의 항목과 같다)
+        APPROVAL_NORMAL = NONE,        // APPROVAL_CHANGE_TYPE 0 = 승인
+        CREDIT_CARD = APPROVAL_CREDIT_CARD,
+        APPROVAL_CARD = APPROVAL_CREDIT_CARD,
+        APPROVAL_CREDIT = APPROVAL_CREDIT_CARD,
+        EPAYMENT_APPROVAL = APPROVAL_CREDIT_CARD,
+        APPROVAL_CASH = APPROVAL_RECEIPT_CASH,
+        IC_CARD = APPROVAL_IC_CARD,
+        REWARD = LOCAL_CASH,           // 포인트 결제는 4(현금)로 기록
+        SIMPLE_PAYMENT = SIMPLE,
+        APPROVAL_SIMPLE_PAY = SIMPLE,
+        EPAYMENT_CANCEL = APPROVAL_CANCEL,
+    }
+
+    /// <summary>
+    /// 결제 상세(PaymentDetail.APPROVAL_TYPE)의 결제 수단
+    /// </summary>
+    public enum EPAYMENT_TYPE
+    {
+        CARD = PAYMENT_TYPE.APPROVAL_CREDIT_CARD,
+        CASH = PAYMENT_TYPE.APPROVAL_RECEIPT_CASH,
+        MANUAL_CARD = PAYMENT_TYPE.APPROVAL_IC_CARD,
+        MANUAL_CASH = PAYMENT_TYPE.LOCAL_CASH,
+        FINTECH = PAYMENT_TYPE.FINTECH,
+        SIMPLE = PAYMENT_TYPE.SIMPLE,
+    }
+
+    /// <summary>
+    /// 주문의 결제 완료 상태(Order.PAYMENT_FINISH_FLAG). 0 은 미완료.
+    /// </summary>
+    public enum EPAYMENT_FINISH_FLAG
+    {
+        DONE_PAID_DATA = 1,
+    }
+
+    /// <summary>
+    /// 현금영수증 거래 구분 (PaymentDetail.APPROVAL_CASH_DEAL_SEPARATION 에 값으로 저장)
+    /// </summary>
+    public enum ECASH_DEAL_SEPARATION
+    {
+        E_INCOME_DEDUCTION_OR_EXPENSE = PAYMENT_CASH_DEAL_SEPARATION.EVIDENCE,
+    }
+
+    /// <summary>
+    /// 현금영수증 발급 구분 (PaymentDetail.APPROVAL_CASH_DEAL_SEPARATION 에 값으로 저장)
+    /// </summary>
+    public enum EHOLD_DEAL_SEPARATION
+    {
+        PAYMENT = PAYMENT_CASH_DEAL_SEPARATION.DEDUCTION,   // 소득공제
     }
 }

@@ -31,6 +31,26 @@ namespace QUADARIO.CydeNia.App.Payment
         /// NICE.
         /// </summary>
         MODEL_MAX_COUNT = 3,
+
+        // 설정 화면 목록에 표시하는 결제기의 끝(미포함)
+        FOR_VIEW_END_TEMINALS = MAX_COUNT,
+
+        // 같은 VAN사의 다른 이름(연동 방식별로 부르는 이름)
+        NICE_NET = NICE,
+        NICE_EXE = NICE,
+        KOVAN_VAN = KOVAN,
+        KOVAN_EMV = KOVAN,
+        KOVAN_VPOS_VAN = KOVAN,
+        KOVAN_VPOS_VAN_INNER = KOVAN,
+        KIS_NET = KIS,
+        JTNET = JT_NET,
+        JTNET_1 = JT_NET,
+        JTNET_99 = JT_NET,
+        JTNET_C = JT_NET,
+        JTNET_VPOS_VAN = JT_NET,
+
+        // 목록에 표시하지 않는 VAN사
+        KSPAY = FOR_VIEW_END_TEMINALS,
     };
 
     /// <summary>

@@ -4,10 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MELTETIX.Library.UIControls.control;
-using common = MELTETIX.Library.UIControls.common;
 
 namespace MELTETIX.ModooPos.App.ui.control
 {
+    using common = MELTETIX.Library.UIControls.common;
+
     public class ColorButtonGroup : UserControl
     {
         protected List<ColorButton2Line> _colorButton2Lines;

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using MELTETIX.Library.UIControls;
 using MELTETIX.Library.UIControls.extender;
-using NF.LanroVia.App.model.db;
+using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 
-namespace NF.LanroVia.App.ui.extender
+namespace MELTETIX.ModooPos.App.ui.extender
 {
     /// <summary>
     /// Custom row painter for the daily sales order list. Each row's Tag is an OrderListViewItem,

@@ -18,6 +18,11 @@ namespace QUADARIO.CydeNia.App.POS.Astems
         private const string TOKEN = "YOUR_INTERWORKING_TOKEN";
 
         /// <summary>
+        /// 상품 전문 API 주소 (OpenApi)
+        /// </summary>
+        public string url { get; set; }
+
+        /// <summary>
         /// Returns null when the file is missing or unreadable, when the token does not match, or
         /// when the JSON has no pos section, so callers treat null as no link configured.
         /// </summary>

@@ -1,7 +1,7 @@
-using NF.LanroVia.App.common;
-using NF.LanroVia.App.db;
-using NF.LanroVia.App.model.db;
-using NF.LanroVia.App.scheduler;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.scheduler;
 using MELTETIX.Library.UIControls.control;
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace NF.LanroVia.App.ui.settings.goods
+namespace MELTETIX.ModooPos.App.ui.settings.goods
 {
     public partial class FormSettingDisplayMenu : Form
     {

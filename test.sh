@@ -1,0 +1,24 @@
+#!/usr/bin/env bash
+# Builds the whole solution and runs every test project under tests/ with the xunit console runner on Mono.
+# Ends with a line "N passed, N failed"; exits non-zero when the build or a test fails.
+set -u
+cd "$(dirname "$0")"
+dotnet build MELTETIX.sln -c Release -nologo -v:q || { echo "0 passed, 1 failed"; exit 1; }
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+passed=0; failed=0; status=0
+for proj in tests/*/*.csproj; do
+    [ -e "$proj" ] || continue
+    name=$(basename "$proj" .csproj)
+    dll=$(ls "$(dirname "$proj")"/bin/Release/net48/"$name".dll 2>/dev/null | head -n 1)
+    [ -n "$dll" ] || { echo "no test assembly for $proj"; failed=$((failed + 1)); status=1; continue; }
+    out=$(MONO_IOMAP=all xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none 2>&1); rc=$?
+    echo "$out"
+    line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors' | tail -n 1)
+    total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+    fail=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); skip=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+    if [ -z "$line" ]; then failed=$((failed + 1)); status=1; continue; fi
+    passed=$((passed + total - fail - skip - errors)); failed=$((failed + fail + errors))
+    [ "$rc" -eq 0 ] || status=1
+done
+echo "$passed passed, $failed failed"
+exit $status
