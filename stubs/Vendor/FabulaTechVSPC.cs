@@ -1,6 +1,6 @@
-// Stand-in for the FabulaTech Virtual Serial Port Control .NET API (ftvspcnet.dll:
-// ftvspcnet.FTVSPCControl that creates and removes virtual ports, FabulaTech.VSPC.FTVSPCPort that
-// receives what another program writes to such a port). A virtual port here is a pty pair made by
+// Stand-in for the FabulaTech Virtual Serial Port Control .NET API (ftvspcnet.dll, namespace
+// FabulaTech.VSPC: FTVSPCControl creates and removes virtual ports, FTVSPCPort receives what
+// another program writes to such a port). A virtual port here is a pty pair made by
 // socat in the folder named by the VSPC_DIR environment variable (default: <temp>/vspc):
 // "<dir>/<name>" is the end other programs open and write to, "<dir>/<name>.port" is the end this
 // program attaches to.
@@ -10,7 +10,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 
-namespace ftvspcnet
+namespace FabulaTech.VSPC
 {
     public class FTVSPCControl
     {
@@ -114,10 +114,7 @@ namespace ftvspcnet
             }
         }
     }
-}
 
-namespace FabulaTech.VSPC
-{
     public class FTVSPCPort
     {
         public delegate void _ONRXCHAR();
@@ -166,7 +163,7 @@ namespace FabulaTech.VSPC
             {
                 throw new InvalidOperationException("Already attached: " + PortName);
             }
-            string path = ftvspcnet.FTVSPCControl.PortEnd(PortName);
+            string path = FTVSPCControl.PortEnd(PortName);
             if (!File.Exists(path))
             {
                 path = PortName;

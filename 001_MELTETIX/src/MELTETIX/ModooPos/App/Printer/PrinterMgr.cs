@@ -30,6 +30,14 @@ namespace MELTETIX.ModooPos.App.Printer
         private EPRINTER_INDEX m_ePrinterIndex = EPRINTER_INDEX.RECEIPT;
         protected System.Timers.Timer m_CloseTimer = null;
 
+        /// <summary>
+        /// 결제 수단에 따라 영수증을 출력하는 주문인지 확인한다. (CPrinterStaticFunction.Print_Check_PayMethod)
+        /// </summary>
+        public static bool Print_Check_PayMethod(Order pOrderData)
+        {
+            return CPrinterStaticFunction.Print_Check_PayMethod(pOrderData);
+        }
+
         public bool IsClsoeTimer()
         {
             if(m_CloseTimer != null)

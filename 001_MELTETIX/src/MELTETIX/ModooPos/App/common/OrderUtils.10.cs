@@ -16,5 +16,20 @@ namespace MELTETIX.ModooPos.App.common
         {
             return isTogoOrder(order?.ORDER_TYPE_SUB);
         }
+
+        /// <summary>
+        /// 주문 상태 표시 (S : 진행중, D : 배달중, F : 완료, C : 취소)
+        /// </summary>
+        public static string getDisplayOrderStatus(Order? order)
+        {
+            switch (order?.ORDER_STATUS)
+            {
+                case "S": return "진행중";
+                case "D": return "배달중";
+                case "F": return "완료";
+                case "C": return "취소";
+                default: return string.Empty;
+            }
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace MELTETIX.ModooPos.App.model {
     NONE = 0,
     CABLE_KT = 1,
     INTRENET_KT = 2,
+    CID_TYPE_INTERNET_KT = INTRENET_KT,
     INTRENET_LGUPLUS = 3
   }
 }

@@ -30,6 +30,7 @@ namespace MELTETIX.ModooPos.App.model
             Assign = 2,
             Pickup = 3,
             Complete = 4,
+            Reserve = 5,
             Request = 10,
         }
 

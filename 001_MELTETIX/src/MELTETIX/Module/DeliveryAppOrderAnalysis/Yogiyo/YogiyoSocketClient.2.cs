@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using IBNetCommon.SocketUtility;
 using Newtonsoft.Json;
-using QUADARIO.MybellSocket.Core.Common;
-using QUADARIO.MybellSocket.Core.Common.Model;
+using TR.MybellSocket.Core.Common;
+using TR.MybellSocket.Core.Common.Model;
 using QUADARIO.CydeNia.App.Model;
 
 namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo

@@ -32,12 +32,28 @@ namespace QUADARIO.CydeNia.App.GUIControl
 
         public DialogResult DialogResult { get; set; } = DialogResult.None;
 
-        public ImageLayout mImageLayout { get; set; } = ImageLayout.None;
+        private ImageLayout _imageLayout = ImageLayout.None;
+
+        /// <summary>
+        /// 이미지 배치. Stretch는 컨트롤 크기로 늘리고, Center는 가운데, Zoom은 비율을 지켜 맞추며, 나머지는 원래 크기로 왼쪽 위에 그린다.
+        /// </summary>
+        public ImageLayout mImageLayout
+        {
+            get => _imageLayout;
+            set
+            {
+                _imageLayout = value;
+                SizeMode = value == ImageLayout.Stretch ? PictureBoxSizeMode.StretchImage
+                    : value == ImageLayout.Center ? PictureBoxSizeMode.CenterImage
+                    : value == ImageLayout.Zoom ? PictureBoxSizeMode.Zoom
+                    : PictureBoxSizeMode.Normal;
+            }
+        }
 
         public ImageLayout ImageLayout
         {
             get => mImageLayout;
-            set { mImageLayout = value; Invalidate(); }
+            set => mImageLayout = value;
         }
 
         [Category("Appearance"), Description("Image to show when the button is not in any other state.")]
@@ -75,7 +91,7 @@ namespace QUADARIO.CydeNia.App.GUIControl
             set { base.Font = value; Invalidate(); }
         }
 
-        private void updateImage()
+        protected virtual void updateImage()
         {
             if (down && m_DownImage != null) Image = m_DownImage;
             else if (hover && m_HoverImage != null) Image = m_HoverImage;

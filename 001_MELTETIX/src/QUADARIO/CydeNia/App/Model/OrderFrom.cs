@@ -24,6 +24,11 @@ namespace QUADARIO.CydeNia.App.Model
         public const int DELIVERY_APP_SPECIAL_DELIVERY = 105;
         public const int DELIVERY_APP_KAKAO = 106;
         public const int DELIVERY_APP_DDANGYO = 108;
+        public const int OK_DRU = 22;           // 키오스크 매장픽업
+        public const int OK_GRN = 23;           // 키오스크 TOGO주문
+        public const int BC_BAC = 109;          // 입점배민 매장픽업
+        public const int CE_CPN = 110;          // 입점쿠팡 매장픽업
+        public const int YE_YPK = 111;          // 입점요기요 매장픽업
         /// <summary>
         /// Delivery-app codes lie strictly between 100 and 900; order-sheet codes from 200 fall
         /// inside that range, so they also count as delivery apps.

@@ -5,6 +5,12 @@ namespace QUADARIO.CydeNia.App.Model
     /// </summary>
     public class OrderStatus
     {
+        // 매출 전송 상태 (0: 취소)
+        public enum States
+        {
+            Canceled = 0,
+        }
+
         // 주문 상태 코드
         public string STAT_CODE { get; set; }
 

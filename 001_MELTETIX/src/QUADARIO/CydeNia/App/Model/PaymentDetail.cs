@@ -7,6 +7,13 @@ namespace QUADARIO.CydeNia.App.Model
     /// </summary>
     public class PaymentDetail
     {
+        // APPROVAL_TYPE 값 (PAYMENT_TYPE 과 같은 값): AL 선결제(핀테크) 승인, SIMPLE_ID 간편결제
+        public enum EAPPROVAL_TYPE
+        {
+            AL = 5,
+            SIMPLE_ID = 6,
+        }
+
         // 결제 일련번호
         public string PAYMENT_ID { get; set; }
 

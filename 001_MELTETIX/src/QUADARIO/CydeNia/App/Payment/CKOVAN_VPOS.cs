@@ -4,6 +4,8 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using MELTETIX.ModooPos.App;
+using common = MELTETIX.ModooPos.App.common;
+using Log = MELTETIX.ModooPos.App.common.Log;
 using Newtonsoft.Json;
 using QUADARIO.CydeNia.App.Model;
 

@@ -12,5 +12,6 @@ namespace MELTETIX.ModooPos.App.model.orderServer
     {
         public List<PlaceOrderData> orders { get; set; }
         public List<PlaceOrderRawData> order_raws { get; set; }
+        public int status { get; set; }
     }
 }

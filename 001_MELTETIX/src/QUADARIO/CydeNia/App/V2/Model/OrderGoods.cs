@@ -157,6 +157,8 @@ namespace QUADARIO.CydeNia.App.V2.Model
         public DateTime UPDATE_DATE { get; set; }
         /// <summary>백엔드 객체 생성시 사용</summary>
         public int T_GOODS_OPTION_DISPLAY_ORDER { get; set; }
+        /// <summary>옵션 카테고리 (옵션 정렬에 사용)</summary>
+        public V2GoodsOptionCategory T_GOODS_OPTION_CATEGORY { get; set; }
 
         #endregion
 
@@ -347,6 +349,10 @@ namespace QUADARIO.CydeNia.App.V2.Model
 
         public TGoods goods { get; set; }
         public List<V2OrderGoodsOption> options { get; set; } = null;
+        /// <summary>상품 판매 정보 ID</summary>
+        public string PRODUCT_ID { get; set; }
+        /// <summary>취소 구분 (0: 정상)</summary>
+        public int CANCEL_CLASSIFICATION { get; set; }
 
         #region Inherit Property
 
@@ -402,7 +408,7 @@ namespace QUADARIO.CydeNia.App.V2.Model
         /// <summary>
         /// When needCalculate is false, every amount is left as it was.
         /// </summary>
-        public override void calculate(bool needCalculate)
+        public override void calculate(bool needCalculate = true)
         {
             if (needCalculate)
             {

@@ -42,6 +42,6 @@ namespace QUADARIO.CydeNia.App.V2.Model
         /// <summary>
         /// Subclasses decide from needCalculate whether the amount fields are recomputed.
         /// </summary>
-        public abstract void calculate(bool needCalculate);
+        public abstract void calculate(bool needCalculate = true);
     }
 }

@@ -21,7 +21,7 @@ namespace MELTETIX.ModooPos.App.model.openapi.acct.data
         public int group_board2_id { get; set; }
         public int group_notice_board_id { get; set; }
         public int group_qna_board_id { get; set; }
-        public int calmevik_notice_board_id { get; set; }
+        public int mopo_notice_board_id { get; set; }
     }
 
     /// <summary>
@@ -109,7 +109,7 @@ namespace MELTETIX.ModooPos.App.model.openapi.acct.data
 
         public string cid_kt_smart_id { get; set; } // KT CID용 ID
         public string cid_kt_smart_pw { get; set; } // KT CID용 비밀번호
-        public int client_req_delay_calmevik_notice { get; set; } //10 (모바폰 PC 요청 지연 시간(초))
+        public int client_req_delay_mopo_notice { get; set; } //10 (모바폰 PC 요청 지연 시간(초))
         public string customer_center_email { get; set; } // 기기에 표시할 고객센터 이메일
         public string customer_center_info_discription { get; set; } // 기기에 표시할 고객센터 문구
         public string customer_center_info_title { get; set; } // 기기에 표시할 고객센터 정보 타이틀

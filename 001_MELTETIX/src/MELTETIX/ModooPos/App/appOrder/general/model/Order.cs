@@ -1,0 +1,6 @@
+namespace MELTETIX.ModooPos.App.appOrder.general.model
+{
+    public class Order
+    {
+    }
+}
