@@ -20,12 +20,6 @@ namespace AxMULTICIDLib
 
     public class _DMulticidEvents_displayDbgMessageEvent
     {
-        public string dbgMsg;
-
-        public _DMulticidEvents_displayDbgMessageEvent(string dbgMsg)
-        {
-            this.dbgMsg = dbgMsg;
-        }
     }
 
     public class _DMulticidEvents_HookStateChangeEvent

@@ -74,6 +74,9 @@ namespace FabulaTech.VSPC
                 Directory.CreateDirectory(Folder);
                 string appEnd = Path.Combine(Folder, name);
                 string portEnd = PortEnd(name);
+                // Links left by an earlier run point at closed ptys.
+                File.Delete(appEnd);
+                File.Delete(portEnd);
                 ProcessStartInfo info = new ProcessStartInfo("socat",
                     string.Format("pty,raw,echo=0,link=\"{0}\" pty,raw,echo=0,link=\"{1}\"", appEnd, portEnd))
                 {
@@ -109,6 +112,8 @@ namespace FabulaTech.VSPC
                     process.Kill();
                     process.WaitForExit(3000);
                 }
+                File.Delete(Path.Combine(Folder, name));
+                File.Delete(PortEnd(name));
                 _pairs.Remove(name);
                 _names.RemoveAll(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
             }

@@ -70,6 +70,7 @@ namespace IBatisNet.DataMapper
         private void LoadMap(string file, bool useNamespaces)
         {
             XmlDocument doc = new XmlDocument();
+            doc.PreserveWhitespace = true;
             doc.Load(file);
             string ns = doc.DocumentElement.GetAttribute("namespace");
             foreach (XmlElement e in Elements(doc.DocumentElement, true))
@@ -224,9 +225,10 @@ namespace IBatisNet.DataMapper
                 {
                     continue;
                 }
+                sql.Append(' ');
                 if (!firstInDynamic && e.HasAttribute("prepend"))
                 {
-                    sql.Append(' ').Append(e.GetAttribute("prepend")).Append(' ');
+                    sql.Append(e.GetAttribute("prepend")).Append(' ');
                 }
                 firstInDynamic = false;
                 sql.Append(part);
@@ -449,8 +451,8 @@ namespace IBatisNet.DataMapper
         }
 
         /// <summary>
-        /// A value as stored; a text that does not parse as the column's declared DATETIME type
-        /// comes back as text.
+        /// A value as stored; a value that does not read as the column's declared type (a text in
+        /// a DATETIME column) comes back as it is stored.
         /// </summary>
         private static object Read(SQLiteDataReader reader, int i)
         {
@@ -462,9 +464,21 @@ namespace IBatisNet.DataMapper
             {
                 return reader.GetValue(i);
             }
-            catch (FormatException)
+            catch (Exception)
             {
-                return reader.GetString(i);
+                switch (reader.GetFieldAffinity(i))
+                {
+                    case TypeAffinity.Int64:
+                        return reader.GetInt64(i);
+                    case TypeAffinity.Double:
+                        return reader.GetDouble(i);
+                    case TypeAffinity.Blob:
+                        byte[] bytes = new byte[reader.GetBytes(i, 0, null, 0, 0)];
+                        reader.GetBytes(i, 0, bytes, 0, bytes.Length);
+                        return bytes;
+                    default:
+                        return reader.GetString(i);
+                }
             }
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.IO.Ports;
+using System.Reflection;
+using System.Threading;
 
 namespace QUADARIO.CID
 {
@@ -50,6 +52,50 @@ namespace QUADARIO.CID
         protected void onDeviceInfo(CIDDeviceInfo deviceInfo)
         {
             DeviceInfoReceived?.Invoke(deviceInfo);
+        }
+
+        /// <summary>
+        /// Mono 의 SerialPort 는 DataReceived 이벤트를 발생시키지 않으므로, Mono 에서 실행 중이면
+        /// 포트가 열려 있는 동안 수신 버퍼를 확인하여 SerialPort 의 DataReceived 처리기를 대신 호출한다.
+        /// </summary>
+        public void startReceivePumpOnMono()
+        {
+            SerialPort port = mSerialPort;
+            if (port == null || Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            MethodInfo onDataReceived = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new Type[] { typeof(SerialDataReceivedEventArgs) }, null);
+            ConstructorInfo argsConstructor = typeof(SerialDataReceivedEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new Type[] { typeof(SerialData) }, null);
+            if (onDataReceived == null || argsConstructor == null)
+            {
+                return;
+            }
+
+            Thread pump = new Thread(() =>
+            {
+                try
+                {
+                    while (port == mSerialPort && port.IsOpen)
+                    {
+                        if (port.BytesToRead > 0)
+                        {
+                            onDataReceived.Invoke(port, new object[] { argsConstructor.Invoke(new object[] { SerialData.Chars }) });
+                        }
+                        Thread.Sleep(50);
+                    }
+                }
+                catch (Exception)
+                {
+                    // 포트가 닫히면 종료
+                }
+            });
+            pump.IsBackground = true;
+            pump.Name = "CID receive " + port.PortName;
+            pump.Start();
         }
 
         public void Dispose()

@@ -100,7 +100,9 @@ namespace QUADARIO.CID
             if (result < 0)
             {
                 close();
+                return result;
             }
+            mDevice.startReceivePumpOnMono();
             return result;
         }
 

@@ -3684,6 +3684,11 @@ namespace MELTETIX.ModooPos.App
                     return -1;
                 }
 
+                if (this.tableMigrationTrigger(_sqlite, out message) < 0)
+                {
+                    return -1;
+                }
+
                 // Unlike the other failures this returns the positive code 1, yet it still ends
                 // the run before any column or index step.
                 if (!dropTables(_sqlite))

@@ -1,6 +1,5 @@
 using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.openapi.acct;
-using MELTETIX.ModooPos.App.openapi.store;
 using QUADARIO.CydeNia.App.Model;
 using System;
 using System.Collections.Generic;

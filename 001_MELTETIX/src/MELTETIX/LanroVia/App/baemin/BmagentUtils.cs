@@ -4,9 +4,7 @@ using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.openapi.baemin;
 using MELTETIX.ModooPos.App.openapi.naver;
-using MELTETIX.LanroVia.Auxiliary;
 using Nanoid;
 using Newtonsoft.Json;
 using System;
@@ -925,7 +923,7 @@ namespace MELTETIX.ModooPos.App.baemin
             return -99;
         }
 
-        public static int addDeliveryAppHistory(DaoBaseCRM dao, OrderStatus orderStatus)
+        public static int addDeliveryAppHistory(DaoBaseCRM dao, model.OrderStatus orderStatus)
         {
             try
             {

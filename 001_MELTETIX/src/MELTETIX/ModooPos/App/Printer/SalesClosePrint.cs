@@ -4,6 +4,7 @@ using MELTETIX.ModooPos.App.ui.popup;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using QUADARIO.CydeNia.App;
 
 namespace MELTETIX.ModooPos.App.Printer
 {

@@ -32,6 +32,17 @@ namespace MELTETIX.ModooPos.App.events
         public int baudRate { get; set; }
     }
 
+    /// <summary>
+    /// 상품 정보가 바뀌었을 때 주문 단말기에 보낼 상품/옵션 아이디 (OrderServerManageParm1.UpdateGoods)
+    /// </summary>
+    public class UpdateGoodsParam
+    {
+        public string goods_id { get; set; }
+        public string good_category_id { get; set; }
+        public string goods_option_id { get; set; }
+        public string goods_option_goods_link_id { get; set; }
+    }
+
     public class RelaidOrderParm2
     {
         public string sales_date { get; set; }

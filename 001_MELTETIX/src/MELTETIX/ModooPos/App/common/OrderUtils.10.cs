@@ -18,6 +18,14 @@ namespace MELTETIX.ModooPos.App.common
         }
 
         /// <summary>
+        /// 알림톡에 넣을 주문 상품 목록 ("상품 x 수량, ...")
+        /// </summary>
+        public static string getTextingStringOrderGoods(Order? order)
+        {
+            return StringUtils.getOrderMenuSummary(order, 0, ", ");
+        }
+
+        /// <summary>
         /// 주문 상태 표시 (S : 진행중, D : 배달중, F : 완료, C : 취소)
         /// </summary>
         public static string getDisplayOrderStatus(Order? order)

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.common;
 
 namespace MELTETIX.ModooPos.App.db
 {

@@ -682,7 +682,7 @@ namespace MELTETIX.ModooPos.App.db
                 string ORDER_NO,
                 string ORDER_ITEM_ID,
                 string GOODS_ID,
-                int? DISPLAY_ORDER
+                int? DISPLAY_ORDER = null
             )
         {
             try

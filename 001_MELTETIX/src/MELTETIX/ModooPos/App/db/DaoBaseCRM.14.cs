@@ -203,7 +203,7 @@ namespace MELTETIX.ModooPos.App.db
             return null;
         }
 
-        private T get<T>(string queryId, Hashtable hashtable)
+        private T get<T>(string queryId, Hashtable hashtable = null)
         {
             try
             {

@@ -826,7 +826,7 @@ namespace MELTETIX.ModooPos.App.db
         /// goods_id is always added, even when null. Returns the first row, or null when the list
         /// is null or empty.
         /// </summary>
-        public TGoods getGoods(string goods_id, string goods_category_id)
+        public TGoods getGoods(string goods_id, string goods_category_id = null)
         {
             Hashtable hashtable = new Hashtable()
                     {

@@ -16,7 +16,7 @@ namespace MELTETIX.ModooPos.App.db
     /// numeric code where 0 means success and negative values mean failure. Wrappers add fixed
     /// offsets to inner codes so the caller can tell which step failed.
     /// </summary>
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         /// <summary>
         /// placeOrderRaw의 상품/상품 이력/옵션/옵션 이력 데이터를 일괄 INSERT한다.

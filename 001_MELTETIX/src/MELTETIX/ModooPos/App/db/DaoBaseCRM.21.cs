@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace MELTETIX.ModooPos.App.db
 {
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         #region 보상
 

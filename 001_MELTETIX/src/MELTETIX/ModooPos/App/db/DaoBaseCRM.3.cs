@@ -13,11 +13,10 @@ using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.Model;
 using ITSCommon.Database;
 using IBatisNet.DataMapper;
-using IBatisNet.DataMapper.Configuration;
 
 namespace MELTETIX.ModooPos.App.db
 {
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         // Order Status V2
         internal IList<Order> SelectOrderStatusBySearch(int IdxOption, String sSearchText)

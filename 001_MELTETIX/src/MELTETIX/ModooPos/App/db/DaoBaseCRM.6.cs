@@ -16,7 +16,7 @@ namespace MELTETIX.ModooPos.App.db
     /// reminders, reward points and product lookup. Each method packs its arguments into a
     /// Hashtable whose keys must match the parameter names used by the named iBATIS statement.
     /// </summary>
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         /*
         * 결제 정보 입력하기

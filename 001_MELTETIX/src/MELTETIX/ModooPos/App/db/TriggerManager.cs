@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 
 using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.common;
 
 namespace MELTETIX.ModooPos.App.db
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
+using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.mateConnect.model;
 
 namespace MELTETIX.ModooPos.App.mateConnect

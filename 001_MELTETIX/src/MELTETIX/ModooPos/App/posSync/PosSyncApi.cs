@@ -1,3 +1,4 @@
+using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.openapi;
 using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.posSync.model;

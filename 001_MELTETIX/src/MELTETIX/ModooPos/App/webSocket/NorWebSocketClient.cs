@@ -1,5 +1,6 @@
 using log4net;
 using Newtonsoft.Json;
+using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.webSocket.model;
 using System;
 using System.Collections.Generic;
@@ -464,7 +465,7 @@ namespace MELTETIX.ModooPos.App.webSocket
             return -1;
         }
 
-        public async Task<T> callApi<T>(Request request, int timeout = 10 * 1000) where T : Response
+        public async Task<T> callApi<T>(Request request, int timeout = 10 * 1000) where T : Response, new()
         {
             try
             {

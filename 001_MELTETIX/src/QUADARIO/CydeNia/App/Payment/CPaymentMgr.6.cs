@@ -664,9 +664,9 @@ namespace QUADARIO.CydeNia.App.Payment
                 MELTETIX.ModooPos.App.ui.popup.payment.FormPayment uiPayment = new MELTETIX.ModooPos.App.ui.popup.payment.FormPayment("포장주문", order, false, null, true);
                 uiPayment.ShowDialog(ParentForm);
 
-                // Any approval result other than UNKNOWN counts as a completed process, including
-                // non-success results.
-                if (uiPayment.m_PaymentData.m_eApprovalResult != MELTETIX.ModooPos.App.model.ApprovalResult.UNKNOWN)
+                // Any approval result other than NONE counts as a completed process, including an
+                // approval whose data could not be saved.
+                if (uiPayment.m_PaymentData.m_eApprovalResult != PAYMENT_TYPE.NONE)
                 {
                     isCompletedPaymentProcess = true;
                 }

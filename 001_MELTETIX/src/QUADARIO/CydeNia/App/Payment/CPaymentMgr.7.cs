@@ -535,7 +535,7 @@ namespace QUADARIO.CydeNia.App.Payment
                     // action. A main POS notifies only when an order POS exists, and an order POS
                     // always notifies.
                     if (popupSplitCancle.m_PaymentSplitData != null
-                        && popupSplitCancle.m_PaymentSplitData.m_eApprovalResult != FormPaymentSplit.EAPPROVAL_RESULT.NONE)
+                        && popupSplitCancle.m_PaymentSplitData.m_eApprovalResult != PAYMENT_TYPE.NONE)
                     {
                         if (GlobalValue.IsMainPosMode)
                         {

@@ -9,10 +9,8 @@ using System.Threading;
 using Newtonsoft.Json;
 
 using AxKFTC_ASYNCFORPOSLib;
-using KFTC_ASYNCFORPOSLib;
 
 using AxLGUBASEOPENAPILib;
-using LGUBASEOPENAPILib;
 
 using AxKisPosAgentLib;
 

@@ -1,4 +1,3 @@
-using ftvspcnet;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -21,5 +21,7 @@ namespace MELTETIX.ModooPos.App.model.db
     {
         // 확장데이터
         public string goods_category_name { get; set; }
+        public int display_category_seq { get; set; }
+        public int goods_category_seq { get; set; }
     }
 }

@@ -7,6 +7,8 @@ namespace MELTETIX.ModooPos.App.model.db
     {
         // 확장데이터
         public string goods_name { get; set; }
+        public int display_category_seq { get; set; }
+        public int goods_seq { get; set; }
 
         public int? goods_price { get; set; }
 

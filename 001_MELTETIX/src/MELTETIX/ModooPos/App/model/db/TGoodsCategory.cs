@@ -7,6 +7,8 @@ namespace MELTETIX.ModooPos.App.model.db
     /// </summary>
     public class TGoodsCategory
     {
+        public int goods_category_seq { get; set; }
+        public int goods_set_seq { get; set; }
         public string goods_set_id { set; get; }
         public string goods_category_id { set; get; }
         public string goods_category_name { set; get; }

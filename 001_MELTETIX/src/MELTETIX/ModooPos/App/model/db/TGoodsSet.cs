@@ -7,6 +7,7 @@ namespace MELTETIX.ModooPos.App.model.db
     /// </summary>
     public class TGoodsSet
     {
+        public int goods_set_seq { get; set; }
         public string goods_set_id {get; set; }
         public string goods_set_name {get; set; }
         public string goods_set_type {get; set; }

@@ -737,7 +737,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                         orderMenuPanel.invalidateSelectedGoodsOptionButtons(null);
                     }
 
-                    if (payment.m_PaymentSplitData.m_eApprovalResult != ENUM_PAYPROC_RESULT.E_PAYPROC_FAIL)
+                    if (payment.m_PaymentSplitData.m_eApprovalResult != PAYMENT_TYPE.NONE)
                     {
                         // A zero paid amount means the split window closed without taking money,
                         // so only the totals are refreshed.
@@ -886,7 +886,7 @@ namespace MELTETIX.ModooPos.App.ui.order
 
                         // On any result other than failure, the order is read back so that
                         // printing and status checks see the paid amounts.
-                        if (payment.m_PaymentSplitData.m_eApprovalResult != ENUM_PAYPROC_RESULT.E_PAYPROC_FAIL)
+                        if (payment.m_PaymentSplitData.m_eApprovalResult != PAYMENT_TYPE.NONE)
                         {
                             lberefreshOrderData = true;
 
@@ -960,7 +960,7 @@ namespace MELTETIX.ModooPos.App.ui.order
 
                             updateOrderTotal(_order);
 
-                            if (payment.m_PaymentData.m_eApprovalResult != ENUM_PAYPROC_RESULT.E_PAYPROC_FAIL)
+                            if (payment.m_PaymentData.m_eApprovalResult != PAYMENT_TYPE.NONE)
                             {
                                 
                                 if (!isNormalPaymentMethod)

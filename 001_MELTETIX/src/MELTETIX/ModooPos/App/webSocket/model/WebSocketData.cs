@@ -1,23 +1,14 @@
+using MELTETIX.ModooPos.App.model.orderServer;
+
 namespace MELTETIX.ModooPos.App.webSocket.model
 {
     /// <summary>
-    /// 주문 중계 서버 웹소켓 메시지의 공통 헤더. 응답의 cmd 는 요청 cmd 앞에 "ack_" 를 붙인 것이다.
+    /// 주문 중계 서버 웹소켓 메시지의 공통 헤더 (항목은 오더서버 소켓 메시지와 같다).
+    /// 응답의 cmd 는 요청 cmd 앞에 "ack_" 를 붙인 것이다.
     /// </summary>
-    public class WebSocketData
+    public class WebSocketData : SocketData
     {
         private const string ACK_PREFIX = "ack_";
-
-        public string cmd { get; set; }
-        public string from_product_code { get; set; }
-        public string from_device_id { get; set; }
-        public string from_device_no { get; set; }
-        public string from_floor_id { get; set; }
-        public string from_table_id { get; set; }
-        public string to_product_code { get; set; }
-        public string to_device_id { get; set; }
-        public string message_id { get; set; }
-        public string message_dt { get; set; }
-        public string message { get; set; }
 
         /// <summary>
         /// 명령어의 응답 명령어 ("ack_" + cmd)
@@ -25,11 +16,6 @@ namespace MELTETIX.ModooPos.App.webSocket.model
         public static string createAckCmd(string cmd)
         {
             return ACK_PREFIX + cmd;
-        }
-
-        public string createAckCmd()
-        {
-            return createAckCmd(cmd);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App;
+using common = MELTETIX.ModooPos.App.common;
 using Log = MELTETIX.ModooPos.App.common.Log;
 using QUADARIO.SmartPosSystem.Common.SVan;
 using QUADARIO.SmartPosSystem.Common.SVan.Dto;

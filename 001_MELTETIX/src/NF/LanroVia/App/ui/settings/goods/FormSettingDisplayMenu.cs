@@ -1,7 +1,6 @@
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.scheduler;
 using MELTETIX.Library.UIControls.control;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,32 @@
+-- POS 데이터 동기화 트리거 제거 (trigger_create.sql 의 트리거)
+
+DROP TRIGGER IF EXISTS `trg_sync_order_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_order_update`;
+DROP TRIGGER IF EXISTS `trg_sync_order_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoods_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoods_update`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoods_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodshistory_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodshistory_update`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodshistory_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodsoption_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodsoption_update`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodsoption_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodsoptionhistory_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodsoptionhistory_update`;
+DROP TRIGGER IF EXISTS `trg_sync_v2ordergoodsoptionhistory_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_payment_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_payment_update`;
+DROP TRIGGER IF EXISTS `trg_sync_payment_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_paymentsplit_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_paymentsplit_update`;
+DROP TRIGGER IF EXISTS `trg_sync_paymentsplit_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_issuecashreceipt_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_issuecashreceipt_update`;
+DROP TRIGGER IF EXISTS `trg_sync_issuecashreceipt_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_customer_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_customer_update`;
+DROP TRIGGER IF EXISTS `trg_sync_customer_delete`;
+DROP TRIGGER IF EXISTS `trg_sync_treward_insert`;
+DROP TRIGGER IF EXISTS `trg_sync_treward_update`;
+DROP TRIGGER IF EXISTS `trg_sync_treward_delete`;
