@@ -60,6 +60,7 @@ namespace StandIn
     {
         public int Status;
         public JToken Body;
+        public string Text;
 
         public Reply(int status, object body)
         {
@@ -191,9 +192,9 @@ namespace StandIn
             Console.WriteLine("{0} {1} {2} -> {3}", DateTime.Now.ToString("HH:mm:ss"), call.Method, context.Request.Url.PathAndQuery, reply.Status);
             try
             {
-                byte[] bytes = Encoding.UTF8.GetBytes(reply.Body.ToString(Formatting.None));
+                byte[] bytes = Encoding.UTF8.GetBytes(reply.Text ?? reply.Body.ToString(Formatting.None));
                 context.Response.StatusCode = reply.Status;
-                context.Response.ContentType = "application/json; charset=utf-8";
+                context.Response.ContentType = reply.Text != null ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.OutputStream.Close();
@@ -228,6 +229,13 @@ namespace StandIn
                 case "osp": return Relay.Osp(call);
                 case "stat": return Relay.Stat(call);
                 case "admin": return admin(call);
+                case "order_app_analysis":
+                    // 배달 앱 주문 분석 모듈의 버전 정보 ("업데이트 여부,버전") : 이 서버에는 올려 둔 업데이트가 없습니다.
+                    if (call.Path.Length == 2 && call.Path[1].EndsWith(".txt"))
+                    {
+                        return new Reply(200, null) { Text = "false,0.0.0.0" };
+                    }
+                    return Reply.NotFound("no update file");
             }
             return Reply.NotFound("unknown path: " + string.Join("/", call.Path));
         }

@@ -433,11 +433,12 @@ namespace StandIn
             {
                 string type = call.Query("order_co_type") ?? string.Empty;
                 JArray list = new JArray();
-                for (int i = 0; i < _orderCompanies.GetLength(0); i++)
+                // 서버가 가진 주문서 연동사는 서비스("S")용뿐입니다. 시험("T")용은 없습니다.
+                for (int i = 0; i < _orderCompanies.GetLength(0) && (type == "S" || type == string.Empty); i++)
                 {
                     list.Add(new JObject
                     {
-                        ["order_co_id"] = _orderCompanies[i, 0], ["order_co_name"] = _orderCompanies[i, 1], ["order_co_type"] = type,
+                        ["order_co_id"] = _orderCompanies[i, 0], ["order_co_name"] = _orderCompanies[i, 1], ["order_co_type"] = "S",
                         ["order_accept_mode"] = "manual", ["order_receipt_count"] = 1, ["order_co_port"] = i + 1,
                         ["order_co_description"] = _orderCompanies[i, 1], ["order_co_icon"] = string.Empty, ["order_accept_sound"] = string.Empty, ["use_flag"] = "Y",
                     });

@@ -318,8 +318,8 @@ namespace StandIn
                     }
                 case "cancel":
                     {
-                        string code;
-                        string error = cancelCall(found, out code);
+                        string code = "0206";
+                        string error = found != null && found.store != store ? "가맹점정보가 콜 등록한 가맹점정보와 일치하지 않습니다" : cancelCall(found, out code);
                         return Reply.Ok(tt(new { responsetype = type, store, trackno, seq = (string)body["seq"], resultcode = code, message = error ?? "성공" }));
                     }
                 case "callinfo":

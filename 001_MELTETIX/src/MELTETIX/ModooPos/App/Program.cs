@@ -16,7 +16,6 @@ using MELTETIX.ModooPos.App.common;
 using log4net;
 
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.UI;
 
 using QUADARIO.CydeNia.App.Utils;
 

@@ -9,7 +9,6 @@ using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.common;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.db;
-using QUADARIO.CydeNia.App.AppOrder;
 using MELTETIX.ModooPos.App.events;
 using DeliveryAgency.Model;
 using QUADARIO.CydeNia.App.Model;

@@ -7,21 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
-using MELTETIX.GarverenPos.App;
-using MELTETIX.GarverenPos.App.db;
-using MELTETIX.GarverenPos.App.model;
-using MELTETIX.GarverenPos.App.ui;
-using MELTETIX.GarverenPos.App.common;
-using MELTETIX.GarverenPos.App.ui.popup;
-using MELTETIX.GarverenPos.App.ui.popup.order;
-using MELTETIX.GarverenPos.App.ui.payment;
-using MELTETIX.GarverenPos.App.GUIControl;
-using MELTETIX.GarverenPos.DevComponent;
-using MELTETIX.GarverenPos.DevComponent.CardReader;
-using MELTETIX.GarverenPos.DevComponent.SignPad;
-using MELTETIX.GarverenPos.DevComponent.Scanner;
-using MELTETIX.GarverenPos.DevComponent.OrderKiosk;
-using NF.GarverenPod.DevComponent.FoodCar;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Library.UIControls.control;
 

@@ -1,5 +1,3 @@
-using ST.MainBiz.Service;
-using ST.MainBiz.Model;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,7 +5,6 @@ using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using MELTETIX.ModooPos.App;
-using MELTETIX.ModooPos.App.db.Entity;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.Model;
@@ -15,7 +12,6 @@ using QUADARIO.CydeNia.App.GUIControl;
 using QUADARIO.CydeNia.App.Service;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
-using QUADARIO.CydeNia.App.Service.ModooPos;
 using System.Linq;
 
 

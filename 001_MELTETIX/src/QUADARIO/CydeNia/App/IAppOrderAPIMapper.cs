@@ -1,4 +1,3 @@
-using QUADARIO.CydeNia.App.AppOrder.Model;
 using QUADARIO.CydeNia.App.Model;
 
 namespace QUADARIO.CydeNia.App

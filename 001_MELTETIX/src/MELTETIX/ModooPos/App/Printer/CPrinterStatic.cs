@@ -1,4 +1,3 @@
-using MELTETIX.ModooPos.App.Printer.printer;
 using System.Collections.Generic;
 
 namespace MELTETIX.ModooPos.App.Printer

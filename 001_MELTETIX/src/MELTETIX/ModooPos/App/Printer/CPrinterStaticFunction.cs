@@ -1,14 +1,7 @@
 using Newtonsoft.Json;
-using MELTETIX.ModooPos.App.back;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.custom;
-using MELTETIX.ModooPos.App.custom.migration.v1;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.entity;
-using MELTETIX.ModooPos.App.model.gift;
-using MELTETIX.ModooPos.App.model.mseat;
-using MELTETIX.ModooPos.App.model.oilfix;
 using MELTETIX.ModooPos.App.ui.hall;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.printer;

@@ -8,21 +8,12 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.ModooPos.App.model.devices.scale;
-using MELTETIX.ModooPos.App.model.frame;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.controls;
-using MELTETIX.ModooPos.App.Printer.AutomanMDP100;
-using MELTETIX.ModooPos.App.views;
 using QUADARIO.CydeNia.App.Utils;
-using SQLiteLibrary;
-using MELTETIX.ModooPos.App.model.table;
 using MELTETIX.ModooPos.App.model.order;
-using MELTETIX.ModooPos.App.model.packing;
 using QUADARIO.CydeNia.App.Payment;
 using MELTETIX.ModooPos.App.model.payment;
-using MELTETIX.ModooPos.App.model.log;
-using MELTETIX.ModooPos.App.model.occasional_sales;
 using QUADARIO.CydeNia.App;
 
 namespace MELTETIX.ModooPos.App.Printer

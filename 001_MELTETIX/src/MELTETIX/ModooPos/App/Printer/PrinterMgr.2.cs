@@ -1,10 +1,5 @@
-using MELTETIX.ModooPos.App.Printer.Common; 
-using MELTETIX.ModooPos.App.Printer.StarPrinter;
-using Nrf.Application.Common.Extensions;
-using SyJson;
 using System.IO.Pipes;
 using System.Text;
-using QUADARIO.CydeNia.App.BizMessageModel;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.Biz;
 

@@ -10,13 +10,10 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.control.Print_Form;
 
 using QUADARIO.CydeNia.App.Utils;
-using QUADARIO.CydeNia.App.Impl;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
-using QUADARIO.CydeNia.App.Impl.OrderInfo;
 
 namespace MELTETIX.ModooPos.App.Printer
 {

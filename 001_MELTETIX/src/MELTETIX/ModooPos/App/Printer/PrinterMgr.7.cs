@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Management;
 using System.Text;
 using QUADARIO.CydeNia.App.Common;
-using QUADARIO.CydeNia.App.Common.Util;
 using MELTETIX.ModooPos.App.printer;
-using PrintService;
 using QUADARIO.CydeNia.App.Model;
 using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.Utils;
-using QUADARIO.CydeNia.App.Model.Printer;
-using QUADARIO.CydeNia.App.Common.JsonUtil;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.waitingNumber;
 using QUADARIO.CydeNia.App.V2.Model;
 
 namespace MELTETIX.ModooPos.App.Printer

@@ -4,7 +4,6 @@ using MELTETIX.ModooPos.App.common;
 using System.Drawing.Printing;
 using System.Resources;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Util;
 using MELTETIX.ModooPos.App.db;
 using System;
 using System.Linq;
@@ -15,7 +14,6 @@ using MELTETIX.ModooPos.App.config;
 using QUADARIO.CydeNia.App.Payment;
 using MELTETIX.ModooPos.App.utils;
 using IBatisNet.DataMapper;
-using MELTETIX.ModooPos.App.Logic;
 using QUADARIO.CydeNia.App.Common;
 using static MELTETIX.ModooPos.App.common.RewardUtils;
 

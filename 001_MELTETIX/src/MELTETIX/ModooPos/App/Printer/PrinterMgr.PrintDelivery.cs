@@ -1,5 +1,4 @@
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Printer.BIXOLON;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,7 +12,6 @@ using MELTETIX.ModooPos.App.webSocket.model;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
 using MELTETIX.ModooPos.App.webSocket;
-using MELTETIX.ModooPos.App.Purchase;
 using QUADARIO.CydeNia.App.PackageOrder;
 #endregion
 

@@ -13,6 +13,9 @@ namespace MELTETIX.ModooPos.App.SalesData
         //서버 전송 를 시도하는 횟수
         SEND_DATA_MAX_CNT = 6,
     }
+}
+namespace MELTETIX.ModooPos.App.enums
+{
     public enum eResApiCode_SalesData
     {
         SUCCESS = 1,
@@ -23,6 +26,9 @@ namespace MELTETIX.ModooPos.App.SalesData
         /// </summary>
         MOVE_TO_BACKUP = -300,
     }
+}
+namespace MELTETIX.ModooPos.App.SalesData
+{
     public enum ESalesDataUploadType
     {
         NEW,

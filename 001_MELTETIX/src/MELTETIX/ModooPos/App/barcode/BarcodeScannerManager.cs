@@ -1,4 +1,3 @@
-using MELTETIX.ModooPos.App.Common;
 using System.Linq.Expressions;
 
 namespace MELTETIX.ModooPos.App.barcode

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DeliveryAgency;
 using DeliveryAgency.Model;
 using DeliveryAgency.Util;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;

@@ -3,31 +3,24 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model.UI;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.popup;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.CallOut.View;
 using MELTETIX.ModooPos.App.Properties;
 using QUADARIO.CydeNia.App.OrderSheetProcess;
 using MELTETIX.ModooPos.App.orderServer;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
 using QUADARIO.CydeNia.App.OrderSheetProcess.Model;
-using QUADARIO.CydeNia.App.Model.OrderSheetProcess;
-using QUADARIO.CydeNia.Servive.SignalRServer.Model.RequestModel.receive;
-using MELTETIX.ModooPos.App.orderTable.model;
 using MELTETIX.ModooPos.App.model.orderServer;
 using QUADARIO.CydeNia.App.V2.Model;
 using Nanoid;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.orderServer.KakaotalkStoreOrder;
 using MELTETIX.ModooPos.App.webSocket;
 using MELTETIX.ModooPos.App.webSocket.model;
-using MELTETIX.ModooPos.App.xor;
 
 namespace MELTETIX.ModooPos.App.common
 {

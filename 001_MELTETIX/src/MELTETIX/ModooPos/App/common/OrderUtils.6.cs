@@ -9,7 +9,6 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.openapi.nor;
-using MELTETIX.ModooPos.App.openapi.nor.util;
 using MELTETIX.ModooPos.App.properties;
 using MELTETIX.ModooPos.App.util;
 using System;

@@ -1,12 +1,8 @@
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.Request;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.util;
-using MELTETIX.ModooPos.App.V2.db;
-using MELTETIX.ModooPos.App.webSocket.Main;
-using MELTETIX.ModooPos.App.webSocket.Nor;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,8 +11,6 @@ using QUADARIO.CydeNia.App.V2.Model;
 using V2 = QUADARIO.CydeNia.App.V2;
 using v2_db = MELTETIX.ModooPos.App.V2.db;
 using model = MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.Controller.V2;
-using MELTETIX.ModooPos.App.Controller;
 using MELTETIX.ModooPos.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.fintech;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
-using MELTETIX.ModooPos.App.simplePayment;
 using MELTETIX.ModooPos.App.ui.order;
 using System;
 using System.Collections.Generic;

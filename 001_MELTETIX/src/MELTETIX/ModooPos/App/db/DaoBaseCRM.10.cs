@@ -7,7 +7,6 @@ using QUADARIO.CydeNia.App.Utils;
 using System.Linq;
 using QUADARIO.CydeNia.App.V2.Model;
 using System.Data.SQLite;
-using QUADARIO.CydeNia.App.DataSvc;
 
 namespace MELTETIX.ModooPos.App.db
 {

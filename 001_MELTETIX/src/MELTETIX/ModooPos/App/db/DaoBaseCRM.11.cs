@@ -1,10 +1,8 @@
-using Dao;
 using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TR_ApplicationKit.common.utils;
 using QUADARIO.CydeNia.App.V2.Model;
 
 namespace MELTETIX.ModooPos.App.db

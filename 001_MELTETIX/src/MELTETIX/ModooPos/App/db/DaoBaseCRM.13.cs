@@ -3,7 +3,6 @@ using System.Collections;
 using MELTETIX.ModooPos.App.common;
 using System.Collections.Generic;
 using System.Linq;
-using MELTETIX.Common.Daos;
 using IBatisNet.DataMapper;
 using MELTETIX.ModooPos.App.model.db;
 using QUADARIO.CydeNia.App.V2.Model;

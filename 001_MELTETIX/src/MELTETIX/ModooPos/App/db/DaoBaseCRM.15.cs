@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using TR_COMMON.Util.ETC;
 using static MELTETIX.ModooPos.App.common.ToastsManager;
 
 namespace MELTETIX.ModooPos.App.db

@@ -1,4 +1,3 @@
-using MELTETIX.ModooPos.App.biz;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.orderServer;
 using System;

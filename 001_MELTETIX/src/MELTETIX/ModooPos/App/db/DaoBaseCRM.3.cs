@@ -11,7 +11,6 @@ using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.Model;
-using ITSCommon.Database;
 using IBatisNet.DataMapper;
 
 namespace MELTETIX.ModooPos.App.db

@@ -4,10 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using QUADARIO.CydeNia.App.Accounting;
-using QUADARIO.CydeNia.App.Config;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Module.DeviceManage;
 using QUADARIO.CydeNia.App.Payment;
 using static MELTETIX.ModooPos.App.common.GlobalValue;
 

@@ -7,7 +7,6 @@ using QUADARIO.CydeNia.App.Model;
 
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.controls;
-using MELTETIX.ModooPos.App.Modules;
 
 namespace MELTETIX.ModooPos.App.db
 {
@@ -28,6 +27,7 @@ namespace MELTETIX.ModooPos.App.db
             try
             {
                 Hashtable ht = new Hashtable();
+                ht.Add("PAYMENT_ID", paymentDetail.PAYMENT_ID);
                 ht.Add("ACQUIRER_CODE", paymentDetail.ACQUIRER_CODE);
                 ht.Add("ACQUIRER_NAME", paymentDetail.ACQUIRER_NAME);
                 ht.Add("APPROVAL_AMOUNT", paymentDetail.APPROVAL_AMOUNT);

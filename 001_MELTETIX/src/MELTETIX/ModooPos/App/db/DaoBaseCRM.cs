@@ -2,7 +2,6 @@ using IBatisNet.DataMapper;
 using log4net;
 using log4net.Config;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Configure;
 using System;
 using System.Collections;
 using System.Collections.Generic;

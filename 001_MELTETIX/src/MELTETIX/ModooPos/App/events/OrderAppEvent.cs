@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QUADARIO.MybellSocket.Core.Common;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.orderRelay;
 using MELTETIX.ModooPos.App.orderRelay.model;
@@ -15,17 +14,12 @@ using MELTETIX.ModooPos.App.model.db;
 using QUADARIO.CydeNia.App.Manage;
 using MELTETIX.ModooPos.App.ui.part;
 using QUADARIO.CydeNia.App.Printer;
-using QUADARIO.CydeNia.App.orderServer;
-using MELTETIX.Library.UIControls.dialog;
 using MELTETIX.ModooPos.App.ui.order.controls;
 using log4net;
 using MELTETIX.ModooPos.App.db;
-using QUADARIO.CydeNia.App.Constant;
 using QUADARIO.CydeNia.App.DataManage;
 using QUADARIO.CydeNia.Core.Utility;
 using QUADARIO.CydeNia.App.Dialog;
-using MELTETIX.ModooPos.App.model.plocket;
-using QUADARIO.CydeNia.App.TableDevice.Barcord;
 using QUADARIO.CydeNia.App.V2.Model;
 
 namespace MELTETIX.ModooPos.App.events

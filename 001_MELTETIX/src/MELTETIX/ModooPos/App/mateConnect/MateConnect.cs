@@ -1,6 +1,6 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Spreadsheet;
-using Magent;
+using static MELTETIX.ModooPos.App.mateConnect.Magent;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
@@ -13,7 +13,6 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
 using Newtonsoft.Json;
-using NhnCloudSdk;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,12 +22,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.OrderApp.General;
-using QUADARIO.CydeNia.App.Share.AppConst;
-using QUADARIO.CydeNia.App.Share.SystemUtils;
 using QUADARIO.CydeNia.App.V2.Model;
-using QUADARIO.CydeNia.App.V2.Model.AppConst;
-using QUADARIO.CydeNia.App.V2.Model.CodeDetail;
-using yogi.tool;
 
 namespace MELTETIX.ModooPos.App.mateConnect {
     class MateConnect {

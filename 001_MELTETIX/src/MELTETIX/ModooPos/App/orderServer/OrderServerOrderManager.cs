@@ -1,9 +1,7 @@
 using log4net;
-using MELTETIX.Library.Utils;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Differences;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.commonUi.todone;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;

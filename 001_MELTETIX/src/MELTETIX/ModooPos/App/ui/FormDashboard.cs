@@ -6,38 +6,23 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ftvspcnetLib;
 using System.Linq;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.Dlg;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.openapi.acct.data;
-using MELTETIX.ModooPos.App.model.webapi.common;
 using MELTETIX.ModooPos.App.openapi.acct;
-using MELTETIX.ModooPos.App.payment.provider.fintech.kftc;
-using MELTETIX.ModooPos.App.payment.provider.fintech.pos_atl;
-using MELTETIX.ModooPos.App.payment.provider.simple.lg;
-using MELTETIX.ModooPos.App.payment.provider.simple.kt;
-using MELTETIX.ModooPos.App.payment.provider.simple.mh;
-using MELTETIX.ModooPos.App.payment.service;
-using MELTETIX.ModooPos.App.printer.common.provider;
 using MELTETIX.ModooPos.App.service;
 using MELTETIX.ModooPos.App.ui.dialog;
 using MELTETIX.ModooPos.App.ui.page;
 using MELTETIX.ModooPos.App.ui.service;
-using MELTETIX.ModooPos.App.webapi.common;
 using MELTETIX.Library.UIControls.control;
 using Image = System.Drawing.Image;
 using MELTETIX.ModooPos.App.model.openapi;
 using QUADARIO.CydeNia.App.Model;
 using System.Threading.Tasks;
 using MELTETIX.ModooPos.App.openapi.nor;
-using MELTETIX.ModooPos.App.model.openapi.nor.request;
-using MELTETIX.ModooPos.App.model.openapi.nor.data;
-using MELTETIX.ModooPos.App.easypaylib;
 using IBatisNet.DataMapper;
-using MELTETIX.ModooPos.App.model.openapi.nor.response;
 
 namespace MELTETIX.ModooPos.App.ui
 {

@@ -11,12 +11,11 @@ namespace MELTETIX.ModooPos.App.ui
 {
     public partial class FormMain : FormBase, IMessageFilter, KtCallManagerEvent, lgu.LgUCallManagerEvent
     {
-        private db.DaoBaseCRM _dao;
 
         public void onOrderServerErrorHandler(String error, Exception ex)
         {
             Log.Error(error);
-            common.ToastsManager.toastsError(error, 10000);
+            App.common.ToastsManager.toastsError(error, 10000);
         }
 
         public Response onOrderServerLockTableHandler(RequestLockTable request)

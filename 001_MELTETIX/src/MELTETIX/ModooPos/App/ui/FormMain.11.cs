@@ -23,13 +23,12 @@ using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.payment;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Manager;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
+using static MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
 using Newtonsoft.Json;
 using QUADARIO.CydeNia.App.Manager;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.OrderSheetProcess.Model;
 using QUADARIO.CydeNia.App.Payment;
-using QUADARIO.CydeNia.App.Sales;
 using QUADARIO.CydeNia.App.V2.Model;
 using PrintUtils = MELTETIX.ModooPos.App.common.PrintUtils;
 

@@ -1,33 +1,13 @@
-using MELTETIX.ModooPos.App.kgb;
-using MELTETIX.ModooPos.App.kt;
-using MELTETIX.ModooPos.App.Messenger.Commands;
-using MELTETIX.ModooPos.App.Messenger.Device.Scanner;
-using MELTETIX.ModooPos.App.mvan;
-using MELTETIX.ModooPos.App.OrderServings.Device.Printer.Model;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
-using MELTETIX.ModooPos.App.mp;
-using MELTETIX.ModooPos.App.sister;
-using MELTETIX.ModooPos.App.senter;
-using MELTETIX.ModooPos.App.nicevan;
-using MELTETIX.ModooPos.App.punchh;
-using MELTETIX.ModooPos.App.update;
-using MELTETIX.ModooPos.App.appdata;
-using MELTETIX.ModooPos.App.remote;
-using MELTETIX.ModooPos.App.s1i;
-using MELTETIX.ModooPos.App.sec;
-using MELTETIX.ModooPos.App.wavepos;
 using MELTETIX.ModooPos.App.vcat;
 using MELTETIX.Library.UIControls.form;
 using System;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.ynpos;
 using QUADARIO.CydeNia.App.Model;
 using System.Linq;
-using MELTETIX.ModooPos.App.OrderServings.OkPos;
-using MELTETIX.ModooPos.App.OpenApi;
 using MELTETIX.ModooPos.App.model.orderServer;
 using QUADARIO.CydeNia.App.V2.Model;
 using MELTETIX.ModooPos.App.common;
@@ -40,7 +20,6 @@ namespace MELTETIX.ModooPos.App.ui
 	public partial class FormMain : FormBase, IMessageFilter, KtCallManagerEvent, LgUCallManagerEvent
     {
         #region OrderServer
-        delegate Response onOrderServerUpdatedOrderHandlerDelegate(RequestUpdatedOrder requestUpdatedOrder);
         /// <summary>
         /// Entry point for order-update requests. Work is marshalled to the UI thread because it
         /// shows toasts and refreshes the main form. A non-empty message selects delivery
@@ -61,7 +40,7 @@ namespace MELTETIX.ModooPos.App.ui
             {
                 // Outside order-POS mode the request is accepted with 200 and nothing is changed,
                 // so the server does not retry.
-                if (common.GlobalValue.IsOrderPosMode == false)
+                if (App.common.GlobalValue.IsOrderPosMode == false)
                 {
                     return Response.createResponseT(requestUpdatedOrder, 200, "처리대상 없음");
                 }
@@ -84,13 +63,13 @@ namespace MELTETIX.ModooPos.App.ui
                             return Response.createResponseT(requestUpdatedOrder, 200, "주문 정보 없음.");
                         }
 
-                        var actionResult = common.OrderPosUtils.doReplacePlaceOrderRawDelivery(this, _dao, requestUpdatedOrder.order_raw, requestUpdatedOrder.from_floor_id, requestUpdatedOrder.from_table_id, requestUpdatedOrder.order.order_uuid, requestUpdatedOrder.order.order_no, out resultString);
+                        var actionResult = App.common.OrderPosUtils.doReplacePlaceOrderRawDelivery(this, _dao, requestUpdatedOrder.order_raw, requestUpdatedOrder.from_floor_id, requestUpdatedOrder.from_table_id, requestUpdatedOrder.order.order_uuid, requestUpdatedOrder.order.order_no, out resultString);
 
                         // A negative result means failure. resultString carries the reason shown
                         // to the user and sent back with 400.
                         if (actionResult < 0)
                         {
-                            common.ToastsManager.toastsError(resultString, 10000);
+                            App.common.ToastsManager.toastsError(resultString, 10000);
                             return Response.createResponseT(requestUpdatedOrder, 400, resultString);
                         }
                     }
@@ -98,11 +77,11 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         // Unlike the delivery branch, order_uuid is not checked before deletion;
                         // only order_no was checked above.
-                        var actionResult = common.OrderPosUtils.doDeleteOrder(this, _dao, requestUpdatedOrder.from_floor_id, requestUpdatedOrder.from_table_id, requestUpdatedOrder.order.order_uuid, requestUpdatedOrder.order.order_no, out resultString);
+                        var actionResult = App.common.OrderPosUtils.doDeleteOrder(this, _dao, requestUpdatedOrder.from_floor_id, requestUpdatedOrder.from_table_id, requestUpdatedOrder.order.order_uuid, requestUpdatedOrder.order.order_no, out resultString);
 
                         if (actionResult < 0)
                         {
-                            common.ToastsManager.toastsError(resultString, 10000);
+                            App.common.ToastsManager.toastsError(resultString, 10000);
                             return Response.createResponseT(requestUpdatedOrder, 400, resultString);
                         }
                     }
@@ -114,10 +93,10 @@ namespace MELTETIX.ModooPos.App.ui
                         return Response.createResponseT(requestUpdatedOrder, 200, "주문 정보 없음.");
                     }
 
-                    var actionResult = common.OrderPosUtils.doReplacePlaceOrderRaw(this, _dao, requestUpdatedOrder.order_raw, requestUpdatedOrder.from_floor_id, requestUpdatedOrder.from_table_id, requestUpdatedOrder.order.order_uuid, requestUpdatedOrder.order.order_no, out resultString);
+                    var actionResult = App.common.OrderPosUtils.doReplacePlaceOrderRaw(this, _dao, requestUpdatedOrder.order_raw, requestUpdatedOrder.from_floor_id, requestUpdatedOrder.from_table_id, requestUpdatedOrder.order.order_uuid, requestUpdatedOrder.order.order_no, out resultString);
                     if (actionResult < 0)
                     {
-                        common.ToastsManager.toastsError(resultString, 10000);
+                        App.common.ToastsManager.toastsError(resultString, 10000);
                         return Response.createResponseT(requestUpdatedOrder, 400, resultString);
                     }
                 }
@@ -135,7 +114,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        delegate Response onOrderServerUpdateOrderItemHandlerDelegate(RequestUpdateOrderItem requestUpdateOrderItem);
         /// <summary>
         /// Applies cooking and serving status changes to the items and options of an existing local
         /// order. Any lookup or database failure stops processing and answers 400.
@@ -154,7 +132,7 @@ namespace MELTETIX.ModooPos.App.ui
                 // null-conditional checks further down, so a request without orders throws and is
                 // answered with 500 from the catch block instead of 400.
                 var order_no = requestUpdateOrderItem.orders.order_no;
-                var order = string.IsNullOrEmpty(order_no) ? null : common.OrderUtils.getOrder(_dao, order_no);
+                var order = string.IsNullOrEmpty(order_no) ? null : App.common.OrderUtils.getOrder(_dao, order_no);
 
                 if (order == null)
                 {
@@ -226,7 +204,7 @@ namespace MELTETIX.ModooPos.App.ui
                             // identical request updates the database but shows no toast.
                             if (Settings.UseShowToastCookStatus && string.Compare(orderOptionItem.COOKING_STATUS, updateOrderOptionItemDetail.option_cooking_status) != 0)
                             {
-                                string displayString = string.Format("{0} 주문의 옵션상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderOptionItem.NAME, common.OrderUtils.getCookingStatusDisplay(updateOrderOptionItemDetail.option_cooking_status));
+                                string displayString = string.Format("{0} 주문의 옵션상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderOptionItem.NAME, App.common.OrderUtils.getCookingStatusDisplay(updateOrderOptionItemDetail.option_cooking_status));
                                 ToastsManager.toastsInformation(displayString, 5000);
                             }
                         }
@@ -257,7 +235,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                                 if (Settings.UseShowToastServeStatus && string.Compare(orderOptionItem.SERVING_STATUS, updateOrderOptionItemDetail.option_serving_status) != 0)
                                 {
-                                    string displayString = string.Format("{0} 주문의 옵션상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderOptionItem.NAME, common.OrderUtils.getServingStatusDisplay(updateOrderOptionItemDetail.option_serving_status));
+                                    string displayString = string.Format("{0} 주문의 옵션상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderOptionItem.NAME, App.common.OrderUtils.getServingStatusDisplay(updateOrderOptionItemDetail.option_serving_status));
                                     ToastsManager.toastsInformation(displayString, 5000);
                                 }
                             }
@@ -278,7 +256,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                         if (Settings.UseShowToastCookStatus && string.Compare(orderItem.GOODS_COOKING_STATUS, updateOrderItemDetail.goods_cooking_status) != 0)
                         {
-                            string displayString = string.Format("{0} 주문 상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderItem.NAME, common.OrderUtils.getCookingStatusDisplay(updateOrderItemDetail.goods_cooking_status));
+                            string displayString = string.Format("{0} 주문 상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderItem.NAME, App.common.OrderUtils.getCookingStatusDisplay(updateOrderItemDetail.goods_cooking_status));
                             ToastsManager.toastsInformation(displayString, 5000);
                         }
                     }
@@ -294,7 +272,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                         if (Settings.UseShowToastServeStatus && string.Compare(orderItem.GOODS_SERVING_STATUS, updateOrderItemDetail.goods_serving_status) != 0)
                         {
-                            string displayString = string.Format("{0} 주문 상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderItem.NAME, common.OrderUtils.getServingStatusDisplay(updateOrderItemDetail.goods_serving_status));
+                            string displayString = string.Format("{0} 주문 상품 {1}이(가) {2} 되었습니다.", order.ORDER_NO, orderItem.NAME, App.common.OrderUtils.getServingStatusDisplay(updateOrderItemDetail.goods_serving_status));
                             ToastsManager.toastsInformation(displayString, 5000);
                         }
                     }
@@ -320,7 +298,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        delegate Response onOrderServerCancelOrderHandlerDelegate(RequestCancelOrder requestCancelOrder);
         /// <summary>
         /// Cancel requests are always refused with 500; the catch block is reachable only through
         /// the marshalling above.
@@ -345,7 +322,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        delegate Response onOrderServerChangeOrderHandlerDelegate(RequestChangeOrder requestChangeOrder);
         /// <summary>
         /// Change requests are refused the same way as cancel requests.
         /// </summary>
@@ -369,7 +345,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        delegate Response onOrderServerCompleteOrderHandlerDelegate(RequestCompleteOrder requestCompleteOrder);
 
         /// <summary>
         /// Completes a delivery order identified by order_id_2 and then switches the sub screen to
@@ -419,7 +394,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        delegate Response onOrderServerGetOrderHandlerDelegate(RequestGetOrder request);
 
         /// <summary>
         /// Unlike the other handlers, this one does not marshal to the UI thread, and it only reads
@@ -438,19 +412,19 @@ namespace MELTETIX.ModooPos.App.ui
                     // sales date is used; with one, that order is read directly.
                     if (string.IsNullOrEmpty(request.order_no) == true )
                     {
-                        actionResult = common.OrderUtils.getProcessingShopOrder(_dao, request.from_table_id, common.GlobalValue.SalesDate);
+                        actionResult = App.common.OrderUtils.getProcessingShopOrder(_dao, request.from_table_id, App.common.GlobalValue.SalesDate);
                     } 
                     else
                     {
                         actionResult = _dao.SelectOrderByOrderID(request.order_no);
                     }
 
-                    return Response.createResponseGetOrder(request, common.OrderUtils.getPlaceOrderRawData(actionResult, _dao),null, 200, "성공");
+                    return Response.createResponseGetOrder(request, App.common.OrderUtils.getPlaceOrderRawData(actionResult, _dao),null, 200, "성공");
                 }
                 else
                 {
-                    var actionResult = common.OrderUtils.getProcessingShopOrderWithOrderList(_dao, request.from_table_id, common.GlobalValue.SalesDate);
-                    return Response.createResponseGetOrder(request, common.OrderUtils.convertToPlaceOrderData(actionResult,_dao), 200, "성공");
+                    var actionResult = App.common.OrderUtils.getProcessingShopOrderWithOrderList(_dao, request.from_table_id, App.common.GlobalValue.SalesDate);
+                    return Response.createResponseGetOrder(request, App.common.OrderUtils.convertToPlaceOrderData(actionResult,_dao), 200, "성공");
                 }
             }
             catch (Exception ex)

@@ -13,7 +13,6 @@ using MELTETIX.Library.UIControls.control;
 using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.model;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.message;
 using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.App.OrderApp.General;
 
@@ -42,7 +41,6 @@ using MELTETIX.ModooPos.App.Printer;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
-using MELTETIX.ModooPos.App.extension;
 using System.Drawing.Imaging;
 
 #pragma warning disable IDE1006
@@ -324,7 +322,7 @@ namespace MELTETIX.ModooPos.App.ui
                 sound.SoundManager.playSoundOrderCanceled(true, true);
                 DeliveryAppHistory dah = QUADARIO.CydeNia.App.OrderApp.General.GeneralOrderManager.findDeliveryAppHistoryByOrderNumber(_dao, c.ORDER_FROM, request.appOrderId, order.ORDER_NO);
                 string msg = string.Format("{0}에서 주문번호 {1}의 취소 알림이 수신 되었습니다.\r\n{2} - {3}", c.NAME, order.ORDER_NO, request.appOrderStore, request.appOrderId);
-                DialogResult dret = common.MessageBox.Inform(this, msg);
+                DialogResult dret = App.common.MessageBox.Inform(this, msg);
                 sound.SoundManager.stopSound();
                 int result = orderCancel( order.ORDER_NO, false, false);
                 if (result < 0)
@@ -600,7 +598,7 @@ namespace MELTETIX.ModooPos.App.ui
                 }
                 if (OrderUtils.isTestOrder(order))
                 {
-                    if (common.MessageBox.AskYesNo(this, "테스트 주문입니다.\r\n주문을 취소하겠습니까?") == DialogResult.Yes
+                    if (App.common.MessageBox.AskYesNo(this, "테스트 주문입니다.\r\n주문을 취소하겠습니까?") == DialogResult.Yes
                         && OrderUtils.cancelTestOrder(_dao, order) >= 0)
                     {
                         ToastsManager.toastsInformation("테스트 주문이 취소 되었습니다.", 5000);
@@ -660,7 +658,7 @@ namespace MELTETIX.ModooPos.App.ui
                 {
                     if (order.ORDER_STATUS == "F" && order.ORDER_TYPE_SUB == "T" && order.ORDER_PACKAGE_FLAG == "P")
                     { 
-                        common.MessageBox.Inform(this, "배달 포장 결제 완료 된 주문입니다. 먼저 결제를 취소 하세요.");
+                        App.common.MessageBox.Inform(this, "배달 포장 결제 완료 된 주문입니다. 먼저 결제를 취소 하세요.");
                         return 20;
                     }
                     string message = orderNo + " 주문을 취소하시겠습니까?";
@@ -668,7 +666,7 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         message = orderNo + "는 배달 완료 처리 된 주문입니다.\r\n이 주문을 취소 하시겠습니까?";
                     }
-                    if (common.MessageBox.AskYesNo(this, message) != DialogResult.Yes)
+                    if (App.common.MessageBox.AskYesNo(this, message) != DialogResult.Yes)
                     {
                         return 10;
                     }
@@ -720,14 +718,14 @@ namespace MELTETIX.ModooPos.App.ui
                     if (string.Compare(order.SALES_DATE, GlobalValue.SalesDate) != 0)
                     {
                         string reSalesCloseMessage;
-                        int iret2 = common.SalesUtils.doReSalesClose(this, _dao, order.SALES_DATE, true, "S", out reSalesCloseMessage);
+                        int iret2 = App.common.SalesUtils.doReSalesClose(this, _dao, order.SALES_DATE, true, "S", out reSalesCloseMessage);
                         if (iret2 < 0)
                         {
                             ToastsManager.toastsError("재정산을 할 수 없습니다.\r\n" + reSalesCloseMessage, 10 * 1000);
                         }
                         else
                         {
-                            ToastsManager.toastsInformation(string.Format("{0} 재정산 완료 하였습니다.",common.StringUtils.getDisplayYYYYMMDD(order.SALES_DATE)), 5 * 1000);
+                            ToastsManager.toastsInformation(string.Format("{0} 재정산 완료 하였습니다.",App.common.StringUtils.getDisplayYYYYMMDD(order.SALES_DATE)), 5 * 1000);
                         }
                     }
                 }

@@ -20,8 +20,6 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.ui.setting;
 using FabulaTech.VSPC;
 using MELTETIX.ModooPos.App.lgu;
-using MELTETIX.ModooPos.App.external.KfcGlobal;
-using MELTETIX.ModooPos.App.common.getHighTrAppNet;
 using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.ui.knd;
 using QUADARIO.CydeNia.App.Utils;

@@ -15,16 +15,12 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.kicc;
 using MELTETIX.ModooPos.App.ui.cid;
 using MELTETIX.ModooPos.App.sockets;
-using MELTETIX.ModooPos.App.model.realtime;
 using MELTETIX.ModooPos.App.ui.table;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.hardware;
-using MELTETIX.ModooPos.App.hardware.icc;
-using MELTETIX.ModooPos.App.hardware.cid;
 using MELTETIX.ModooPos.App.Printer;
 
 namespace MELTETIX.ModooPos.App.ui
@@ -531,7 +527,6 @@ namespace MELTETIX.ModooPos.App.ui
             return ret;
         }
 
-        private delegate int syncGoodsSetDelegate(bool enforce);
         /// <summary>
         /// This re-enters itself on the UI thread because it shows dialogs and toasts. Results: 0
         /// means done or nothing needed, and -99 means an exception.
@@ -656,7 +651,6 @@ namespace MELTETIX.ModooPos.App.ui
             return e.result;
         }
 
-        private delegate int syncKioskOrdersDelegate(string product_code);
         /// <summary>
         /// Return codes: 11 means order-POS mode with nothing to do, 10 means the order socket is
         /// still connecting, 1 means the order server is not in use, 0 means a fetch was started in
@@ -723,7 +717,6 @@ namespace MELTETIX.ModooPos.App.ui
             return -99;
         }
 
-        private delegate int doRefreshGoodsDelegate(MainFormArgs e, out string error);
         private int doRefreshGoods(MainFormArgs e, out string error)
         {
             error = String.Empty;
@@ -763,7 +756,6 @@ namespace MELTETIX.ModooPos.App.ui
             return -99;
         }
 
-        private delegate int doPopupNoticeDelegate(MainFormArgs e, out string error);
         private int doPopupNotice(MainFormArgs e, out string error)
         {
             error = String.Empty;

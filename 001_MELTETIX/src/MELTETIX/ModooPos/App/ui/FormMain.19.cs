@@ -13,79 +13,21 @@ using ftvspc.win;
 using IBatisNet.DataMapper;
 using Interop.LGUBASEOPENAPILib;
 using Ionic.Zip;
-using Kona;
-using Mayfair.Spoke.VersionControl;
-using Mayfair.Spoke.VersionControl.Common;
 using Microsoft.Win32;
-using MELTETIX.Library.DbConnector;
-using MELTETIX.Library.Encryption;
 using MELTETIX.Library.UIControls.popup;
 using MELTETIX.ModooPos.App.cash;
-using MELTETIX.ModooPos.App.cash.main.model.payment;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.common.ui;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.duzon;
-using MELTETIX.ModooPos.App.find;
 using MELTETIX.ModooPos.App.hardware;
-using MELTETIX.ModooPos.App.hardware.printer;
-using MELTETIX.ModooPos.App.hardware.printer.data;
-using MELTETIX.ModooPos.App.hardware.vcat;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.data;
-using MELTETIX.ModooPos.App.model.data.cash;
-using MELTETIX.ModooPos.App.model.data.recallsync;
-using MELTETIX.ModooPos.App.model.data.rms;
-using MELTETIX.ModooPos.App.model.data.v2;
-using MELTETIX.ModooPos.App.model.data.v2.setting;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
-using MELTETIX.ModooPos.App.model.paymentgw;
-using MELTETIX.ModooPos.App.model.vo;
-using MELTETIX.ModooPos.App.model.vo.cash.iCAT;
-using MELTETIX.ModooPos.App.model.vo.cash.KOCES;
-using MELTETIX.ModooPos.App.model.vo.compressFile;
-using MELTETIX.ModooPos.App.model.vo.discount;
-using MELTETIX.ModooPos.App.model.vo.payment;
-using MELTETIX.ModooPos.App.model.vo.update;
-using MELTETIX.ModooPos.App.notice;
 using MELTETIX.ModooPos.App.order;
-using MELTETIX.ModooPos.App.order.orderlist;
-using MELTETIX.ModooPos.App.order.orderlist.ui;
-using MELTETIX.ModooPos.App.order.orderlist.ui.data;
-using MELTETIX.ModooPos.App.order.orderlist.ui.item;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.delivery;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.discount;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.discount.data;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.order;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.order.model;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.ordering;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.show;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.show.model;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.staff;
-using MELTETIX.ModooPos.App.order.orderlist.ui.popup.staff.data;
 using MELTETIX.ModooPos.App.orderRelay.general.model;
 using MELTETIX.ModooPos.App.process;
-using MELTETIX.ModooPos.App.process.exbill;
-using MELTETIX.ModooPos.App.qznt;
-using MELTETIX.ModooPos.App.report;
-using MELTETIX.ModooPos.App.report.dialog;
-using MELTETIX.ModooPos.App.report.model;
-using MELTETIX.ModooPos.App.report.model.data;
-using MELTETIX.ModooPos.App.restapi.model;
-using MELTETIX.ModooPos.App.restapi.model.request;
-using MELTETIX.ModooPos.App.restapi.model.response;
-using MELTETIX.ModooPos.App.rms;
-using MELTETIX.ModooPos.App.rms.data;
-using MELTETIX.ModooPos.App.rms.kiosk;
-using MELTETIX.ModooPos.App.rms.model;
 using MELTETIX.ModooPos.App.sound;
-using MELTETIX.ModooPos.App.table;
-using MELTETIX.ModooPos.App.table.ui;
-using MELTETIX.ModooPos.App.table.ui.popup;
 using MELTETIX.ModooPos.App.ui.charts;
 using MELTETIX.ModooPos.App.ui.handler.models;
 using MELTETIX.ModooPos.App.ui.popup;
@@ -94,7 +36,6 @@ using MELTETIX.ModooPos.App.ui.setting.admin.dialog;
 using MELTETIX.ModooPos.App.ui.setting.hardware;
 using MELTETIX.ModooPos.App.ui.setting.show;
 using MELTETIX.ModooPos.App.vcat;
-using MELTETIX.ModooPos.App.vcat.data;
 using Newtonsoft.Json;
 using TR.MybellSocket.Core;
 using TR.MybellSocket.Core.Common;
@@ -153,12 +94,12 @@ namespace MELTETIX.ModooPos.App.ui
                 if (placeOrder == null)
                 {
                     Log.Error("RMS : 주문 정보를 확인 할 수 없습니다.(-1)");
-                    common.ToastsManager.toastsWarning("RMS : 주문 정보를 확인 할 수 없습니다.(-1)");
+                    App.common.ToastsManager.toastsWarning("RMS : 주문 정보를 확인 할 수 없습니다.(-1)");
                     return Response.createResponsePlaceOrder(request, null, 400, "주문 정보를 확인 할 수 없습니다.(-1)");
                 }
                 else if (placeOrder.test_print)
                 {
-                    common.ToastsManager.toastsInformation(string.Format("{0} 테스트 인쇄 확인 하였습니다.\r\n{0} 연동이 정상적으로 연결 되었습니다.", placeOrder.name), 5000);
+                    App.common.ToastsManager.toastsInformation(string.Format("{0} 테스트 인쇄 확인 하였습니다.\r\n{0} 연동이 정상적으로 연결 되었습니다.", placeOrder.name), 5000);
                     Program.testPrint("모두의포스", new List<string>() { string.Format("{0} 테스트 인쇄 확인 하였습니다.", placeOrder.name), string.Format("{0} 연동이 정상적으로 연결 되었습니다.", placeOrder.name) });
                     return Response.createResponsePlaceOrder(request, null, 200, "테스트 인쇄 확인");
                 }
@@ -199,7 +140,7 @@ namespace MELTETIX.ModooPos.App.ui
                         {
                             string message1 = "주문 번호를 확인 할 수 없습니다.(-2)";
                             Log.Error(message1);
-                            common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
+                            App.common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
 
                             return Response.createResponsePlaceOrder(request, null, 400, message1);
                         }
@@ -207,7 +148,7 @@ namespace MELTETIX.ModooPos.App.ui
                         {
                             string message1 = "주문 대기번호를 확인 할 수 없습니다.(-2)";
                             Log.Error(message1);
-                            common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
+                            App.common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
 
                             return Response.createResponsePlaceOrder(request, null, 400, message1);
                         }
@@ -218,18 +159,18 @@ namespace MELTETIX.ModooPos.App.ui
                         // ignoreExist the stored order is returned as a success so a resend is
                         // acknowledged without saving it twice. Otherwise the duplicate is refused
                         // with a 300.
-                        var nOrder = common.OrderUtils.getOrder(_dao, placeOrder.order_no);
+                        var nOrder = App.common.OrderUtils.getOrder(_dao, placeOrder.order_no);
                         if (nOrder != null)
                         {
                             message = string.Format("이미 등록된 주문입니다.\r\n주문번호 : {0}", placeOrder.order_no);
-                            common.ToastsManager.toastsInformation(message, 5000);
-                            return ignoreExist ? Response.createResponsePlaceOrder(request, new List<PlaceOrderSimpleData>() { common.OrderUtils.convertToPlaceOrderSimpleData(nOrder.ORDER_NO_SUB, nOrder.ORDER_NO, nOrder.ORDER_NO, "inPlaced") }, 200, "주문접수 성공") : Response.createResponsePlaceOrder(request, null, 300, message);
+                            App.common.ToastsManager.toastsInformation(message, 5000);
+                            return ignoreExist ? Response.createResponsePlaceOrder(request, new List<PlaceOrderSimpleData>() { App.common.OrderUtils.convertToPlaceOrderSimpleData(nOrder.ORDER_NO_SUB, nOrder.ORDER_NO, nOrder.ORDER_NO, "inPlaced") }, 200, "주문접수 성공") : Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         // This builds the Order together with the payments still to be written. A
                         // negative result means the order could not be converted, and the reason
                         // is in message.
-                        if (common.OrderUtils.getOrderServerOrder(_dao, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out message) < 0)
+                        if (App.common.OrderUtils.getOrderServerOrder(_dao, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out message) < 0)
                         {
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
@@ -238,11 +179,11 @@ namespace MELTETIX.ModooPos.App.ui
                         // configured order.
                         if (Settings.Data.operation_management.use_sort_order_goods)
                         {
-                            common.OrderUtils.sortOrderGoods(ref order);
+                            App.common.OrderUtils.sortOrderGoods(ref order);
                         }
                         if (Settings.Data.operation_management.use_sort_order_goods_option)
                         {
-                            common.OrderUtils.sortOrderGoodsOption(ref order);
+                            App.common.OrderUtils.sortOrderGoodsOption(ref order);
                         }
 
                         if (order == null)
@@ -253,11 +194,11 @@ namespace MELTETIX.ModooPos.App.ui
                         if (order == null)
                         {
                             message = "주문정보를 생성할 수 없습니다.";
-                            common.ToastsManager.toastsError(message, 10000);
+                            App.common.ToastsManager.toastsError(message, 10000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
-                        if (common.OrderUtils.isTogoOrder(order))
+                        if (App.common.OrderUtils.isTogoOrder(order))
                         {
                             myBellMode = ORDER_LIST_MODE.TOGO;
                         }
@@ -268,7 +209,7 @@ namespace MELTETIX.ModooPos.App.ui
                         if (!_dao.SaveOrderInfor(ref order))
                         {
                             message = "주문을 생성할 수 없습니다.";
-                            common.ToastsManager.toastsError(message, 10000);
+                            App.common.ToastsManager.toastsError(message, 10000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
@@ -288,7 +229,7 @@ namespace MELTETIX.ModooPos.App.ui
                             if (goodsSequence < 0)
                             {
                                 message = string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, goodsSequence);
-                                common.ToastsManager.toastsError(message, 10000);
+                                App.common.ToastsManager.toastsError(message, 10000);
 
                                 return Response.createResponsePlaceOrder(request, null, 300, message);
                             }
@@ -306,7 +247,7 @@ namespace MELTETIX.ModooPos.App.ui
                             if (historySeq < 0)
                             {
                                 message = string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, historySeq);
-                                common.ToastsManager.toastsError(message, 10000);
+                                App.common.ToastsManager.toastsError(message, 10000);
 
                                 return Response.createResponsePlaceOrder(request, null, 300, message);
                             }
@@ -326,7 +267,7 @@ namespace MELTETIX.ModooPos.App.ui
                                     if (!status)
                                     {
                                         message = string.Format("주문 {0}-(결제 정보를 저장 할 수 없습니다.)", order.ORDER_NO);
-                                        common.ToastsManager.toastsError(message, 10000);
+                                        App.common.ToastsManager.toastsError(message, 10000);
 
                                         return Response.createResponsePlaceOrder(request, null, 300, message);
                                     }
@@ -351,7 +292,7 @@ namespace MELTETIX.ModooPos.App.ui
                                             if (!result)
                                             {
                                                 message = string.Format("키오스크 주문 {0}-(현금 영수증 정보를 저장 할 수 없습니다.)", order.ORDER_NO);
-                                                common.ToastsManager.toastsError(message, 10000);
+                                                App.common.ToastsManager.toastsError(message, 10000);
 
                                                 return Response.createResponsePlaceOrder(request, null, 300, message);
                                             }
@@ -375,9 +316,9 @@ namespace MELTETIX.ModooPos.App.ui
                         // afterwards to find which lines changed.
                         var beforeGoodsList = isChangeOrder ? _dao.V2SelectOrderGoods(sOrder) : null;
 
-                        if (common.OrderUtils.getShopOrder(_dao, sOrder, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out List<V2OrderGoods> nOrderGoodsList, out message) < 0)
+                        if (App.common.OrderUtils.getShopOrder(_dao, sOrder, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out List<V2OrderGoods> nOrderGoodsList, out message) < 0)
                         {
-                            common.ToastsManager.toastsInformation(message, 5000);
+                            App.common.ToastsManager.toastsInformation(message, 5000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
@@ -385,18 +326,18 @@ namespace MELTETIX.ModooPos.App.ui
                         if (order == null)
                         {
                             message = "주문정보를 생성할 수 없습니다.";
-                            common.ToastsManager.toastsInformation(message, 5000);
+                            App.common.ToastsManager.toastsInformation(message, 5000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         if (Settings.Data.operation_management.use_sort_order_goods)
                         {
-                            common.OrderUtils.sortOrderGoods(ref order);
+                            App.common.OrderUtils.sortOrderGoods(ref order);
                         }
                         if (Settings.Data.operation_management.use_sort_order_goods_option)
                         {
-                            common.OrderUtils.sortOrderGoodsOption(ref order);
+                            App.common.OrderUtils.sortOrderGoodsOption(ref order);
                         }
 
                         // For a changed order the existing detail rows are deleted and then
@@ -411,7 +352,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (resultCnt < 0)
                                 {
                                     message = "기존 주문 정보를 제거 할 수 없습니다.";
-                                    common.ToastsManager.toastsError(message, 10000);
+                                    App.common.ToastsManager.toastsError(message, 10000);
 
                                     return Response.createResponsePlaceOrder(request, null, 300, message);
                                 }
@@ -438,7 +379,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (goodsSequence < 0)
                                 {
                                     message = string.Format("{0} 주문 상품을 저장 할 수 없습니다.({1})", order.ORDER_NO, goodsSequence);
-                                    common.ToastsManager.toastsError(message, 10000);
+                                    App.common.ToastsManager.toastsError(message, 10000);
 
                                     return Response.createResponsePlaceOrder(request, null, 300, message);
                                 }
@@ -464,7 +405,7 @@ namespace MELTETIX.ModooPos.App.ui
                                         if (hitoryCnt < 0)
                                         {
                                             message = string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, hitoryCnt);
-                                            common.ToastsManager.toastsError(message, 10000);
+                                            App.common.ToastsManager.toastsError(message, 10000);
 
                                             return Response.createResponsePlaceOrder(request, null, 300, message);
                                         }
@@ -483,7 +424,7 @@ namespace MELTETIX.ModooPos.App.ui
                                         if (hitoryCnt < 0)
                                         {
                                             message = string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, hitoryCnt);
-                                            common.ToastsManager.toastsError(message, 10000);
+                                            App.common.ToastsManager.toastsError(message, 10000);
 
                                             return Response.createResponsePlaceOrder(request, null, 300, message);
                                         }
@@ -504,9 +445,9 @@ namespace MELTETIX.ModooPos.App.ui
 
                         var beforeGoodsList = isChangeOrder ? _dao.V2SelectOrderGoods(sOrder) : null;
 
-                        if (common.OrderUtils.getShopOrder(_dao, sOrder, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out List<V2OrderGoods> nOrderGoodsList, out message) < 0)
+                        if (App.common.OrderUtils.getShopOrder(_dao, sOrder, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out List<V2OrderGoods> nOrderGoodsList, out message) < 0)
                         {
-                            common.ToastsManager.toastsInformation(message, 5000);
+                            App.common.ToastsManager.toastsInformation(message, 5000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
@@ -514,18 +455,18 @@ namespace MELTETIX.ModooPos.App.ui
                         if (order == null)
                         {
                             message = "주문정보를 생성할 수 없습니다.";
-                            common.ToastsManager.toastsInformation(message, 5000);
+                            App.common.ToastsManager.toastsInformation(message, 5000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         if (Settings.Data.operation_management.use_sort_order_goods)
                         {
-                            common.OrderUtils.sortOrderGoods(ref order);
+                            App.common.OrderUtils.sortOrderGoods(ref order);
                         }
                         if (Settings.Data.operation_management.use_sort_order_goods_option)
                         {
-                            common.OrderUtils.sortOrderGoodsOption(ref order);
+                            App.common.OrderUtils.sortOrderGoodsOption(ref order);
                         }
 
                         if (_dao.SaveOrderInfor(ref order, isChangeOrder))
@@ -536,7 +477,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (resultCnt < 0)
                                 {
                                     message = "기존 주문 정보를 제거 할 수 없습니다.";
-                                    common.ToastsManager.toastsError(message, 10000);
+                                    App.common.ToastsManager.toastsError(message, 10000);
 
                                     return Response.createResponsePlaceOrder(request, null, 300, message);
                                 }
@@ -561,7 +502,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (goodsSequence < 0)
                                 {
                                     message = string.Format("{0} 주문 상품을 저장 할 수 없습니다.({1})", order.ORDER_NO, goodsSequence);
-                                    common.ToastsManager.toastsError(message, 10000);
+                                    App.common.ToastsManager.toastsError(message, 10000);
 
                                     return Response.createResponsePlaceOrder(request, null, 300, message);
                                 }
@@ -583,7 +524,7 @@ namespace MELTETIX.ModooPos.App.ui
                                         if (hitoryCnt < 0)
                                         {
                                             message = string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, hitoryCnt);
-                                            common.ToastsManager.toastsError(message, 10000);
+                                            App.common.ToastsManager.toastsError(message, 10000);
 
                                             return Response.createResponsePlaceOrder(request, null, 300, message);
                                         }
@@ -602,7 +543,7 @@ namespace MELTETIX.ModooPos.App.ui
                                         if (hitoryCnt < 0)
                                         {
                                             message = string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, hitoryCnt);
-                                            common.ToastsManager.toastsError(message, 10000);
+                                            App.common.ToastsManager.toastsError(message, 10000);
 
                                             return Response.createResponsePlaceOrder(request, null, 300, message);
                                         }
@@ -622,7 +563,7 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         string message1 = "주문 번호를 확인 할 수 없습니다.(-2)";
                         Log.Error(message1);
-                        common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
+                        App.common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
 
                         return Response.createResponsePlaceOrder(request, null, 400, message1);
                     }
@@ -630,25 +571,25 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         string message1 = "주문 대기번호를 확인 할 수 없습니다.(-2)";
                         Log.Error(message1);
-                        common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
+                        App.common.ToastsManager.toastsWarning("주문 접수 서버 : " + message1);
 
                         return Response.createResponsePlaceOrder(request, null, 400, message1);
                     }
 
                     myBellMode = ORDER_LIST_MODE.KIOSK;
 
-                    var nOrder = common.OrderUtils.getOrder(_dao, placeOrder.order_no);
+                    var nOrder = App.common.OrderUtils.getOrder(_dao, placeOrder.order_no);
                     if (nOrder != null)
                     {
                         message = string.Format("이미 등록된 주문입니다.\r\n주문번호 : {0}", placeOrder.order_no);
                         Log.Error(message);
-                        common.ToastsManager.toastsInformation(message, 5000);
-                        return ignoreExist ? Response.createResponsePlaceOrder(request, new List<PlaceOrderSimpleData>() { common.OrderUtils.convertToPlaceOrderSimpleData(nOrder.ORDER_NO_SUB, nOrder.ORDER_NO, nOrder.ORDER_NO, "inPlaced") }, 200, "주문접수 성공") : Response.createResponsePlaceOrder(request, null, 300, message);
+                        App.common.ToastsManager.toastsInformation(message, 5000);
+                        return ignoreExist ? Response.createResponsePlaceOrder(request, new List<PlaceOrderSimpleData>() { App.common.OrderUtils.convertToPlaceOrderSimpleData(nOrder.ORDER_NO_SUB, nOrder.ORDER_NO, nOrder.ORDER_NO, "inPlaced") }, 200, "주문접수 성공") : Response.createResponsePlaceOrder(request, null, 300, message);
                     }
 
-                    if (common.OrderUtils.getOrderServerOrder(_dao, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out message) < 0)
+                    if (App.common.OrderUtils.getOrderServerOrder(_dao, request, placeOrder, out order, out List<OrderServerPaymentConvert> pendingList, out message) < 0)
                     {
-                        common.ToastsManager.toastsError(message, 10000);
+                        App.common.ToastsManager.toastsError(message, 10000);
 
                         return Response.createResponsePlaceOrder(request, null, 300, message);
                     }
@@ -657,30 +598,30 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         message = "주문정보를 생성할 수 없습니다.";
 
-                        common.ToastsManager.toastsError(message, 10000);
+                        App.common.ToastsManager.toastsError(message, 10000);
 
                         return Response.createResponsePlaceOrder(request, null, 300, message);
                     }
                     
-                    if (common.OrderUtils.isTogoOrder(order))
+                    if (App.common.OrderUtils.isTogoOrder(order))
                     {
                         myBellMode = ORDER_LIST_MODE.TOGO;
                     }
 
                     if (Settings.Data.operation_management.use_sort_order_goods)
                     {
-                        common.OrderUtils.sortOrderGoods(ref order);
+                        App.common.OrderUtils.sortOrderGoods(ref order);
                     }
                     if (Settings.Data.operation_management.use_sort_order_goods_option)
                     {
-                        common.OrderUtils.sortOrderGoodsOption(ref order);
+                        App.common.OrderUtils.sortOrderGoodsOption(ref order);
 
                     }
 
                     if (!_dao.SaveOrderInfor(ref order))
                     {
                         message = "키오스크 주문을 생성할 수 없습니다.";
-                        common.ToastsManager.toastsError(message, 10000);
+                        App.common.ToastsManager.toastsError(message, 10000);
 
                         return Response.createResponsePlaceOrder(request, null, 300, message);
                     }
@@ -698,7 +639,7 @@ namespace MELTETIX.ModooPos.App.ui
                         if (goodsSequence < 0)
                         {
                             message = string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, goodsSequence);
-                            common.ToastsManager.toastsError(message, 10000);
+                            App.common.ToastsManager.toastsError(message, 10000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
@@ -715,7 +656,7 @@ namespace MELTETIX.ModooPos.App.ui
                         if (historySeq < 0)
                         {
                             message = string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, historySeq);
-                            common.ToastsManager.toastsError(message, 10000);
+                            App.common.ToastsManager.toastsError(message, 10000);
 
                             return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
@@ -731,7 +672,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (!status)
                                 {
                                     message = string.Format("키오스크 주문 {0}-(결제 정보를 저장 할 수 없습니다.)", order.ORDER_NO);
-                                    common.ToastsManager.toastsError(message, 10000);
+                                    App.common.ToastsManager.toastsError(message, 10000);
 
                                     return Response.createResponsePlaceOrder(request, null, 300, message);
                                 }
@@ -753,7 +694,7 @@ namespace MELTETIX.ModooPos.App.ui
                                         if (!result)
                                         {
                                             message = string.Format("키오스크 주문 {0}-(현금 영수증 정보를 저장 할 수 없습니다.)", order.ORDER_NO);
-                                            common.ToastsManager.toastsError(message, 10000);
+                                            App.common.ToastsManager.toastsError(message, 10000);
 
                                             return Response.createResponsePlaceOrder(request, null, 300, message);
                                         }
@@ -795,17 +736,17 @@ namespace MELTETIX.ModooPos.App.ui
                 }
 
                 // This reports the placed order, passing the change and placed flags set above.
-                common.OrderUtils.sendPlacedOrder(_dao, order, isChangeOrder, isPlaced);
+                App.common.OrderUtils.sendPlacedOrder(_dao, order, isChangeOrder, isPlaced);
 
                 // Relayed orders are confirmed to their source server. The store is matched by
                 // comparing the relay id against the order's DEVICE_ID. If no store matches, only
                 // a warning is shown.
-                if (common.OrderUtils.isRMSOrder(order))
+                if (App.common.OrderUtils.isRMSOrder(order))
                 {
                     OrderRelayStoreData orderRelayStore = GlobalValue.OrderRelayStores?.Where(o => string.Compare(o.order_relay_id, order.DEVICE_ID) == 0).FirstOrDefault();
                     if (orderRelayStore == null)
                     {
-                        common.ToastsManager.toastsWarning(string.Format("알 수 없는 주문 연동 주문입니다.({0})", order.DEVICE_ID), 10000);
+                        App.common.ToastsManager.toastsWarning(string.Format("알 수 없는 주문 연동 주문입니다.({0})", order.DEVICE_ID), 10000);
                     }
                     else
                     {
@@ -819,7 +760,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 var status = orderRelay.OrderRelayAPI.order_confirm(orderRelayStore.url, GlobalValue.LoginID, orderRelayStore.order_relay_name, orderRelayStore.store_id, order.ORDER_NO_SUB, 0);
                                 if (status.result < 0)
                                 {
-                                    common.ToastsManager.toastsWarning(string.Format("연동주문의 접수 처리를 할 수 없습니다.({0})\r\n{1} - {2}", order.ORDER_NO, status.result, status.message), 10000);
+                                    App.common.ToastsManager.toastsWarning(string.Format("연동주문의 접수 처리를 할 수 없습니다.({0})\r\n{1} - {2}", order.ORDER_NO, status.result, status.message), 10000);
                                 }
                             }
                             catch (System.Exception e)
@@ -830,12 +771,12 @@ namespace MELTETIX.ModooPos.App.ui
                     }
                 }
 
-                return Response.createResponsePlaceOrder(request, common.OrderUtils.convertToPlaceOrderSimpleData(new List<Order>() { order }, _dao), 200, "주문접수 성공");
+                return Response.createResponsePlaceOrder(request, App.common.OrderUtils.convertToPlaceOrderSimpleData(new List<Order>() { order }, _dao), 200, "주문접수 성공");
             }
             catch (System.Exception e)
             {
                 Log.Error("OrderServer", e);
-                common.ToastsManager.toastsError(e.Message, 10000);
+                App.common.ToastsManager.toastsError(e.Message, 10000);
                 return Response.createResponsePlaceOrder(request, null, 500, e.Message);
             }
         }

@@ -29,6 +29,7 @@ using QUADARIO.CydeNia.App.Utils;
 using Win32_API;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 using Settings = MELTETIX.ModooPos.App.Properties.Settings;
+using ApiUtils = MELTETIX.ModooPos.App.common.ApiUtils;
 
 namespace MELTETIX.ModooPos.App.ui
 {
@@ -369,7 +370,7 @@ namespace MELTETIX.ModooPos.App.ui
                         // 배달앱 요기요 SMS 사용
                         bool isYogiyoSms = Settings.Default.DELIVERY_APP_USE_YOGIYO && Settings.Default.DELIVERY_APP_YOGIYO_SMS;
                         // 기본 배달대행사 사용
-                        bool isDefaultDeliveryAgencyUse = common.Settings.DefaultDeliveryAgencyUse;
+                        bool isDefaultDeliveryAgencyUse = App.common.Settings.DefaultDeliveryAgencyUse;
 
                         // 주문앱 업체 사용
                         bool isUserAppOrderCompnayUse = (GlobalValue.UserAppOrderCompanyUsers?.Count ?? 0) > 0;
@@ -429,7 +430,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                 // [선결제 업체 정보] 관리
                 if (!string.IsNullOrEmpty(GlobalValue.ProfileData.prepaid_update_date) &&
-                    (string.Compare(GlobalValue.ProfileData.prepaid_update_date, common.Settings.Data.LastSyncPrepaidCompanyDateTime) > 0))
+                    (string.Compare(GlobalValue.ProfileData.prepaid_update_date, App.common.Settings.Data.LastSyncPrepaidCompanyDateTime) > 0))
                 {
                     // error만 null 아닌 값이 넘어온다
                     string error;
@@ -507,7 +508,7 @@ namespace MELTETIX.ModooPos.App.ui
 
             GlobalValue.IsShown = true;
 
-            if (GlobalValue.IsMainPosMode && common.Settings.Data.operation_management.use_order_server)
+            if (GlobalValue.IsMainPosMode && App.common.Settings.Data.operation_management.use_order_server)
             {
                 // 메인포스일 경우만 주방프린터, ODR 서버에 표시를 위해
                 // 포스 기기등록 처리
@@ -520,7 +521,7 @@ namespace MELTETIX.ModooPos.App.ui
             GoodsUtils.refreshGoodsClass();
 
             // 다중밴 사용
-            if (common.Settings.UseMultiVan)
+            if (App.common.Settings.UseMultiVan)
             {
                 string error = null;
                 int ret_muti_van = MutiVanManager.refresh(true, out error);
@@ -532,7 +533,7 @@ namespace MELTETIX.ModooPos.App.ui
 
             // Opening the dashboard returns early, so the order, remote-support and WebSocket
             // servers are not started here on that path. Their timers reconnect them later.
-            if (GlobalValue.IsOrderPosMode || isNeedGotoDashbooard() || common.Settings.Data.operation_management.startup_login_show_dashboard)
+            if (GlobalValue.IsOrderPosMode || isNeedGotoDashbooard() || App.common.Settings.Data.operation_management.startup_login_show_dashboard)
             {
                 showDashboard();
                 return;
@@ -719,7 +720,7 @@ namespace MELTETIX.ModooPos.App.ui
                 }
 
                 // POS 동기화를 사용중이면, 동기화
-                if (common.Settings.UsePosSyncServer && (GlobalValue.PosSync != null && GlobalValue.PosSync.IsOpen))
+                if (App.common.Settings.UsePosSyncServer && (GlobalValue.PosSync != null && GlobalValue.PosSync.IsOpen))
                 {
                     GlobalValue.PosSync.execute();
                 }

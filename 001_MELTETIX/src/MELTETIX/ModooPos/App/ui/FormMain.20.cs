@@ -1,77 +1,18 @@
-using MELTETIX.Library.Classes;
-using MELTETIX.Library.FireBase;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.Library.VO.Reservation;
-using MELTETIX.Library.VO.SlipInfo;
-using MELTETIX.Library.VO.SlipInfo.DeliveryappsOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.OTOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.RmsOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.SelfOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.TableOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.TakeOutOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.TakeOutOrderInfo.PreOrderInfo;
-using MELTETIX.Library.VO.SlipInfo.TakeoutPreOrder;
-using MELTETIX.Library.VO.SmartOrder;
-using MELTETIX.Library.VO.Takeout;
-using MELTETIX.Library.VO.TossAppInfo;
-using MELTETIX.Library.VO.TotalSales;
-using MELTETIX.Module.Delivery.Model.abstractClass.UI;
-using MELTETIX.Module.Delivery.UI.BaseForm;
-using MELTETIX.Module.Delivery.UI.BaseForm.DeliveryForms;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.UI;
-using MELTETIX.Module.GmarketApp.Activities;
-using MELTETIX.Library.ExtentionMethod;
-using MELTETIX.Module.Reservation.UI.Admin.RsvManage.Setting;
 using MELTETIX.ModooPos.App.api;
-using MELTETIX.ModooPos.App.bizon;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.device;
-using MELTETIX.ModooPos.App.device.cid;
-using MELTETIX.ModooPos.App.device.license;
-using MELTETIX.ModooPos.App.device.procedure;
-using MELTETIX.ModooPos.App.device.printer;
-using MELTETIX.ModooPos.App.device.scale;
-using MELTETIX.ModooPos.App.dp;
 using MELTETIX.ModooPos.App.events;
-using MELTETIX.ModooPos.App.handler;
-using MELTETIX.ModooPos.App.inicis;
 using MELTETIX.ModooPos.App.kftc;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.kvan;
-using MELTETIX.ModooPos.App.kvanCat;
 using MELTETIX.ModooPos.App.lgu;
-using MELTETIX.ModooPos.App.menuBoard.displayable;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.acs;
-using MELTETIX.ModooPos.App.model.busy;
-using MELTETIX.ModooPos.App.model.cancel;
-using MELTETIX.ModooPos.App.model.common;
 using MELTETIX.ModooPos.App.model.coupon;
-using MELTETIX.ModooPos.App.model.DiscountCard;
-using MELTETIX.ModooPos.App.model.event_;
-using MELTETIX.ModooPos.App.model.event_.proc;
-using MELTETIX.ModooPos.App.model.eventCoupon;
-using MELTETIX.ModooPos.App.model.invoke;
-using MELTETIX.ModooPos.App.model.member;
 using MELTETIX.ModooPos.App.model.orderServer;
-using MELTETIX.ModooPos.App.model.pay;
 using MELTETIX.ModooPos.App.model.payment;
-using MELTETIX.ModooPos.App.model.payment.bill_to_bill;
-using MELTETIX.ModooPos.App.model.pos;
-using MELTETIX.ModooPos.App.model.pos.entity;
-using MELTETIX.ModooPos.App.model.pos.entity.menup;
-using MELTETIX.ModooPos.App.model.procedure.product;
-using MELTETIX.ModooPos.App.model.procedure.sale;
-using MELTETIX.ModooPos.App.model.procedure.takeout;
-using MELTETIX.ModooPos.App.model.pos.vo;
-using MELTETIX.ModooPos.App.model.refund;
-using MELTETIX.ModooPos.App.model.savedMoney;
-using MELTETIX.ModooPos.App.model.sqlite;
-using MELTETIX.ModooPos.App.model.suspend;
-using MELTETIX.ModooPos.App.model.image;
 using MELTETIX.ModooPos.App.network;
-using MELTETIX.ModooPos.App.PaymentApiProtocol;
-using MELTETIX.ModooPos.App.sms;
 using MELTETIX.ModooPos.App.sockets;
 using MELTETIX.ModooPos.App.ui.busy;
 using MELTETIX.ModooPos.App.ui.busy.holding;
@@ -83,7 +24,6 @@ using MELTETIX.ModooPos.App.ui.main.childDscForm;
 using MELTETIX.ModooPos.App.ui.main.childForm;
 using MELTETIX.ModooPos.App.ui.main.kis;
 using MELTETIX.ModooPos.App.ui.main.toss;
-using MELTETIX.ModooPos.App.kftc.response;
 using MELTETIX.ModooPos.App.ui.main.tossFood;
 using MELTETIX.ModooPos.App.ui.menu;
 using MELTETIX.ModooPos.App.ui.menu.batch;
@@ -100,7 +40,6 @@ using MELTETIX.ModooPos.App.ui.popup.busy.scroll;
 using MELTETIX.ModooPos.App.ui.popup.lastmenu;
 using MELTETIX.ModooPos.App.ui.popup.sales;
 using MELTETIX.ModooPos.App.ui.popup.sales.base_;
-using MELTETIX.ModooPos.App.LPMRelation.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.statistics;
 using MELTETIX.ModooPos.App.ui.referencedata;
 using MELTETIX.ModooPos.App.ui.report;
@@ -126,9 +65,7 @@ using System.Windows.Forms;
 
 using QUADARIO.CydeNia.App.Utils;
 using Newtonsoft.Json;
-using MELTETIX.ModooPos.App.chaiSmartApi;
 using TR.MybellSocket.Core.Common;
-using MELTETIX.ModooPos.App.model.roundup;
 using MELTETIX.ModooPos.App.utils;
 
 namespace MELTETIX.ModooPos.App.ui
@@ -139,13 +76,9 @@ namespace MELTETIX.ModooPos.App.ui
     public partial class FormMain 
         : FormBase, IMessageFilter, KtCallManagerEvent, LgUCallManagerEvent
     {
-        private delegate Response onRmsNewOrderDelegate(RequestPlaceOrder _request);
 
-        private delegate Response onRmsCancelOrderDelegate(RequestCancelOrder _request);
 
-        private delegate Response onRmsServerPlaceOrderHandlerDelegate(RequestPlaceOrder _requestPlaceOrder);
 
-        private delegate int doRmsServerManageDelegate(MainFormArgs _e, out string _error);
 
         /// <summary>
         /// Books each order in the list through onPlaceOrder and gathers the booked orders into one

@@ -14,42 +14,17 @@ using ftvspcnet;
 using Ionic.Zip;
 using log4net;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.Library.UIControls.messageshow;
-using MELTETIX.Library.UIControls.notice;
-using MELTETIX.Library.UIControls.userControl;
-using MELTETIX.Library.UIControls.WebUserControl;
-using MELTETIX.ModooPos.App.adapter_to_module.config;
-using MELTETIX.ModooPos.App.adapter_to_module.exchange;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.device.cat;
-using MELTETIX.ModooPos.App.device.time_clock;
-using MELTETIX.ModooPos.App.file_saver;
 using MELTETIX.ModooPos.App.fintech;
-using MELTETIX.ModooPos.App.fintech.net;
-using MELTETIX.ModooPos.App.fintech.paywareserver.util;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.calculation;
-using MELTETIX.ModooPos.App.model.chowoodal;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.dto;
-using MELTETIX.ModooPos.App.model.insert;
-using MELTETIX.ModooPos.App.model.kakaoChannel;
 using MELTETIX.ModooPos.App.model.openapi;
-using MELTETIX.ModooPos.App.model.openapi.common;
-using MELTETIX.ModooPos.App.model.setting_json;
-using MELTETIX.ModooPos.App.model.setting_json.search;
-using MELTETIX.ModooPos.App.net.api;
-using MELTETIX.ModooPos.App.net.home.request.param;
-using MELTETIX.ModooPos.App.net.home.response.json;
-using MELTETIX.ModooPos.App.net.modoo.request.param;
 using MELTETIX.ModooPos.App.@object;
 using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.order;
-using MELTETIX.ModooPos.App.order.insert_conflict;
 using MELTETIX.ModooPos.App.properties;
-using MELTETIX.ModooPos.App.server_api;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.goods;
 using MELTETIX.ModooPos.App.ui.order;
@@ -64,12 +39,11 @@ using MELTETIX.ModooPos.App.ui.sales;
 using MELTETIX.ModooPos.App.ui.sales.register;
 using MELTETIX.ModooPos.App.ui.widget;
 using MELTETIX.ModooPos.App.ui.widget.widget_1_2;
-using MELTETIX.ModooPos.App.user;
 using MELTETIX.ModooPos.App.util;
 using MELTETIX.ModooPos.App.util.calltexting;
 using MELTETIX.ModooPos.App.util.file;
 using MELTETIX.ModooPos.App.webSocket;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
+using static MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
 using Newtonsoft.Json;
 using TR.AgentCrypto;
 using QUADARIO.CydeNia.App;
@@ -77,6 +51,9 @@ using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.V2.Model;
 using TR.WebSocket;
+using MELTETIX.ModooPos.App.webSocket.model;
+using MELTETIX.ModooPos.App.events;
+using MELTETIX.ModooPos.App.KTOpenApi;
 
 namespace MELTETIX.ModooPos.App.ui
 {
@@ -874,7 +851,7 @@ namespace MELTETIX.ModooPos.App.ui
                         // shown.
                         string orderNoToDisplay = string.IsNullOrEmpty(order.ORDER_NO_SUB) ? order.ORDER_NO : order.ORDER_NO_SUB;
                         OrderUtils.getOrderNumberStatus("inPreparing", order, out string DIDCALL_ALERT_TYPE, out string RESERVED_TYPE, out string RESERVED_TIME);
-                        _dao.saveTDidCall(GlobalValue.SalesDate, order.ORDER_NO, orderNoToDisplay, order.ORDER_WAITING_NO, common.DateTimeUtils.getDisplayTime(order.ORDER_DATE, "yyyy-MM-dd HH:mm:ss"), DIDCALL_ALERT_TYPE, RESERVED_TYPE, RESERVED_TIME);
+                        _dao.saveTDidCall(GlobalValue.SalesDate, order.ORDER_NO, orderNoToDisplay, order.ORDER_WAITING_NO, App.common.DateTimeUtils.getDisplayTime(order.ORDER_DATE, "yyyy-MM-dd HH:mm:ss"), DIDCALL_ALERT_TYPE, RESERVED_TYPE, RESERVED_TIME);
                     }
                 }
 

@@ -22,11 +22,8 @@ namespace MELTETIX.ModooPos.App.ui
     public partial class FormMain : FormBase, MELTETIX.ModooPos.App.KTOpenApi.KtCallManagerEvent, MELTETIX.ModooPos.App.lgu.LgUCallManagerEvent, IMessageFilter
     {
         #region NorServer
-        private ISubMain _subMain = null;
-        private DaoBaseCRM _dao = null;
 
         #region WebSocket
-        private NorWebSocketClient _norWebSocket = null;
 
         public Response onNorWebSocketPlaceOrderHandler(RequestPlaceOrder requestPlaceOrder)
         {
@@ -343,8 +340,6 @@ namespace MELTETIX.ModooPos.App.ui
             return 0;
         }
 
-        delegate int doNorWebSocketServerManageDelegate(MainFormArgs e, out string error);
-        delegate int doReceiveRelaidOrderDelegate(string sales_date, string order_id, string product_code);
         #endregion WebSocket
 
         private int doRelaidOrder(MainFormArgs e, out string error)
@@ -422,7 +417,6 @@ namespace MELTETIX.ModooPos.App.ui
             return 0;
         }
 
-        delegate int doRelaidOrderDelegate(MainFormArgs e, out string error);
         #endregion NorServer
 
 

@@ -13,15 +13,12 @@ using MELTETIX.ModooPos.App.mateConnect;
 using MELTETIX.ModooPos.App.mateConnect.model;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.helper;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.webview;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Model.ShopPrint;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.V2.Model;
 

@@ -15,11 +15,8 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.sound;
-using MELTETIX.ModooPos.App.spidatc;
 #region 음성합성
-using MELTETIX.ModooPos.App.TTS;
 #endregion 음성합성
-using MELTETIX.ModooPos.App.TTS.Models;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.ModooPos.App.ui.main;
 using System;
@@ -33,15 +30,11 @@ using System.ServiceProcess;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
-using QUADARIO.CydeNia.App.CID;
-using QUADARIO.CydeNia.App.easyroll.Direct.Model;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.SpiBatc;
 using QUADARIO.CydeNia.App.V2.Model;
 using QUADARIO.CydeNia.App.Utils;
 using TR.MybellSocket.Core.Common;
 using TRControls;
-using Axis.Model;
 
 namespace MELTETIX.ModooPos.App.ui
 {

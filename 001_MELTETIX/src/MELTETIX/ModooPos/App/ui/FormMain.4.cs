@@ -11,13 +11,10 @@ using MELTETIX.ModooPos.App.http;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.printer.fresh;
 using MELTETIX.ModooPos.App.Properties;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.util;
-using MELTETIX.ModooPos.App.V2;
-using MELTETIX.ModooPos.App.V2.common;
 using Newtonsoft.Json;
 using System;
 using System.IO.Compression;
@@ -32,18 +29,8 @@ using System.Security.Cryptography.X509Certificates;
 using System.Web;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App;
-using QUADARIO.CydeNia.App.Api.Baemin;
-using QUADARIO.CydeNia.App.Api.Coupang;
-using QUADARIO.CydeNia.App.Api.KT;
-using QUADARIO.CydeNia.App.Api.Naver;
-using QUADARIO.CydeNia.App.Api.Yogiyo;
-using QUADARIO.CydeNia.App.Delegate;
-using QUADARIO.CydeNia.App.Die;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.NIM;
-using QUADARIO.CydeNia.App.T2RecoveryBowl;
 using QUADARIO.CydeNia.App.Utils;
-using QUADARIO.CydeNia.App.V2.Utils;
 using TR.MybellSocket.Core.Common;
 using TR.MybellSocket.Core.Common.Api;
 using TR.MybellSocket.Core.Common.Api.Kiosk;
@@ -59,7 +46,6 @@ namespace MELTETIX.ModooPos.App.ui
     public partial class FormMain : FormBase, IMessageFilter, KtCallManagerEvent, LgUCallManagerEvent
     {
         #region "배달앱 주문 처리 - 배달의 민족"
-        public delegate void receiveBaeminOrderDelegate(MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin.Model.Order orderBaemin);
         private void receiveBaeminOrder(MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin.Model.Order orderBaemin)
         {
             // Order handling shows toasts, message boxes and dialogs, so it must run on the form's
@@ -360,7 +346,6 @@ namespace MELTETIX.ModooPos.App.ui
         }
 
 
-        public delegate void receiveBaeminOrderPaperDelegate(OrderPaper orderPaper);
         /// <summary>
         /// This pairs the customer and store slips of one order. At most one order is pending at a
         /// time, in mBaeminLastOrder, and the timer runs while that order is waiting for its second

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using MELTETIX.Library.UIControls.form;
 using MELTETIX.Library.UIControls.popup;
-using MELTETIX.LICENSE;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Coupangeats.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Kpi.Model;
@@ -17,47 +16,24 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo.Model;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.common.adhoc;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.dialog;
-using MELTETIX.ModooPos.App.emenu.coupangeats;
-using MELTETIX.ModooPos.App.emenu.yogiyo;
-using MELTETIX.ModooPos.App.firebase;
-using MELTETIX.ModooPos.App.main;
 using MELTETIX.ModooPos.App.models;
-using MELTETIX.ModooPos.App.models.brand;
-using MELTETIX.ModooPos.App.models.inner;
-using MELTETIX.ModooPos.App.models.vo;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.kpi;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.ui.management;
 using MELTETIX.ModooPos.App.ui.popup;
-using serialparser;
-using QUADARIO.CydeNia.App.Analysis.Brand.Manager;
-using QUADARIO.CydeNia.App.Core.Parser;
 using QUADARIO.CydeNia.App.Manager;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Model.ModooPos;
-using QUADARIO.CydeNia.App.Model.ModooPos.v2;
-using QUADARIO.CydeNia.App.Model.config.extend;
-using QUADARIO.CydeNia.App.Parser;
-using QUADARIO.CydeNia.App.Paybooc;
 using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.App.Report;
-using QUADARIO.CydeNia.App.V2.Controller;
 using QUADARIO.CydeNia.App.V2.Model;
 using QUADARIO.CydeNia.App.Utils;
 using Size = System.Drawing.Size;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 using MELTETIX.Library.UIControls;
-using QUADARIO.CydeNia.App.Services.Kpi.Manager;
 using QUADARIO.CydeNia.App.Common;
-using QUADARIO.CydeNia.App.Network;
-using MELTETIX.ModooPos.App.daemon;
-using MELTETIX.ModooPos.App.daemon.etc;
-using MELTETIX.ModooPos.App.my.api;
 
 namespace MELTETIX.ModooPos.App.ui
 {
@@ -65,11 +41,7 @@ namespace MELTETIX.ModooPos.App.ui
     {
 
 
-        private ISubMain _subMain = null;
-        private DaoBaseCRM _dao = null;
 
-        private MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo.Model.Order mYogiyoLastOrder = null;
-        private System.Windows.Forms.Timer mYogiyoOrerTimer = null;
 
         private void receiveYogiyoOrder(MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo.Model.Order orderYogiyo)
         {
@@ -513,7 +485,6 @@ namespace MELTETIX.ModooPos.App.ui
 
 
 
-        private MELTETIX.Module.DeliveryAppOrderAnalysis.Printer.SerialPrintParser2 mCoupangEatsSerialPrintParser = null;
 
         /// <summary>
         /// Returns 0 when an open receiver was closed, 1 when there was none, and -99 when close or

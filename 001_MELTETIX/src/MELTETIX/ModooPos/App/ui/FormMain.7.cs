@@ -1,8 +1,5 @@
 using Interop.WinHttp;
-using IronBarCode;
 using log4net;
-using mayflower;
-using mayflower.fileTransResume;
 using Nanoid;
 using Newtonsoft.Json;
 using MELTETIX.Library.UIControls.form;
@@ -13,13 +10,10 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.SMS;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.communication;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.delivery;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.delivery;
-using MELTETIX.ModooPos.App.move;
-using MELTETIX.ModooPos.App.Notification;
 using MELTETIX.ModooPos.App.printer;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.main;
@@ -42,23 +36,10 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using QUADARIO.CydeNia.App.API_Comm;
-using QUADARIO.CydeNia.App.API_Comm.API;
-using QUADARIO.CydeNia.App.API_Comm.API.Config;
-using QUADARIO.CydeNia.App.API_Comm.API.Machine;
-using QUADARIO.CydeNia.App.API_Comm.API.Wemep;
-using QUADARIO.CydeNia.App.API_Comm.client;
-using QUADARIO.CydeNia.App.API_Comm.WaitingAccept;
-using QUADARIO.CydeNia.App.Controls;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Model.WaitingAccept;
-using QUADARIO.CydeNia.App.MoPOSApi;
 using QUADARIO.CydeNia.App.Printer;
-using QUADARIO.CydeNia.App.Refer;
-using QUADARIO.CydeNia.App.Server.uisocket;
 using QUADARIO.CydeNia.App.SpecialDelivery;
 using QUADARIO.CydeNia.App.Utils;
-using QUADARIO.CydeNia.App.run_option;
 using QUADARIO.CydeNia.App.V2.Model;
 using TR.Oneshot.App;
 using TR.Oneshot.App.v3.types;
@@ -70,7 +51,6 @@ namespace MELTETIX.ModooPos.App.ui
 {
     public partial class FormMain : FormBase, IMessageFilter, KTOpenApi.KtCallManagerEvent, lgu.LgUCallManagerEvent
     {
-        private delegate void receiveSpecialDeliveryOrderDelegate(MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.Model.Order orderSpecialDelivery);
         private void receiveSpecialDeliveryOrder(MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.Model.Order orderSpecialDelivery)
         {
             if (InvokeRequired)
@@ -97,7 +77,7 @@ namespace MELTETIX.ModooPos.App.ui
                         var lstHistoryOrder = _dao.SelectOrderListInProcessingAppOrder(orderPaper.orderNumber, null, null);
                         if (lstHistoryOrder != null && lstHistoryOrder.Count > 0)
                         {
-                            common.ToastsManager.toastsInformation("이미 등록된 주문입니다.\r\n" + "주문번호 : " + findOrderHistory.ORDER_NO_MYBELL, 5000);
+                            App.common.ToastsManager.toastsInformation("이미 등록된 주문입니다.\r\n" + "주문번호 : " + findOrderHistory.ORDER_NO_MYBELL, 5000);
                             return;
                         }
                         else
@@ -115,8 +95,8 @@ namespace MELTETIX.ModooPos.App.ui
                             }
                         }
                     }
-                    var retLLAA = common.AddressUtils.splitAddressLandLotBased(orderPaper.landLotBasedAddress, false);
-                    var retRNA = common.AddressUtils.splitAddressRoadName(orderPaper.roadNameAddress, false);
+                    var retLLAA = App.common.AddressUtils.splitAddressLandLotBased(orderPaper.landLotBasedAddress, false);
+                    var retRNA = App.common.AddressUtils.splitAddressRoadName(orderPaper.roadNameAddress, false);
                     // The id is 21 characters drawn from a 64-symbol alphabet.
                     var orderGuid = Nanoid.Nanoid.Generate("_-0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ", 21);
                     var orderNo = OrderUtils.generateOrderNo(_dao, "D");
@@ -204,8 +184,8 @@ namespace MELTETIX.ModooPos.App.ui
                         ORDER_TEL_NUM = orderTel,
                         LAND_LOT_BASED_ADDRESS = orderPaper.landLotBasedAddress,
                         ROAD_NAME_ADDRESS = orderPaper.roadNameAddress,
-                        PRODUCT_CODE = common.GlobalValue.ProductCode,
-                        DEVICE_ID = common.GlobalValue.DEVICE_ID,
+                        PRODUCT_CODE = App.common.GlobalValue.ProductCode,
+                        DEVICE_ID = App.common.GlobalValue.DEVICE_ID,
 
                         COOKING_STATUS = "inProcess",
                         SERVING_STATUS = "inBefore",
@@ -218,7 +198,7 @@ namespace MELTETIX.ModooPos.App.ui
                     // An empty goods list only raises a warning. Saving continues.
                     if (orderMybell.OrderGoodsList == null || orderMybell.OrderGoodsList.Count < 1)
                     {
-                        common.ToastsManager.toastsError(string.Format("배달특급 주문 상품을 확인 할 수 없습니다."), 10000);
+                        App.common.ToastsManager.toastsError(string.Format("배달특급 주문 상품을 확인 할 수 없습니다."), 10000);
                     }
 
                     // Goods rows are written only when the order row was saved. Each one takes the
@@ -233,7 +213,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 var resultInsert = _dao.V2SaveOrderGoods(gd);
                                 if (resultInsert < 0)
                                 {
-                                    common.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", gd.DISPLAY_ORDER, gd.NAME, resultInsert), 10000);
+                                    App.common.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", gd.DISPLAY_ORDER, gd.NAME, resultInsert), 10000);
                                 }
                             }
                         }
@@ -246,7 +226,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 var result = _dao.V2InsertOrderGoodsHistory(gd, 1);
                                 if (result < 0)
                                 {
-                                    common.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", gd.DISPLAY_ORDER, gd.NAME, result), 10000);
+                                    App.common.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", gd.DISPLAY_ORDER, gd.NAME, result), 10000);
                                 }
                             }
                         }
@@ -258,7 +238,7 @@ namespace MELTETIX.ModooPos.App.ui
                     int iRes = delOrderManager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, orderSpecialDelivery);
                     if (iRes < 0)
                     {
-                        common.MessageBox.Error(this, "배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n" +
+                        App.common.MessageBox.Error(this, "배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n" +
                             "배달특급 주문을 확인 하십시오.");
                     }
                     else
@@ -273,17 +253,17 @@ namespace MELTETIX.ModooPos.App.ui
 
                         // In order-POS mode the order is placed, otherwise it is reported as
                         // already placed.
-                        if (common.GlobalValue.IsOrderPosMode)
+                        if (App.common.GlobalValue.IsOrderPosMode)
                         {
-                            common.OrderUtils.sendPlaceOrder(orderMybell.ORDER_NO, orderMybell.ORDER_UUID, 1);
+                            App.common.OrderUtils.sendPlaceOrder(orderMybell.ORDER_NO, orderMybell.ORDER_UUID, 1);
                         }
                         else
                         {
-                            common.OrderUtils.sendPlacedOrder(orderMybell.ORDER_NO);
+                            App.common.OrderUtils.sendPlacedOrder(orderMybell.ORDER_NO);
                         }
                         MELTETIX.ModooPos.App.sound.SoundManager.playSoundOrder(orderMybell, MELTETIX.ModooPos.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_NOTIFICATION_SOUND);
                         // The courier call is the last step, after the sound.
-                        common.DeliveryUtils.callDeliveryAgencyCallAfterOrder(this, _subMain, _dao, orderMybell, orderSpecialDelivery);
+                        App.common.DeliveryUtils.callDeliveryAgencyCallAfterOrder(this, _subMain, _dao, orderMybell, orderSpecialDelivery);
                     }
                 }
             }
@@ -306,7 +286,6 @@ namespace MELTETIX.ModooPos.App.ui
             mSpecialDeliveryLastOrder = null;
         }
 
-        private delegate void receiveSpecialDeliveryOrderPaperDelegate(MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.Model.OrderPaper orderPaper);
         private void receiveSpecialDeliveryOrderPaper(MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.Model.OrderPaper orderPaper)
         {
             // Marshals to the UI thread, so the pending order field is touched only there.
@@ -333,7 +312,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         } // receiveSpecialDeliveryOrderPaper
 
-        private delegate void ReceivedPageSpecialDeliveryEventHandlerDelegate(byte[] receivedPage);
 
         public void ReceivedPageSpecialDeliveryEventHandler(byte[] receivedPage)
         {
@@ -358,7 +336,7 @@ namespace MELTETIX.ModooPos.App.ui
                         if (String.IsNullOrEmpty(MELTETIX.ModooPos.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_PORT) ||
                             MELTETIX.ModooPos.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE < 1)
                         {
-                            common.ToastsManager.toastsError("배달특급 주문서 원본을 출력할 시리얼 프린터 정보를 확인 할 수 없습니다.", 10000);
+                            App.common.ToastsManager.toastsError("배달특급 주문서 원본을 출력할 시리얼 프린터 정보를 확인 할 수 없습니다.", 10000);
                         }
                         else
                         {
@@ -373,7 +351,7 @@ namespace MELTETIX.ModooPos.App.ui
                 }
                 catch (Exception err)
                 {
-                    common.ToastsManager.toastsError(err.ToString(), 10000);
+                    App.common.ToastsManager.toastsError(err.ToString(), 10000);
                 }
 
                 bool isReturn = false;
@@ -386,9 +364,9 @@ namespace MELTETIX.ModooPos.App.ui
                 {
                     // When the order POS cannot take orders, the order is dropped with a warning.
                     // The paper must be printed again once orders are accepted.
-                    if (common.GlobalValue.IsOrderPosMode && !common.GlobalValue.IsOrderAvailable)
+                    if (App.common.GlobalValue.IsOrderPosMode && !App.common.GlobalValue.IsOrderAvailable)
                     {
-                        common.ToastsManager.toastsWarning("배달 주문이 접수 되었으나 주문접수 할 수 없는 상태입니다.\r\n" +
+                        App.common.ToastsManager.toastsWarning("배달 주문이 접수 되었으나 주문접수 할 수 없는 상태입니다.\r\n" +
                             "메인포스 주문 접수 가능하게 되면 배달특급 주문서를 재출력 하십시오.", 10000);
                         return;
                     }
@@ -400,7 +378,7 @@ namespace MELTETIX.ModooPos.App.ui
                         if (string.IsNullOrEmpty(orderPaper.landLotBasedAddress))
                         {
                             var msgError = "배달특급:주소를 찾을 수 없습니다.";
-                            common.ToastsManager.toastsError(msgError, 10000);
+                            App.common.ToastsManager.toastsError(msgError, 10000);
                             // Thrown so that the outer catch sends the raw page to the diagnose
                             // API with the exception text instead of the email.
                             throw new System.Exception(msgError);
@@ -411,7 +389,7 @@ namespace MELTETIX.ModooPos.App.ui
                         if (retGet < 0 || findGeoData == null)
                         {
                             var msgError = string.Format("배달특급:Naver지도에서 주소를 찾을 수 없습니다.{0}", retGet);
-                            common.ToastsManager.toastsError(msgError, 10000);
+                            App.common.ToastsManager.toastsError(msgError, 10000);
                             throw new System.Exception(msgError);
                         }
                         
@@ -438,7 +416,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 System.String.IsNullOrEmpty(orderPaper.orderDateTime))
                         {
                             MELTETIX.Module.DeliveryAppOrderAnalysis.RequestDiagnoseAPI.requestDiagnoseAsyncSpecialDeliverySerial(
-                                                    common.GlobalValue.RequestDiagnoseApi, common.GlobalValue.LoginAuthorization, common.GlobalValue.LoginID,
+                                                    App.common.GlobalValue.RequestDiagnoseApi, App.common.GlobalValue.LoginAuthorization, App.common.GlobalValue.LoginID,
                                                     receivedPage,
                                                     Program.gVersionApp, Program.gVersionModuleDeliveryAppOrderAnalysis, QUADARIO.CydeNia.App.Utils.CommonUtil.GetMACAddress(),
                                                     "email", email);
@@ -454,7 +432,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 System.String.IsNullOrEmpty(orderPaper.orderDateTime))
                         {
                             MELTETIX.Module.DeliveryAppOrderAnalysis.RequestDiagnoseAPI.requestDiagnoseAsyncSpecialDeliverySerial(
-                                                   common.GlobalValue.RequestDiagnoseApi, common.GlobalValue.LoginAuthorization, common.GlobalValue.LoginID,
+                                                   App.common.GlobalValue.RequestDiagnoseApi, App.common.GlobalValue.LoginAuthorization, App.common.GlobalValue.LoginID,
                                                    receivedPage,
                                                    Program.gVersionApp, Program.gVersionModuleDeliveryAppOrderAnalysis, QUADARIO.CydeNia.App.Utils.CommonUtil.GetMACAddress(),
                                                    "email", email);
@@ -479,7 +457,7 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         //**배달앱 서버 진단 전송**************************************************************
                         MELTETIX.Module.DeliveryAppOrderAnalysis.RequestDiagnoseAPI.requestDiagnoseAsyncSpecialDeliverySerial(
-                                            common.GlobalValue.RequestDiagnoseApi, common.GlobalValue.LoginAuthorization, common.GlobalValue.LoginID,
+                                            App.common.GlobalValue.RequestDiagnoseApi, App.common.GlobalValue.LoginAuthorization, App.common.GlobalValue.LoginID,
                                             receivedPage,
                                             Program.gVersionApp, Program.gVersionModuleDeliveryAppOrderAnalysis, QUADARIO.CydeNia.App.Utils.CommonUtil.GetMACAddress(),
                                             "email", email);
@@ -490,7 +468,7 @@ namespace MELTETIX.ModooPos.App.ui
             catch (Exception ex)
             {
                 MELTETIX.Module.DeliveryAppOrderAnalysis.RequestDiagnoseAPI.requestDiagnoseAsyncSpecialDeliverySerial(
-                                            common.GlobalValue.RequestDiagnoseApi, common.GlobalValue.LoginAuthorization, common.GlobalValue.LoginID,
+                                            App.common.GlobalValue.RequestDiagnoseApi, App.common.GlobalValue.LoginAuthorization, App.common.GlobalValue.LoginID,
                                             receivedPage,
                                             Program.gVersionApp, Program.gVersionModuleDeliveryAppOrderAnalysis, QUADARIO.CydeNia.App.Utils.CommonUtil.GetMACAddress(),
                                             "email", ex.ToString());

@@ -6,57 +6,34 @@ using System.Windows.Forms;
 using static QUADARIO.CydeNia.App.Utils.BestAppUtils;
 using System.Linq;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.ModooPos.App.model.custom;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Dutch;
 using QUADARIO.CydeNia.App.Model.openapi;
 using MELTETIX.ModooPos.App.ui.ksc;
 using QUADARIO.CydeNia.App.Utils;
-using MELTETIX.ModooPos.App.Printer2;
 using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.ui.loading;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.Library;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.Quality;
-using MELTETIX.ModooPos.App.RemoteMPOS;
 using MELTETIX.ModooPos.App.sound;
-using QUADARIO.CydeNia.App.Rest;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.order.v2;
 using MELTETIX.ModooPos.App.ui.tables;
-using MELTETIX.ModooPos.App.Delivery.DKServer;
 using System.Threading;
-using QUADARIO.CydeNia.App.CatchOrderOSNotifier;
-using MELTETIX.ModooPos.App.UtilForm;
-using MELTETIX.ModooPos.App.Delivery.Baemin;
-using MELTETIX.ModooPos.App.Delivery.Kakao;
-using MELTETIX.ModooPos.App.Delivery.Yogiyo;
-using MELTETIX.ModooPos.App.Delivery.Dutch;
-using MELTETIX.ModooPos.App.PartTimer;
 using MELTETIX.ModooPos.App.ui.main.sms.delivery;
 using MELTETIX.ModooPos.App.ui.main.sms;
-using MELTETIX.ModooPos.App.Delivery.Coupang;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
-using QUADARIO.CydeNia.App.Model.app;
-using QUADARIO.CydeNia.App.Model.openapi.post;
 using Nanoid;
-using MELTETIX.ModooPos.App.common.TR;
-using MELTETIX.ModooPos.App.Delivery.Cupish;
 using QUADARIO.CydeNia.App.V2.Model;
-using MELTETIX.ModooPos.App.TouchOrder;
-using MELTETIX.ModooPos.App.MemberApp;
-using QUADARIO.CydeNia.App.TouchOrder.Model;
 using MELTETIX.ModooPos.App.ui.order.product;
 using MELTETIX.ModooPos.App.ui.order.v2.layout;
-using MELTETIX.ModooPos.App.Safety;
-using MELTETIX.ModooPos.App.BackupAutoManager;
 using ftvspcnet;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
+using ApiUtils = MELTETIX.ModooPos.App.common.ApiUtils;
 
 namespace MELTETIX.ModooPos.App.ui
 {
@@ -66,7 +43,6 @@ namespace MELTETIX.ModooPos.App.ui
         , LgUCallManagerEvent
     {
         #region _delivery_ddangyo member
-        delegate void receiveDdangyoOrderDelegate(Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order orderDdangyo);
         private void receiveDdangyoOrder(Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order orderDdangyo)
         {
             if (this.InvokeRequired)
@@ -454,7 +430,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        public delegate void ReceivedPageDdangyoEventHandlerDelegate(byte[] receivedPage);
         /// <summary>
         /// Entry point for a raw Ddangyo print page from the serial port. It may run off the UI
         /// thread, so it marshals itself onto it before touching forms or the pending order.
@@ -666,7 +641,6 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
 
-        public delegate void ReceivedPageAppOrderPrintAnalysisEventHandlerDelegate(byte[] receivedPage);
         /// <summary>
         /// Receives a page from another order app, optionally reprints it raw, and sends both the
         /// bytes and the decoded text to the order sheet collect service. It runs on the UI thread.

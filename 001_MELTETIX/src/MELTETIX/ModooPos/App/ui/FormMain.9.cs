@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
-using PosAgent.Module.Printer;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using Microsoft.Win32;
@@ -16,56 +15,32 @@ using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.ui.config;
 using MELTETIX.ModooPos.App.ui.sales.detail;
 using MELTETIX.ModooPos.App.ui.order;
-using MELTETIX.ModooPos.App.unionaccounting.common;
 using MELTETIX.ModooPos.App.ui.other;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.ui.customer.point;
 using MELTETIX.ModooPos.App.ui.userdef;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.Library.Crypto;
-using MELTETIX.Library.Network;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.Library.Property;
 using MELTETIX.Library.UIControls.events;
-using MELTETIX.Library.UIControls.components;
 using QUADARIO.CydeNia.App.V2.Model;
 using System.Collections;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.Model;
 using System.Numerics;
 using Newtonsoft.Json.Linq;
-using MELTETIX.Library.UIControls.constants;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.kiosk;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.ModooPos.App.Printer.help;
-using MELTETIX.ModooPos.App.nate;
-using MELTETIX.ModooPos.App.EasyPos.help;
 using MELTETIX.ModooPos.App.events;
 using System.Management;
-using QUADARIO.CydeNia.App.BaeMin.Model.OrderMessage;
-using QUADARIO.CydeNia.App.YoGiYo.Model.OrderMessage;
-using QUADARIO.CydeNia.App.CoupangEats.Model.OrderMessage;
-using QUADARIO.CydeNia.App.DdangYo.Model.OrderMessage;
-using QUADARIO.CydeNia.App.DeliveryApp.Model.OrderMessage;
 using QUADARIO.CydeNia.App.SpecialDelivery.Model.OrderMessage;
-using QUADARIO.CydeNia.App.DeliveryAgency.Model.CallMessage;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.data;
-using QUADARIO.CydeNia.App.NoPos.Model.OrderMessage;
-using MELTETIX.ModooPos.App.Order.StoreOrder;
-using MELTETIX.Library.UIControls.UI.Dashboard;
-using MELTETIX.Library.Widget.Core.Json;
-using MELTETIX.Library.Widget.Core.Url;
 using System.Web;
-using QUADARIO.CydeNia.App.CoupangEats.Model.API;
-using MELTETIX.Library.Widget.Core.PipeLine;
-using MELTETIX.Library.Widget.Core.Aspect;
 using System.Diagnostics.CodeAnalysis;
-using QUADARIO.CydeNia.App.Vos;
 
 namespace MELTETIX.ModooPos.App.ui {
     public partial class FormMain : MELTETIX.Library.UIControls.form.FormBase, System.Windows.Forms.IMessageFilter, KtCallManagerEvent, LgUCallManagerEvent {
@@ -159,7 +134,6 @@ namespace MELTETIX.ModooPos.App.ui {
             }
         }
         //--
-        delegate void receiveOrderSheetOrderDelegate(QUADARIO.CydeNia.App.OrderSheetProcess.OrderSheetOrder orderSheetOrder);
         /// <summary>
         /// Runs on the UI thread. A call from another thread is marshalled through Invoke and then
         /// returns, so every later step (dialogs, toasts, DAO writes) runs on the form's thread.
@@ -561,7 +535,6 @@ namespace MELTETIX.ModooPos.App.ui {
             }
         }
 
-        delegate void receiveOrderSheetDelegate(QUADARIO.CydeNia.App.OrderSheetProcess.Model.OrderCompany company, byte[] receivedPage);
         private void receiveOrderSheet(QUADARIO.CydeNia.App.OrderSheetProcess.Model.OrderCompany company, byte[] receivedPage)
         {
             if (this.InvokeRequired)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MELTETIX.Library.UIControls.form;
@@ -8,7 +9,11 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.sockets;
 using MELTETIX.ModooPos.App.ui.order;
+using MELTETIX.Module.DeliveryAppOrderAnalysis;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
+using CoupangEatsModel = MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats.Model;
 using QUADARIO.CydeNia.App.PackageOrder;
 
 namespace MELTETIX.ModooPos.App.ui
@@ -382,6 +387,320 @@ namespace MELTETIX.ModooPos.App.ui
                 Log.Error(ex);
             }
             return -99;
+        }
+        #endregion
+
+        #region 쿠팡이츠 주문 연동
+        /// <summary>
+        /// 쿠팡이츠 주문서 시리얼 수신. 원본 주문서 출력 후 주문서를 분석해서 매장용/고객용 주문서를 짝지어 접수합니다.
+        /// </summary>
+        public void ReceivedPageCoupangEatsEventHandler(byte[] receivedPage)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new ReceivedPageCoupangEatsEventHandlerDelegate(ReceivedPageCoupangEatsEventHandler), new object[] { receivedPage });
+                return;
+            }
+
+            Properties.Settings settings = Properties.Settings.Default;
+            try
+            {
+                if (settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT)
+                {
+                    if (string.IsNullOrEmpty(settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_PORT) || settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE < 1)
+                    {
+                        ToastsManager.toastsError("쿠팡이츠 주문서 원본을 출력할 시리얼 프린터 정보를 확인 할 수 없습니다.", 10000);
+                    }
+                    else
+                    {
+                        Printer.SerialPrintDeliveryAppOrder.print(settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_PORT, settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE, Printer.SerialPrintDeliveryAppOrder.defaultParity, Printer.SerialPrintDeliveryAppOrder.defaultDataBits, Printer.SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ToastsManager.toastsError(ex.ToString(), 10000);
+            }
+
+            bool requestDiagnose = false;
+            try
+            {
+                bool testPrint;
+                CoupangEatsModel.OrderPaper orderPaper = CoupangEatsOrderParser.parser(receivedPage, out testPrint);
+                if (orderPaper == null)
+                {
+                    if (testPrint)
+                    {
+                        ToastsManager.toastsInformation("쿠팡이츠 테스트 인쇄 확인 하였습니다.\r\n쿠팡이츠 연동이 정상적으로 연결 되었습니다.", 5000);
+                        Program.testPrint("모두의포스", new List<string>() { "쿠팡이츠 테스트 인쇄 확인 하였습니다.", "쿠팡이츠 연동이 정상적으로 연결 되었습니다." });
+                    }
+                    requestDiagnose = !testPrint;
+                }
+                else if (GlobalValue.IsOrderPosMode && !GlobalValue.IsOrderAvailable)
+                {
+                    ToastsManager.toastsWarning("배달 주문이 접수 되었으나 주문접수 할 수 없는 상태입니다.\r\n메인포스 주문 접수 가능하게 되면 쿠팡이츠 주문서를 재출력 하십시오.", 10000);
+                }
+                else
+                {
+                    receiveCoupangEatsOrderPaper(orderPaper);
+                    // 필수 정보가 빠진 주문서는 분석 요청
+                    requestDiagnose = orderPaper.listMenu == null || orderPaper.listMenu.Count < 1 || orderPaper.amount < 1
+                                      || string.IsNullOrEmpty(orderPaper.orderNumber);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                requestDiagnose = true;
+            }
+
+            if (requestDiagnose)
+            {
+                RequestDiagnoseAPI.requestDiagnoseAsyncCoupangEatsSerial(GlobalValue.RequestDiagnoseApi, GlobalValue.LoginAuthorization, GlobalValue.LoginID, receivedPage, Program.gVersionApp, Program.gVersionModuleDeliveryAppOrderAnalysis, QUADARIO.CydeNia.App.Utils.CommonUtil.GetMACAddress());
+            }
+        }
+
+        /// <summary>
+        /// 매장용/고객용 주문서를 한 주문으로 짝지음. 짝이 3초 안에 오지 않으면 받은 쪽만으로 접수합니다.
+        /// </summary>
+        private void receiveCoupangEatsOrderPaper(CoupangEatsModel.OrderPaper orderPaper)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new receiveCoupangEatsOrderPaperDelegate(receiveCoupangEatsOrderPaper), new object[] { orderPaper });
+                return;
+            }
+            if (orderPaper == null)
+            {
+                return;
+            }
+
+            bool isStore = orderPaper.orderPaperType == DeliveryAppOrderPaper.OrderPaperType.StorePaper;
+            bool isCustomer = orderPaper.orderPaperType == DeliveryAppOrderPaper.OrderPaperType.CustomerPaper;
+            if (!isStore && !isCustomer)
+            {
+                flushCoupangEatsOrder();
+                return;
+            }
+
+            // 대기중인 주문에 같은 종류의 주문서가 이미 있으면 그 주문을 먼저 접수
+            if (mCoupangEatsLastOrder != null && (isStore ? mCoupangEatsLastOrder.store : mCoupangEatsLastOrder.customer) != null)
+            {
+                flushCoupangEatsOrder();
+            }
+            if (mCoupangEatsLastOrder == null)
+            {
+                mCoupangEatsLastOrder = new CoupangEatsModel.Order();
+            }
+            if (isStore)
+            {
+                mCoupangEatsLastOrder.store = orderPaper;
+            }
+            else
+            {
+                mCoupangEatsLastOrder.customer = orderPaper;
+            }
+
+            if (mCoupangEatsLastOrder.store != null && mCoupangEatsLastOrder.customer != null)
+            {
+                flushCoupangEatsOrder();
+            }
+            else
+            {
+                stopCoupangEatsOrderTimer();
+                mCoupangEatsOrerTimer = new Timer() { Interval = 3000 };
+                mCoupangEatsOrerTimer.Tick += (sender, e) => flushCoupangEatsOrder();
+                mCoupangEatsOrerTimer.Start();
+            }
+        }
+
+        private void stopCoupangEatsOrderTimer()
+        {
+            if (mCoupangEatsOrerTimer != null)
+            {
+                mCoupangEatsOrerTimer.Stop();
+                mCoupangEatsOrerTimer.Dispose();
+                mCoupangEatsOrerTimer = null;
+            }
+        }
+
+        private void flushCoupangEatsOrder()
+        {
+            stopCoupangEatsOrderTimer();
+            CoupangEatsModel.Order order = mCoupangEatsLastOrder;
+            mCoupangEatsLastOrder = null;
+            if (order != null)
+            {
+                receiveCoupangEatsOrder(order);
+            }
+        }
+
+        /// <summary>
+        /// 쿠팡이츠 주문을 배달 주문으로 저장하고 주문서 인쇄, 주문 전송, 알림음, 배달대행 호출까지 처리
+        /// </summary>
+        private void receiveCoupangEatsOrder(CoupangEatsModel.Order orderCoupangEats)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new receiveCoupangEatsOrderDelegate(receiveCoupangEatsOrder), new object[] { orderCoupangEats });
+                return;
+            }
+
+            try
+            {
+                DeliveryAppOrderPaper paper = orderCoupangEats?.store ?? orderCoupangEats?.customer;
+                if (paper == null)
+                {
+                    return;
+                }
+
+                CoupangEatsOrderManager manager = new CoupangEatsOrderManager();
+                var history = manager.findDeliveryAppHistoryByOrderPaper(paper);
+                if (history != null)
+                {
+                    if ((_dao.SelectOrderListInProcessingAppOrder(paper.orderNumber, null, null)?.Count ?? 0) > 0)
+                    {
+                        ToastsManager.toastsInformation("이미 등록된 주문입니다.\r\n주문번호 : " + history.ORDER_NO_MYBELL, 5000);
+                        return;
+                    }
+                    if (DialogResult.Yes != MELTETIX.ModooPos.App.common.MessageBox.Show(this, "이미 등록된 \"쿠팡이츠\" 주문입니다.\r\n주문번호 : " + history.ORDER_NO_MYBELL + "\r\n\r\n새로운 주문으로 다시 등록 하시겠습니까?",
+                                                                        Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
+                    {
+                        return;
+                    }
+                }
+
+                var landLot = AddressUtils.splitAddressLandLotBased(paper.landLotBasedAddress, false);
+                var roadName = AddressUtils.splitAddressRoadName(paper.roadNameAddress, false);
+                string address1 = landLot == null ? string.Empty : landLot.main + " " + landLot.middle;
+                string address2 = landLot == null ? paper.landLotBasedAddress : landLot.sub;
+                string roadAddress1 = roadName == null ? string.Empty : roadName.main + " " + roadName.middle;
+                string roadAddress2 = roadName == null ? paper.roadNameAddress : roadName.sub;
+                string addressGubun = DeliveryAppOrderPaper.getADDRESS_GUBUN(paper);
+                string displayAddress = (string.Compare(addressGubun, "R", true) == 0 && roadName != null) ? roadName.middle : (landLot == null ? string.Empty : landLot.middle);
+                string phone = (paper.phone ?? string.Empty).Replace("-", string.Empty).Trim();
+
+                var customer = manager.findMybellCustomer(paper) ?? new QUADARIO.CydeNia.App.Model.Customer
+                {
+                    CUSTOMER_TEL_NUM = phone,
+                    CUSTOMER_NAME = string.Empty,
+                    ZIPCODE = string.Empty,
+                    CUSTOMER_ADDRESS_1 = address1,
+                    CUSTOMER_ADDRESS_2 = address2,
+                    DISPLAY_ADDR = displayAddress,
+                    BLD_ADDR_FLAG = string.Empty,
+                    NEW_ZIPCODE = string.Empty,
+                    ROAD_NAME_ADDRESS_1 = roadAddress1,
+                    ROAD_NAME_ADDRESS_2 = roadAddress2,
+                    ADDRESS_GUBUN = addressGubun,
+                    CURRPOINT = 0,
+                };
+                manager.saveMybellCustomer(customer, paper.landLotBasedAddress, paper.roadNameAddress);
+
+                string orderNo = OrderUtils.generateOrderNo(_dao, "D");
+                string orderTypeSub = DeliveryAppOrderPaper.getOrderTypeToORDER_TYPE_SUB(paper.orderTypeSub);
+                string paymentMethod = DeliveryAppOrderPaper.getPAYMENT_METHOD(paper);
+                bool isPrepayment = OrderUtils.isPaymentMethodPrepayment(paymentMethod);
+                bool recoveryAlways = Settings.Data.operation_management.use_retrieve_bowl && Settings.Data.operation_management.use_retrieve_bowl_always;
+
+                var order = new QUADARIO.CydeNia.App.Model.Order
+                {
+                    ORDER_UUID = Nanoid.Nanoid.Generate("_-0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ", 21),
+                    ORDER_NO = orderNo,
+                    ORDER_NO_SUB = paper.orderNumber,
+                    ORDER_NO_SUB2 = paper.orderTogoNumber,
+                    CUSTOMER_TEL_NUM = customer.CUSTOMER_TEL_NUM,
+                    ZIPCODE = string.Empty,
+                    CUSTOMER_ADDRESS_1 = address1,
+                    CUSTOMER_ADDRESS_2 = address2,
+                    NEW_ZIPCODE = string.Empty,
+                    ROAD_NAME_ADDRESS_1 = roadAddress1,
+                    ROAD_NAME_ADDRESS_2 = roadAddress2,
+                    ADDRESS_GUBUN = addressGubun,
+                    DISPLAY_ADDR = displayAddress,
+                    PAYMENT_METHOD = paymentMethod,
+                    ORDER_TYPE = "D",
+                    ORDER_TYPE_SUB = orderTypeSub,
+                    ORDER_PACKAGE_FLAG = string.Empty,
+                    ORDERED_STORE_NAME = paper.orderStore,
+                    AMOUNT = paper.amount,
+                    PAYMENT = paper.amount,
+                    DISCOUNT_TYPE = string.Empty,
+                    ORDER_DATE = DateTime.Now,
+                    ORDER_MEMO = paper.request,
+                    ORDER_STATUS = "S",
+                    PREPAIDCMPCODE = string.Compare(paymentMethod, "P", true) == 0 ? "PP010" : string.Empty,
+                    RECOVERY_STATUS = recoveryAlways ? "R" : "N",
+                    CUSTOMER_NAME = string.Empty,
+                    OrderGoodsList = manager.getMybellV2OrderGoods(orderNo, paper, orderTypeSub),
+                    ORDER_FROM = CoupangEatsOrderManager.NAME,
+                    ORDER_TEL_NUM = phone,
+                    LAND_LOT_BASED_ADDRESS = paper.landLotBasedAddress,
+                    ROAD_NAME_ADDRESS = paper.roadNameAddress,
+                    PRODUCT_CODE = GlobalValue.ProductCode,
+                    DEVICE_ID = GlobalValue.DEVICE_ID,
+                    COOKING_STATUS = "inProcess",
+                    SERVING_STATUS = "inBefore",
+                    PAYMENT_STATUS = isPrepayment ? "inComplete" : "inBefore",
+                    ORDER_PAY_TYPE = isPrepayment ? "prepay" : "afterpay",
+                };
+                if ((order.OrderGoodsList?.Count ?? 0) < 1)
+                {
+                    ToastsManager.toastsError("쿠팡이츠 주문 상품을 확인 할 수 없습니다.", 10000);
+                }
+
+                if (_dao.SaveOrderInfor(ref order, false) && order.OrderGoodsList != null)
+                {
+                    foreach (var goods in order.OrderGoodsList)
+                    {
+                        goods.ORDER_NO = order.ORDER_NO;
+                        int result = _dao.V2SaveOrderGoods(goods);
+                        if (result < 0)
+                        {
+                            ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, result), 10000);
+                        }
+                    }
+                    foreach (var goods in order.OrderGoodsList)
+                    {
+                        int result = _dao.V2InsertOrderGoodsHistory(goods, 1);
+                        if (result < 0)
+                        {
+                            ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, result), 10000);
+                        }
+                    }
+                }
+
+                _subMain?.ISM_Show_OrderDelivery();
+                if (SettingPopUp.isEnabledPopUpOrderApp())
+                {
+                    windowBringToTop();
+                }
+
+                if (manager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, orderCoupangEats) < 0)
+                {
+                    MELTETIX.ModooPos.App.common.MessageBox.Error(this, "배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n쿠팡이츠 주문을 확인 하십시오.");
+                    return;
+                }
+
+                if (Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORDER_PAPER_PRINT && Printer.PrinterMgr.Print_Check_PayMethod(order))
+                {
+                    Printer.CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(Printer.EPRINT_PROCESS_MODE.ALL_PRINT_ALL_OPTION__ORDER_APPROVAL, order.ORDER_UUID, order.ORDER_NO);
+                }
+                if (GlobalValue.IsOrderPosMode)
+                {
+                    OrderUtils.sendPlaceOrder(order.ORDER_NO, order.ORDER_UUID, 1);
+                }
+                else
+                {
+                    OrderUtils.sendPlacedOrder(order.ORDER_NO);
+                }
+                sound.SoundManager.playSoundOrder(order, Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_NOTIFICATION_SOUND);
+                DeliveryUtils.callDeliveryAgencyCallAfterOrder(this, _subMain, _dao, order, orderCoupangEats);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+            }
         }
         #endregion
     }

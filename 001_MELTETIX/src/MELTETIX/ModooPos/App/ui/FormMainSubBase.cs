@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using log4net;
 using MELTETIX.Library.UIControls.control;
-using MELTETIX.Modules.ModooPos;
-using MELTETIX.ModooPos.App.uc;
 
 namespace MELTETIX.ModooPos.App.ui
 {

@@ -445,10 +445,10 @@ namespace MELTETIX.ModooPos.App.webSocket
             {
                 if(GlobalValue.PosManager != null)
                 {
-                    int result = GlobalValue.PosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT);
-                    if(result >= 0)
+                    int registerResult = GlobalValue.PosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT);
+                    if(registerResult >= 0)
                     {
-                        return result;
+                        return registerResult;
                     }
                 }
             

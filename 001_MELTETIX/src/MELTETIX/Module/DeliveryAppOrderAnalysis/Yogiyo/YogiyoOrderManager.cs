@@ -872,7 +872,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
             return null;
         }
 
-        public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Order order)
+        public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Model.Order order)
         {
             try
             {
@@ -897,11 +897,11 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
                 string roadNameAddress = op.roadNameAddress;
 
                 // The whole order is kept as JSON so it can be read back later.
-                string JSON_TEXT = JsonUtils.getJsonString<Order>(order);
+                string JSON_TEXT = JsonUtils.getJsonString<Model.Order>(order);
 
                 // The round-trip result is not used; a serialization that cannot be read back
                 // throws here and the history is not saved.
-                Order o = JsonUtils.getJsonObject<Order>(JSON_TEXT);
+                Model.Order o = JsonUtils.getJsonObject<Model.Order>(JSON_TEXT);
 
                 return mDao.InsertDeliveryAppHistory(channel, ORDER_NO, ORDER_NO_MYBELL, customerTelNum, CUSTOMER_TEL_NUM,
                     totalAmount, landLotBasedAddress, roadNameAddress, JSON_TEXT);

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IBNetCommon.SocketUtility;
 using Newtonsoft.Json;
 using TR.MybellSocket.Core.Common;
 using TR.MybellSocket.Core.Common.Model;

@@ -1,5 +1,4 @@
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.ModooPos.App.Model.Order;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.Model;
@@ -10,7 +9,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using QUADARIO.ModooPos.App.Model;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
 

@@ -6,7 +6,6 @@ using MELTETIX.ModooPos.App.db;
 using QUADARIO.CydeNia.App.Model;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.V2.Model;
-using QUADARIO.CydeNia.App.V2.POS;
 using MELTETIX.ModooPos.App.common;
 
 namespace QUADARIO.CydeNia.App.POS

@@ -1,7 +1,5 @@
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.module;
-using MELTETIX.Module.CydeNia.App.model;
-using QUADARIO.CydeNia.App.DeliveryOrder;
 using QUADARIO.CydeNia.App.model;
 using QUADARIO.CydeNia.App.PackageOrder;
 using TRControls;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using MELTETIX.ModooPos.App.common;
-using QUADARIO.CydeNia.Foundation.Snippets;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.CommonCustomLib;
 
 namespace QUADARIO.CydeNia.App.Payment
 {

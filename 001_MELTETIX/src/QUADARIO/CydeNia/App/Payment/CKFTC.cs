@@ -4,7 +4,6 @@ using MELTETIX.ModooPos.App.common;
 using System;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.common;
-using QUADARIO.CydeNia.App.Extension;
 using QUADARIO.CydeNia.App.Model;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 

@@ -4,9 +4,6 @@ using System.IO;
 using System.Threading;
 using MELTETIX.ModooPos.App.common;
 using QUADARIO.CydeNia.App.Model;
-using MELTETIX.Library.ErrorManagement;
-using QUADARIO.CydeNia.App.Payment.SSFood;
-using QUADARIO.CydeNia.App.Payment.SSFood.Model;
 
 
 namespace QUADARIO.CydeNia.App.Payment

@@ -5,7 +5,6 @@ using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.Model;
 using System.Threading;
 using MELTETIX.ModooPos.App.common;
-using PFM.Payment;
 
 
 namespace QUADARIO.CydeNia.App.Payment

@@ -7,7 +7,6 @@ using MELTETIX.ModooPos.App.common;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using System.Runtime.InteropServices;
-using MELTETIX.ModooPos.App.Vo.DeliveryManagement;
 
 namespace QUADARIO.CydeNia.App.Payment
 {

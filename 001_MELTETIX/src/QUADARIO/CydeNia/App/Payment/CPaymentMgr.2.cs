@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Management;
 
 using QUADARIO.CydeNia.App;
-using QUADARIO.CydeNia.App.Logger;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment.CardTerminals;
 

@@ -11,21 +11,16 @@ using TR.DAL.Common;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
 using TR.MybellSocket.Core.Common.Common;
-using QUADARIO.CydeNia.MybellSocket;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.db.dao;
 using MELTETIX.ModooPos.App.fintech;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.mysql;
-using MELTETIX.ModooPos.App.mysql.api.out0.v2.models;
-using MELTETIX.ModooPos.App.poscommonclass;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.payment;
 using MELTETIX.ModooPos.App.ui.popup.payment.model;
 using MELTETIX.ModooPos.App.ui.popup.payment.recent_payment;
 using MELTETIX.ModooPos.App.ui.popup.printer;
-using _1.DB.ModooPos;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
 namespace QUADARIO.CydeNia.App.Payment

@@ -22,7 +22,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.payment;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.Printer.DocumentBuilder;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.popup;
 

@@ -4,7 +4,6 @@ using MELTETIX.ModooPos.App.config;
 using MELTETIX.ModooPos.App.data;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.fintech;
-using MELTETIX.ModooPos.App.print;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using QUADARIO.CydeNia.App.ModooPosLibrary;
 
 namespace QUADARIO.CydeNia.App.Payment
 {

@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Payment.PaymentMethods;
 
 namespace QUADARIO.CydeNia.App.Payment
 {

@@ -1,10 +1,7 @@
 using log4net;
 
 using MELTETIX.Library.UIControls.control;
-using MELTETIX.ModooPos.App.Baemin.V2;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.DeliveryAppOrderAnalysis.ui.popup;
-using MELTETIX.ModooPos.App.manager.mybellsocket;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
@@ -23,7 +20,6 @@ using MELTETIX.ModooPos.App.ui.popup.recieveorder;
 using MELTETIX.ModooPos.App.ui.popup.stampeventtablet;
 using MELTETIX.ModooPos.App.ui.popup.stampsticker;
 using MELTETIX.ModooPos.App.ui.settings;
-using MELTETIX.ModooPos.App.Yogiyo;
 
 using System;
 using System.Collections.Generic;
@@ -35,7 +31,6 @@ using System.Windows.Forms;
 using QUADARIO.CydeNia.App.common;
 using QUADARIO.CydeNia.App.model;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.model.db;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.V2.Model;

@@ -1,7 +1,6 @@
 using MELTETIX.Library.UIControls.extender;
 using MELTETIX.ModooPos.App.api;
 using MELTETIX.ModooPos.App.function;
-using MELTETIX.ModooPos.App.generic.license.connect.model;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.ui.main.adapter;
 using MELTETIX.ModooPos.App.ui.main.model;
@@ -16,10 +15,6 @@ using MELTETIX.ModooPos.App.ui.shop.salarymanage;
 using MELTETIX.ModooPos.App.ui.shop.shortcutSet;
 using MELTETIX.ModooPos.App.util;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.model;
-using MELTETIX.Util;
-using MELTETIX.Util.model.banana;
-using MELTETIX.Util.model.common.shopAdmin;
-using MELTETIX.Util.util;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Payment;

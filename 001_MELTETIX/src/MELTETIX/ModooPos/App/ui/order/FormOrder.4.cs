@@ -7,7 +7,6 @@ using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.order;
-using MELTETIX.ModooPos.App.PosOrderSheet.order;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.ui.device;
 using MELTETIX.ModooPos.App.ui.popup;

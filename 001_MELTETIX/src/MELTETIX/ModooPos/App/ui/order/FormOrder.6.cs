@@ -1,13 +1,9 @@
 using MELTETIX.ModooPos.App.@class;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.constant;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;
-using MELTETIX.ModooPos.App.events.payment;
-using MELTETIX.ModooPos.App.exception;
 using MELTETIX.ModooPos.App.mateConnect;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.business;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;

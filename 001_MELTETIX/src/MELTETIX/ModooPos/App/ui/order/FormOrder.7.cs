@@ -7,10 +7,8 @@ using System.Windows.Forms;
 
 using log4net;
 
-using MELTETIX.ModooPos.App.logic;
 using MELTETIX.ModooPos.App.ui.control;
 using MELTETIX.ModooPos.App.ui.common;
-using MELTETIX.Library.UIControls.dto;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.Library.UIControls.popup;
 using MELTETIX.Library.UIControls.util;

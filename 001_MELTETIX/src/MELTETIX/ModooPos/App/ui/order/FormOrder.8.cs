@@ -5,17 +5,10 @@ using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.Library.UIControls.grid;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.common.IF;
-using MELTETIX.ModooPos.App.common.mybell;
-using MELTETIX.ModooPos.App.common.mybell.order;
-using MELTETIX.ModooPos.App.common.posoffice;
-using MELTETIX.ModooPos.App.common.vo;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.printer;
 using MELTETIX.ModooPos.App.ui.weight;
-using QUADARIO.CydeNia.App.V2.Helper;
 using QUADARIO.CydeNia.App.V2.Model;
 using Clipboard = System.Windows.Forms.Clipboard;
 

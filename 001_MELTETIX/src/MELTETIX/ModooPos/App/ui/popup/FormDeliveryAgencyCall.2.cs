@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.database;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.deliveryAgency;

@@ -1,17 +1,14 @@
-using IBNetCommon.CommUtility;
 using Newtonsoft.Json.Linq;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.util;
-using OrderRelay.Model;
 using System.Windows.Forms;
 using log4net;
 using MELTETIX.ModooPos.App.events;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
 
-using QUADARIO.CydeNia.App.DeviceManager;
 using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.Core.Utility;
 using QUADARIO.CydeNia.App.Model;
@@ -19,9 +16,7 @@ using QUADARIO.CydeNia.App.DBManager;
 using QUADARIO.CydeNia.App.Manage;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.sockets;
-using DeliveryAgency.Manager;
 using DeliveryAgency.Model;
-using MELTETIX.ModooPos.App.db.mapper;
 using Newtonsoft.Json;
 using QUADARIO.CydeNia.App.V2.Model;
 

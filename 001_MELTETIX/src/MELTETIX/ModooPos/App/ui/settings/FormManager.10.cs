@@ -25,16 +25,12 @@ using MELTETIX.ModooPos.App.ui.taxInvoice;
 using QUADARIO.CydeNia.App;
 using MELTETIX.ModooPos.App.data;
 using System.Linq;
-using MELTETIX.Daemon.ProcessCheck;
-using MYBELL.Utils;
-using MYBELL;
 using Ionic.Zip;
 using MELTETIX.ModooPos.App.io;
 using System.Net.NetworkInformation;
 using MELTETIX.Daemon.VirtualSerialPort;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.device;
-using MYBELL.Bridge;
 using QUADARIO.CydeNia.App.SpecialDelivery;
 using System.Windows.Forms.VisualStyles;
 

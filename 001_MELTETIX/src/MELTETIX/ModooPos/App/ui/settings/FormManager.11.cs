@@ -2,7 +2,6 @@ using MELTETIX.Library.UIControls.control;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;
-using MELTETIX.ModooPos.App.intrfc;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.ui.popup;

@@ -2,12 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MELTETIX.Util.Http;
 using QUADARIO.CydeNia.App.Payment;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.DAO;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.DTO;
 using MELTETIX.ModooPos.App.common;
 using System.Windows.Input;
 using MELTETIX.ModooPos.App.ui.menu;

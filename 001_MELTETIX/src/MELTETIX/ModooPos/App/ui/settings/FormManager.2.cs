@@ -1,10 +1,7 @@
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.DeliveryAgency.Util;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.printer.bixolon;
-using MELTETIX.ModooPos.App.printer.bixolon.lsi;
 using MELTETIX.ModooPos.App.ui.settings.goods;
 using System;
 using System.Collections;

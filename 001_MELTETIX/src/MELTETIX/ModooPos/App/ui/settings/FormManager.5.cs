@@ -12,11 +12,9 @@ using MELTETIX.ModooPos.App.appOrder;
 using MELTETIX.ModooPos.App.cash;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.lgu;
-using MELTETIX.ModooPos.App.mc;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.io.com0com;
-using QUADARIO.CydeNia.App.JSON;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.prvision;
 

@@ -9,23 +9,17 @@ using IBatisNet.DataMapper.Configuration;
 
 using MELTETIX.ModooPos.App.io.com0com;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.datamapper;
 using MELTETIX.ModooPos.App.appOrder;
 using MELTETIX.ModooPos.App.io;
 using MELTETIX.ModooPos.App.io.serialport;
 using MELTETIX.ModooPos.App.printer;
-using MELTETIX.ModooPos.App.data.printer;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.scale;
-using MELTETIX.ModooPos.App.scale.dataFormat;
 using MELTETIX.ModooPos.App.ui.cashReceipt;
 using MELTETIX.ModooPos.App.ui.popup.print;
-using MELTETIX.Module.BarcodeReceiver;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
 using NF.Daemon.VirtualSerialPort;
-using FTNetwork.Wmpo.Response;
 
 using static FTNetwork.Wmpo.Response.SettleResponse;
 using System.Security.Policy;

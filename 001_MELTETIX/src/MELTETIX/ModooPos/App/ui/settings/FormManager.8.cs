@@ -1,22 +1,13 @@
 using Ionic.Zip;
-using NF.Daemon.Extensions;
-using NF.Daemon.ftvSerialPort;
-using NF.Daemon.Util;
-using MELTETIX.Library.Module.ui.control.customerdisplay;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats;
-using MELTETIX.ModooPos.App.codes;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.io.com0com;
-using MELTETIX.ModooPos.App.kis.ktpcbiz;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.print;
 using MELTETIX.ModooPos.App.ui.settings.member;
 using MELTETIX.ModooPos.App.ui.settings.print;
-using MELTETIX.ModooPos.Mapper.dao;
-using MELTETIX.ModooPos.Mapper.Entity.Model;
-using MELTETIX.ModooPos.TerminalClient.data.vo;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -24,7 +15,6 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Utils;
-using UMS.ModooPosTcpAdmin;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
 namespace MELTETIX.ModooPos.App.ui.settings

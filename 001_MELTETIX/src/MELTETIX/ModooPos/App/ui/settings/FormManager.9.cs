@@ -7,7 +7,6 @@ using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.common.DeviceUtils;
 using MELTETIX.ModooPos.App.model;
 
-using MELTETIX.ModooPos.App.common.Network;
 using MELTETIX.ModooPos.App.ui.popup.bizservice.kicksagency.tosspayment;
 using MELTETIX.ModooPos.App.ui.popup.device;
 using MELTETIX.ModooPos.App.ui.popup.device.print;
@@ -21,26 +20,12 @@ using MELTETIX.ModooPos.App.ui.popup.payment;
 using QUADARIO.CID;
 using MELTETIX.Library.UIControls;
 using MELTETIX.Module;
-using MELTETIX.Module.table;
-using QUADARIO.CydeNia.App.Timer;
-using MELTETIX.ModooPos.App.common.Print;
-using MELTETIX.ModooPos.App.common.Jobs.logoutjob;
 using MELTETIX.ModooPos.App.ui.popup.device.order;
 using MELTETIX.ModooPos.App.sound;
 
-using MELTETIX.ModooPos.App.bizservice.pi;
 
 using IBatisNet.Common;
-using MELTETIX.ModooPos.App.bizservice.data.coupon;
-using MELTETIX.ModooPos.App.bizservice.payco;
-using MELTETIX.ModooPos.App.bizservice.data.setting;
-using MELTETIX.ModooPos.App.ChatBot.Kakao;
-using MELTETIX.ModooPos.App.bizservice.chatbot.subscription;
-using MELTETIX.ModooPos.App.streamingdisplay;
-using MELTETIX.ModooPos.App.printstrategy;
-using MELTETIX.ModooPos.App.printstrategy.json;
 using Newtonsoft.Json;
-using MELTETIX.ModooPos.App.hardwarestrategy;
 using QUADARIO.CydeNia.App.Utils;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 

@@ -2,15 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using MELTETIX.ModooPos.App.columns;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.manager;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.service.brand;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Order.DeliveryApp;
 using QUADARIO.CydeNia.App.V2.Model;
 
 namespace QUADARIO.CydeNia.App.OrderApp.General

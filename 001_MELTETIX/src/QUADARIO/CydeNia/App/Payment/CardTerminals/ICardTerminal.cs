@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using QUADARIO.CydeNia.App.DAO;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Payment.Mpos.CocoBill;
-using PayBy.Pay.Plugin.API;
 namespace QUADARIO.CydeNia.App.Payment.CardTerminals
 {
     /// <summary>

@@ -6,8 +6,6 @@ using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App;
 using common = MELTETIX.ModooPos.App.common;
 using Log = MELTETIX.ModooPos.App.common.Log;
-using QUADARIO.SmartPosSystem.Common.SVan;
-using QUADARIO.SmartPosSystem.Common.SVan.Dto;
 
 namespace QUADARIO.CydeNia.App.Payment.CardTerminals
 {

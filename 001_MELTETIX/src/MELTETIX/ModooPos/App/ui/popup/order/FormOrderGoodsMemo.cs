@@ -18,6 +18,11 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             InitializeComponent();
         }
 
+        public override void onLoad(object sender, EventArgs e)
+        {
+            labelTitle.Text = Text;
+        }
+
         /// <param name="registeredMemos">설정에 등록된 메모</param>
         /// <param name="memo">현재 메모</param>
         public void SetInitData(List<KeyValue<int, string>> registeredMemos, string memo)

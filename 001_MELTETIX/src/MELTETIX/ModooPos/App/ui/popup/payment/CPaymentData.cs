@@ -3,7 +3,6 @@ using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.db;
-using TRControls.Forms;
 
 namespace MELTETIX.ModooPos.App.ui.popup.payment
 {

@@ -140,7 +140,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
                 int.TryParse(textBoxDiscount.Text.Replace(",", ""), out discount);
                 m_DiscountAmount = calcDiscountAmount();
                 mDiscout = m_DiscountAmount > 0 ? discount : 0;
-                mDISCOUNT_TYPE = m_DiscountAmount > 0 ? (comboBoxDiscountType.SelectedIndex == 1 ? "P" : "W") : string.Empty;
+                mDISCOUNT_TYPE = m_DiscountAmount > 0 ? (comboBoxDiscountType.SelectedIndex == 1 ? "%" : "W") : string.Empty;
 
                 _order.DISCOUNT_TYPE = mDISCOUNT_TYPE;
                 _order.DISCOUNT = m_DiscountAmount;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.log;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.Properties;
 using QUADARIO.CydeNia.App.Model;

@@ -5,13 +5,10 @@ using MELTETIX.Library.UIControls.control;
 using MELTETIX.Library.UIControls;
 
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Model.List;
 
 using MELTETIX.ModooPos.App.ui.addition;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.ModooPosDataSetTableAdapters;
-using MELTETIX.ModooPos.App.model.ticket.custom;
 
 namespace MELTETIX.ModooPos.App.ui.sales.detail
 {

@@ -22,14 +22,11 @@ using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
 using Newtonsoft.Json;
 using QUADARIO.CydeNia.App.OrderSheetProcess;
-using QUADARIO.CydeNia.App.WebAPI;
-using QUADARIO.CydeNia.App.StaticModel;
 using QUADARIO.CydeNia.App.Payment;
 using DocumentFormat.OpenXml;
 using System.Data.SQLite;
 using MELTETIX.ModooPos.App.ui.dialog;
 using DocumentFormat.OpenXml.Spreadsheet;
-using QUADARIO.CydeNia.App.NetworkCheck;
 
 namespace MELTETIX.ModooPos.App.ui.sales.detail
 {
