@@ -34,6 +34,8 @@ namespace StandIn
             public JObject order;
         }
 
+        // 응답을 기다리지 않고 보내는 명령어 (받을 클라이언트가 없어도 응답하지 않습니다)
+        private static readonly string[] _noAck = { "placed_order", "updated_order", "completed_order", "update_goods", "number_order", "unlock_table" };
         private readonly string _name;
         private readonly int _port;
         private readonly string _eom;
@@ -287,7 +289,7 @@ namespace StandIn
             {
                 send(target, message);
             }
-            if (list.Count == 0)
+            if (list.Count == 0 && !_noAck.Contains(cmd))
             {
                 send(client, ack(message, 404, "받을 클라이언트가 접속해 있지 않습니다."));
             }

@@ -286,7 +286,7 @@ namespace StandIn
                 local_db_ver = 0,
                 device_pw_check_flag = "N",
                 is_connect_nor_server = "N",
-                use_rms_server = Program.RmsPort > 0,
+                use_rms_server = false,
                 rms_server = Program.Host,
                 rms_server_port = Program.RmsPort,
                 board = new { group_board1_id = 2, group_board2_id = 2, group_notice_board_id = 1, group_qna_board_id = 2, mopo_notice_board_id = 1 },

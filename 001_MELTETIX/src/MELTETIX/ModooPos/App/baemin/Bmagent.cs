@@ -25,6 +25,7 @@ namespace MELTETIX.ModooPos.App.baemin
         public enum ServiceStatus
         {
             connected = 0,
+            socket = connected,
             login = 1,
             live = 2,
             token = 3,

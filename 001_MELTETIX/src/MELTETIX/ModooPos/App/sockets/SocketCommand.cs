@@ -46,10 +46,14 @@ namespace MELTETIX.ModooPos.App.sockets
             return request;
         }
 
+        /// <summary>
+        /// 클라이언트 등록. 메인포스/오더포스 모두 같은 이름(from)과 종류(message)로 등록하므로, 서버가 클라이언트를
+        /// 구분하는 값은 from_product_code(GlobalValue.ProductCode)와 from_device_id 입니다.
+        /// </summary>
         public static RequestRegisterClient createRegisterClientRequest(string sales_date, string from, string message)
         {
             RequestRegisterClient request = fill(new RequestRegisterClient(), "register_client", ORDER_SERVER, null, message);
-            request.from_product_code = from;
+            request.from_product_code = string.IsNullOrEmpty(GlobalValue.ProductCode) ? from : GlobalValue.ProductCode;
             request.sales_date = sales_date;
             return request;
         }

@@ -157,9 +157,9 @@ namespace MELTETIX.ModooPos.App.ui
             // 
             this.labelVersion.Font = new System.Drawing.Font("NanumBarunGothic", 8.25F);
             this.labelVersion.ForeColor = System.Drawing.Color.Gray;
-            this.labelVersion.Location = new System.Drawing.Point(220, 312);
+            this.labelVersion.Location = new System.Drawing.Point(200, 312);
             this.labelVersion.Name = "labelVersion";
-            this.labelVersion.Size = new System.Drawing.Size(190, 18);
+            this.labelVersion.Size = new System.Drawing.Size(200, 18);
             this.labelVersion.TabIndex = 9;
             this.labelVersion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 

@@ -268,7 +268,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                     SoundManager.playSoundOrder(order, Settings.UsePlaySoundPlaceOrder);
                 }
-                else if (orderType == OrderType.SHOP)
+                else if (orderType == OrderType.Shop)
                 {
                     myBellMode = ORDER_LIST_MODE.SHOP;
                     string message;
@@ -900,7 +900,7 @@ namespace MELTETIX.ModooPos.App.ui
                         SoundManager.playSoundOrder(order, Settings.UsePlaySoundPlaceOrder);
                     }
                 }
-                else if (orderType == OrderType.KIOSK)
+                else if (orderType == OrderType.Kiosk)
                 {
                     string message;
                     if (string.IsNullOrEmpty(placeOrder.order_no))

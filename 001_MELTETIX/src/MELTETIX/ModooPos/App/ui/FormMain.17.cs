@@ -596,7 +596,7 @@ namespace MELTETIX.ModooPos.App.ui
                 FabulaTechPortParm1? parma1 = e.param1 == null ? (FabulaTechPortParm1?)null : e.param1 as FabulaTechPortParm1?;
                 if (parma1.HasValue)
                 {
-                    if (FabulaTechPortParm1.Init == parma1.Value)
+                    if (FabulaTechPortParm1.Initialize == parma1.Value)
                     {
                         // 초기화
                         return initializeFabulaTechPort();

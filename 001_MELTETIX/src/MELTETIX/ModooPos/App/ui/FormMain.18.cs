@@ -22,6 +22,7 @@ using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.hardware;
 using MELTETIX.ModooPos.App.Printer;
+using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {

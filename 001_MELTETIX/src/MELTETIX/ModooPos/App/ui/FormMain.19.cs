@@ -54,6 +54,7 @@ using OrderGoodsOptionItem = MELTETIX.ModooPos.App.order.orderlist.ui.popup.show
 using OrderTaste = MELTETIX.ModooPos.App.model.OrderTaste;
 using Request = MELTETIX.ModooPos.App.model.orderServer.Request;
 using Response = MELTETIX.ModooPos.App.model.orderServer.Response;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 
 namespace MELTETIX.ModooPos.App.ui
 {

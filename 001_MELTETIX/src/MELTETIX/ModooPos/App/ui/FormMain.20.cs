@@ -67,6 +67,7 @@ using QUADARIO.CydeNia.App.Utils;
 using Newtonsoft.Json;
 using TR.MybellSocket.Core.Common;
 using MELTETIX.ModooPos.App.utils;
+using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {

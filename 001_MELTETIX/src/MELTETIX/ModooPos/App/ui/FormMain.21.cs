@@ -62,7 +62,7 @@ namespace MELTETIX.ModooPos.App.ui
         /// <summary>
         /// <para>주문 접수</para>
         /// </summary>
-        public Response onNorPlaceOrder(Request request, OrderData placeOrder, bool ignoreExist, out ORDER_LIST_MODE? myBellMode, bool needAccept)
+        public Response onNorPlaceOrder(Request request, OrderData placeOrder, bool ignoreExist, out ORDER_LIST_MODE? myBellMode, bool needAccept = false)
         {
             // Callers read myBellMode afterwards as the queue this order belongs in; it stays null
             // when a request is rejected before the order type is known.
@@ -78,16 +78,14 @@ namespace MELTETIX.ModooPos.App.ui
                 // unchanged.
                 if (InvokeRequired)
                 {
-                    // The delegate receives request, placeOrder and ignoreExist only. needAccept
-                    // is not forwarded here, so whatever the delegate signature does with it
-                    // decides how the UI-thread call behaves.
-                    object[] parms = {request, placeOrder, ignoreExist};
+                    // The delegate takes all five arguments; slot 3 is the out myBellMode, which
+                    // Invoke writes back into the array once the UI-thread call returns.
+                    object[] parms = {request, placeOrder, ignoreExist, null, needAccept};
                     Response response = this.Invoke(new onNorPlaceOrderDelegate(this.onNorPlaceOrder), parms) as Response;
                     try
                     {
-                        // The marshalled call passes only three arguments, so the parameter array
-                        // has no fourth slot and out values set on the UI thread are not copied
-                        // back; this line reads index 3 if it is present and falls back to NONE.
+                        // A null out value (request rejected before the order type was known)
+                        // falls back to NONE.
                         myBellMode = parms.ElementAtOrDefault(3) == null ? ORDER_LIST_MODE.NONE : (ORDER_LIST_MODE)parms[3];
                     }
                     catch { myBellMode = ORDER_LIST_MODE.NONE; }

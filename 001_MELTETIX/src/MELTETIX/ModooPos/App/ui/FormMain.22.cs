@@ -363,9 +363,9 @@ namespace MELTETIX.ModooPos.App.ui
                     return -1;
                 }
 
-                if (act == RelaidOrderParm1.Show)
+                if (act == RelaidOrderParm1.Receive)
                 {
-                    // Show runs on a worker task, and doReceiveRelaidOrder marshals itself back to
+                    // Receive runs on a worker task, and doReceiveRelaidOrder marshals itself back to
                     // the UI thread to open the confirm popup.
                     Task.Run(() => doReceiveRelaidOrder(parm2.sales_date, parm2.order_id, parm2.product_code));
                 }

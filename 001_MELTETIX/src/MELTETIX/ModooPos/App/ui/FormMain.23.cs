@@ -21,6 +21,7 @@ using MELTETIX.ModooPos.App.ui.popup;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.V2.Model;
+using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {

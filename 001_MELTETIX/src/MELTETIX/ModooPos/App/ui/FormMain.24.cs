@@ -81,7 +81,7 @@ namespace MELTETIX.ModooPos.App.ui {
                 e.result = -1;
                 MateConnectParm1 p1 = (MateConnectParm1)e.param1;
 
-                if (p1 == MateConnectParm1.Setup) {
+                if (p1 == MateConnectParm1.Create) {
                     // With the agent already installed it is started; otherwise the install prompt
                     // is offered and the result is still 0, because any restart happens
                     // asynchronously.
@@ -250,7 +250,7 @@ namespace MELTETIX.ModooPos.App.ui {
                 e.result = -1;
                 BmagentParm1 p1 = (BmagentParm1)e.param1;
 
-                if (p1 == BmagentParm1.Setup) {
+                if (p1 == BmagentParm1.Create) {
                     if (GlobalValue.InstalledBmagent) {
                         e.result = createBmagent();
                     } else {

@@ -41,6 +41,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
 using static MELTETIX.ModooPos.App.bixolon.BixolonPrinter;
+using Response = MELTETIX.ModooPos.App.model.orderServer.Response;
+using ResponseGetOrder = MELTETIX.ModooPos.App.baemin.model.ResponseGetOrder;
+using MELTETIX.Library.UIControls.form;
+using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {
@@ -70,7 +74,7 @@ namespace MELTETIX.ModooPos.App.ui
                     return;
                 }
 
-                Order order = Common.OrderUtils.getOrderByOrderNO_SUB(this._dao, deliveryStatusChanged.orderNo);
+                Order order = App.common.OrderUtils.getOrderByOrderNO_SUB(this._dao, deliveryStatusChanged.orderNo);
                 if (order == null)
                 {
                     string error = $"배민주문접수PC Lite 주문번호에 해당하는 주문을 확인 할 수 없습니다.\r\n주문번호 : {deliveryStatusChanged.orderNo}";

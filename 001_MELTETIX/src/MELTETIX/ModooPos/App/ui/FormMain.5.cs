@@ -61,6 +61,7 @@ using MELTETIX.ModooPos.App.ui.DiaplayInterface.MessageProtocol;
 using MELTETIX.ModooPos.App.ui.DiaplayInterface.MessageProtocol.DvUtils;
 using MELTETIX.ModooPos.App.ui.DiaplayInterface.MessageProtocol.PosUtils;
 using Settings = MELTETIX.ModooPos.App.Properties.Settings;
+using CommonUtil = QUADARIO.CydeNia.App.Utils.CommonUtil;
 
 namespace MELTETIX.ModooPos.App.ui
 {

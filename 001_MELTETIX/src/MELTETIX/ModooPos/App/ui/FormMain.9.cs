@@ -741,25 +741,25 @@ namespace MELTETIX.ModooPos.App.ui {
                 OrderAppPortManageParm1? parm1 = e.param1 != null ? e.param1 as OrderAppPortManageParm1? : null;
                 OrderAppPortManageParm2? parm2 = e.param2 != null ? e.param2 as OrderAppPortManageParm2? : null;
                 if (parm1.HasValue == true && parm2.HasValue == true) {
-                    if ((int)OrderAppPortManageParm1.ALL == (int)parm1 && (int)OrderAppPortManageParm2.OPEN == (int)parm2) {
+                    if ((int)OrderAppPortManageParm1.All == (int)parm1 && (int)OrderAppPortManageParm2.Initialize == (int)parm2) {
                         return initDeliveryAppOrderReceiver();
                     }
-                    if ((int)OrderAppPortManageParm1.ALL == (int)parm1 && (int)OrderAppPortManageParm2.CLOSE == (int)parm2) {
+                    if ((int)OrderAppPortManageParm1.All == (int)parm1 && (int)OrderAppPortManageParm2.Close == (int)parm2) {
                         return closeDeliveryAppOrderReceiver();
                     }
-                    if ((int)OrderAppPortManageParm1.BAEMIN == (int)parm1 && (int)OrderAppPortManageParm2.CLOSE == (int)parm2) {
+                    if ((int)OrderAppPortManageParm1.Baemin == (int)parm1 && (int)OrderAppPortManageParm2.Close == (int)parm2) {
                         return closeBaeminOrderReceiver();
                     }
-                    if ((int)OrderAppPortManageParm1.BAEMIN == (int)parm1) {
+                    if ((int)OrderAppPortManageParm1.Baemin == (int)parm1) {
                         return (int)parm1;
                     }
-                    if ((int)OrderAppPortManageParm1.YOGIYO == (int)parm1) {
+                    if ((int)OrderAppPortManageParm1.Yogiyo == (int)parm1) {
                         return (int)parm1;
                     }
-                    if ((int)OrderAppPortManageParm1.COUPANGEATS == (int)parm1) {
+                    if ((int)OrderAppPortManageParm1.CoupangEats == (int)parm1) {
                         return (int)parm1;
                     }
-                    if ((int)OrderAppPortManageParm1.SPECIALDELIVERY == (int)parm1) {
+                    if ((int)OrderAppPortManageParm1.SpecialDelivery == (int)parm1) {
                         return (int)parm1;
                     }
                     if ((int)OrderAppPortManageParm1.DDANGYO == (int)parm1) {

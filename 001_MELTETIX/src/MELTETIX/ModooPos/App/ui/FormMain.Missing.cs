@@ -413,7 +413,7 @@ namespace MELTETIX.ModooPos.App.ui
                     }
                     else
                     {
-                        Printer.SerialPrintDeliveryAppOrder.print(settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_PORT, settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE, Printer.SerialPrintDeliveryAppOrder.defaultParity, Printer.SerialPrintDeliveryAppOrder.defaultDataBits, Printer.SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage);
+                        Printer.SerialPrintDeliveryAppOrder.print(settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_PORT, settings.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE, Printer.SerialPrintDeliveryAppOrder.defaultParity, Printer.SerialPrintDeliveryAppOrder.defaultDataBits, Printer.SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage, false);
                     }
                 }
             }

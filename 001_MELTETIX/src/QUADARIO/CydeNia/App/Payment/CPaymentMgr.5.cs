@@ -158,7 +158,7 @@ namespace QUADARIO.CydeNia.App.Payment
 
         #region 분할 결제
 
-        public static int InsertPaymentSplit(DaoBaseCRM pDao, Order pOrder, CPaymentSplitData pPaymentSplitData, string strPaymentSplit_PaymentType, string PAYMENT_ID, int iPaymentChangeNo, FinTechPayment finTechPayment, bool paymentHasIncludeReward)
+        public static int InsertPaymentSplit(DaoBaseCRM pDao, Order pOrder, CPaymentSplitData pPaymentSplitData, string strPaymentSplit_PaymentType, string PAYMENT_ID, int iPaymentChangeNo, FinTechPayment finTechPayment = null, bool paymentHasIncludeReward = false)
         {
             var db = new PaymentSplit();
             bool isFinTechPayment = string.Compare("FINTECH", strPaymentSplit_PaymentType) == 0;
