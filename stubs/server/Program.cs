@@ -229,6 +229,9 @@ namespace StandIn
                 case "osp": return Relay.Osp(call);
                 case "stat": return Relay.Stat(call);
                 case "admin": return admin(call);
+                case "CRM_API":
+                    // 클라우드 백업/복원 : 유료 서비스라 무료(FREE) 계정에는 열지 않습니다. (1001 : 유료 사용자가 아님)
+                    return Reply.Ok(new { resCode = "1001", msg = "유료 서비스 가입 후 사용할 수 있는 기능입니다.", data = new Dictionary<string, string>() });
                 case "order_app_analysis":
                     // 배달 앱 주문 분석 모듈의 버전 정보 ("업데이트 여부,버전") : 이 서버에는 올려 둔 업데이트가 없습니다.
                     if (call.Path.Length == 2 && call.Path[1].EndsWith(".txt"))

@@ -1,7 +1,7 @@
-// Stand-in for the vendor's account (acct), reward and order-relay servers: sign-in with the account
-// the stand-in was started with, goods and tables it keeps per account, board, devices, texting,
-// multi-VAN ratio, points and gift coupons, order-relay / NOR / order-sheet / owner-stats calls.
-// Not the real services; the state lives in memory (and in the --state JSON file when given).
+// Stand-in for the vendor's account (acct) server: sign-in with the account the stand-in was started
+// with (others are refused), profile (subscription FREE only), goods and tables it keeps per account,
+// board, devices, texting, multi-VAN ratio; plus the state store the other stand-in parts share.
+// Not the real service; the state lives in memory (and in the --state JSON file when given).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -183,7 +183,7 @@ namespace MELTETIX.ModooPos.App.ui.main
             this.buttonPageUp.Name = "buttonPageUp";
             this.buttonPageUp.NormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(219)))), ((int)(((byte)(227)))));
             this.buttonPageUp.NormalTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.buttonPageUp.Size = new System.Drawing.Size(42, 240);
+            this.buttonPageUp.Size = new System.Drawing.Size(42, 120);
             this.buttonPageUp.TabIndex = 0;
             this.buttonPageUp.TabStop = false;
             this.buttonPageUp.Text = "▲";
@@ -194,9 +194,9 @@ namespace MELTETIX.ModooPos.App.ui.main
             // 
             this.labelPage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.labelPage.Font = new System.Drawing.Font("NanumBarunGothic", 9F);
-            this.labelPage.Location = new System.Drawing.Point(0, 240);
+            this.labelPage.Location = new System.Drawing.Point(0, 120);
             this.labelPage.Name = "labelPage";
-            this.labelPage.Size = new System.Drawing.Size(42, 84);
+            this.labelPage.Size = new System.Drawing.Size(42, 324);
             this.labelPage.TabIndex = 1;
             this.labelPage.Text = "0/0";
             this.labelPage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -205,11 +205,11 @@ namespace MELTETIX.ModooPos.App.ui.main
             // 
             this.buttonPageDown.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonPageDown.Font = new System.Drawing.Font("NanumBarunGothic", 15.75F);
-            this.buttonPageDown.Location = new System.Drawing.Point(0, 324);
+            this.buttonPageDown.Location = new System.Drawing.Point(0, 444);
             this.buttonPageDown.Name = "buttonPageDown";
             this.buttonPageDown.NormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(219)))), ((int)(((byte)(227)))));
             this.buttonPageDown.NormalTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.buttonPageDown.Size = new System.Drawing.Size(42, 240);
+            this.buttonPageDown.Size = new System.Drawing.Size(42, 120);
             this.buttonPageDown.TabIndex = 2;
             this.buttonPageDown.TabStop = false;
             this.buttonPageDown.Text = "▼";

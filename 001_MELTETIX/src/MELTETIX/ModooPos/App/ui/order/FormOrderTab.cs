@@ -70,9 +70,9 @@ namespace MELTETIX.ModooPos.App.ui.order
                 flowLayoutPanelTabs.Controls.Remove(button);
                 button.Dispose();
             }
-            panelContent.Controls.Remove(form);
+            // 표시된 폼은 Close 에서 해제됩니다.
             form.Close();
-            form.Dispose();
+            panelContent.Controls.Remove(form);
 
             if (_orderForms.Count > 0)
             {

@@ -241,8 +241,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
                         break;
 
                     default:
-                        eRet = CPaymentMgr.Approval_ICCard(iComPort, iAmount.ToString(), "0", iTax.ToString(), true, false, strTerminalNo,
-                                                           bOutputStatement, bTaxFree, ref strInput, ref strOutput);
+                        eRet = ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
                         break;
                 }
 

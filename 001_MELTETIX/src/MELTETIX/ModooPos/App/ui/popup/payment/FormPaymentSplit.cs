@@ -14,7 +14,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
 {
     /// <summary>
     /// 분할 결제 화면. 결제 모드에서는 금액 / N분의 1 / 메뉴별로 한 번에 한 건씩 나누어 결제하고,
-    /// 취소 모드에서는 결제된 분할 건을 하나씩 취소한다. 주문이 바뀌면 OrderNeedRefresh 가 true 가 된다.
+    /// 취소 모드에서는 결제된 분할 건을 하나씩 취소하고, 모두 취소되면 주문을 취소한다. 주문이 바뀌면 OrderNeedRefresh 가 true 가 된다.
     /// </summary>
     public partial class FormPaymentSplit : FormBase
     {
@@ -337,8 +337,14 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             OrderNeedRefresh = true;
             refreshData();
 
-            if (_dao.SelectPaymentSplit_ExcludeCancle(_order.ORDER_NO)?.Count < 1)
+            // 분할 결제가 모두 취소되면 주문을 취소한다.
+            if ((_dao.SelectPaymentSplit_ExcludeCancle(_order.ORDER_NO)?.Count ?? 0) < 1)
             {
+                CPaymentMgr.CancelOrderAndReSalesClose(_dao, _order);
+                if (OrderUtils.isCanceledOrder(OrderUtils.getOrder(_dao, _order.ORDER_NO)) && Settings.Data.operation_management.use_order_cancel_reason)
+                {
+                    _dao.InsertOrderReason(_order.ORDER_NO, "C", MELTETIX.ModooPos.App.Program.g_strOrderCancelReason_Writer, MELTETIX.ModooPos.App.Program.g_strOrderCancelReason_Reason);
+                }
                 close(DialogResult.OK);
             }
         }
