@@ -335,7 +335,7 @@ namespace MELTETIX.ModooPos.App.ui
                     string message = string.Format("{0}에서 주문 접수된 주문번호 {1}를 취소 되었습니다.", c.NAME, order.ORDER_NO);
                     ToastsManager.toastsInformation(message, 5 * 1000);
                 }
-                _subMain.ISM_Show_All(kitchenOutput:false);
+                _subMain.ISM_Show_All(false);
                 return;
             }
             catch (Exception)

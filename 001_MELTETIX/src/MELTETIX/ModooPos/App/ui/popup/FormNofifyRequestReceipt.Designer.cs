@@ -113,7 +113,6 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // timerAutoClose
             // 
             this.timerAutoClose.Interval = 1000;
-            this.timerAutoClose.Name = "timerAutoClose";
             this.timerAutoClose.Tick += new System.EventHandler(this.timerAutoClose_Tick);
             // 
             // FormNofifyRequestReceipt

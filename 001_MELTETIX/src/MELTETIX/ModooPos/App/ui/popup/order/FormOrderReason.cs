@@ -25,6 +25,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             _forceInput = forceInput;
             labelTitle.Text = title;
             listBoxReason.Items.AddRange(_defaultReasons);
+            // 작성자는 로그인한 직원으로 시작한다.
+            textBoxWriter.Text = GlobalValue.Employee ?? string.Empty;
         }
 
         private void listBoxReason_SelectedIndexChanged(object sender, EventArgs e)

@@ -33,6 +33,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             this.buttonCashReceipt = new System.Windows.Forms.Button();
             this.buttonCash = new System.Windows.Forms.Button();
             this.buttonSimple = new System.Windows.Forms.Button();
+            this.buttonICCard = new System.Windows.Forms.Button();
             this.labelStatus = new System.Windows.Forms.Label();
             this.buttonClose = new System.Windows.Forms.Button();
             this.panelTitle.SuspendLayout();
@@ -203,22 +204,33 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             this.buttonSimple.UseVisualStyleBackColor = true;
             this.buttonSimple.Click += new System.EventHandler(this.buttonSimple_Click);
             // 
+            // buttonICCard
+            // 
+            this.buttonICCard.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Bold);
+            this.buttonICCard.Location = new System.Drawing.Point(20, 410);
+            this.buttonICCard.Name = "buttonICCard";
+            this.buttonICCard.Size = new System.Drawing.Size(480, 52);
+            this.buttonICCard.TabIndex = 15;
+            this.buttonICCard.Text = "현금IC카드";
+            this.buttonICCard.UseVisualStyleBackColor = true;
+            this.buttonICCard.Click += new System.EventHandler(this.buttonICCard_Click);
+            // 
             // labelStatus
             // 
             this.labelStatus.Font = new System.Drawing.Font("맑은 고딕", 10F);
-            this.labelStatus.Location = new System.Drawing.Point(20, 412);
+            this.labelStatus.Location = new System.Drawing.Point(20, 470);
             this.labelStatus.Name = "labelStatus";
             this.labelStatus.Size = new System.Drawing.Size(480, 30);
-            this.labelStatus.TabIndex = 15;
+            this.labelStatus.TabIndex = 16;
             this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // buttonClose
             // 
             this.buttonClose.Font = new System.Drawing.Font("맑은 고딕", 12F);
-            this.buttonClose.Location = new System.Drawing.Point(180, 450);
+            this.buttonClose.Location = new System.Drawing.Point(180, 508);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(160, 52);
-            this.buttonClose.TabIndex = 16;
+            this.buttonClose.TabIndex = 17;
             this.buttonClose.Text = "닫기";
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
@@ -228,9 +240,10 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(520, 520);
+            this.ClientSize = new System.Drawing.Size(520, 580);
             this.Controls.Add(this.buttonClose);
             this.Controls.Add(this.labelStatus);
+            this.Controls.Add(this.buttonICCard);
             this.Controls.Add(this.buttonSimple);
             this.Controls.Add(this.buttonCash);
             this.Controls.Add(this.buttonCashReceipt);
@@ -274,6 +287,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
         private System.Windows.Forms.Button buttonCashReceipt;
         private System.Windows.Forms.Button buttonCash;
         private System.Windows.Forms.Button buttonSimple;
+        private System.Windows.Forms.Button buttonICCard;
         private System.Windows.Forms.Label labelStatus;
         private System.Windows.Forms.Button buttonClose;
     }

@@ -12,7 +12,7 @@ using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 namespace MELTETIX.ModooPos.App.ui.popup.payment
 {
     /// <summary>
-    /// 연동 결제기 결제 화면. 신용카드 / 현금영수증 / 현금 / 간편결제 중 하나로 결제 금액을 승인 받고
+    /// 연동 결제기 결제 화면. 신용카드 / 현금영수증 / 현금 / 간편결제 / 현금IC카드 중 하나로 결제 금액을 승인 받고
     /// 승인 정보를 저장한 뒤 주문의 결제 정보를 갱신한다. 결과는 m_PaymentData.m_eApprovalResult 로 돌려준다.
     /// </summary>
     public partial class FormPayment : FormBase
@@ -48,6 +48,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
         private bool _saveDB;
         private string _explain = "";
         private string _paymentId;
+        private string _deviceExplain;
 
         public FormPayment(string title, Order order, bool isPaymentSplit, CPaymentSplitData paymentSplitData, bool sendCompletedOrder)
         {
@@ -108,6 +109,11 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             }
             comboBoxCashDeal.SelectedIndex = 0;
 
+            // 현금IC카드는 지원하는 결제기에서만 쓴다.
+            SPAYMENT_DEVICE_COMPANY company = CPaymentMgr.GetCurrentSPAYMENT_DEVICE_COMPANY();
+            buttonICCard.Visible = company.bApplyCashICCard;
+            _deviceExplain = company.strExplain;
+
             labelStatus.Text = "결제 방법을 선택 하십시오.";
         }
 
@@ -128,6 +134,11 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
         private void buttonCashReceipt_Click(object sender, EventArgs e)
         {
             startApproval(PAYMENT_TYPE.APPROVAL_RECEIPT_CASH, (comboBoxCashDeal.SelectedIndex + 1).ToString());
+        }
+
+        private void buttonICCard_Click(object sender, EventArgs e)
+        {
+            startApproval(PAYMENT_TYPE.APPROVAL_IC_CARD, "");
         }
 
         private void buttonSimple_Click(object sender, EventArgs e)
@@ -185,7 +196,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             _dealSeparation = dealSeparation;
 
             setButtonsEnabled(false);
-            labelStatus.Text = "결제 승인 요청중... 결제기 화면의 내용을 확인 해 주세요.";
+            labelStatus.Text = string.IsNullOrEmpty(_deviceExplain) ? "결제 승인 요청중... 결제기 화면의 내용을 확인 해 주세요." : _deviceExplain;
 
             _worker = new BackgroundWorker();
             _worker.DoWork += worker_DoWork;
@@ -241,7 +252,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
                         break;
 
                     default:
-                        eRet = ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
+                        eRet = CPaymentMgr.Approval_ICCard(iComPort, iAmount.ToString(), "0", iTax.ToString(), true, false, strTerminalNo,
+                                                           bOutputStatement, bTaxFree, ref strInput, ref strOutput);
                         break;
                 }
 
@@ -327,6 +339,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             buttonCashReceipt.Enabled = enabled;
             buttonCash.Enabled = enabled;
             buttonSimple.Enabled = enabled;
+            buttonICCard.Enabled = enabled;
             buttonClose.Enabled = enabled;
         }
     }
