@@ -318,7 +318,7 @@ namespace QUADARIO.CydeNia.App
                         // This takes the last group by using the count as the key, which assumes
                         // modify numbers run from 1 with no gaps; otherwise it throws
                         // KeyNotFoundException.
-                        CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.ALL_PRINT_ALL_OPTION__ORDER_CANCEL, OrderItem.ORDER_NO, dicInfo[dicInfo.Count], -1, true);
+                        CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.ALL_PRINT_ALL_OPTION__ORDER_CANCEL, OrderItem.ORDER_UUID, OrderItem.ORDER_NO, dicInfo[dicInfo.Count], -1, true);
                     }
                 }
             }
@@ -344,10 +344,10 @@ namespace QUADARIO.CydeNia.App
             try
             {
                 if (!CommonUtil.isDeliveryAgencyEnable()) return 10; //수행할 것이 없다는 내부 값
-                Model.DeliveryAgencyCall deliveryAgencyCall = daoBaseCRM.SelectDeliveryAgencyCallByOrderNo(order.ORDER_NO);
+                MELTETIX.ModooPos.App.model.DeliveryAgencyCall deliveryAgencyCall = daoBaseCRM.SelectDeliveryAgencyCallByOrderNo(order.ORDER_NO);
                 if (deliveryAgencyCall == null) return 1;
 
-                DeliveryAgency.Model.ApiResult apiResult = GlobalValue.DeliveryAgencyManager.call_cancel(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, order.ORDER_NO, deliveryAgencyCall.CALL_NO);
+                DeliveryAgency.Model.ApiResult apiResult = GlobalValue.DeliveryAgencyManager.call_cancel(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, order.ORDER_NO, deliveryAgencyCall.CALL_NO, order.ORDER_NO_SUB ?? string.Empty, order.linkedOrderInfo?.partner_id ?? string.Empty, order.linkedOrderInfo?.store_id ?? string.Empty);
                 if (apiResult == null)
                 {
                     if (showNotification)
@@ -378,14 +378,14 @@ namespace QUADARIO.CydeNia.App
                 // V2 value, which only updates the valid value.
                 if (string.Compare(GlobalValue.DeliveryAgencyManager.Version, "V1", true) == 0)
                 {
-                    QUADARIO.CydeNia.App.Model.DeliveryAgencyCall v1Value = null;
-                    apiResult = GlobalValue.DeliveryAgencyManager.call_get<QUADARIO.CydeNia.App.Model.DeliveryAgencyCall>(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, order.ORDER_NO, deliveryAgencyCall.CALL_NO, null, out v1Value);
+                    MELTETIX.ModooPos.App.model.DeliveryAgencyCall v1Value = null;
+                    apiResult = GlobalValue.DeliveryAgencyManager.call_get<MELTETIX.ModooPos.App.model.DeliveryAgencyCall>(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, order.ORDER_NO, deliveryAgencyCall.CALL_NO, null, out v1Value);
                     valueObject = v1Value;
                 }
                 else
                 {
-                    QUADARIO.CydeNia.App.Model.DeliveryAgencyCallV2 v2Value = null;
-                    apiResult = GlobalValue.DeliveryAgencyManager.call_get<QUADARIO.CydeNia.App.Model.DeliveryAgencyCallV2>(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, order.ORDER_NO, deliveryAgencyCall.CALL_NO, null, out v2Value);
+                    MELTETIX.ModooPos.App.model.DeliveryAgencyCallV2 v2Value = null;
+                    apiResult = GlobalValue.DeliveryAgencyManager.call_get<MELTETIX.ModooPos.App.model.DeliveryAgencyCallV2>(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, order.ORDER_NO, deliveryAgencyCall.CALL_NO, null, out v2Value);
                     valueObject = v2Value;
                 }
                 if (apiResult == null)
@@ -415,7 +415,7 @@ namespace QUADARIO.CydeNia.App
                 }
                 // The type is checked by exact match, so a subclass of DeliveryAgencyCall would be
                 // sent down the V2 path as null.
-                int resultInt = (valueObject.GetType() == typeof(Model.DeliveryAgencyCall)) ? daoBaseCRM.SaveDeliveryAgencyCall(valueObject as Model.DeliveryAgencyCall) : daoBaseCRM.UpdateDeliveryAgencyCallValidValue(valueObject as Model.DeliveryAgencyCallV2);
+                int resultInt = (valueObject.GetType() == typeof(MELTETIX.ModooPos.App.model.DeliveryAgencyCall)) ? daoBaseCRM.SaveDeliveryAgencyCall(valueObject as MELTETIX.ModooPos.App.model.DeliveryAgencyCall) : daoBaseCRM.UpdateDeliveryAgencyCallValidValue(valueObject as MELTETIX.ModooPos.App.model.DeliveryAgencyCallV2);
                 if (resultInt < 0)
                 {
                     if (showNotification)
@@ -445,7 +445,7 @@ namespace QUADARIO.CydeNia.App
                 // without any call.
                 if (from == 103)
                 {  
-                    AppOrder.Model.ApiResult apiResult = AppOrderAPI.order_complete(order.ORDER_FROM, GlobalValue.LoginID, order.ORDERED_STORE, order.ORDER_NO, order.ORDER_NO_SUB);
+                    MELTETIX.ModooPos.App.appOrder.model.ApiResult apiResult = MELTETIX.ModooPos.App.appOrder.AppOrderAPI.order_complete(order.ORDER_FROM, GlobalValue.LoginID, order.ORDERED_STORE, order.ORDER_NO, order.ORDER_NO_SUB);
                     // apiResult is not null-checked; a null result throws and is caught as -99.
                     if(apiResult.result < 0)
                     {
@@ -493,7 +493,7 @@ namespace QUADARIO.CydeNia.App
                     }
 
 
-                    AppOrder.Model.ApiResult apiResult = AppOrderAPI.order_cancel(order.ORDER_FROM, GlobalValue.LoginID, order.ORDERED_STORE, order.ORDER_NO, order.ORDER_NO_SUB, cancelReason, (string)null);
+                    MELTETIX.ModooPos.App.appOrder.model.ApiResult apiResult = MELTETIX.ModooPos.App.appOrder.AppOrderAPI.order_cancel(order.ORDER_FROM, GlobalValue.LoginID, order.ORDERED_STORE, order.ORDER_NO, order.ORDER_NO_SUB, cancelReason, (string)null);
                     if (apiResult.result < 0)
                     {
                         ToastsManager.toastsError(string.Format("{0} 주문 취소 처리를 할 수 없습니다.({1})\r\n{2} - {3}", order.ORDER_FROM, order.ORDER_NO, apiResult.result, apiResult.message), 10000);

@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using SortOrder = System.Windows.Forms.SortOrder;
+using SortOrder = System.Data.SqlClient.SortOrder;
 using QUADARIO.CydeNia.App.GUIControl;
 using QUADARIO.CydeNia.App.Utils;
 

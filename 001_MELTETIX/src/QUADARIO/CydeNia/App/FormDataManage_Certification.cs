@@ -1,7 +1,6 @@
 using System;
 using System.Management;
 using System.Windows.Forms;
-using IBatisNet.DataMapper.Scope;
 using log4net;
 using MELTETIX.ModooPos.App.common;
 using Newtonsoft.Json.Linq;

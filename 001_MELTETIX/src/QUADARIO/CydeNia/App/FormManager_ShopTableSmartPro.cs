@@ -4,7 +4,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.mopo.table;
-using MELTETIX.ModooPos.App.network;
 using MELTETIX.ModooPos.App.ui.control;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.setting;
@@ -31,7 +30,7 @@ namespace QUADARIO.CydeNia.App
         #region 멤버 변수
 
         private readonly int MIN_FLOOR_NUMBER = 1;
-        private readonly int MAX_TABLE_COUNT = Settings.Default.TABLE_COUNT_PRO_MAX;
+        private readonly int MAX_TABLE_COUNT = MELTETIX.ModooPos.App.Properties.Settings.Default.TABLE_COUNT_PRO_MAX;
         private readonly int MIN_TABLE_START_NUMBER = 1;
         private readonly int MAX_TABLE_START_NUMBER = 800;
 

@@ -1,5 +1,4 @@
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.controls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -37,6 +37,28 @@ namespace QUADARIO.CydeNia.App
         /// </summary>
         public string Reason { get; private set; }
 
+        /// <summary>
+        /// 선택한 취소 사유의 글자 (닫기 버튼이면 빈 문자열)
+        /// </summary>
+        public string ReasonText { get; private set; }
+
+        /// <summary>
+        /// 취소 사유 코드(1 ~ 6)의 글자. 그 밖의 코드는 빈 문자열이다.
+        /// </summary>
+        public static string getReasonText(int reason)
+        {
+            switch (reason)
+            {
+                case 1: return "고객요청";
+                case 2: return "매장사정";
+                case 3: return "품절";
+                case 4: return "배달불가";
+                case 5: return "정보오류";
+                case 6: return "기타";
+            }
+            return string.Empty;
+        }
+
 
         public FormSelectReasonOfCancelOrder()
         {
@@ -103,6 +125,7 @@ namespace QUADARIO.CydeNia.App
                 // The cast throws on a non-string Tag; the empty catch then leaves the dialog open
                 // with DialogResult unset.
                 Reason = (string)button.Tag;
+                ReasonText = button.Text;
 
                 DialogResult = DialogResult.OK;
                 Close();
@@ -115,6 +138,7 @@ namespace QUADARIO.CydeNia.App
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             Reason = string.Empty;
+            ReasonText = string.Empty;
 
             DialogResult = DialogResult.Cancel;
             Close();

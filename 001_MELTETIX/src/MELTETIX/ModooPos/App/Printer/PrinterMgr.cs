@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MELTETIX.ModooPos.App.common.Settings.Data;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.ModooPos.App.webSocket.model;
 using QUADARIO.CydeNia.App.Model;

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.Printer
 {

@@ -13,6 +13,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 using QUADARIO.CydeNia.App.GoodsProperty;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;

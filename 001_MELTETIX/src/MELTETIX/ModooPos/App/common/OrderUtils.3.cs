@@ -289,7 +289,7 @@ namespace MELTETIX.ModooPos.App.common
                 {
                     // 데이터 로드
                     var customer = dao.SelectCustomerByCustomerTelNum(order.CUSTOMER_TEL_NUM)?.LastOrDefault();
-                    var customerAddress = dao.SelectCustomerAddress(order.CUSTOMER_TEL_NUM)?.ToList();
+                    var customerAddress = dao.SelectCustomerAddress(order.CUSTOMER_TEL_NUM, null)?.ToList();
                     var deliveryAppHistories = dao.SelectDeliveryAppHistory(-1, order.ORDER_FROM, null, order.ORDER_NO, null, 0d, null, null)?.ToList();
                     var deliveryAgencyCalls = dao.SelectDeliveryAgencyCallV2(order.ORDER_NO)?.ToList();
 

@@ -550,7 +550,7 @@ namespace MELTETIX.ModooPos.App.common
             }
 		}
 
-		public static int sendUpdatedOrder( string ORDER_NO, string message )
+		public static int sendUpdatedOrder( string ORDER_NO, string message = null )
 		{
             try
             {

@@ -1000,7 +1000,7 @@ namespace MELTETIX.ModooPos.App.common
 			}
 
             // 주문 상태 체크 참고 isOrderProcessing 함수
-            if (isOrderProcessing(order) == false)
+            if (isInProcessingOrder(order) == false)
             {
                 ToastsManager.toastsInformation("완료/취소된 주문은 수정 할 수 없습니다.", 5 * StringUtils.SECONDS);
                 return;

@@ -286,7 +286,7 @@ namespace MELTETIX.ModooPos.App.common
             return -99;
         }
 
-        public static int sendUpdateOrder(string ORDER_NO, string message)
+        public static int sendUpdateOrder(string ORDER_NO, string message = null)
         {
             try
             {

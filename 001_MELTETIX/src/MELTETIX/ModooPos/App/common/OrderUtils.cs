@@ -23,7 +23,7 @@ namespace MELTETIX.ModooPos.App.common
         /// Both out values are reset to null first, so a null payment, a non-coupon method or an
         /// unknown van always leaves them null.
         /// </summary>
-        public static void getFinTechPayment(PaymentType2 payment, out string FINTECH_TYPE, out string FINTECH_TYPE_SUB)
+        public static void getFinTechPayment(PaymentType payment, out string FINTECH_TYPE, out string FINTECH_TYPE_SUB)
         {
             FINTECH_TYPE        = null;
             FINTECH_TYPE_SUB    = null;

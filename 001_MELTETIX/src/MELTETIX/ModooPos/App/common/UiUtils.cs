@@ -11,11 +11,6 @@ namespace MELTETIX.ModooPos.App.common
     public static class UiUtils
     {
         /// <summary>
-        /// 오류 메시지와 결과 값을 돌려주는 대기 작업
-        /// </summary>
-        public delegate int callbackDoJobResult(FormWaitJob formWaitJob, object obj, int valueInt, out string error, out object objectResult);
-
-        /// <summary>
         /// 대기 창을 띄우고 작업을 실행한다. 작업 결과(JobResult)를 돌려준다. 창을 띄우지 못하면 -99.
         /// </summary>
         public static int doWatingDialogJob(Form form, FormWaitJob.callbackDoJob job, object obj, int valueInt, string message)
@@ -42,22 +37,36 @@ namespace MELTETIX.ModooPos.App.common
             return -99;
         }
 
-        public static int doWatingDialogJob(Form form, FormWaitJob.callbackDoJob job, object obj, int valueInt, string message, out string error, out object returnValue)
+        /// <summary>
+        /// 대기 창을 띄우고 오류 메시지와 결과 값을 돌려주는 작업을 실행한다. 창을 띄우지 못하면 -99.
+        /// </summary>
+        public static int doWatingDialogJob(Form form, ui.popup.FormWaitJob.callbackDoJob job, object obj, int valueInt, string message, out string error, out object returnValue)
         {
-            int result = doWatingDialogJob(form, job, obj, valueInt, message);
-            error = (result < 0) ? string.Format("작업을 완료할 수 없습니다.({0})", result) : string.Empty;
+            error = string.Empty;
             returnValue = null;
-            return result;
-        }
-
-        public static int doWatingDialogJob(Form form, callbackDoJobResult job, object obj, int valueInt, string message, out string error, out object returnValue)
-        {
-            string jobError = null;
-            object jobResult = null;
-            int result = doWatingDialogJob(form, (f, o, v) => job(f, o, v, out jobError, out jobResult), obj, valueInt, message);
-            error = jobError ?? ((result < 0) ? string.Format("작업을 완료할 수 없습니다.({0})", result) : string.Empty);
-            returnValue = jobResult;
-            return result;
+            try
+            {
+                using (ui.popup.FormWaitJob waitDialog = new ui.popup.FormWaitJob(job, obj, valueInt, message))
+                {
+                    if (form == null)
+                    {
+                        waitDialog.ShowDialog();
+                    }
+                    else
+                    {
+                        waitDialog.ShowDialog(form);
+                    }
+                    error = waitDialog.JobError;
+                    returnValue = waitDialog.JobObjectResult;
+                    return waitDialog.JobResult;
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Error(e);
+                error = e.Message;
+            }
+            return -99;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using System.Net;
 using MELTETIX.ModooPos.App.baemin;
 using MELTETIX.ModooPos.App.mateConnect;
 using MELTETIX.ModooPos.App.prvision;
-using QUADARIO.CydeNia.App;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.common
 {
@@ -64,17 +64,23 @@ namespace MELTETIX.ModooPos.App.common
         /// <summary>
         /// MATE CONNECT 가 실행될 때까지 확인한다. obj 는 메시지를 받을 창 핸들.
         /// </summary>
-        public static int doExscuteCheckMateConnect(FormWaitJob formWaitJob, object obj, int valueInt)
+        public static int doExscuteCheckMateConnect(FormWaitJob formWaitJob, object obj, int valueInt, out string error, out object objectResult)
         {
-            return MateConnect.executeCheck(formWaitJob, "W", null, null, (obj is IntPtr) ? (IntPtr)obj : IntPtr.Zero);
+            objectResult = null;
+            int result = MateConnect.executeCheck(formWaitJob, "W", null, null, (obj is IntPtr) ? (IntPtr)obj : IntPtr.Zero);
+            error = (result < 0) ? string.Format("MATE CONNECT 상태를 확인 할 수 없습니다.({0})", result) : string.Empty;
+            return result;
         }
 
         /// <summary>
         /// MATE CONNECT 영업 시작. obj 는 메시지를 받을 창 핸들.
         /// </summary>
-        public static int doSalesOpenMateConnect(FormWaitJob formWaitJob, object obj, int valueInt)
+        public static int doSalesOpenMateConnect(FormWaitJob formWaitJob, object obj, int valueInt, out string error, out object objectResult)
         {
-            return MateConnect.salesOpen(formWaitJob, "W", null, null, (obj is IntPtr) ? (IntPtr)obj : IntPtr.Zero);
+            objectResult = null;
+            int result = MateConnect.salesOpen(formWaitJob, "W", null, null, (obj is IntPtr) ? (IntPtr)obj : IntPtr.Zero);
+            error = (result < 0) ? string.Format("MATE CONNECT 영업 시작을 호출 할 수 없습니다.({0})", result) : string.Empty;
+            return result;
         }
         #endregion
 

@@ -11,6 +11,7 @@ using MELTETIX.ModooPos.App.appOrder;
 using MELTETIX.ModooPos.App.appOrder.model;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
+using FormSelectReasonOfCancelOrder = QUADARIO.CydeNia.App.FormSelectReasonOfCancelOrder;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.mateConnect;
 using MELTETIX.ModooPos.App.model;

@@ -13,6 +13,7 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.openapi.acct;
 using MELTETIX.ModooPos.App.service;
+using MELTETIX.ModooPos.App.ui.control;
 using MELTETIX.ModooPos.App.ui.dialog;
 using MELTETIX.ModooPos.App.ui.page;
 using MELTETIX.ModooPos.App.ui.service;

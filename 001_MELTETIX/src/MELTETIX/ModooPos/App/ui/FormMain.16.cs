@@ -264,7 +264,7 @@ namespace MELTETIX.ModooPos.App.ui
                         } 
                         if (GlobalValue.IsOrderPosMode)
                         {
-                            OrderUtils.sendPlaceOrder(order.ORDER_NO, order.ORDER_UUID);
+                            OrderUtils.sendPlaceOrder(order.ORDER_NO, order.ORDER_UUID, 1);
                         }
                         else
                         {

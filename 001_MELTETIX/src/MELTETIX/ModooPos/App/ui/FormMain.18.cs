@@ -22,7 +22,7 @@ using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.hardware;
 using MELTETIX.ModooPos.App.Printer;
-using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {

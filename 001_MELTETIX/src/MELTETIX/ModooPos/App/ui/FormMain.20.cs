@@ -67,7 +67,7 @@ using QUADARIO.CydeNia.App.Utils;
 using Newtonsoft.Json;
 using TR.MybellSocket.Core.Common;
 using MELTETIX.ModooPos.App.utils;
-using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {

@@ -21,7 +21,7 @@ using MELTETIX.ModooPos.App.ui.popup;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.V2.Model;
-using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {
@@ -614,7 +614,7 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
 
                         // A locally canceled order is never moved to another status by a later
                         // check event.
-                        if (OrderUtils.isOrderCanceled(order))
+                        if (OrderUtils.isCanceledOrder(order))
                         {
                             return;
                         }

@@ -44,7 +44,7 @@ using static MELTETIX.ModooPos.App.bixolon.BixolonPrinter;
 using Response = MELTETIX.ModooPos.App.model.orderServer.Response;
 using ResponseGetOrder = MELTETIX.ModooPos.App.baemin.model.ResponseGetOrder;
 using MELTETIX.Library.UIControls.form;
-using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui
 {

@@ -606,7 +606,8 @@ namespace QUADARIO.CydeNia.App.DataManage
                 //	DB 파일 정보
                 //------------------
                 string strFile = PathUtils.getDbFile();
-                string strTempFolder = PathUtils.CreateCBTempFolder();
+                PathUtils.CreateCBTempFolder();
+                string strTempFolder = PathUtils.GetCBTempFolder();
 
                 //------------------
                 //	파일 카피

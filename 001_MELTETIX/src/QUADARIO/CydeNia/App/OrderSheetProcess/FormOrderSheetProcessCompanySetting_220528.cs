@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.io.com0com;
-using MELTETIX.ModooPos.App.model.OrderAppData;
+using static MELTETIX.ModooPos.App.model.OrderAppData;
 using MELTETIX.ModooPos.App.ui.popup.print;
 using QUADARIO.CydeNia.App.Common;
 using QUADARIO.CydeNia.App.V2.Forms;
@@ -15,7 +15,6 @@ using MainFormEvents = MELTETIX.ModooPos.App.events.MainFormEvents;
 using OrderAppPortManageParm1 = MELTETIX.ModooPos.App.events.OrderAppPortManageParm1;
 using OrderAppPortManageParm2 = MELTETIX.ModooPos.App.events.OrderAppPortManageParm2;
 using FabulaTechPortParm1 = MELTETIX.ModooPos.App.events.FabulaTechPortParm1;
-using FabulaTechPortParm2 = MELTETIX.ModooPos.App.events.FabulaTechPortParm2;
 using EventsParamSerialPort = MELTETIX.ModooPos.App.events.EventsParamSerialPort;
 using MyProperties = MELTETIX.ModooPos.App.Properties;
 using MELTETIX.ModooPos.App.sound;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 
 using MELTETIX.ModooPos.App;
+using Log = MELTETIX.ModooPos.App.common.Log;
 
 using QUADARIO.CydeNia.App.OrderSheetProcess.OpenApi;
 

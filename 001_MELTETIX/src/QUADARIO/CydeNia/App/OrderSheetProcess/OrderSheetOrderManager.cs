@@ -7,6 +7,7 @@ using static MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPape
 
 using shortid;
 using MELTETIX.ModooPos.App;
+using Log = MELTETIX.ModooPos.App.common.Log;
 
 namespace QUADARIO.CydeNia.App.OrderSheetProcess {
     public class OrderSheetOrderManager {
@@ -63,20 +64,20 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess {
             return OrderPaperType.Unknown;
         }
         
-        public static Payment getPayment(Model.OrderSheet orderSheet) {
+        public static DeliveryAppOrderPaper.Payment getPayment(Model.OrderSheet orderSheet) {
             try {
                 if (orderSheet.order_pay == 1) {
-                    return Payment.AlreadyCompleted;
+                    return DeliveryAppOrderPaper.Payment.AlreadyCompleted;
                 } else if (orderSheet.order_pay == 2) {
-                    return Payment.None;
+                    return DeliveryAppOrderPaper.Payment.None;
                 } else if (orderSheet.order_pay == 3) {
-                    return Payment.AfterPickUp;
+                    return DeliveryAppOrderPaper.Payment.AfterPickUp;
                 }
             } catch (Exception ex) {
                 Log.Error("OrderSheetOrderManager", ex);
             }
 
-            return Payment.Unknown;
+            return DeliveryAppOrderPaper.Payment.Unknown;
         }
         
         public static string getRequest(Model.OrderSheet orderSheet) {
@@ -1064,7 +1065,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess {
                 // the app's order number.
                 var deliveryAppHistories = _dao.SelectDeliveryAppHistory(-1,
                                                                          _company.order_co_name,
-                                                                         ORDER_NO);
+                                                                         ORDER_NO, null, null, 0d, null, null);
                 
                 if (deliveryAppHistories != null &&
                     deliveryAppHistories.Count > 0) {
@@ -1080,7 +1081,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess {
             try {
                 var deliveryAppHistories = _dao.SelectDeliveryAppHistory(-1,
                                                                          _company.order_co_name,
-                                                                         orderPaper.orderNumber);
+                                                                         orderPaper.orderNumber, null, null, 0d, null, null);
 
                 if (deliveryAppHistories != null &&
                     deliveryAppHistories.Count > 0) {

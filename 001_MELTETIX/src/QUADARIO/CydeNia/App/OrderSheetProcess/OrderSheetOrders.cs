@@ -133,7 +133,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
             }
             catch (Exception ex)
             {
-                MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
             }
             return false;
         }
@@ -152,7 +152,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
                 }
                 catch (Exception ex)
                 {
-                    MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                    MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
 
                 }
                 return true;
@@ -182,7 +182,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
             }
             catch (Exception ex)
             {
-                MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
             }
 
             return listText;
@@ -202,7 +202,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
             }
             catch (Exception ex)
             {
-                MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
             }
 
             return listReceivedPage.ToArray();
@@ -242,7 +242,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
             }
             catch (Exception ex)
             {
-                MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
             }
             return null;
         }
@@ -264,7 +264,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
             }
             catch (Exception ex)
             {
-                MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
                 return -99;
             }
         }
@@ -292,7 +292,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
             }
             catch (Exception ex)
             {
-                MELTETIX.ModooPos.App.Log.Error("OrderSheetOrder", ex);
+                MELTETIX.ModooPos.App.common.Log.Error("OrderSheetOrder", ex);
             }
             return null;
         }

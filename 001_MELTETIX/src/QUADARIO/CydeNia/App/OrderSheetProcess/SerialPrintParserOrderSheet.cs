@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 
 using MELTETIX.ModooPos.App;
+using Log = MELTETIX.ModooPos.App.common.Log;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
 
 namespace QUADARIO.CydeNia.App.OrderSheetProcess

@@ -709,7 +709,7 @@ namespace QUADARIO.CydeNia.App.POS
         /// The item is created on the POS first and stored locally only if that succeeds. A local
         /// failure (-20) leaves the item on the POS side only.
         /// </summary>
-        public int registerGoods(string name, long price, Dictionary<string,object> args)
+        public int registerGoods(string name, long price, Dictionary<string,object> args = null)
         {
             try
             {

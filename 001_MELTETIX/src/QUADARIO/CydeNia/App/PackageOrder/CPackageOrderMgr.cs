@@ -1,6 +1,4 @@
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.module;
-using QUADARIO.CydeNia.App.model;
 using QUADARIO.CydeNia.App.PackageOrder;
 using TRControls;
 

@@ -374,20 +374,20 @@ namespace MELTETIX.ModooPos.App.ui.main
     {
       if (order == null)
       {
-        common.MessageBox.Error(this, "주문 정보를 확인 할 수 없습니다."); return;
+        App.common.MessageBox.Error(this, "주문 정보를 확인 할 수 없습니다."); return;
 
       }
 
       if (NetworkInterface.GetIsNetworkAvailable() == false)
       {
-        common.MessageBox.Error(this, "인터넷 연결 상태를 확인 해주세요."); return;
+        App.common.MessageBox.Error(this, "인터넷 연결 상태를 확인 해주세요."); return;
       }
 
       //geocode 정보가 없으면 조회 또는 재조회 한다...
       TOrderAddress address = _dao.getTOrderAddress(order.ORDER_NO, order.ORDER_UUID);
       // A missing or empty stored geocode is treated the same as no geocode, which triggers a
       // fresh lookup below.
-      GeocodeAddress geocode = string.IsNullOrEmpty(address?.geocode_address) ? null : address.geocode_address.getJsonObject<GeocodeAddress>();
+      GeocodeAddress geocode = string.IsNullOrEmpty(address?.geocode_address) ? null : JsonUtils.getJsonObject<GeocodeAddress>(address.geocode_address);
 
       if (geocode == null)
       {

@@ -313,7 +313,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 {
                     lock (_lockerValidate)
                     {
-                        TProductinfo productInfo = orderUtils.checkGoodsTimeValidation(_dao, orderGoods.PRODUCT_ID);
+                        TProductinfo productInfo = OrderUtils.checkGoodsTimeValidation(_dao, orderGoods.PRODUCT_ID);
                         if(productInfo == null)
                         {
                             validation = false;
@@ -739,7 +739,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 }
                 else
                 {
-                    if (CPaymentMgr.DoPaymentLocalComplete(this._dao, _order, sCustomerLocationno: null, isForceSuccessAsk: isNormalPaymentMethod))
+                    if (CPaymentMgr.DoPaymentLocalComplete(this._dao, _order, null, isNormalPaymentMethod))
                     {
                         if (!isNormalPaymentMethod)
                         {
@@ -774,7 +774,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 // order is completed locally at once.
                 if (!isTabOrder && _order.PAYMENT == 0) // 선불 주문인데 잔액이 없는 경우...
                 {
-                    if (CPaymentMgr.DoPaymentLocalComplete(this._dao, _order, isForceSuccessAsk: isNormalPaymentMethod))
+                    if (CPaymentMgr.DoPaymentLocalComplete(this._dao, _order, null, isNormalPaymentMethod))
                     {
                         if (!isNormalPaymentMethod)
                         {
@@ -903,7 +903,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                             {
                                 if (GlobalValue.HasOrderPos)
                                 {
-                                    OrderUtils.sendUpdatedOrder(_order.ORDER_NO);
+                                    OrderUtils.sendUpdatedOrder(_order.ORDER_NO, null);
                                 }
                             }
                             else if (GlobalValue.IsOrderPosMode)

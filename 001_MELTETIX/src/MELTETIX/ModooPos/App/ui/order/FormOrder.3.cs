@@ -10,6 +10,7 @@ using System.Linq;
 using MELTETIX.ModooPos.App.ui.popup.order;
 using Interop.WinHttp;
 using MELTETIX.ModooPos.App.model;
+using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.common;
 using System.Net.Mail;
 using Newtonsoft.Json;
@@ -217,7 +218,7 @@ namespace MELTETIX.ModooPos.App.ui.order
         /// Refreshes the list, then the totals, then the customer display, so the customer display
         /// shows totals already recalculated.
         /// </summary>
-        private void updateOrderGoodsList(V2OrderGoods ensureVisiblevOrderGoods, V2OrderGoodsOption ensureVisiblevOrderGoodsOption, bool ensureVisiblevOrderGoodsMemo)
+        private void updateOrderGoodsList(V2OrderGoods ensureVisiblevOrderGoods = null, V2OrderGoodsOption ensureVisiblevOrderGoodsOption = null, bool ensureVisiblevOrderGoodsMemo = false)
         {
             fillOrderList(ensureVisiblevOrderGoods, ensureVisiblevOrderGoodsOption, ensureVisiblevOrderGoodsMemo);
             updateOrderTotal(_order);

@@ -524,9 +524,9 @@ namespace MELTETIX.ModooPos.App.ui.order
                                 _order.COOKING_STATUS = ECOOKING_STATUS.inProcess.ToString();
                                 _order.SERVING_STATUS = ESERVING_STATUS.inBefore.ToString();
 
-                                _dao.updateOrderStatusAll(_order.ORDER_NO, status: null, cookingStatus: _order.COOKING_STATUS, servingStatus: _order.SERVING_STATUS, reportStatus: null);
+                                _dao.updateOrderStatusAll(_order.ORDER_NO, null, _order.COOKING_STATUS, _order.SERVING_STATUS, null);
                                 if (GlobalValue.IsOrderPosMode)
-                                    _dao.updateOrderPosStatusAll(_order.ORDER_NO, status: null, cookingStatus: _order.COOKING_STATUS, servingStatus: _order.SERVING_STATUS, reportStatus: null);
+                                    _dao.updateOrderPosStatusAll(_order.ORDER_NO, null, _order.COOKING_STATUS, _order.SERVING_STATUS, null);
                             }
                         }
                         catch (Exception ex) { Log.Error("조리/서빙 상태 업데이트를 할 수 없습니다.\r\n" + ex.Message); }
@@ -693,7 +693,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 {
                     pn.ShowDialog();
                     if (string.IsNullOrEmpty(pn.PhoneNumber)) return false;
-                    else _cidPhoneNumber = pn.PhoneNumber.RemoveDash();
+                    else _cidPhoneNumber = StringUtils.RemoveDash(pn.PhoneNumber);
                 }
             }
             if (!string.IsNullOrEmpty(_cidPhoneNumber))

@@ -209,7 +209,7 @@ namespace MELTETIX.ModooPos.App.ui.order {
         //주문 메모에 따른 버튼 display 갱신
         private void UpdateOrderMemoButton(string sPhoneNum) {
             //배달건은 고객별 최신 주문 최신 주문 메모 가져오기
-            QUADARIO.CydeNia.App.Model.Order lastOrder = MELTETIX.ModooPos.App.common.Settings.Data.operation_management.use_last_memo ? this._dao.SelectLastOrderData(this._cidPhoneNumber, string.Empty) : this._dao.SelectLastOrderData(this._cidPhoneNumber, string.Empty, null, false);
+            QUADARIO.CydeNia.App.Model.Order lastOrder = MELTETIX.ModooPos.App.common.Settings.Data.operation_management.use_last_memo ? this._dao.SelectLastOrderData(this._cidPhoneNumber, string.Empty, null, true) : this._dao.SelectLastOrderData(this._cidPhoneNumber, string.Empty, null, false);
             this.buttonOrderMemo.Selected = !string.IsNullOrEmpty(lastOrder?.ORDER_MEMO);
         }
 
@@ -632,7 +632,7 @@ namespace MELTETIX.ModooPos.App.ui.order {
             this._order.PAYMENT_METHOD = paymethod == "T" ? string.Empty : paymethod;
             this._order.ORDER_PAY_TYPE = OrderUtils.isPaymentMethodPrepayment(this._order.PAYMENT_METHOD) ? "prepay" : "afterpay";
             this._order.AMOUNT = (int)this.calculateTotalAmount(this._order.OrderGoodsList);
-            this._order.PAYMENT = (int)this.calculateTotalPayment(this._order.OrderGoodsList);
+            this._order.PAYMENT = (int)calculateTotalPayment(this._order.OrderGoodsList);
 
             this._order.ORDER_TYPE = "D";
             // An order that already has a status keeps it; only an empty status becomes "S".

@@ -213,8 +213,8 @@ namespace MELTETIX.ModooPos.App.ui.order
                 if (this._order != null)
                 {
                     // Sub-type "T" switches the list to takeout orders; anything else, including
-                    // empty, goes to new orders.
-                    this._orderListMode = (!string.IsNullOrEmpty(this._order.ORDER_TYPE_SUB) && string.Compare("T", this._order.ORDER_TYPE_SUB) == 0 ? ORDER_LIST_MODE.TOGO_ORDER : ORDER_LIST_MODE.NEW_ORDER);
+                    // empty, goes to delivery orders.
+                    this._orderListMode = (!string.IsNullOrEmpty(this._order.ORDER_TYPE_SUB) && string.Compare("T", this._order.ORDER_TYPE_SUB) == 0 ? ORDER_LIST_MODE.TOGO : ORDER_LIST_MODE.DELIVERY);
                 }
                 GlobalValue.FormMain?.RemoveAbsenceTelInfo(this._cidPhoneNumber);
                 // Inside an order tab the tab closes this order by title; standalone the form just

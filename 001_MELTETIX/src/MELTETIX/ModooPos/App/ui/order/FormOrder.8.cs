@@ -34,12 +34,6 @@ namespace MELTETIX.ModooPos.App.ui.order
             public ListViewItem ListViewItemOrderGoods;
         }
 
-        public enum ReceiptOfOrderType
-        {
-            SHOP,
-            DELIVERY
-        }
-
         public enum OrderListItemType
         {
             Goods,
@@ -51,7 +45,7 @@ namespace MELTETIX.ModooPos.App.ui.order
         {
             // Only lines with a positive quantity are checked, and zero-quantity lines are
             // skipped.
-            foreach (var g in _v2Order.Goods.Where(a => a.QUANTITY > 0))
+            foreach (var g in _order.OrderGoodsList.Where(a => a.QUANTITY > 0))
             {
                 // Category and goods are matched by id with an ordinal string compare, and the
                 // first match wins.
@@ -78,7 +72,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 .FirstOrDefault();
 
             OrderMenu orderMenu = new OrderMenu();
-            orderMenu.order = _v2Order;
+            orderMenu.order = _order;
             orderMenu.selectedGoods = g;
             // The order is left untouched unless the dialog returns OK.
             if (orderMenu.ShowDialog() == DialogResult.OK)
@@ -88,21 +82,21 @@ namespace MELTETIX.ModooPos.App.ui.order
                 var v2OrderGoods = orderMenu.selectedGoods;
 
                 //같은 상품이 있는지 체크
-                var existedV2OrderGoods = _v2Order.Goods.FindAll(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID) && string.Compare(o.ORDER_TYPE_SUB, "T") == 0)
+                var existedV2OrderGoods = _order.OrderGoodsList.FindAll(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID) && string.Compare(o.ORDER_TYPE_SUB, "T") == 0)
                     .Where(o => o.options.All(a => v2OrderGoods.options.Any(b => string.Compare(a.GOODS_OPTION_ID, b.GOODS_OPTION_ID) == 0))).FirstOrDefault();
 
                 // This second lookup finds items whose ORDER_TYPE_SUB is not "T". An item matches
                 // when each of its options appears among the new item's options, so an existing
                 // item with fewer options still matches. It is used only to decide the split-bill
                 // copy below.
-                var existedV2OrderGoods2 = _v2Order.Goods.FindAll(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID) && string.Compare(o.ORDER_TYPE_SUB, "T") != 0)
+                var existedV2OrderGoods2 = _order.OrderGoodsList.FindAll(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID) && string.Compare(o.ORDER_TYPE_SUB, "T") != 0)
                     .Where(o => o.options.All(a => v2OrderGoods.options.Any(b => string.Compare(a.GOODS_OPTION_ID, b.GOODS_OPTION_ID) == 0)))
                     .Where(o => o.options.All(x => v2OrderGoods.options.Count(y => string.Compare(x.GOODS_OPTION_ID, y.GOODS_OPTION_ID) == 0) > 0))
                     .Where(o => o.options.All(a => v2OrderGoods.options.Any(b => string.Compare(a.GOODS_OPTION_ID, b.GOODS_OPTION_ID) == 0))).FirstOrDefault();
 
                 if (existedV2OrderGoods == null)
                 {
-                    _v2Order.Goods.Add(v2OrderGoods);
+                    _order.OrderGoodsList.Add(v2OrderGoods);
 
                     // Options get their parent's DISPLAY_ORDER so they sort together with their
                     // goods.

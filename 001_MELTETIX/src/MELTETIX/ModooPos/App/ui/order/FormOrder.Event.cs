@@ -115,7 +115,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 return;
             }
 
-            if (item.Type == OrderListItemType.OrderGoods)
+            if (item.Type == OrderListItemType.Goods)
             {
                 if (!canModifyOrderGoodsStatus(item.OrderGoods))
                     return;
@@ -207,7 +207,7 @@ namespace MELTETIX.ModooPos.App.ui.order
 
             //modify
             //decrease,increase 동일
-            if (item.Type == OrderListItemType.OrderGoods)
+            if (item.Type == OrderListItemType.Goods)
             {
                 if (!canModifyOrderGoodsStatus(item.OrderGoods))
                     return;
@@ -282,7 +282,7 @@ namespace MELTETIX.ModooPos.App.ui.order
 
             //modify
             //decrease,increase 동일
-            if (item.Type == OrderListItemType.OrderGoods)
+            if (item.Type == OrderListItemType.Goods)
             {
                 if (!canModifyOrderGoodsStatus(item.OrderGoods))
                     return;

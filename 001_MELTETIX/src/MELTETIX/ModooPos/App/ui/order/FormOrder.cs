@@ -791,7 +791,7 @@ namespace MELTETIX.ModooPos.App.ui.order
         /// <summary>
         /// Only order-POS mode sends anything; all other modes do nothing.
         /// </summary>
-        private void sendUpdateOrder(string message)
+        private void sendUpdateOrder(string message = null)
         {
             try
             {

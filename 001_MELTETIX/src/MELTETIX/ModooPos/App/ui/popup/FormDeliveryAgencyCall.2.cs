@@ -9,6 +9,7 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.deliveryAgency;
 using MELTETIX.ModooPos.App.prvision;
 using MELTETIX.ModooPos.App.Properties;
+using Settings = MELTETIX.ModooPos.App.common.Settings;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -29,14 +29,11 @@ namespace MELTETIX.ModooPos.App.ui.popup
             PROGRESS_STATUS,
             MAP
         }
-        private delegate void setControlTextDelegate(Control control, string text);
-        private delegate void updateContentsDelegate();
         /// <summary>
         /// The int-returning delegates pass back the called method's result to the invoker.
         /// </summary>
         private delegate int  refreshOrderDeliveryCallDelegate(string ORDER_NO);
         private delegate int  updateOrderDeliveryCallDelegate(DeliveryAgencyCallV2 deliveryAgencyCallV2);
         private delegate int  saveOrderDeliveryCallDelegate(DeliveryAgencyCall deliveryAgencyCall);
-        private delegate void setControlVisibleDelegate(Control control, bool visible);
     }
 }

@@ -194,7 +194,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
                             // This runs through the wait dialog so staff see progress while the
                             // agency server is queried. Its result comes back through retMsg and
                             // is not inspected here.
-                            this.doWatingDialogJob(new FormWaitJob.callbackDoJob(doGetCallInformation), this, 0, "배달대행 호출 정보 업데이트 중 입니다.\r\n잠시만 기다려 주십시오.", out retMsg);
+                            UiUtils.doWatingDialogJob(this, new FormWaitJob.callbackDoJob(doGetCallInformation), this, 0, "배달대행 호출 정보 업데이트 중 입니다.\r\n잠시만 기다려 주십시오.", out _, out retMsg);
                             break;
                         case DeliveryAgencyCall.Status.Reserve:
                         case DeliveryAgencyCall.Status.Complete:
@@ -206,7 +206,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
                 {
                     // A new call checks the delivery fee first. _deliveryAgencyRateCheckV2 stays
                     // null unless that rate check succeeds.
-                    this.doWatingDialogJob(new FormWaitJob.callbackDoJob(doCheckRate), this, 0, "배달료 조회 중 입니다.\r\n잠시만 기다려 주십시오.", out retMsg);
+                    UiUtils.doWatingDialogJob(this, new FormWaitJob.callbackDoJob(doCheckRate), this, 0, "배달료 조회 중 입니다.\r\n잠시만 기다려 주십시오.", out _, out retMsg);
                 }
                 else
                 {

@@ -23,6 +23,7 @@ using MELTETIX.ModooPos.App.io.taxpayer_printer;
 using MELTETIX.ModooPos.App.ui.popup.setting;
 using MELTETIX.ModooPos.App.ui.taxInvoice;
 using QUADARIO.CydeNia.App;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 using MELTETIX.ModooPos.App.data;
 using System.Linq;
 using Ionic.Zip;

@@ -10,12 +10,14 @@ using System;
 using System.Net;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App;
+using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 using QUADARIO.CydeNia.App.OrderSheetProcess;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.Payment.CardTerminals;
 using QUADARIO.CydeNia.App.Utils;
 namespace MELTETIX.ModooPos.App.ui.settings
 {
+	using common = MELTETIX.ModooPos.App.common;
 	public partial class FormManager : Form, IMainFormChildFrm
 	{
         #region Event method

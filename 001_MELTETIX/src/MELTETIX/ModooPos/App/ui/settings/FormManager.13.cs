@@ -18,7 +18,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
         /// <param name="product"></param>
         /// <param name="model"></param>
         /// <param name="ports"></param>
-        private delegate void doConnectCidDeviceDelegate(DeviceUtils.CID_PRODUCT product, string model, List<string> ports);
+        private delegate void doConnectCidDeviceDelegate(QUADARIO.CID.CID_PRODUCT product, string model, List<string> ports);
         /// <summary>
         /// 홈 버튼 클릭
         /// </summary>

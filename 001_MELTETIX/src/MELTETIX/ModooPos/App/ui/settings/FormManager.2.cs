@@ -153,7 +153,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 tabPageMgr.SelectedIndex = _initActiveTabIndex;
             }
 
-            _deliveryCompany = DeliveryAgencyCommon.getFirstUserDeliveryCompany();    //배달대행사
+            _deliveryCompany = DeliveryAgency.Util.DeliveryAgencyCommon.getFirstUserDeliveryCompany();    //배달대행사
         }
 
         /// <summary>
@@ -630,7 +630,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 {
                     ListViewItem listItem = new ListViewItem(item.EMPLOYEE_NO.ToString());
                     listItem.SubItems.Add(item.EMPLOYEE_NAME.TrimEnd());
-                    listItem.SubItems.Add(item.EMPLOYEE_PHONE_NO == null ? string.Empty : item.EMPLOYEE_PHONE_NO.TrimEnd().toPhoneNumFormat());
+                    listItem.SubItems.Add(item.EMPLOYEE_PHONE_NO == null ? string.Empty : QUADARIO.CydeNia.App.Utils.StringUtil.toPhoneNumFormat(item.EMPLOYEE_PHONE_NO.TrimEnd()));
                     // "hh" is the 12-hour clock with no AM/PM marker, so morning and afternoon
                     // times display alike.
                     listItem.SubItems.Add(item.CREATE_DATE.ToString("yyyy-MM-dd hh:mm:ss"));

@@ -31,6 +31,7 @@ using Settings = MELTETIX.ModooPos.App.Properties.Settings;
 
 namespace MELTETIX.ModooPos.App.ui.settings
 {
+    using common = MELTETIX.ModooPos.App.common;
     public partial class FormManager : Form, IMainFormChildFrm
     {
         private void InitMemo()

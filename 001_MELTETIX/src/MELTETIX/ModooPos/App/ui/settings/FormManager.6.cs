@@ -20,6 +20,7 @@ using MELTETIX.ModooPos.App.sound;
 
 namespace MELTETIX.ModooPos.App.ui.settings
 {
+    using common = MELTETIX.ModooPos.App.common;
     using Settings = MELTETIX.ModooPos.App.Properties.Settings;
 
     public partial class FormManager : Form, IMainFormChildFrm
@@ -370,7 +371,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 // agent checkbox one step removed.
                 checkBoxDeliveryAppBmagentNotificationSoundLoop.Enabled = checkBoxDeliveryAppBmagentNotificationSound.Enabled;
 
-                MainFormEvents.Bmagent(MELTETIX.ModooPos.App.common.GlobalValue.UseBmagent ? BmagentParm1.event_enable : BmagentParm1.event_disable, null, null);
+                MainFormEvents.Bmagent(MELTETIX.ModooPos.App.common.GlobalValue.UseBmagent ? BmagentParm1.Create : BmagentParm1.Disconnect, null, null);
             }
         }
 

@@ -26,6 +26,7 @@ using System.Security.Policy;
 
 namespace MELTETIX.ModooPos.App.ui.settings
 {
+    using common = MELTETIX.ModooPos.App.common;
 	public partial class FormManager : Form, IMainFormChildFrm
 	{
 		#region 배달앱 주문 연동

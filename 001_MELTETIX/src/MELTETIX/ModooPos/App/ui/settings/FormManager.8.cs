@@ -377,7 +377,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
 
         private void buttonDeliveryAppCoupangEatsNotificationSoundPlay_Click(object sender, EventArgs e)
         {
-            SoundManager.playSoundOrderDelivery();
+            SoundManager.playSoundOrderDelivery(true);
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.common.DeviceUtils;
+using static MELTETIX.ModooPos.App.common.DeviceUtils;
 using MELTETIX.ModooPos.App.model;
 
 using MELTETIX.ModooPos.App.ui.popup.bizservice.kicksagency.tosspayment;

@@ -282,6 +282,10 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             {
                 // 승인은 되었으므로 다시 승인 받지 않는다.
                 m_PaymentData.m_eApprovalResult = _approvalType;
+                if (_paymentSplitData != null)
+                {
+                    _paymentSplitData.m_eApprovalResult = _approvalType;
+                }
                 MessageBox.Error(this, string.Format("결제는 승인 되었으나 승인 정보를 저장 할 수 없습니다.\r\n{0}", _explain));
                 close(DialogResult.OK);
                 return;

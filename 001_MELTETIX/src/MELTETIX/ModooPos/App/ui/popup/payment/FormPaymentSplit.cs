@@ -214,7 +214,6 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             m_PaymentSplitData.m_eSplitType = menus.Count > 0 ? EPaymentSplitType.MENU
                                             : (textBoxCount.Text.Trim().Length > 0 && textBoxCount.Text.Trim() != "1") ? EPaymentSplitType.ONE_OF_N
                                             : EPaymentSplitType.SPLIT;
-            m_PaymentSplitData.m_eApprovalResult = PAYMENT_TYPE.NONE;
 
             bool paid;
             if (CPaymentMgr.IsSelectedPaymentDevice())
