@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Data;
 using MELTETIX.ModooPos.App.ui;
 
 using QUADARIO.CydeNia.App.GUIControl;

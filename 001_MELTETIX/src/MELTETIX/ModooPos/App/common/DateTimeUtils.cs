@@ -23,6 +23,26 @@ namespace MELTETIX.ModooPos.App.common
             return null;
         }
 
+        /// <summary>
+        /// format 형식의 날짜/시간 문자열. 읽을 수 없으면 null.
+        /// </summary>
+        public static DateTime? parseDateTime(this string value, string format)
+        {
+            return getDateTime(value, format, DateTimeStyles.AssumeLocal);
+        }
+
+        /// <summary>
+        /// 분을 "N시간 N분" 으로 표시 (1시간 미만은 "N분")
+        /// </summary>
+        public static string getMinuteToDisplayText(this int minutes)
+        {
+            if (minutes < 60)
+            {
+                return string.Format("{0}분", minutes);
+            }
+            return (minutes % 60 == 0) ? string.Format("{0}시간", minutes / 60) : string.Format("{0}시간 {1}분", minutes / 60, minutes % 60);
+        }
+
         public static string getDisplayTime(DateTime? dateTime, string format = "yyyy-MM-dd HH:mm:ss")
         {
             return dateTime?.ToString(format);
@@ -53,7 +73,7 @@ namespace MELTETIX.ModooPos.App.common
         /// <summary>
         /// 키오스크/주문서버 결제 정보의 승인일시를 결제 상세의 거래일시(yyyyMMddHHmmss)로. 승인일시가 없으면 null.
         /// </summary>
-        public static string convertToDealDate(MELTETIX.ModooPos.App.webSocket.model.PaymentData payment)
+        public static string convertToDealDate(MELTETIX.ModooPos.App.model.orderServer.PaymentData payment)
         {
             DateTime? dateTime = parsePaymentDealDate(payment?.res_approval_datetime);
             return dateTime?.ToString("yyyyMMddHHmmss");

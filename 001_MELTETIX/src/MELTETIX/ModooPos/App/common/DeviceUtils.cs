@@ -96,6 +96,31 @@ namespace MELTETIX.ModooPos.App.common
             }
         }
 
+        /// <summary>
+        /// 매장에 등록된 순번 장치(주문관리 탭)로 KDS 목록을 갱신한다. 장치 세부 코드(product_subcode)가
+        /// 주방프린터 번호이면 그 프린터로 출력될 상품만, 번호가 아니면 픽업용으로 주문 전체를 보낸다.
+        /// refreshDevicesSync 뒤에 부른다.
+        /// </summary>
+        public static void refreshKDSPrinter()
+        {
+            try
+            {
+                GlobalValue.KDSPrinters = (GlobalValue.OrderNumberTabs ?? new List<TDevice>())
+                    .Where(o => !string.IsNullOrEmpty(o.device_id))
+                    .Select(o =>
+                    {
+                        int index;
+                        bool isPrinter = int.TryParse(o.product_subcode, out index);
+                        return new KDSPrinterData() { device_id = o.device_id, index = isPrinter ? index : 0, isPickup = !isPrinter };
+                    })
+                    .ToList();
+            }
+            catch (Exception e)
+            {
+                Log.Error(e);
+            }
+        }
+
         private static int getPortNumber(string portName)
         {
             int number;

@@ -14,6 +14,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App;
 using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
+using Goods = MELTETIX.ModooPos.App.openapi.acct.Goods;
 using QUADARIO.CydeNia.App.GoodsProperty;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
@@ -1453,8 +1454,8 @@ namespace MELTETIX.ModooPos.App.common
             message = string.Empty;
             try
             {
-                int count1 = dao.selectDisplayMenuCategoryCount(order_type: String.Empty);
-                int count2 = dao.selectDisplayMenuGoodsCount(order_type: String.Empty);
+                int count1 = dao.selectDisplayMenuCategoryCount();
+                int count2 = dao.selectDisplayMenuGoodsCount();
                 if (count1 > 0 || count2 > 0)
                 {
                     if (MessageBox.AskYesNo(form, "기존에 배치된 주문 메뉴 항목이 있습니다.\r\n기존 항목은 초기화 됩니다.\r\n자동 배치를 진행 하시겠습니까?") != DialogResult.Yes)
@@ -1476,8 +1477,8 @@ namespace MELTETIX.ModooPos.App.common
             message = string.Empty;
             try
             {
-                int count1 = dao.selectDisplayMenuCategoryCount(order_type: String.Empty, display_no: displayMenuCategoryExtend.display_order);
-                int count2 = dao.selectDisplayMenuGoodsCount(order_type: String.Empty, display_no: displayMenuCategoryExtend.display_order);
+                int count1 = dao.selectDisplayMenuCategoryCount(display_order: displayMenuCategoryExtend.display_order);
+                int count2 = dao.selectDisplayMenuGoodsCount(category_display_order: displayMenuCategoryExtend.display_order);
                 if (count1 > 0 || count2 > 0)
                 {
                     if (MessageBox.AskYesNo(form, "기존에 배치된 주문 메뉴 항목이 있습니다.\r\n기존 항목은 초기화 됩니다.\r\n자동 배치를 진행 하시겠습니까?") != DialogResult.Yes)

@@ -48,6 +48,7 @@ namespace MELTETIX.ModooPos.App.events
         public string sales_date { get; set; }
         public string order_id { get; set; }
         public string product_code { get; set; }
+        public string reason { get; set; }
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ using MELTETIX.ModooPos.App.ui.activity.order;
 using MELTETIX.ModooPos.App.ui.activity.payment;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup.order;
-using Settings = MELTETIX.ModooPos.App.model.Settings;
+using Settings = MELTETIX.ModooPos.App.common.Settings;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -615,7 +615,7 @@ namespace MELTETIX.ModooPos.App.common
 					MELTETIX.ModooPos.App.mateConnect.model.MateOrdInfoData mateOrderInfoData = null;
 					// Order info is fetched from MateConnect only when the setting forces it or
 					// the sales date matches; otherwise the dialog opens with null data.
-					if (MELTETIX.ModooPos.App.model.Settings.Data.MateConnect.alwaysRequestOrderInfo == true || isSalesDateMatch(order) == true)
+					if (MELTETIX.ModooPos.App.common.Settings.Data.MateConnect.alwaysRequestOrderInfo == true || isSalesDateMatch(order) == true)
 					{
 						mateOrderInfoData = MELTETIX.ModooPos.App.mateConnect.MateConnect.orderInfo(order.ORDER_NO_LINKED)?.data;
 						// Missing MateConnect info is only warned about; the dialog is still
@@ -665,7 +665,7 @@ namespace MELTETIX.ModooPos.App.common
 					else if (isShopOrder(order.ORDER_TYPE) == true)
 					{
 						// 선결제 사용시 - 무조건 매장 주문 확인 화면
-						if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.use_prepayment_order == true)
+						if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.use_prepayment_order == true)
 						{
 							// 선결제 매장 주문 수신
 							using (var theOrder = new FormShowReceiptDetail(order))
@@ -688,7 +688,7 @@ namespace MELTETIX.ModooPos.App.common
 					{
 						// home_order_dbclk_action 0 opens the detail form; any other value opens
 						// the receipt view.
-						if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.home_order_dbclk_action == 0)
+						if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.home_order_dbclk_action == 0)
 						{
 							using (var theOrder = new FormOrderShopDetail(order))
 							{
@@ -713,7 +713,7 @@ namespace MELTETIX.ModooPos.App.common
 				// 모바일 앱 주문
 				else if(isDeliveryOrder(order.ORDER_TYPE) == true)
 				{
-					if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.home_order_dbclk_action == 0)
+					if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.home_order_dbclk_action == 0)
 					{
 						// The delivery form takes the order number rather than the order object,
 						// and a null deliverManName is passed as an empty string.
@@ -739,7 +739,7 @@ namespace MELTETIX.ModooPos.App.common
 				else if (isShopOrder(order.ORDER_TYPE) == true)
 				{
 					// 선결제 사용시 - 무조건 매장 주문 확인 화면
-					if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.use_prepayment_order == true)
+					if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.use_prepayment_order == true)
 					{
 						// 선결제 매장 주문 수신
 						using (var theOrder = new FormShowReceiptDetail(order))
@@ -753,7 +753,7 @@ namespace MELTETIX.ModooPos.App.common
 					else
 					{
 						// 선결제 사용 안함 - 테이블 현황에서 주문한 주문건에 대해서는 모주문 확인 화면
-						if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.home_order_dbclk_action == 0)
+						if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.home_order_dbclk_action == 0)
 						{
 							using (var theOrder = new FormOrderShopDetail(order))
 							{
@@ -789,7 +789,7 @@ namespace MELTETIX.ModooPos.App.common
 				else
 				{
 					// 선결제 사용시 - 무조건 매장 주문 확인 화면
-					if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.use_prepayment_order == true)
+					if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.use_prepayment_order == true)
 					{
 						using (var theOrder = new FormShowReceiptDetail(order))
 						{
@@ -800,7 +800,7 @@ namespace MELTETIX.ModooPos.App.common
 					else
 					{
 						// 선결제 사용 안함 - 테이블 현황에서 주문한 주문건에 대해서는 모주문 확인 화면
-						if (MELTETIX.ModooPos.App.model.Settings.Data.operation_management.home_order_dbclk_action == 0)
+						if (MELTETIX.ModooPos.App.common.Settings.Data.operation_management.home_order_dbclk_action == 0)
 						{
 							using (var theOrder = new FormOrderShopDetail(order))
 							{
@@ -923,7 +923,7 @@ namespace MELTETIX.ModooPos.App.common
 
 				if (targetTable == null)
 				{
-					ToastsManager.toastsWarning("테이블 정보를 확인 할 수 없습니다.\r\n해당 테이블 정보가 없습니다.", 10 * MELTETIX.Lib.StringUtils.SECONDS);
+					ToastsManager.toastsWarning("테이블 정보를 확인 할 수 없습니다.\r\n해당 테이블 정보가 없습니다.", 10 * StringUtils.SECONDS);
 					return;
 				}
 
@@ -1153,12 +1153,12 @@ namespace MELTETIX.ModooPos.App.common
                             // even when the fintech cancel did not go through.
                             if(cancelResult.error < 0)
                             {
-                                ToastsManager.toastsWarning(String.Format("{0} - {1}", cancelResult.error, cancelResult.message), 10 * MELTETIX.Lib.StringUtils.SECONDS);
+                                ToastsManager.toastsWarning(String.Format("{0} - {1}", cancelResult.error, cancelResult.message), 10 * StringUtils.SECONDS);
                             }
 
                             if(cancelResult.result == null)
                             {
-                                ToastsManager.toastsWarning("선결제 승인 취소 정보를 확인 할 수 없습니다.", 10 * MELTETIX.Lib.StringUtils.SECONDS);
+                                ToastsManager.toastsWarning("선결제 승인 취소 정보를 확인 할 수 없습니다.", 10 * StringUtils.SECONDS);
                             }
                         }
                     }

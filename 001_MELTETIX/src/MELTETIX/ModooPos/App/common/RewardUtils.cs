@@ -1192,7 +1192,7 @@ namespace MELTETIX.ModooPos.App.common
             {
                 // The rows loaded for the order feed straight into the in-place filter, so the
                 // caller receives that same list.
-                var rewards = dao.selectReward(ORDER_NO: ORDER_NO);
+                var rewards = dao.selectReward(order_no: ORDER_NO);
                 return RewardUtils.getApprovalOnlyReward(rewards);
             }
             catch (Exception ex)

@@ -18,7 +18,7 @@ namespace MELTETIX.ModooPos.App.common
         /// <summary>
         /// "Y", "1", "true" 이면 사용. 값이 없으면 defaultValue.
         /// </summary>
-        public static bool isUse(string value, bool defaultValue = false)
+        public static bool isUse(this string value, bool defaultValue = false)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -66,7 +66,7 @@ namespace MELTETIX.ModooPos.App.common
         /// <summary>
         /// "yyyyMMdd" 를 "yyyy-MM-dd" 로. 날짜가 아니면 그대로.
         /// </summary>
-        public static string getDisplayYYYYMMDD(string yyyyMMdd)
+        public static string getDisplayYYYYMMDD(this string yyyyMMdd)
         {
             DateTime date;
             if (DateTime.TryParseExact(yyyyMMdd, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
@@ -109,7 +109,7 @@ namespace MELTETIX.ModooPos.App.common
             return string.Join(separator, lines);
         }
 
-        public static string toPhoneNumFormat(string phoneNumber)
+        public static string toPhoneNumFormat(this string phoneNumber)
         {
             return StringUtil.toPhoneNumFormat(phoneNumber);
         }
@@ -131,7 +131,7 @@ namespace MELTETIX.ModooPos.App.common
             return StringUtil.RemoveDash(text);
         }
 
-        public static int GetTextLength(string text)
+        public static int GetTextLength(this string text)
         {
             return StringUtil.GetTextLength(text);
         }
@@ -146,7 +146,7 @@ namespace MELTETIX.ModooPos.App.common
             return StringUtil.Decrypt(text);
         }
 
-        public static bool isEncryptedPhoneNumber(string phoneNumber)
+        public static bool isEncryptedPhoneNumber(this string phoneNumber)
         {
             return StringUtil.isEncryptedPhoneNumber(phoneNumber);
         }

@@ -122,7 +122,7 @@ namespace MELTETIX.ModooPos.App.db
         /// Each argument that is null or empty is left out of the filter. Returns null on failure,
         /// so callers must tell that apart from an empty list when nothing matched.
         /// </summary>
-        internal List<TReward> selectReward(string approval_no, string phone, string order_no, string order_id, string payment_id, string action)
+        internal List<TReward> selectReward(string approval_no = null, string phone = null, string order_no = null, string order_id = null, string payment_id = null, string action = null)
         {
             try
             {

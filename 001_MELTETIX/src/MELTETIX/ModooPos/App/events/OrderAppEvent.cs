@@ -32,7 +32,11 @@ namespace MELTETIX.ModooPos.App.events
   public enum OrderActionParam2
   {
     ShowOrderDetail,      // 주문상세 조회
-    ShowOrderDetailDoCancelOrder   // 주문상세 조회 후(접수취소일 경우) 취소 주문 여부 확인
+    ShowOrderDetailDoCancelOrder,  // 주문상세 조회 후(접수취소일 경우) 취소 주문 여부 확인
+
+    // 호출하는 곳에서 쓰는 다른 이름 (값은 위의 항목과 같다)
+    MateConectCancel = ShowOrderDetailDoCancelOrder,
+    CancelOrder = ShowOrderDetailDoCancelOrder,
   }
 
   /// <summary>
@@ -85,7 +89,7 @@ namespace MELTETIX.ModooPos.App.events
   #region RMSSERVER
   public enum RmsServerManageParm1
   {
-    Open, Close, PlaceOrder, Disconnected
+    Open, Close, Restart, PlaceOrder, Disconnected
   }
   #endregion
 
@@ -121,7 +125,7 @@ namespace MELTETIX.ModooPos.App.events
   /// OrderAppPortManageParm1 -> appId
   /// OrderAppPortManageParm2 -> True : Open, False : Close
   /// </summary>
-  public enum OrderAppPortManageParm1 { All, Baemin, Yogiyo, Wmpo, CoupangEats, SpecialDelivery, Foodnet24 };
+  public enum OrderAppPortManageParm1 { All, Baemin, Yogiyo, Wmpo, CoupangEats, SpecialDelivery, Foodnet24, DDANGYO, APPORDERPRINT };
   /// <summary>
   /// The summary describes a bool, but this enum takes three values and adds Initialize.
   /// </summary>
@@ -131,7 +135,7 @@ namespace MELTETIX.ModooPos.App.events
 
   #region ORDERRELAY SERVER
   public enum OrderRelayServerManageParm1
-  { OutOfStock }
+  { Start, OutOfStock }
   #endregion
 
   #region POSSYNC

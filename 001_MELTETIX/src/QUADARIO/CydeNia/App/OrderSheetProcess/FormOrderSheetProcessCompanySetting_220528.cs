@@ -179,7 +179,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
                 {
                     // 0 selects the com0com pair path; any other value selects the FabulaTech
                     // virtual port path.
-                    var useVirtualSerialPort = VirtualSerialPortUtils.getUseVirtualSerialPort();
+                    var useVirtualSerialPort = QUADARIO.CydeNia.App.Utils.CommonUtil.getUseVirtualSerialPort();
 
                     if (useVirtualSerialPort == 0)
                     {
@@ -316,7 +316,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
                     }
                     else
                     {
-                        if (!VirtualSerialPortUtils.isInstalledFabulaTechVirtualSerialPortControl())
+                        if (!QUADARIO.CydeNia.App.Utils.CommonUtil.isInstalledFabulaTechVirtualSerialPortControl())
                         {
                             if (MsgBox.AskYesNo($"{_name} 주문연동에 필요한 장치를 찾을 수 없습니다.\r\n장치를 설치 하시겠습니까?", false) != DialogResult.Yes)
                             {
@@ -366,9 +366,9 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
 
                         // A saved port is reused so the order app's print setting stays valid; a
                         // free port is picked only the first time.
-                        var _port = string.IsNullOrEmpty(_data.PortIn) ? SerialPortUtils.getFirstNotUsePortName() : _data.PortIn;
+                        var _port = string.IsNullOrEmpty(_data.PortIn) ? DeviceUtils.getFirstNotUsePortName() : _data.PortIn;
 
-                        if (VirtualSerialPortUtils.isVirtualSerialPortSubService(MyProperties.Settings.Default.VIRTUAL_SERIAL_PORT_SUB))
+                        if (QUADARIO.CydeNia.App.Utils.CommonUtil.isVirtualSerialPortSubService(MyProperties.Settings.Default.VIRTUAL_SERIAL_PORT_SUB))
                         {
                             var result = VirtualSerialPortManager.create(_name, _port, 9600, true);
 
@@ -625,7 +625,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
                 {
                     System.Threading.Thread.Sleep(sleepTimeout);
 
-                    if (VirtualSerialPortUtils.isInstalledFabulaTechVirtualSerialPortControl())
+                    if (QUADARIO.CydeNia.App.Utils.CommonUtil.isInstalledFabulaTechVirtualSerialPortControl())
                     {
                         return MainFormEvents.FabulaTechPortManage(FabulaTechPortParm1.Initialize, null, true);
                     }

@@ -630,7 +630,7 @@ namespace MELTETIX.ModooPos.App.ui.extender
                                                     backColor = orderListViewItem.deliveryAgencyCall.getDeliveryAgencyCallStatusBackColor();
                                                     text = orderListViewItem.deliveryAgencyCall.getDeliveryAgencyCallStatusString();
                                                 }
-                                                else if (orderListViewItem.displayOrderFrom == 4 && !Settings.Default.DELIVERY_APP_USE_BAEMIN_ORDER_DELIVERY_AGENCY)
+                                                else if (orderListViewItem.displayOrderFrom == 4 && !Properties.Settings.Default.DELIVERY_APP_USE_BAEMIN_ORDER_DELIVERY_AGENCY)
                                                 {
                                                     backColor = Color.FromArgb(unchecked((int)0xffffd5d5));
                                                     foreColor = Color.Red;

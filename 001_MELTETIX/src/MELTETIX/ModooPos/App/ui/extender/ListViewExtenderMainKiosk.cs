@@ -372,7 +372,7 @@ namespace MELTETIX.ModooPos.App.ui.extender
 										stringFormat.LineAlignment = System.Drawing.StringAlignment.Far;
 										r.Y += spacingHeight;
 										r.Height = (int)((heightUnit * 13) + 0.5f);
-										e.Graphics.DrawString(common.OrderUtils.getOrderListWaitingNumberDisplay(ref orderListViewItem, ", "), mFont90, brush, r, stringFormat);
+										e.Graphics.DrawString(App.common.OrderUtils.getOrderListWaitingNumberDisplay(ref orderListViewItem, ", "), mFont90, brush, r, stringFormat);
 
 										using (System.Drawing.SolidBrush brushx = new System.Drawing.SolidBrush(elapsedTimeColor))
 										{

@@ -903,7 +903,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                             {
                                 if (GlobalValue.HasOrderPos)
                                 {
-                                    OrderUtils.sendUpdatedOrder(_order.ORDER_NO, null);
+                                    OrderUtils.sendUpdatedOrder(_order.ORDER_NO);
                                 }
                             }
                             else if (GlobalValue.IsOrderPosMode)

@@ -1,4 +1,4 @@
-using static MELTETIX.ModooPos.App.events.MainFormEvent;
+using static MELTETIX.ModooPos.App.events.MainFormEvents;
 
 namespace MELTETIX.ModooPos.App.ui.order
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.excel;
+using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.ui.extender;
 using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
