@@ -1,5 +1,5 @@
 // Stand-in for the vendor's and third parties' servers (provisioning, acct API, reward, order server,
-// delivery agencies, address search, order relay ...). Not the real services: a small local server
+// delivery agencies, address search, order relay, notification socket ...). Not the real services: a small local server
 // on 127.0.0.1 that keeps its own state in memory (optionally in a JSON file) so the program's API
 // clients can run against it.
 using System;
@@ -78,6 +78,7 @@ namespace StandIn
         public static int HttpPort = 18080;
         public static int OrderPort = 18081;
         public static int RmsPort = 0;
+        public static int NotifyPort = 0;
         public static int RiderStepSeconds = 30;
         public static string StatePath;
         public static readonly Dictionary<string, string> Accounts = new Dictionary<string, string>();
@@ -86,6 +87,7 @@ namespace StandIn
 
         public static OrderServer Orders;
         public static OrderServer Rms;
+        public static NotifyServer Notify;
 
         public static int Main(string[] args)
         {
@@ -96,7 +98,7 @@ namespace StandIn
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: StandInServer.exe --port 18080 --order-port 18081 [--rms-port 18082] --account ID:PASSWORD [--account ...] [--state FILE] [--rider-step SECONDS]");
+                Console.Error.WriteLine("usage: StandInServer.exe --port 18080 --order-port 18081 [--rms-port 18082] [--notify-port 9090] --account ID:PASSWORD [--account ...] [--state FILE] [--rider-step SECONDS]");
                 return 2;
             }
             if (Accounts.Count == 0)
@@ -114,6 +116,12 @@ namespace StandIn
             {
                 Rms = new OrderServer("rms", RmsPort, "EOM");
                 Rms.Start();
+            }
+            if (NotifyPort > 0)
+            {
+                Notify = new NotifyServer(NotifyPort);
+                Notify.Start();
+                Console.WriteLine("notification socket: tcp {0}:{1}  (app setting CYDENIA_TCP_DEAMON_PORT = {1})", Host, NotifyPort);
             }
 
             HttpListener listener = new HttpListener();
@@ -151,6 +159,7 @@ namespace StandIn
                     case "--port": HttpPort = int.Parse(arg); i++; break;
                     case "--order-port": OrderPort = int.Parse(arg); i++; break;
                     case "--rms-port": RmsPort = int.Parse(arg); i++; break;
+                    case "--notify-port": NotifyPort = int.Parse(arg); i++; break;
                     case "--account": accounts.Add(arg); i++; break;
                     case "--state": StatePath = arg; i++; break;
                     case "--rider-step": RiderStepSeconds = int.Parse(arg); i++; break;
@@ -280,7 +289,8 @@ namespace StandIn
         /// POST admin/order   주문을 주문 서버 소켓으로 메인포스에 보냅니다.
         /// POST admin/device  계정에 기기 등록 {account, device_id, product_code}
         /// POST admin/coupon  쿠폰 등록 {account, kind, no, type, name, amount}
-        /// GET  admin/clients 주문 서버에 접속한 클라이언트
+        /// GET  admin/clients 주문 서버와 알림 소켓에 접속한 클라이언트
+        /// POST admin/notify  알림 소켓으로 보냄 {account, cmd, msg}
         /// POST admin/rider/{callNo}/next   배달 호출을 다음 상태로
         /// GET  admin/calls   배달 호출 목록
         /// GET  admin/texting 보낸 알림톡
@@ -307,7 +317,11 @@ namespace StandIn
             }
             if (what == "clients")
             {
-                return Reply.Ok(new { order = Orders.ClientList(), rms = Rms?.ClientList() });
+                return Reply.Ok(new { order = Orders.ClientList(), rms = Rms?.ClientList(), notify = Notify?.ClientList() });
+            }
+            if (what == "notify" && call.Method == "POST" && Notify != null)
+            {
+                return Notify.PushFromAdmin(call.Json());
             }
             if (what == "rider" && call.Path.Length > 3 && call.Path[3] == "next" && call.Method == "POST")
             {

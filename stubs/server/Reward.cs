@@ -3,6 +3,7 @@
 // per account; coupons exist only when registered through the admin command (none are granted).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -404,9 +405,14 @@ namespace StandIn
             JObject body = call.Json();
             lock (Program.Lock)
             {
-                if (Store.UserOf(call.Token()) == null)
+                string user = Store.UserOf(call.Token());
+                if (user == null)
                 {
                     return Store.Unauthorized();
+                }
+                if (path == "internal/agent-communication/order-sync" || path == "internal/agent-communication/open-store" || path == "internal/agent-communication/close-store")
+                {
+                    return storeStatus(user, path.Substring(path.LastIndexOf('/') + 1), body);
                 }
                 string next = path == "internal/agent-communication/confirm-order" ? "confirm"
                     : path == "internal/agent-communication/complete-order" ? "complete"
@@ -419,6 +425,45 @@ namespace StandIn
                 Store.Save();
                 return error == null ? Store.Envelope(null) : Store.Fail(400, -1, error);
             }
+        }
+
+        /// <summary>
+        /// 매장 영업 시작/마감 알림과 주문 동기화 요청 : 계정의 영업 상태(open/close, 영업일)를 바꾸고 동기화 요청 시각을 남깁니다.
+        /// 다시 보낸 같은 알림은 그대로 받습니다.
+        /// </summary>
+        private static Reply storeStatus(string user, string what, JObject body)
+        {
+            string status = (string)body["status"] ?? string.Empty;
+            string expected = what == "order-sync" ? "sync" : what == "open-store" ? "open" : "close";
+            DateTime datetime;
+            if (status != expected)
+            {
+                return Store.Fail(400, -1, string.Format("status 가 {0} 이어야 합니다.", expected));
+            }
+            if (!DateTime.TryParseExact((string)body["datetime"], "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out datetime))
+            {
+                return Store.Fail(400, -1, "datetime 형식(yyyy-MM-dd HH:mm:ss)이 올바르지 않습니다.");
+            }
+            JObject record;
+            if (!Store.Data.nor_store.TryGetValue(user, out record))
+            {
+                record = new JObject { ["status"] = "close", ["datetime"] = null, ["sales_date"] = null, ["last_sync"] = null, ["sync_count"] = 0 };
+                Store.Data.nor_store[user] = record;
+            }
+            if (status == "sync")
+            {
+                record["last_sync"] = (string)body["datetime"];
+                record["sync_count"] = (int)record["sync_count"] + 1;
+            }
+            else
+            {
+                record["status"] = status;
+                record["datetime"] = (string)body["datetime"];
+                record["sales_date"] = (string)body["sales_date"];
+            }
+            record["update_date"] = Program.Now();
+            Store.Save();
+            return Store.Envelope(record);
         }
 
         private static readonly string[,] _orderCompanies =

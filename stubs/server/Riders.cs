@@ -76,14 +76,17 @@ namespace StandIn
                     call.assign = now;
                     call.state = "assign";
                     depositChange(call.store, -(call.charge + call.extra), string.Format("배달요금 {0}", call.seq));
+                    Program.Notify?.RiderChanged(call, "deliveryAssign");
                     break;
                 case "assign":
                     call.pickup = now;
                     call.state = "pickup";
+                    Program.Notify?.RiderChanged(call, "deliveryPickup");
                     break;
                 case "pickup":
                     call.done = now;
                     call.state = "complete";
+                    Program.Notify?.RiderChanged(call, "deliveryComplete");
                     break;
             }
         }
@@ -175,6 +178,7 @@ namespace StandIn
             };
             fill(call, body, place);
             Store.Data.calls.Add(call);
+            Program.Notify?.RiderChanged(call, "deliveryRegister");
             return call;
         }
 
@@ -208,6 +212,7 @@ namespace StandIn
             if (call.state != "register") { code = "0203"; return "배정콜 취소불가(소속업체 문의요망)"; }
             call.cancel = Program.Now();
             call.state = "cancel";
+            Program.Notify?.RiderChanged(call, "deliveryCancel");
             return null;
         }
 

@@ -42,12 +42,17 @@ namespace StandIn
         public Dictionary<string, int> deposits = new Dictionary<string, int>();
         public List<JObject> deposit_history = new List<JObject>();
         public List<JObject> relay = new List<JObject>();
+        public Dictionary<string, JObject> nor_store = new Dictionary<string, JObject>();
         public List<JObject> stats = new List<JObject>();
         public int seq = 0;
     }
 
     public static class Store
     {
+        /// <summary>
+        /// 성공한 응답의 retcode (프로그램은 1 만 성공으로 봅니다)
+        /// </summary>
+        public const int Success = 1;
         public static StoreData Data = new StoreData();
         public static readonly DateTime Started = DateTime.Now;
         private static string _path;
@@ -127,7 +132,7 @@ namespace StandIn
 
         public static Reply Envelope(object data, string message = "")
         {
-            return Reply.Ok(new JObject { ["retcode"] = 0, ["message"] = message, ["data"] = data == null ? JValue.CreateNull() : JToken.FromObject(data) });
+            return Reply.Ok(new JObject { ["retcode"] = Store.Success, ["message"] = message, ["data"] = data == null ? JValue.CreateNull() : JToken.FromObject(data) });
         }
 
         public static Reply Fail(int status, int retcode, string message)
@@ -254,7 +259,7 @@ namespace StandIn
                     ["update_autorun"] = "N",
                     ["update_version"] = (string)request["ver"] ?? string.Empty,
                 };
-                return Reply.Ok(new JObject { ["retcode"] = 0, ["message"] = string.Empty, ["authorization"] = token, ["data"] = data });
+                return Reply.Ok(new JObject { ["retcode"] = Store.Success, ["message"] = string.Empty, ["authorization"] = token, ["data"] = data });
             }
         }
 
@@ -421,14 +426,14 @@ namespace StandIn
                 item["tables"] = new JArray(shop.tables.Where(o => (string)o["floor_id"] == (string)floor["floor_id"]));
                 floors.Add(item);
             }
-            return Reply.Ok(new JObject { ["retcode"] = 0, ["message"] = string.Empty, ["data"] = null, ["floors"] = floors });
+            return Reply.Ok(new JObject { ["retcode"] = Store.Success, ["message"] = string.Empty, ["data"] = null, ["floors"] = floors });
         }
 
         private static Reply tableLastUpdate(Shop shop, string user)
         {
             return Reply.Ok(new JObject
             {
-                ["retcode"] = 0,
+                ["retcode"] = Store.Success,
                 ["message"] = string.Empty,
                 ["data"] = null,
                 ["update_info"] = new JObject
@@ -456,7 +461,7 @@ namespace StandIn
             shop.floors = floors;
             shop.tables = tables;
             shop.table_update_date = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
-            return Reply.Ok(new JObject { ["retcode"] = 0, ["message"] = string.Empty, ["data"] = new JObject() });
+            return Reply.Ok(new JObject { ["retcode"] = Store.Success, ["message"] = string.Empty, ["data"] = new JObject() });
         }
 
         private static Reply boardList(Call call, int boardId)
@@ -487,7 +492,7 @@ namespace StandIn
         private static Reply devices(Shop shop, string option, string useFlag)
         {
             List<JObject> list = shop.devices.Where(o => (option == "all" || (string)o["product_code"] == option) && (useFlag == "A" || (string)o["use_flag"] == useFlag)).ToList();
-            return Reply.Ok(new JObject { ["retcode"] = 0, ["message"] = string.Empty, ["data"] = null, ["device_list"] = new JArray(list) });
+            return Reply.Ok(new JObject { ["retcode"] = Store.Success, ["message"] = string.Empty, ["data"] = null, ["device_list"] = new JArray(list) });
         }
 
         private static Reply texting(string user, JObject body)

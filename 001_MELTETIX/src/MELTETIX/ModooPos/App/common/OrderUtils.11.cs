@@ -324,7 +324,7 @@ namespace MELTETIX.ModooPos.App.common
         }
 
         /// <summary>
-        /// 메뉴판 상품으로 만든 새 주문 상품 (수량 1, 조리중/출고전)
+        /// 메뉴판 상품으로 만든 새 주문 상품 (수량 1, 조리중/출고전). 주문 상품 ID 와 순서는 주문에 더할 때 정한다.
         /// </summary>
         public static V2OrderGoods getDefaultNewOrderGoods(string ORDER_NO, TOrderDisplayGoods orderDisplayGoods, bool isTogo)
         {
@@ -337,8 +337,8 @@ namespace MELTETIX.ModooPos.App.common
             var orderGoods = new V2OrderGoods()
             {
                 ORDER_NO = ORDER_NO,
-                ORDER_ITEM_ID = QUADARIO.CydeNia.App.Utils.ShortGuid.NewGuid().Value,
-                DISPLAY_ORDER = 0,
+                ORDER_ITEM_ID = null,       // 주문에 더할 때 정한다
+                DISPLAY_ORDER = -1,         // 주문에 더할 때 마지막 순서로 정한다
                 GOODS_ID = goods.goods_id,
                 GOODS_CATEGORY_ID = goods.goods_category_id,
                 RELATION_CODE = string.Empty,
@@ -397,14 +397,20 @@ namespace MELTETIX.ModooPos.App.common
 
                 if (sortOptions)
                 {
-                    orderGoods.options.Sort((l, r) =>
+                    // 옵션 분류는 메뉴판의 분류 순서, 같은 분류 안에서는 옵션 순서
+                    var categoryIds = goodsOptionCategories?.OfType<TGoodsOptionCategory>().Select(c => c.goods_option_category_id).ToList() ?? new List<string>();
+                    Func<V2OrderGoodsOption, int> categoryOrder = o =>
                     {
-                        int c = l.T_GOODS_OPTION_DISPLAY_ORDER - r.T_GOODS_OPTION_DISPLAY_ORDER;
-                        if (c != 0) return c;
-                        c = string.Compare(l.GOODS_OPTION_CATEGORY_ID, r.GOODS_OPTION_CATEGORY_ID);
-                        if (c != 0) return c;
-                        return string.Compare(l.GOODS_OPTION_ID, r.GOODS_OPTION_ID);
-                    });
+                        int index = categoryIds.IndexOf(o.GOODS_OPTION_CATEGORY_ID);
+                        return (index < 0) ? int.MaxValue : index;
+                    };
+                    var sorted = orderGoods.options
+                        .OrderBy(categoryOrder)
+                        .ThenBy(o => o.T_GOODS_OPTION_DISPLAY_ORDER)
+                        .ThenBy(o => o.GOODS_OPTION_ID, StringComparer.Ordinal)
+                        .ToList();
+                    orderGoods.options.Clear();
+                    orderGoods.options.AddRange(sorted);
                 }
                 orderGoods.options.Select((value, index) => new { value, index }).ToList()
                     .ForEach(o => o.value.OPTION_DISPLAY_ORDER = o.index);
