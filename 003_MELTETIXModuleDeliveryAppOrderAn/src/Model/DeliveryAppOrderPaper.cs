@@ -22,6 +22,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Model
             DELIVERY = Delivery,
             ORDER_DELIVERY = Delivery,
             Home = Delivery,
+            Nor = Delivery,
             /// <summary>매장 (S)</summary>
             Shop = 2,
             INSHOP = Shop,

@@ -31,6 +31,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Printer
                     return 1;
                 }
                 mSerialPort.Open();
+                startReceivePumpOnMono(mSerialPort);
                 return 0;
             }
             catch (Exception)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Reflection;
+using System.Threading;
 
 namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Printer
 {
@@ -90,6 +92,53 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Printer
             mDisposed = true;
             doDispose();
             GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Mono 의 SerialPort 는 DataReceived 이벤트를 발생시키지 않으므로, Mono 에서 실행 중이면 포트가
+        /// 열려 있는 동안 수신 버퍼를 확인하여 SerialPort 의 DataReceived 처리기를 대신 호출한다. 포트를 연
+        /// 다음에 부른다.
+        /// </summary>
+        protected static void startReceivePumpOnMono(SerialPort port)
+        {
+            if (port == null || Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            MethodInfo onDataReceived = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new Type[] { typeof(SerialDataReceivedEventArgs) }, null);
+            ConstructorInfo argsConstructor = typeof(SerialDataReceivedEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new Type[] { typeof(SerialData) }, null);
+            if (onDataReceived == null || argsConstructor == null)
+            {
+                return;
+            }
+
+            Thread pump = new Thread(() =>
+            {
+                try
+                {
+                    while (port.IsOpen)
+                    {
+                        if (port.BytesToRead > 0)
+                        {
+                            onDataReceived.Invoke(port, new object[] { argsConstructor.Invoke(new object[] { SerialData.Chars }) });
+                        }
+                        else
+                        {
+                            Thread.Sleep(50);
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // 포트가 닫히면 종료
+                }
+            });
+            pump.IsBackground = true;
+            pump.Name = "Serial print receive " + port.PortName;
+            pump.Start();
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace MELTETIX.ModooPos.App.common
     /// <summary>
     /// 리워드 유틸리티
     /// </summary>
-    public class RewardUtils
+    public static class RewardUtils
     {
         /// <summary>
         /// 금액으로 적립 포인트를 구합니다.
@@ -1096,7 +1096,7 @@ namespace MELTETIX.ModooPos.App.common
         /// </summary>
         /// <param name="rewards"></param>
         /// <returns></returns>
-        public static List<model.db.TReward> getApprovalOnlyReward(List<model.db.TReward> rewards)
+        public static List<model.db.TReward> getApprovalOnlyReward(this List<model.db.TReward> rewards)
         {
             try
             {
@@ -1141,7 +1141,7 @@ namespace MELTETIX.ModooPos.App.common
         /// </summary>
         /// <param name="rewards"></param>
         /// <returns></returns>
-        public static List<model.db.TReward> getApprovalCancelOnlyReward(List<model.db.TReward> rewards)
+        public static List<model.db.TReward> getApprovalCancelOnlyReward(this List<model.db.TReward> rewards)
         {
             try
             {

@@ -534,7 +534,7 @@ namespace MELTETIX.ModooPos.App.db
         /// </summary>
         /// <param name="SALES_DATE"></param>
         /// <param name="ORDER_TYPE"></param>
-        public IList<Order> selectNotFinishedOrder(string SALES_DATE, string ORDER_TYPE = null, string ORDER_TYPE_SUB = null)
+        public IList<Order> getNotFinishedOrder(string SALES_DATE, string ORDER_TYPE = null, string ORDER_TYPE_SUB = null)
         {
             try
             {
@@ -554,7 +554,7 @@ namespace MELTETIX.ModooPos.App.db
             catch (Exception e)
             {
                 Log.Error(e);
-                MessageBox.Error("selectNotFinishedOrder / Exception " + e.Message);
+                MessageBox.Error("getNotFinishedOrder / Exception " + e.Message);
             }
             return null;
         }

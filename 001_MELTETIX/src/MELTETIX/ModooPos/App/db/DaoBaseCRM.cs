@@ -173,6 +173,38 @@ namespace MELTETIX.ModooPos.App.db
             return 0;
         }
 
+        /// <summary>
+        /// 공통 코드 그룹 전체 삭제
+        /// </summary>
+        /// <returns>삭제된 행 수, 오류 : -1</returns>
+        public int DeleteCommonCodeByGroup(string sCommonGroup)
+        {
+            try
+            {
+                Hashtable Condition = new Hashtable();
+                Condition.Add("CODE_GROUP", sCommonGroup);
+                return mSqlMapper.Delete("CydeNia.DeleteCommonCodeByGroup", Condition);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Error("[DaoBaseCRM] CydeNia.DeleteCommonCodeByGroup / Exception " + ex.Message);
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// 공통 코드 추가
+        /// </summary>
+        public bool InsertCommonCode(string sCommonGroup, string sCode, string sCodeName, string sCodeDesc = null)
+        {
+            Hashtable Condition = new Hashtable();
+            Condition.Add("CODE_GROUP", sCommonGroup);
+            Condition.Add("CODE", sCode);
+            Condition.Add("CODE_NAME", sCodeName);
+            Condition.Add("CODE_DESC", sCodeDesc);
+            return InsertData("CydeNia.InsertCommonCode", Condition);
+        }
+
 		/// <summary>
 		/// 계정정보
 		/// 계정 ID로 조회

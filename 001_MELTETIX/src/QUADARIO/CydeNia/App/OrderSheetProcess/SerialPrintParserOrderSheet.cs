@@ -238,6 +238,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
                 // any failure, which is only logged.
                 if (mSerialPort.IsOpen == true) { return 1; }
                 mSerialPort.Open();
+                startReceivePumpOnMono(mSerialPort);
                 return 0;
             }
             catch (Exception ex)

@@ -13,6 +13,21 @@ namespace QUADARIO.CydeNia.App.Utils
     {
         private const string KTCID_DLL = "KTCID.dll";
 
+        /// <summary>
+        /// 등록한 창에 보내는 메시지의 LParam 이 가리키는 구조체 (lMsgType 7 : CID 수신)
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+        public struct OBSIReceiveMessage
+        {
+            public int lMsgType;
+
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            public string szReceiveNumber;
+
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            public string szSendNumber;
+        }
+
         [DllImport(KTCID_DLL, CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall, EntryPoint = "KT_LogIn")]
         private static extern int NativeLogIn(string id, string password);
 

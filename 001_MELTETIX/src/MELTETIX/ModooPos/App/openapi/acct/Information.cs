@@ -19,5 +19,15 @@ namespace MELTETIX.ModooPos.App.openapi.acct
                 new Uri(new Uri(ProvisionManager.Provision.acct), "information/multi-van"),
                 OpenApi.authorizationHeader(authorization), 60);
         }
+
+        /// <summary>
+        /// 선결제 업체 목록
+        /// </summary>
+        public static RestApiResult<PrepaidCompanyResponse> getPrepaidCompany(string authorization)
+        {
+            return OpenApi.callApiGet<PrepaidCompanyResponse>(
+                new Uri(new Uri(ProvisionManager.Provision.acct), "information/prepaid-company"),
+                OpenApi.authorizationHeader(authorization), 60);
+        }
     }
 }

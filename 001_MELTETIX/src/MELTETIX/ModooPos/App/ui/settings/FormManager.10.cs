@@ -29,7 +29,7 @@ using System.Linq;
 using Ionic.Zip;
 using MELTETIX.ModooPos.App.io;
 using System.Net.NetworkInformation;
-using MELTETIX.Daemon.VirtualSerialPort;
+using NF.Daemon.VirtualSerialPort;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.device;
 using QUADARIO.CydeNia.App.SpecialDelivery;
@@ -692,8 +692,8 @@ namespace MELTETIX.ModooPos.App.ui.settings
                     // makes it inside this process.
                     if (CommonUtil.isVirtualSerialPortSubService(Properties.Settings.Default.VIRTUAL_SERIAL_PORT_SUB))
                     {
-                        Daemon.VirtualSerialPort.CommandResponseCreate commandResponseCreate =
-                            Daemon.VirtualSerialPort.VirtualSerialPortManager
+                        NF.Daemon.VirtualSerialPort.CommandResponseCreate commandResponseCreate =
+                            NF.Daemon.VirtualSerialPort.VirtualSerialPortManager
                                 .create(QUADARIO.CydeNia.App.SpecialDelivery.SpecialDeliveryOrderManager.NAME, specialDeliveryPortName, 9600, true, true);
                         if (commandResponseCreate == null)
                         {

@@ -14,7 +14,7 @@ using MELTETIX.ModooPos.App.ui.popup.reservation;
 using MELTETIX.Library;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.io.BufferAdapter;
-using MELTETIX.Daemon.VirtualSerialPort;
+using NF.Daemon.VirtualSerialPort;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.sound;
 

@@ -22,6 +22,11 @@ namespace MELTETIX.ModooPos.App.webSocket.model
         /// </summary>
         public string order_waiting_no { get; set; }
 
+        /// <summary>
+        /// 주문일시 (yyyy-MM-dd HH:mm:ss)
+        /// </summary>
+        public string order_datetime { get; set; }
+
         public string order_from { get; set; }
         public string order_type { get; set; }
         public int order_amount { get; set; }

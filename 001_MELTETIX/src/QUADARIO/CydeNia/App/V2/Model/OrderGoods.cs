@@ -353,6 +353,8 @@ namespace QUADARIO.CydeNia.App.V2.Model
         public string PRODUCT_ID { get; set; }
         /// <summary>취소 구분 (0: 정상)</summary>
         public int CANCEL_CLASSIFICATION { get; set; }
+        /// <summary>주문 상품 종류 (TGoods.EOrderType)</summary>
+        public string ORDER_TYPE { get; set; }
 
         #region Inherit Property
 
