@@ -109,6 +109,7 @@ namespace StandIn
 
             Store.Load(StatePath);
             Riders.Start();
+            KiccDaemon.Start();
 
             Orders = new OrderServer("order", OrderPort, "^EOM^");
             Orders.Start();

@@ -20,6 +20,8 @@ using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.GUIControl;
 using TRControls;
+using MELTETIX.ModooPos.App.ui;
+using MELTETIX.ModooPos.App.ui.popup.order;
 
 namespace QUADARIO.CydeNia.App
 {

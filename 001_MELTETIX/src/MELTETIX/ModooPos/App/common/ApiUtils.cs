@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
+using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.openapi;
+using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.model.openapi.acct.response;
+using MELTETIX.ModooPos.App.openapi.acct;
 using Newtonsoft.Json;
 
 namespace MELTETIX.ModooPos.App.common
@@ -122,6 +125,147 @@ namespace MELTETIX.ModooPos.App.common
                 result.response = default(T);
             }
             return result;
+        }
+
+        // 선결제 업체 공통코드 그룹
+        private const string CODE_GROUP_PREPAID_COMPANY = "PREPAIDCOMPANY";
+
+        /// <summary>
+        /// 설정 데이터(설정 파일의 내용)를 클라우드에 백업한다.
+        /// </summary>
+        /// <returns>0 : 성공, 음수 : 실패 (error 에 사유)</returns>
+        public static int doSettingBackupToServer(out string error)
+        {
+            error = null;
+            try
+            {
+                SettingSyncData settingSyncData = new SettingSyncData() { settings = Settings.Data };
+                RestApiResult<UserSettingUploadResponse> result = Setting.postBackup(GlobalValue.LoginAuthorization, Settings.DeviceId, GlobalValue.ProductCode, settingSyncData);
+                if (isSuccess(result) == false)
+                {
+                    error = getResultMessage(result);
+                    return -1;
+                }
+                if (isSuccess(result.response) == false)
+                {
+                    error = getResultMessage(result.response);
+                    return -2;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                error = ex.Message;
+                Log.Error(ex);
+            }
+            return -99;
+        }
+
+        /// <summary>
+        /// 클라우드에 백업된 설정 데이터로 설정 파일을 바꾼다. 기기 아이디와 이 기기 DB 의 동기화 시각은 유지한다.
+        /// </summary>
+        /// <returns>0 : 성공, 음수 : 실패 (error 에 사유)</returns>
+        public static int doSettingRestoreFromServer(string authorization, out string error)
+        {
+            error = null;
+            try
+            {
+                RestApiResult<UserSettingDownloadResponse> result = Setting.getRestore(authorization, GlobalValue.ProductCode);
+                if (isSuccess(result) == false)
+                {
+                    error = getResultMessage(result);
+                    return -1;
+                }
+                if (isSuccess(result.response) == false)
+                {
+                    error = getResultMessage(result.response);
+                    return -2;
+                }
+                SettingsData settings = result.response.data?.user_setting_json?.settings;
+                if (settings == null)
+                {
+                    error = "클라우드에 백업된 설정 데이터가 없습니다.";
+                    return -3;
+                }
+
+                settings.DeviceId = Settings.Data.DeviceId;
+                settings.LastSyncDateTime = Settings.Data.LastSyncDateTime;
+                settings.LastSyncPrepaidCompanyDateTime = Settings.Data.LastSyncPrepaidCompanyDateTime;
+                Settings.Data = settings;
+                if (Settings.save(false) < 0)
+                {
+                    error = "설정 파일을 저장할 수 없습니다.";
+                    return -11;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                error = ex.Message;
+                Log.Error(ex);
+            }
+            return -99;
+        }
+
+        /// <summary>
+        /// 서버의 선결제 업체 목록으로 선결제 업체 공통코드(PREPAIDCOMPANY)를 다시 만든다.
+        /// </summary>
+        /// <returns>저장한 업체 수, 음수 : 실패 (error 에 사유)</returns>
+        public static int doSyncPrepaidCompanyFromServer(string authorization, DaoBaseCRM dao, out string error)
+        {
+            error = null;
+            try
+            {
+                RestApiResult<PrepaidCompanyResponse> result = Information.getPrepaidCompany(authorization);
+                if (isSuccess(result) == false)
+                {
+                    error = getResultMessage(result);
+                    return -1;
+                }
+                if (isSuccess(result.response) == false)
+                {
+                    error = getResultMessage(result.response);
+                    return -2;
+                }
+                PrepaidCompanyData data = result.response.data;
+                if (data == null)
+                {
+                    error = "선결제 업체 정보를 확인 할 수 없습니다.";
+                    return -3;
+                }
+
+                if (dao.DeleteCommonCodeByGroup(CODE_GROUP_PREPAID_COMPANY) < 0)
+                {
+                    error = "선결제 업체 정보를 삭제 할 수 없습니다.";
+                    return -11;
+                }
+                int count = 0;
+                foreach (PrepaidCompanyItemData item in data.prepaid_list ?? new List<PrepaidCompanyItemData>())
+                {
+                    if (string.IsNullOrEmpty(item?.code_id))
+                    {
+                        continue;
+                    }
+                    if (dao.InsertCommonCode(CODE_GROUP_PREPAID_COMPANY, item.code_id, item.code_name) == false)
+                    {
+                        error = string.Format("선결제 업체 정보를 저장할 수 없습니다.({0})", item.code_name);
+                        return -12;
+                    }
+                    count++;
+                }
+
+                // 로그인 프로필의 prepaid_update_date 와 비교하는 기준 시각
+                string updateDate = GlobalValue.ProfileData?.prepaid_update_date;
+                Settings.Data.LastSyncPrepaidCompanyDateTime = string.IsNullOrEmpty(updateDate) ? data.last_update_date : updateDate;
+                Settings.save(false);
+                return count;
+            }
+            catch (Exception ex)
+            {
+                error = ex.Message;
+                Log.Error(ex);
+            }
+            return -99;
         }
 
         private static void writeText(Stream stream, string text)

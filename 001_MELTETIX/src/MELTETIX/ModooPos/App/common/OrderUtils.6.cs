@@ -186,7 +186,7 @@ namespace MELTETIX.ModooPos.App.common
         // API 결제방식 코드체계와 DB 상이!
         //  API 결제방식 코드 - 카드:CARD / 현금:CASH / 외부결제포인트:OUTSIDE_POINT / 쿠폰:COUPON / 기프티콘:GIFT_CARD / 선결제:PREPAY / 간편결제:SIMPLE
         //  DB   결제방식 코드 - 카드:C(CARD)  / 현금:S(CASH)  / 쿠폰:P(COUPON)      / 선결제:O(ONLINE) / 간편결제:I(SIMPLE) / 제조사:M(MULTI)  / 미결제:N / 포인트:R(REWARD) / 피테크:F(FINTECH)
-        public static bool isApprovalTypeCash(int APPROVAL_TYPE)
+        public static bool isApprovalTypeCash(int? APPROVAL_TYPE)
         {
             // This cash rule must stay in step with the cash filter in getPaymentAmountSummary.
             return APPROVAL_TYPE == 2 ||
@@ -241,7 +241,7 @@ namespace MELTETIX.ModooPos.App.common
         // API 결제방식 코드체계와 DB 상이!
         //  API 결제방식 코드 - 카드:CARD / 현금:CASH / 외부결제포인트:OUTSIDE_POINT / 쿠폰:COUPON / 기프티콘:GIFT_CARD / 선결제:PREPAY / 간편결제:SIMPLE
         //  DB   결제방식 코드 - 카드:C(CARD)  / 현금:S(CASH)  / 쿠폰:P(COUPON)      / 선결제:O(ONLINE) / 간편결제:I(SIMPLE) / 제조사:M(MULTI)  / 미결제:N / 포인트:R(REWARD) / 피테크:F(FINTECH)
-        public static bool isApprovalTypeCard(int APPROVAL_TYPE)
+        public static bool isApprovalTypeCard(int? APPROVAL_TYPE)
         {
             // This card rule must stay in step with the card filter in getPaymentAmountSummary.
             return APPROVAL_TYPE == 1 || APPROVAL_TYPE == 3;
@@ -291,7 +291,7 @@ namespace MELTETIX.ModooPos.App.common
         // API 결제방식 코드체계와 DB 상이!
         //  API 결제방식 코드 - 카드:CARD / 현금:CASH / 외부결제포인트:OUTSIDE_POINT / 쿠폰:COUPON / 기프티콘:GIFT_CARD / 선결제:PREPAY / 간편결제:SIMPLE
         //  DB   결제방식 코드 - 카드:C(CARD)  / 현금:S(CASH)  / 쿠폰:P(COUPON)      / 선결제:O(ONLINE) / 간편결제:I(SIMPLE) / 제조사:M(MULTI)  / 미결제:N / 포인트:R(REWARD) / 피테크:F(FINTECH)
-        public static bool isApprovalTypeSimple(int APPROVAL_TYPE)
+        public static bool isApprovalTypeSimple(int? APPROVAL_TYPE)
         {
             return 6 == APPROVAL_TYPE;
         }
@@ -366,7 +366,7 @@ namespace MELTETIX.ModooPos.App.common
         // API 결제방식 코드체계와 DB 상이!
         //  API 결제방식 코드 - 카드:CARD / 현금:CASH / 외부결제포인트:OUTSIDE_POINT / 쿠폰:COUPON / 기프티콘:GIFT_CARD / 선결제:PREPAY / 간편결제:SIMPLE
         //  DB   결제방식 코드 - 간편결제:I(SIMPLE) / 제조사:M(MULTI)  / 미결제:N      / 선결제:O(ONLINE) / 쿠폰:P(COUPON)       / 포인트:R(REWARD) / 현금:S(CASH)  / 피테크:F(FINTECH)    / 카드:C(CARD)
-        public static bool isApprovalTypeFintech(int APPROVAL_TYPE)
+        public static bool isApprovalTypeFintech(int? APPROVAL_TYPE)
         {
             return 5 == APPROVAL_TYPE;
         }

@@ -9,7 +9,7 @@ namespace MELTETIX.ModooPos.App.common
 {
     public class PrintUtils
     {
-        public static void printShopReceipt(DaoBaseCRM dao, Order order, bool history)
+        public static void printShopReceipt(DaoBaseCRM dao, Order order, bool history = false)
         {
             try
             {

@@ -21,7 +21,7 @@ namespace MELTETIX.ModooPos.App.common
             Formatting = Formatting.Indented,
         };
 
-        public static SettingsData Data { get; private set; } = new SettingsData();
+        public static SettingsData Data { get; set; } = new SettingsData();
 
         /// <summary>
         /// 설정 파일을 읽는다. 파일이 없거나 읽을 수 없으면 기본값으로 시작한다.

@@ -141,9 +141,9 @@ namespace MELTETIX.ModooPos.App.common
             toastsShow(FormToasts.ToastsType.Notice, message, aucoClose);
         }
 
-        public static void toastsInformation(string message, int aucoClose = AutoClose)
+        public static void toastsInformation(string message, int duration = AutoClose)
         {
-            toastsShow(FormToasts.ToastsType.Information, message, aucoClose);
+            toastsShow(FormToasts.ToastsType.Information, message, duration);
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace MELTETIX.ModooPos.App.common
         }
 
         #region 자동 실행
-        public static bool setAutoStartup(string name, string executablePath)
+        public static int setAutoStartup(string name, string executablePath)
         {
             try
             {
@@ -85,16 +85,16 @@ namespace MELTETIX.ModooPos.App.common
                 {
                     key.SetValue(name, "\"" + executablePath + "\"");
                 }
-                return true;
+                return 0;
             }
             catch (Exception e)
             {
                 Log.Error(e);
             }
-            return false;
+            return -99;
         }
 
-        public static bool removeAutoStartup(string name)
+        public static int removeAutoStartup(string name)
         {
             try
             {
@@ -102,13 +102,13 @@ namespace MELTETIX.ModooPos.App.common
                 {
                     key?.DeleteValue(name, false);
                 }
-                return true;
+                return 0;
             }
             catch (Exception e)
             {
                 Log.Error(e);
             }
-            return false;
+            return -99;
         }
         #endregion
 

@@ -176,7 +176,7 @@ namespace MELTETIX.ModooPos.App.db
                                      String ORDER_STATUS,
                                      String COOKING_STATUS,
                                      String SERVING_STATUS,
-                                     String PAYMENT_STATUS)
+                                     String PAYMENT_STATUS = null)
         {
             Hashtable oTable = new Hashtable();
             oTable.Add("ORDER_NO", ORDER_NO);

@@ -1,5 +1,4 @@
 using log4net.Filter;
-using MULTICIDLib;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

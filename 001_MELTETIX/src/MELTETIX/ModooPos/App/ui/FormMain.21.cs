@@ -10,7 +10,6 @@ using System.Web.UI;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Spreadsheet;
-using ftvspcnet;
 using Ionic.Zip;
 using log4net;
 using MELTETIX.Library.UIControls.form;

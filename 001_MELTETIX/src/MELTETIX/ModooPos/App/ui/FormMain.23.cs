@@ -623,7 +623,7 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
                         if (OrderUtils.isCompletedOrder(orderStatus) == true)
                         {
                             // 배달 정보 업데이트
-                            _dao.UpdateDeliveryAgencyCallStatus(order.ORDER_NO, "complete", completeTime: DateTimeUtils.getDisplayTimeNowKorea());
+                            _dao.UpdateDeliveryAgencyCallStatus(order.ORDER_NO, "complete", COMPLETE_TIME: DateTimeUtils.getDisplayTimeNowKorea());
 
                             // 결제 정보 업데이트
                             if (OrderUtils.updateOrderPayment(_dao, order, orderBaeminInfo, out var strMsg) < 0)

@@ -1,6 +1,4 @@
-using ftvspcnet;
 using IBatisNet.Common.Utilities;
-using Interop.WinHttp;
 using Ionic.Zip;
 using Ionic.Zlib;
 using log4net;

@@ -39,7 +39,6 @@ using YogiyoSocket;
 using YogiyoSocket.Model;
 using YogiyoSocket.Model.Enum;
 using YogiyoSocket.ModuleEvent;
-using LGUAPILib;
 using Newtonsoft.Json;
 
 namespace MELTETIX.ModooPos.App.ui

@@ -47,7 +47,6 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;
 using System.Net.Http;
 using System.Data.SqlTypes;
 using System.Drawing.Printing;
-using ftvspcnet;
 using IBatisNet.Common.Exceptions;
 using System.Data.SQLite;
 using MELTETIX.ModooPos.App.ui.ActPosScrap;

@@ -1,4 +1,3 @@
-using Interop.WinHttp;
 using log4net;
 using Nanoid;
 using Newtonsoft.Json;

@@ -31,7 +31,6 @@ using Nanoid;
 using QUADARIO.CydeNia.App.V2.Model;
 using MELTETIX.ModooPos.App.ui.order.product;
 using MELTETIX.ModooPos.App.ui.order.v2.layout;
-using ftvspcnet;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 using ApiUtils = MELTETIX.ModooPos.App.common.ApiUtils;
 

@@ -671,7 +671,7 @@ namespace MELTETIX.ModooPos.App.ui
                 }
 
                 _subMain?.ISM_Show_OrderDelivery();
-                if (SettingPopUp.isEnabledPopUpOrderApp())
+                if (QUADARIO.CydeNia.App.Utils.SettingPopUp.isEnabledPopUpOrderApp())
                 {
                     windowBringToTop();
                 }

@@ -38,9 +38,7 @@ using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.function;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.model;
-using ftvspcnet.PosEmployee.POSEmployee_DB;
 using QUADARIO.CydeNia.App;
-using ftvspcnet.DaemonClient.Setup.ControlForm;
 using MELTETIX.Library.UIControls.popup;
 using static TroyCom.TSeries.TSerMgr;
 

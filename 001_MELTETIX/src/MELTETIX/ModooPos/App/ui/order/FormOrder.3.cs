@@ -8,7 +8,6 @@ using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.db;
 using System.Linq;
 using MELTETIX.ModooPos.App.ui.popup.order;
-using Interop.WinHttp;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.common;

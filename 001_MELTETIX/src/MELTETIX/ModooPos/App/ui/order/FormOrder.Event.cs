@@ -5,7 +5,6 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DeliveryAgency.Model;
-using Interop.WinHttp;
 using Ionic.Zip;
 using log4net;
 using Microsoft.Win32;

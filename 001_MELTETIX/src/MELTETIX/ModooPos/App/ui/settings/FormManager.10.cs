@@ -19,7 +19,6 @@ using MELTETIX.ModooPos.App.ui.payment;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.print;
 using MELTETIX.ModooPos.App.io.com0com;
-using MELTETIX.ModooPos.App.io.taxpayer_printer;
 using MELTETIX.ModooPos.App.ui.popup.setting;
 using MELTETIX.ModooPos.App.ui.taxInvoice;
 using QUADARIO.CydeNia.App;

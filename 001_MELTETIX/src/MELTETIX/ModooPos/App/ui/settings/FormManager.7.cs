@@ -11,7 +11,6 @@ using MELTETIX.ModooPos.App.io.com0com;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.appOrder;
 using MELTETIX.ModooPos.App.io;
-using MELTETIX.ModooPos.App.io.serialport;
 using MELTETIX.ModooPos.App.printer;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.ui.cashReceipt;

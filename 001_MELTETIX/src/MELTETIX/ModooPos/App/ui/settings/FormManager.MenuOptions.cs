@@ -14,9 +14,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
     using MELTETIX.ModooPos.App.ui.popup;
     using MELTETIX.ModooPos.App.ui.popup.setting;
     using MELTETIX.ModooPos.App.ui.resources;
-    using MELTETIX.ModooPos.App.io.serial.yogiyo;
     using MELTETIX.ModooPos.App.ui.manager;
-    using MELTETIX.ModooPos.App.io.sms_pos;
     using MELTETIX.ModooPos.App.util.multitap;
     using System.Linq.Expressions;
 

@@ -239,7 +239,7 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
 
             // 시제금 조회
             _vaultCashes = _dao.selectTVaultCash(
-                SalesUtils.getSalesDate(_dateTimeSales), order: "create_date", sort: "desc")?
+                SalesUtils.getSalesDate(_dateTimeSales), ORDERCOLUMN: "create_date", SORTMETHOD: "desc")?
                 .ToList();
 
             // 주문 현황
