@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.db;
-using QUADARIO.CydeNia.App.db;
 using QUADARIO.CydeNia.App.GUIControl;
 
 namespace QUADARIO.CydeNia.App

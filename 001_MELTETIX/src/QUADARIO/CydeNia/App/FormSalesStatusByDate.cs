@@ -6,7 +6,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.common;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
-using QUADARIO.CydeNia.App.Properties;
 using MELTETIX.ModooPos.App.Printer;
 
 namespace QUADARIO.CydeNia.App

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
-using QUADARIO.CydeNia.App.DAO;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 

@@ -63,6 +63,7 @@ namespace QUADARIO.CydeNia.App
             // 
             // textBoxReceipt
             // 
+            this.textBoxReceipt.BackColor = System.Drawing.Color.White;
             this.textBoxReceipt.Font = new System.Drawing.Font("맑은 고딕", 11F);
             this.textBoxReceipt.Location = new System.Drawing.Point(16, 60);
             this.textBoxReceipt.Multiline = true;

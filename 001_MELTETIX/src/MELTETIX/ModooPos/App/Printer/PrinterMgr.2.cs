@@ -1,7 +1,6 @@
 using System.IO.Pipes;
 using System.Text;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.Biz;
 
 namespace MELTETIX.ModooPos.App.Printer
 {

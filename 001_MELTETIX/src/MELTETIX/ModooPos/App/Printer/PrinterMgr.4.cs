@@ -1,18 +1,14 @@
 using Newtonsoft.Json.Linq;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Data;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Constant;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Module;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Service.V2;
 using QUADARIO.CydeNia.App.V2.Model;
 
 namespace MELTETIX.ModooPos.App.Printer

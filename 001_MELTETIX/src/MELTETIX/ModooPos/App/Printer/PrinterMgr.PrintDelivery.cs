@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Common;
 using log4net.Util;
 
 namespace MELTETIX.ModooPos.App.Printer

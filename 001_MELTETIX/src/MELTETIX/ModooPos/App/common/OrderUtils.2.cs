@@ -1,6 +1,5 @@
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Model.UI;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using System;

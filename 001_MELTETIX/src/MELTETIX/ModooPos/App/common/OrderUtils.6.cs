@@ -1,6 +1,4 @@
 using IBatisNet.DataMapper;
-using IBatisNet.DataMapper.Configuration;
-using IBatisNet.DataMapper.MappedStatements;
 using MELTETIX.Library;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;
@@ -9,8 +7,6 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.openapi.nor;
-using MELTETIX.ModooPos.App.properties;
-using MELTETIX.ModooPos.App.util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

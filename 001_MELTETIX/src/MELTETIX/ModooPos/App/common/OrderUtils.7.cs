@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Models;
 using MELTETIX.ModooPos.App.baemin;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.ui;

@@ -2,7 +2,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.util;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,7 +10,6 @@ using QUADARIO.CydeNia.App.V2.Model;
 using V2 = QUADARIO.CydeNia.App.V2;
 using v2_db = MELTETIX.ModooPos.App.V2.db;
 using model = MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 
 namespace MELTETIX.ModooPos.App.common

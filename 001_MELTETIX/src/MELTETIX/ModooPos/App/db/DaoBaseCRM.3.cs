@@ -6,11 +6,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using TR;
 using QUADARIO.CydeNia.App;
-using QUADARIO.CydeNia.App.db;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Model;
 using IBatisNet.DataMapper;
 
 namespace MELTETIX.ModooPos.App.db

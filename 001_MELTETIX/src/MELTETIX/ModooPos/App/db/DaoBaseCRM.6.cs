@@ -6,7 +6,6 @@ using IBatisNet.DataMapper;
 using QUADARIO.CydeNia.App.Model;
 
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.controls;
 
 namespace MELTETIX.ModooPos.App.db
 {

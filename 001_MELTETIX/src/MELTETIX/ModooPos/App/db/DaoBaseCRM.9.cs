@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.util;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;

@@ -5,21 +5,15 @@ using MELTETIX.ModooPos.App.orderRelay.model;
 using Newtonsoft.Json.Linq;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.order;
-using QUADARIO.CydeNia.App.DBManager;
 using QUADARIO.CydeNia.App.Model;
-using MELTETIX.ModooPos.App.util;
 using QUADARIO.CydeNia.App.POS;
 using DeliveryAgency.Model;
 using MELTETIX.ModooPos.App.model.db;
-using QUADARIO.CydeNia.App.Manage;
 using MELTETIX.ModooPos.App.ui.part;
-using QUADARIO.CydeNia.App.Printer;
 using MELTETIX.ModooPos.App.ui.order.controls;
 using log4net;
 using MELTETIX.ModooPos.App.db;
 using QUADARIO.CydeNia.App.DataManage;
-using QUADARIO.CydeNia.Core.Utility;
-using QUADARIO.CydeNia.App.Dialog;
 using QUADARIO.CydeNia.App.V2.Model;
 
 namespace MELTETIX.ModooPos.App.events

@@ -6,7 +6,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.mateConnect.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.status;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;

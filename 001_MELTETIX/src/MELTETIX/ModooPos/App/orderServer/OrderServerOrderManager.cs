@@ -1,11 +1,9 @@
 using log4net;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Differences;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
-using MELTETIX.ModooPos.App.util;
 using Newtonsoft.Json;
 using shortid;
 using shortid.Configuration;

@@ -7,7 +7,6 @@ using MELTETIX.ModooPos.App.common;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.dao;
 using System.Collections.Generic;
 using System.Management;
 using System.Runtime.InteropServices.ComTypes;

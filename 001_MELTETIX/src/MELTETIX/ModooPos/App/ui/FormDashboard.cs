@@ -11,7 +11,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.openapi.acct;
-using MELTETIX.ModooPos.App.service;
 using MELTETIX.ModooPos.App.ui.control;
 using MELTETIX.ModooPos.App.ui.dialog;
 using MELTETIX.ModooPos.App.ui.page;

@@ -1,7 +1,6 @@
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
-using MELTETIX.ModooPos.App.vcat;
 using MELTETIX.Library.UIControls.form;
 using System;
 using System.Windows.Forms;

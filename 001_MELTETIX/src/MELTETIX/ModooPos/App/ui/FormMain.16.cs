@@ -11,9 +11,7 @@ using MELTETIX.Library.UIControls.control;
 #endif
 
 using QUADARIO.CydeNia.App;
-using QUADARIO.CydeNia.App.model;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.App.OrderApp.General;
 
 using MELTETIX.ModooPos.App.ui.setup;

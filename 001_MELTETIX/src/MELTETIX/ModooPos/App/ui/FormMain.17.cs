@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using QUADARIO.CydeNia.App.Service;
-using QUADARIO.CydeNia.App.Service.V2;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.ui.main;

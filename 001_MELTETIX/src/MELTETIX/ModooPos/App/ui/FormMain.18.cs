@@ -7,10 +7,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.controls;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;
-using MELTETIX.ModooPos.App.models;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
@@ -20,7 +18,6 @@ using MELTETIX.ModooPos.App.sockets;
 using MELTETIX.ModooPos.App.ui.table;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
-using MELTETIX.ModooPos.App.hardware;
 using MELTETIX.ModooPos.App.Printer;
 using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 

@@ -1,18 +1,11 @@
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.UI;
-using MELTETIX.ModooPos.App.api;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.device;
 using MELTETIX.ModooPos.App.events;
-using MELTETIX.ModooPos.App.kftc;
 using MELTETIX.ModooPos.App.KTOpenApi;
-using MELTETIX.ModooPos.App.kvan;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.coupon;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.model.payment;
-using MELTETIX.ModooPos.App.network;
 using MELTETIX.ModooPos.App.sockets;
 using MELTETIX.ModooPos.App.ui.busy;
 using MELTETIX.ModooPos.App.ui.busy.holding;
@@ -66,7 +59,6 @@ using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Utils;
 using Newtonsoft.Json;
 using TR.MybellSocket.Core.Common;
-using MELTETIX.ModooPos.App.utils;
 using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
 
 namespace MELTETIX.ModooPos.App.ui

@@ -1,16 +1,12 @@
-using IBatisNet.Common.Utilities;
 using IBatisNet.DataMapper;
 using log4net;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.KTOpenApi;
-using MELTETIX.ModooPos.App.network;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.barcode;
-using MELTETIX.ModooPos.App.kftc;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Library.UIControls.common;
-using MELTETIX.Library.UIControls.events;
 using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.ui.external;
 using MELTETIX.ModooPos.App.ui.menu;

@@ -1,4 +1,3 @@
-using IBatisNet.Common.Utilities;
 using Ionic.Zip;
 using Ionic.Zlib;
 using log4net;
@@ -6,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MELTETIX.ModooPos.App.baemin;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.data;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.model;

@@ -7,7 +7,6 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.http;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.Printer;
@@ -32,9 +31,6 @@ using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using TR.MybellSocket.Core.Common;
-using TR.MybellSocket.Core.Common.Api;
-using TR.MybellSocket.Core.Common.Api.Kiosk;
-using TR.MybellSocket.Core.Common.Common;
 using Sound = MELTETIX.ModooPos.App.ui.util.Sound;
 
 #pragma warning disable IDE0063, IDE0079, IDE0051, IDE0052, IDE0054, IDE1006, IDE0060, IDE0028, IDE0017, IDE0074, IDE0066, CS0168, CS0219

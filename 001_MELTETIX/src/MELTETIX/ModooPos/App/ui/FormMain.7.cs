@@ -7,13 +7,9 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.Model;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.SpecialDelivery.SMS;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.delivery;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.delivery;
-using MELTETIX.ModooPos.App.printer;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.ui.main_pack;
@@ -36,15 +32,9 @@ using System.Threading;
 using System.Web;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.App.SpecialDelivery;
 using QUADARIO.CydeNia.App.Utils;
 using QUADARIO.CydeNia.App.V2.Model;
-using TR.Oneshot.App;
-using TR.Oneshot.App.v3.types;
-using TR.Oneshot.App.v3.types.Theme3_Tbl_R103;
-using TR.Oneshot.App.v3.ui.fragment.tbl;
-using TR.Oneshot.App.v3.utils;
 
 namespace MELTETIX.ModooPos.App.ui
 {

@@ -21,7 +21,6 @@ using MELTETIX.ModooPos.App.ui.customer.point;
 using MELTETIX.ModooPos.App.ui.userdef;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.Library.UIControls.events;
 using QUADARIO.CydeNia.App.V2.Model;
 using System.Collections;
 using QUADARIO.CydeNia.App.Utils;
@@ -38,7 +37,6 @@ using MELTETIX.ModooPos.App.events;
 using System.Management;
 using QUADARIO.CydeNia.App.SpecialDelivery.Model.OrderMessage;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.data;
 using System.Web;
 using System.Diagnostics.CodeAnalysis;
 

@@ -3,7 +3,6 @@ using log4net.Repository.Hierarchy;
 using MELTETIX.Library.UIControls;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Utils;
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;

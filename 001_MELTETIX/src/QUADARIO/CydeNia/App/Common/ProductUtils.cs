@@ -1,6 +1,5 @@
 using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Data;
 
 namespace QUADARIO.CydeNia.App.Common
 {

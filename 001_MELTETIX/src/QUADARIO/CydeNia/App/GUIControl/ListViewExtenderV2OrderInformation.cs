@@ -1,7 +1,6 @@
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.Model;
 using QUADARIO.CydeNia.App.PackageOrder;
 using System;
 using System.Collections.Generic;

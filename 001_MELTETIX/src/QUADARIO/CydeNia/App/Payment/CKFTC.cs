@@ -3,7 +3,6 @@ using log4net;
 using MELTETIX.ModooPos.App.common;
 using System;
 using System.Windows.Forms;
-using QUADARIO.CydeNia.App.common;
 using QUADARIO.CydeNia.App.Model;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 

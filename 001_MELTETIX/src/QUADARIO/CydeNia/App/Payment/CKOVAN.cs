@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices; //DLLImport 대응
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.module;
 using QUADARIO.CydeNia.App.Model;
 using Newtonsoft.Json;
 using System.IO;

@@ -22,7 +22,6 @@ using System.Text;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment.CardTerminals;
-using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.App.V2.Model;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 

@@ -1,6 +1,5 @@
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.Data;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.fintech;
 using MELTETIX.ModooPos.App.model;

@@ -1,4 +1,3 @@
-using IBatisNet.Common.Logging;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -7,13 +6,10 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using TR.DAL.Common;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
-using TR.MybellSocket.Core.Common.Common;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.db.dao;
 using MELTETIX.ModooPos.App.fintech;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.ui.popup;

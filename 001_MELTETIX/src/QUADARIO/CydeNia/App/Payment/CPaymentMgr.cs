@@ -1,7 +1,5 @@
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.config;
-using MELTETIX.ModooPos.App.data;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.fintech;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using log4net;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.util;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
 

@@ -2,7 +2,6 @@ using MELTETIX.Library.UIControls.extender;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.delivery;
 using MELTETIX.ModooPos.App.Properties;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using System;

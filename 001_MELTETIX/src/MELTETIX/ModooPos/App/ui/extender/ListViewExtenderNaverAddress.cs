@@ -1,5 +1,4 @@
 using MELTETIX.Library.UIControls.extender;
-using MELTETIX.ModooPos.App.function;
 using MELTETIX.ModooPos.App.model;
 using System;
 using System.Collections.Generic;

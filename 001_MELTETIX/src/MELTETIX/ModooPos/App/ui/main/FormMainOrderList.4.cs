@@ -28,8 +28,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using QUADARIO.CydeNia.App.common;
-using QUADARIO.CydeNia.App.model;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.Utils;

@@ -1,6 +1,4 @@
 using MELTETIX.Library.UIControls.extender;
-using MELTETIX.ModooPos.App.api;
-using MELTETIX.ModooPos.App.function;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.ui.main.adapter;
 using MELTETIX.ModooPos.App.ui.main.model;
@@ -13,8 +11,6 @@ using MELTETIX.ModooPos.App.ui.shop.notify;
 using MELTETIX.ModooPos.App.ui.shop.popup;
 using MELTETIX.ModooPos.App.ui.shop.salarymanage;
 using MELTETIX.ModooPos.App.ui.shop.shortcutSet;
-using MELTETIX.ModooPos.App.util;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.model;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Payment;

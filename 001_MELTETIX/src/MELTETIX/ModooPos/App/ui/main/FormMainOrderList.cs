@@ -14,7 +14,6 @@ using MELTETIX.ModooPos.App.ui.control;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.GUIControl;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Printer;
 using QUADARIO.CydeNia.App.Utils;
 using System.Media;
 using MELTETIX.ModooPos.App.mateConnect;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.ModooPos.App.data;
 using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.db;
 using System.Linq;

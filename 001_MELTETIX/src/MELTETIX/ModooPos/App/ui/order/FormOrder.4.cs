@@ -2,7 +2,6 @@ using Ionic.Zip;
 using log4net;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.Library.UIControls.popup;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;

@@ -11,7 +11,6 @@ using MELTETIX.ModooPos.App.ui.control;
 using MELTETIX.ModooPos.App.ui.control.listview;
 using MELTETIX.ModooPos.App.ui.control.toolstrip;
 using MELTETIX.ModooPos.App.ui.receipt;
-using MELTETIX.ModooPos.App.utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

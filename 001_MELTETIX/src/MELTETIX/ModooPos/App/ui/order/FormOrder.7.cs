@@ -10,8 +10,6 @@ using log4net;
 using MELTETIX.ModooPos.App.ui.control;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.Library.UIControls.control;
-using MELTETIX.Library.UIControls.popup;
-using MELTETIX.Library.UIControls.util;
 using MELTETIX.Library.UIControls.form;
 
 using MELTETIX.ModooPos.App.db;

@@ -2,18 +2,13 @@ using Newtonsoft.Json.Linq;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.util;
 using System.Windows.Forms;
 using log4net;
 using MELTETIX.ModooPos.App.events;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
 
-using QUADARIO.CydeNia.App.Printer;
-using QUADARIO.CydeNia.Core.Utility;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.DBManager;
-using QUADARIO.CydeNia.App.Manage;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.sockets;
 using DeliveryAgency.Model;

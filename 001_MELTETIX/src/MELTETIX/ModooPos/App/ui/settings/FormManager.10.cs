@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Collections.Generic;
 
-using IBatisNet.DataAccess;
 using IBatisNet.DataMapper;
-using MELTETIX.ModooPos.App.dao;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.deliveryAgency;
 using MELTETIX.ModooPos.App.ui.table;
@@ -23,14 +21,12 @@ using MELTETIX.ModooPos.App.ui.popup.setting;
 using MELTETIX.ModooPos.App.ui.taxInvoice;
 using QUADARIO.CydeNia.App;
 using FormWaitJob = MELTETIX.ModooPos.App.ui.popup.FormWaitJob;
-using MELTETIX.ModooPos.App.data;
 using System.Linq;
 using Ionic.Zip;
 using MELTETIX.ModooPos.App.io;
 using System.Net.NetworkInformation;
 using NF.Daemon.VirtualSerialPort;
 using QUADARIO.CydeNia.App.Utils;
-using MELTETIX.ModooPos.App.device;
 using QUADARIO.CydeNia.App.SpecialDelivery;
 using System.Windows.Forms.VisualStyles;
 

@@ -11,7 +11,6 @@ using MELTETIX.ModooPos.App.ui.menu;
 using MELTETIX.ModooPos.App.ui.device;
 using log4net.Appender;
 using MELTETIX.Library.UIControls;
-using TR.MybellSocket.Core.Common.Devices.Base;
 using MELTETIX.ModooPos.App.ui.settings.device.printDevice;
 using MELTETIX.ModooPos.App.ui.settings.device;
 using MELTETIX.ModooPos.App.Printer;

@@ -9,7 +9,6 @@ using Ionic.Zip;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.appOrder;
-using MELTETIX.ModooPos.App.cash;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.model;

@@ -5,13 +5,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using IBatisNet.DataMapper;
-using IBatisNet.DataMapper.Configuration;
 
 using MELTETIX.ModooPos.App.io.com0com;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.appOrder;
 using MELTETIX.ModooPos.App.io;
-using MELTETIX.ModooPos.App.printer;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.ui.cashReceipt;
 using MELTETIX.ModooPos.App.ui.popup.print;

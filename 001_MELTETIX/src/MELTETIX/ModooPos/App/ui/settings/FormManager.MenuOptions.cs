@@ -6,16 +6,13 @@ namespace MELTETIX.ModooPos.App.ui.settings
     using System.ServiceProcess;
     using System.Windows.Forms;
     using Newtonsoft.Json;
-    using MELTETIX.ModooPos.App.util;
     using TR.MybellSocket.Core.Common;
     using MELTETIX.ModooPos.App.common;
-    using MELTETIX.ModooPos.App.config;
     using MELTETIX.ModooPos.App.model;
     using MELTETIX.ModooPos.App.ui.popup;
     using MELTETIX.ModooPos.App.ui.popup.setting;
     using MELTETIX.ModooPos.App.ui.resources;
     using MELTETIX.ModooPos.App.ui.manager;
-    using MELTETIX.ModooPos.App.util.multitap;
     using System.Linq.Expressions;
 
     public partial class FormManager : IMainFormChildFrm

@@ -3,40 +3,25 @@ using System.Windows.Forms;
 using System.IO; //파일 다루기 위함
 using System.Net.Sockets;
 
-using TR.Device.Printer;
 using MELTETIX.ModooPos.App.ui.reports;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.Library.UIControls.control;
-using MELTETIX.Library.UIControls.util;
 using TRControls;
 using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.ui.orderview;
-using TR.MybellSocket.Core._3._0.core.net;
 using System.Data.OleDb;
 using MELTETIX.ModooPos.App.ui.trade;
-using TR.MybellSocket.Core.Protocol.Msg;
-using TR.MybellSocket.Core.Protocol;
-using TR.MybellSocket.Core.Common.Data;
 using MELTETIX.ModooPos.App.ui.member;
-using TR.Device.TrTouchCast;
 
-using IBatisNet.DataMapper.Configuration;
-using IBatisNet.DataMapper.Configuration.Serializers.HandleTags;
-using IBatisNet.DataMapper.Exceptions;
-using IBatisNet.DataMapper.TypeHandlers;
 
 
 // trauto log
-using TR.Module.TrAutoLogger;
 //-----
 using System.ServiceProcess;
 using MELTETIX.ModooPos.App.ui.message;
 using MELTETIX.ModooPos.App.ui.lib.runkey;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.AppOrder;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Devices;
 using Newtonsoft.Json;
-using MELTETIX.ModooPos.App.Utils;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;
 using MELTETIX.ModooPos.App.ui.store.point.card;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using QUADARIO.CydeNia.App.DAO;
 using QUADARIO.CydeNia.App.Model;
 namespace QUADARIO.CydeNia.App.Payment.CardTerminals
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QUADARIO.CydeNia.App.MERCH_USER;
 using QUADARIO.CydeNia.App.Model;
 
 namespace QUADARIO.CydeNia.App.Payment.CardTerminals {

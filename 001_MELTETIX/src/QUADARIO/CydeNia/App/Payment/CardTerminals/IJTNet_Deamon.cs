@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.MERCH_USER;
 using log4net.Plugin;
 using MELTETIX.ModooPos.App;
 

@@ -110,6 +110,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             // 
             // textBoxOrder
             // 
+            this.textBoxOrder.BackColor = System.Drawing.Color.White;
             this.textBoxOrder.Font = new System.Drawing.Font("맑은 고딕", 11F);
             this.textBoxOrder.Location = new System.Drawing.Point(16, 94);
             this.textBoxOrder.Multiline = true;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
@@ -13,7 +12,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     /// 배달 주문 상세. 고객, 주소, 배달원, 배달 시간, 주문 상품과 결제 정보를 보여 주고
     /// 배달 완료(완료된 주문은 결제 수단 변경), 배달 전표 / 영수증 인쇄, 주문(결제) 취소를 할 수 있다.
     /// </summary>
-    public partial class FormOrderDeliveryDetail : FormBase
+    public partial class FormOrderDeliveryDetail : FormOrderDetailBase
     {
         private readonly DaoBaseCRM _dao = new DaoBaseCRM();
         private readonly string _orderNo;
@@ -35,7 +34,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             refreshOrder();
         }
 
-        private void refreshOrder()
+        protected override void refreshOrder()
         {
             _order = OrderUtils.getOrder(_dao, _orderNo);
             if (_order == null)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
@@ -14,7 +13,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     /// 매장 주문 상세 및 결제 창. 테이블, 주문 상품, 남은 금액을 보여 주고 결제, 주문서 / 계산서 인쇄,
     /// 주문 완료, 주문 취소를 할 수 있다.
     /// </summary>
-    public partial class FormOrderShopDetail : FormBase
+    public partial class FormOrderShopDetail : FormOrderDetailBase
     {
         private readonly DaoBaseCRM _dao = new DaoBaseCRM();
         private Order _order;
@@ -31,7 +30,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             refreshOrder();
         }
 
-        private void refreshOrder()
+        protected override void refreshOrder()
         {
             if (_order == null)
             {

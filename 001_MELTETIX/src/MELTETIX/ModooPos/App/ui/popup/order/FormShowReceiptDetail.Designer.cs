@@ -66,6 +66,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             // 
             // textBoxReceipt
             // 
+            this.textBoxReceipt.BackColor = System.Drawing.Color.White;
             this.textBoxReceipt.Font = new System.Drawing.Font("맑은 고딕", 11F);
             this.textBoxReceipt.Location = new System.Drawing.Point(16, 60);
             this.textBoxReceipt.Multiline = true;

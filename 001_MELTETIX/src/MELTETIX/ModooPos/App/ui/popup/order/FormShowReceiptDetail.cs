@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
@@ -13,7 +12,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     /// 주문 확인 화면 (선결제 매장 주문, 순수배달 QR 주문 등). 주문 내용과 결제 내역을 영수증 모양으로 보여 주고,
     /// 주문서 / 영수증 인쇄, 주문 완료, 주문 취소를 할 수 있다.
     /// </summary>
-    public partial class FormShowReceiptDetail : FormBase
+    public partial class FormShowReceiptDetail : FormOrderDetailBase
     {
         protected readonly DaoBaseCRM _dao = new DaoBaseCRM();
         protected Order _order;
@@ -31,10 +30,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             refreshOrder();
         }
 
-        /// <summary>
-        /// 주문을 DB 에서 다시 읽어 화면에 보인다.
-        /// </summary>
-        protected void refreshOrder()
+        protected override void refreshOrder()
         {
             if (_order == null)
             {
