@@ -22,6 +22,9 @@ using QUADARIO.CydeNia.App.GUIControl;
 using TRControls;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.popup.order;
+using MELTETIX.ModooPos.App;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
 
 namespace QUADARIO.CydeNia.App
 {
@@ -1834,7 +1837,7 @@ namespace QUADARIO.CydeNia.App
             // previous day.
             if (DateTime.Compare(dateTimePickerOrderDate.Value, MIN_DATE) <= 0)
             {
-                MELTETIX.GarverenPos.App.common.MessageBox.Inform(this,
+                MELTETIX.ModooPos.App.common.MessageBox.Inform(this,
                     string.Format("날짜를 확인해 주세요.\n{0} 이후 날짜로 선택해주세요!",
                         dateTimePickerOrderDate.Value.ToString("yyyy-MM-dd")));
                 return;

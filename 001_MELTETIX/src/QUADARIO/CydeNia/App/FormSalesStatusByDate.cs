@@ -7,6 +7,7 @@ using MELTETIX.ModooPos.App.common;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using MELTETIX.ModooPos.App.Printer;
+using ImageButton = QUADARIO.CydeNia.App.GUIControl.ImageButton;
 
 namespace QUADARIO.CydeNia.App
 {
@@ -351,7 +352,7 @@ namespace QUADARIO.CydeNia.App
         {
             if (this.mCurSalesClose == null) return;
 
-            CSalesClosePrinterMgr PrinterMgr = new CSalesClosePrinterMgr();
+            CSalesClosePrinterMgrV2 PrinterMgr = new CSalesClosePrinterMgrV2();
             // Daily reports pass the close date and the creation time in the format "yyyy-MM-dd
             // HH:mm:ss". Monthly reports pass only the close date as the third argument. Any other
             // report type prints without calling Create.

@@ -2,9 +2,7 @@ using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.ui.hall;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.ui.printer;
 using System.Drawing.Imaging;
 
 namespace MELTETIX.ModooPos.App.Printer

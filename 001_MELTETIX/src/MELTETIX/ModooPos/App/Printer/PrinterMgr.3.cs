@@ -9,22 +9,8 @@ using MELTETIX.ModooPos.App.model.payment;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.control;
-using MELTETIX.ModooPos.App.ui.dialog;
-using MELTETIX.ModooPos.App.ui.dialog.order;
 using System.Windows.Forms;
 using log4net.Plugin;
-using MELTETIX.ModooPos.App.ui.setting.kis.model;
-using MELTETIX.ModooPos.App.ui.setting.kisicc.model;
-using MELTETIX.ModooPos.App.ui.setting.miclogis.model;
-using MELTETIX.ModooPos.App.ui.setting.mpay.model;
-using MELTETIX.ModooPos.App.ui.setting.sales.model;
-using MELTETIX.ModooPos.App.ui.setting.vanCommon.model;
-using MELTETIX.ModooPos.App.ui.setting.va.model;
-using MELTETIX.ModooPos.App.ui.setting.eOrder.model;
-using MELTETIX.ModooPos.App.ui.setting.stockUse;
-using MELTETIX.ModooPos.App.ui.setting.stockUse.desktop;
-using MELTETIX.ModooPos.App.ui.setting.stockUse.mypos;
-using MELTETIX.ModooPos.App.ui.setting.seat.model;
 
 namespace MELTETIX.ModooPos.App.Printer
 {

@@ -11,7 +11,6 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.ui.popup.menu;
 using MELTETIX.ModooPos.App.ui.popup.order;
 using MELTETIX.ModooPos.App.ui.popup.payment;
 using MELTETIX.ModooPos.App.ui.popup.print;

@@ -9,8 +9,6 @@ using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.POS;
 using DeliveryAgency.Model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.ui.part;
-using MELTETIX.ModooPos.App.ui.order.controls;
 using log4net;
 using MELTETIX.ModooPos.App.db;
 using QUADARIO.CydeNia.App.DataManage;

@@ -12,8 +12,6 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
-using MELTETIX.ModooPos.App.ui.dialog;
-using MELTETIX.ModooPos.App.ui.item;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup;
@@ -62,7 +60,7 @@ namespace MELTETIX.ModooPos.App.ui
                     return onRmsNewOrder(requestPlaceOrder);
                 }
 
-                ResponsePlaceOrder responsePlaceOrder;
+                Response responsePlaceOrder;
 
                 ORDER_LIST_MODE? orderListMode = null;
 

@@ -14,22 +14,12 @@ using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.OrderApp.General;
 
-using MELTETIX.ModooPos.App.ui.setup;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.order;
-using MELTETIX.ModooPos.App.ui.payment;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.order;
 using MELTETIX.ModooPos.App.ui.popup.payment;
-using MELTETIX.ModooPos.App.ui.popup.payment.custom;
-using MELTETIX.ModooPos.App.ui.posMng;
 
-using MELTETIX.ModooPos.App.ui.orderInquiry;
-using MELTETIX.ModooPos.App.ui.general;
-using MELTETIX.ModooPos.App.ui.mysales;
-using MELTETIX.ModooPos.App.ui.dashboard;
-using MELTETIX.ModooPos.App.ui.deliveryAgency;
-using MELTETIX.ModooPos.App.ui.Calendar;
 using System.ServiceProcess;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model;

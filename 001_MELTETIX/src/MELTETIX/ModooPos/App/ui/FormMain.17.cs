@@ -19,9 +19,7 @@ using MELTETIX.ModooPos.App.ui.setting;
 using FabulaTech.VSPC;
 using MELTETIX.ModooPos.App.lgu;
 using QUADARIO.CydeNia.App.Model;
-using MELTETIX.ModooPos.App.ui.knd;
 using QUADARIO.CydeNia.App.Utils;
-using MELTETIX.ModooPos.App.ui.orderControl;
 
 namespace MELTETIX.ModooPos.App.ui
 {

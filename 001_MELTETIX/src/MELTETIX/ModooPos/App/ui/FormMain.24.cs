@@ -8,11 +8,6 @@ using MELTETIX.ModooPos.App.barcode;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Library.UIControls.common;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.ModooPos.App.ui.external;
-using MELTETIX.ModooPos.App.ui.menu;
-using MELTETIX.ModooPos.App.ui.sale.dot;
-using MELTETIX.ModooPos.App.ui.counsel;
-using MELTETIX.ModooPos.App.ui.phoneBook;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -29,13 +24,9 @@ using TRControls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TR.MybellSocket.Core.Common;
-using MELTETIX.ModooPos.App.ui.sale.touch;
-using MELTETIX.ModooPos.App.ui.shortCut;
-using MELTETIX.ModooPos.App.ui.sale.touch.tableOrder;
 using MELTETIX.ModooPos.App.lgu;
 using DocumentFormat.OpenXml;
 using IBatisNet.Common;
-using MELTETIX.ModooPos.App.ui.delivery;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
 

@@ -13,7 +13,6 @@ using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.Properties;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.ui.util;
 using Newtonsoft.Json;
 using System;
 using System.IO.Compression;

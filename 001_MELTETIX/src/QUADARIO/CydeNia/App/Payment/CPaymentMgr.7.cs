@@ -14,9 +14,6 @@ using MELTETIX.ModooPos.App.fintech;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.payment;
-using MELTETIX.ModooPos.App.ui.popup.payment.model;
-using MELTETIX.ModooPos.App.ui.popup.payment.recent_payment;
-using MELTETIX.ModooPos.App.ui.popup.printer;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
 namespace QUADARIO.CydeNia.App.Payment

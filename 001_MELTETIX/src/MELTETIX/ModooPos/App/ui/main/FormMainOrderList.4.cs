@@ -7,18 +7,9 @@ using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.ModooPos.App.ui.control;
-using MELTETIX.ModooPos.App.ui.display;
-using MELTETIX.ModooPos.App.ui.display.dksign;
-using MELTETIX.ModooPos.App.ui.display.foodtablet;
 using MELTETIX.ModooPos.App.ui.popup;
-using MELTETIX.ModooPos.App.ui.popup.display;
-using MELTETIX.ModooPos.App.ui.popup.member;
 using MELTETIX.ModooPos.App.ui.popup.order;
-using MELTETIX.ModooPos.App.ui.popup.payments;
 using MELTETIX.ModooPos.App.ui.popup.print;
-using MELTETIX.ModooPos.App.ui.popup.recieveorder;
-using MELTETIX.ModooPos.App.ui.popup.stampeventtablet;
-using MELTETIX.ModooPos.App.ui.popup.stampsticker;
 using MELTETIX.ModooPos.App.ui.settings;
 
 using System;

@@ -1,16 +1,5 @@
 using MELTETIX.Library.UIControls.extender;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.ui.main.adapter;
-using MELTETIX.ModooPos.App.ui.main.model;
-using MELTETIX.ModooPos.App.ui.main.popup;
-using MELTETIX.ModooPos.App.ui.main.view.pos.adapter;
-using MELTETIX.ModooPos.App.ui.main.view.shop;
-using MELTETIX.ModooPos.App.ui.shop;
-using MELTETIX.ModooPos.App.ui.shop.notice;
-using MELTETIX.ModooPos.App.ui.shop.notify;
-using MELTETIX.ModooPos.App.ui.shop.popup;
-using MELTETIX.ModooPos.App.ui.shop.salarymanage;
-using MELTETIX.ModooPos.App.ui.shop.shortcutSet;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Payment;

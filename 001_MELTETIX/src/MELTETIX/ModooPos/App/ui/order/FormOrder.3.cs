@@ -21,12 +21,8 @@ using QUADARIO.CydeNia.App.V2.Model;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 using QUADARIO.CydeNia.App.V2.Forms;
 using System.Net.Http;
-using MELTETIX.ModooPos.App.ui.popup.settings;
-using MELTETIX.ModooPos.App.ui.popup.deliveryApp;
-using MELTETIX.ModooPos.App.ui.popup.deliveryApp.main.history;
 using static MELTETIX.ModooPos.App.ui.gsretail2015.define.DefineGsClass;
 using static MELTETIX.ModooPos.App.common.MessageBox;
-using MELTETIX.ModooPos.App.ui.popup.kftc;
 
 namespace MELTETIX.ModooPos.App.ui.order
 {

@@ -14,7 +14,6 @@ using MELTETIX.Library.UIControls.form;
 
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.ui.order;
-using MELTETIX.ModooPos.App.ui.report;
 
 namespace MELTETIX.ModooPos.App.ui.order
 {

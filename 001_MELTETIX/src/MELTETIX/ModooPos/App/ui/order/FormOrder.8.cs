@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.ui.weight;
 using QUADARIO.CydeNia.App.V2.Model;
 using Clipboard = System.Windows.Forms.Clipboard;
 

@@ -18,7 +18,6 @@ using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.address;
 using MELTETIX.ModooPos.App.ui.popup.order;
 using MELTETIX.ModooPos.App.ui.popup.payment;
-using MELTETIX.ModooPos.App.ui.popup.prepaidCompanySelect;
 using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;

@@ -7,7 +7,6 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.ui.common;
-using MELTETIX.ModooPos.App.ui.order.payment;
 using MELTETIX.ModooPos.App.ui.setting;
 using System;
 using System.Collections.Generic;

@@ -7,8 +7,6 @@ using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.common;
 using System.Windows.Input;
-using MELTETIX.ModooPos.App.ui.menu;
-using MELTETIX.ModooPos.App.ui.device;
 using log4net.Appender;
 using MELTETIX.Library.UIControls;
 using MELTETIX.ModooPos.App.ui.settings.device.printDevice;

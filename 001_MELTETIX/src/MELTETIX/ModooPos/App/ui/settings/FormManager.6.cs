@@ -7,7 +7,6 @@ using MELTETIX.ModooPos.App.Properties;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.io.com0com;
 using MELTETIX.ModooPos.App.ui.popup.print;
-using MELTETIX.ModooPos.App.ui.popup.reservation;
 using MELTETIX.Library;
 using MELTETIX.ModooPos.App.ui.popup;
 using NF.Daemon.VirtualSerialPort;

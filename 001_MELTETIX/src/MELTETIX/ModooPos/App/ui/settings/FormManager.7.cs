@@ -11,7 +11,6 @@ using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.appOrder;
 using MELTETIX.ModooPos.App.io;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.ui.cashReceipt;
 using MELTETIX.ModooPos.App.ui.popup.print;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;

@@ -6,8 +6,6 @@ using MELTETIX.ModooPos.App.io.com0com;
 using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.print;
-using MELTETIX.ModooPos.App.ui.settings.member;
-using MELTETIX.ModooPos.App.ui.settings.print;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

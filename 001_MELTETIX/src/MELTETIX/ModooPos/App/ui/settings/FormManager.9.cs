@@ -7,20 +7,14 @@ using MELTETIX.ModooPos.App.common;
 using static MELTETIX.ModooPos.App.common.DeviceUtils;
 using MELTETIX.ModooPos.App.model;
 
-using MELTETIX.ModooPos.App.ui.popup.bizservice.kicksagency.tosspayment;
 using MELTETIX.ModooPos.App.ui.popup.device;
-using MELTETIX.ModooPos.App.ui.popup.device.print;
-using MELTETIX.ModooPos.App.ui.popup.hwollae;
 using MELTETIX.ModooPos.App.ui.popup;
 using MELTETIX.ModooPos.App.ui.popup.print;
-using MELTETIX.ModooPos.App.ui.popup.other;
-using MELTETIX.ModooPos.App.ui.popup.coupon;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.ModooPos.App.ui.popup.payment;
 using QUADARIO.CID;
 using MELTETIX.Library.UIControls;
 using MELTETIX.Module;
-using MELTETIX.ModooPos.App.ui.popup.device.order;
 using MELTETIX.ModooPos.App.sound;
 
 

@@ -11,8 +11,6 @@ namespace MELTETIX.ModooPos.App.ui.settings
     using MELTETIX.ModooPos.App.model;
     using MELTETIX.ModooPos.App.ui.popup;
     using MELTETIX.ModooPos.App.ui.popup.setting;
-    using MELTETIX.ModooPos.App.ui.resources;
-    using MELTETIX.ModooPos.App.ui.manager;
     using System.Linq.Expressions;
 
     public partial class FormManager : IMainFormChildFrm

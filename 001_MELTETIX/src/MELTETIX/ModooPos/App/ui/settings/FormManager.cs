@@ -3,32 +3,24 @@ using System.Windows.Forms;
 using System.IO; //파일 다루기 위함
 using System.Net.Sockets;
 
-using MELTETIX.ModooPos.App.ui.reports;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.Library.UIControls.control;
 using TRControls;
 using QUADARIO.CydeNia.App.Model;
-using MELTETIX.ModooPos.App.ui.orderview;
 using System.Data.OleDb;
-using MELTETIX.ModooPos.App.ui.trade;
-using MELTETIX.ModooPos.App.ui.member;
 
 
 
 // trauto log
 //-----
 using System.ServiceProcess;
-using MELTETIX.ModooPos.App.ui.message;
-using MELTETIX.ModooPos.App.ui.lib.runkey;
 using Newtonsoft.Json;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;
-using MELTETIX.ModooPos.App.ui.store.point.card;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.Eventing.Reader;
 using Ionic.Zip;
 using System.Management;
-using MELTETIX.ModooPos.App.ui.storeMgr;
 
 namespace MELTETIX.ModooPos.App.ui.settings
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
@@ -14,10 +13,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     /// </summary>
     public partial class FormOrderDeliveryDetail : FormOrderDetailBase
     {
-        private readonly DaoBaseCRM _dao = new DaoBaseCRM();
         private readonly string _orderNo;
         private readonly string _deliveryManName;
-        private Order _order;
 
         /// <param name="orderNo">주문번호</param>
         /// <param name="deliveryManName">배달원 이름 (빈 문자열이면 주문의 배달원으로 찾는다)</param>
@@ -27,11 +24,6 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
 
             _orderNo = orderNo;
             _deliveryManName = deliveryManName;
-        }
-
-        public override void onLoad(object sender, EventArgs e)
-        {
-            refreshOrder();
         }
 
         protected override void refreshOrder()
@@ -65,8 +57,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
 
         private void buttonComplete_Click(object sender, EventArgs e)
         {
-            OrderUtils.contextOrderComplete(this, _dao, ref _order, false);
-            refreshOrder();
+            completeOrder(false);
         }
 
         private void buttonPrintOrder_Click(object sender, EventArgs e)
@@ -83,11 +74,6 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
         {
             CPaymentMgr.CancelDeliveryOrderOrPayment(_order.ORDER_NO, _dao, new CPaymentMgr(this, false));
             refreshOrder();
-        }
-
-        private void buttonClose_Click(object sender, EventArgs e)
-        {
-            close(DialogResult.OK);
         }
     }
 }

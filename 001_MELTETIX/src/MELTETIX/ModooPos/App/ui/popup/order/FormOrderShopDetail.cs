@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.ui.popup.payment;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Payment;
 
 namespace MELTETIX.ModooPos.App.ui.popup.order
 {
@@ -15,19 +13,11 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     /// </summary>
     public partial class FormOrderShopDetail : FormOrderDetailBase
     {
-        private readonly DaoBaseCRM _dao = new DaoBaseCRM();
-        private Order _order;
-
         public FormOrderShopDetail(Order order)
         {
             InitializeComponent();
 
             _order = order;
-        }
-
-        public override void onLoad(object sender, EventArgs e)
-        {
-            refreshOrder();
         }
 
         protected override void refreshOrder()
@@ -73,25 +63,12 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
 
         private void buttonComplete_Click(object sender, EventArgs e)
         {
-            OrderUtils.contextOrderComplete(this, _dao, ref _order, true);
-            if (!IsDisposed)
-            {
-                refreshOrder();
-            }
+            completeOrder(true);
         }
 
         private void buttonCancelOrder_Click(object sender, EventArgs e)
         {
-            new CPaymentMgr(this, true).CancelPaymentWithOrder(_dao, _order.ORDER_NO);
-            if (!IsDisposed)
-            {
-                refreshOrder();
-            }
-        }
-
-        private void buttonClose_Click(object sender, EventArgs e)
-        {
-            close(DialogResult.OK);
+            cancelOrderWithPayment();
         }
     }
 }

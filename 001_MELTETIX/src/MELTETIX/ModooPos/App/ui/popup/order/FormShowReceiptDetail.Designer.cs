@@ -73,13 +73,13 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             this.textBoxReceipt.Name = "textBoxReceipt";
             this.textBoxReceipt.ReadOnly = true;
             this.textBoxReceipt.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBoxReceipt.Size = new System.Drawing.Size(448, 520);
+            this.textBoxReceipt.Size = new System.Drawing.Size(448, 480);
             this.textBoxReceipt.TabIndex = 2;
             // 
             // buttonPrintOrder
             // 
             this.buttonPrintOrder.Font = new System.Drawing.Font("맑은 고딕", 11F, System.Drawing.FontStyle.Bold);
-            this.buttonPrintOrder.Location = new System.Drawing.Point(16, 592);
+            this.buttonPrintOrder.Location = new System.Drawing.Point(16, 552);
             this.buttonPrintOrder.Name = "buttonPrintOrder";
             this.buttonPrintOrder.Size = new System.Drawing.Size(108, 52);
             this.buttonPrintOrder.TabIndex = 3;
@@ -90,7 +90,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             // buttonPrintReceipt
             // 
             this.buttonPrintReceipt.Font = new System.Drawing.Font("맑은 고딕", 11F, System.Drawing.FontStyle.Bold);
-            this.buttonPrintReceipt.Location = new System.Drawing.Point(130, 592);
+            this.buttonPrintReceipt.Location = new System.Drawing.Point(130, 552);
             this.buttonPrintReceipt.Name = "buttonPrintReceipt";
             this.buttonPrintReceipt.Size = new System.Drawing.Size(108, 52);
             this.buttonPrintReceipt.TabIndex = 4;
@@ -101,7 +101,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             // buttonComplete
             // 
             this.buttonComplete.Font = new System.Drawing.Font("맑은 고딕", 11F, System.Drawing.FontStyle.Bold);
-            this.buttonComplete.Location = new System.Drawing.Point(244, 592);
+            this.buttonComplete.Location = new System.Drawing.Point(244, 552);
             this.buttonComplete.Name = "buttonComplete";
             this.buttonComplete.Size = new System.Drawing.Size(108, 52);
             this.buttonComplete.TabIndex = 5;
@@ -112,7 +112,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             // buttonCancelOrder
             // 
             this.buttonCancelOrder.Font = new System.Drawing.Font("맑은 고딕", 11F, System.Drawing.FontStyle.Bold);
-            this.buttonCancelOrder.Location = new System.Drawing.Point(358, 592);
+            this.buttonCancelOrder.Location = new System.Drawing.Point(358, 552);
             this.buttonCancelOrder.Name = "buttonCancelOrder";
             this.buttonCancelOrder.Size = new System.Drawing.Size(106, 52);
             this.buttonCancelOrder.TabIndex = 6;
@@ -123,7 +123,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             // buttonClose
             // 
             this.buttonClose.Font = new System.Drawing.Font("맑은 고딕", 11F);
-            this.buttonClose.Location = new System.Drawing.Point(160, 656);
+            this.buttonClose.Location = new System.Drawing.Point(160, 616);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(160, 52);
             this.buttonClose.TabIndex = 7;
@@ -136,7 +136,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(480, 720);
+            this.ClientSize = new System.Drawing.Size(480, 680);
             this.Controls.Add(this.buttonClose);
             this.Controls.Add(this.buttonCancelOrder);
             this.Controls.Add(this.buttonComplete);

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.Printer;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Payment;
 
 namespace MELTETIX.ModooPos.App.ui.popup.order
 {
@@ -14,9 +12,6 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     /// </summary>
     public partial class FormShowReceiptDetail : FormOrderDetailBase
     {
-        protected readonly DaoBaseCRM _dao = new DaoBaseCRM();
-        protected Order _order;
-
         public FormShowReceiptDetail(Order order)
         {
             InitializeComponent();
@@ -27,7 +22,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
         public override void onLoad(object sender, EventArgs e)
         {
             labelTitle.Text = Text;
-            refreshOrder();
+            base.onLoad(sender, e);
         }
 
         protected override void refreshOrder()
@@ -67,33 +62,12 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
 
         private void buttonComplete_Click(object sender, EventArgs e)
         {
-            if (_order == null)
-            {
-                return;
-            }
-            OrderUtils.contextOrderComplete(this, _dao, ref _order, true);
-            if (!IsDisposed)
-            {
-                refreshOrder();
-            }
+            completeOrder(true);
         }
 
         protected virtual void buttonCancelOrder_Click(object sender, EventArgs e)
         {
-            if (_order == null)
-            {
-                return;
-            }
-            new CPaymentMgr(this, true).CancelPaymentWithOrder(_dao, _order.ORDER_NO);
-            if (!IsDisposed)
-            {
-                refreshOrder();
-            }
-        }
-
-        private void buttonClose_Click(object sender, EventArgs e)
-        {
-            close(DialogResult.OK);
+            cancelOrderWithPayment();
         }
     }
 }

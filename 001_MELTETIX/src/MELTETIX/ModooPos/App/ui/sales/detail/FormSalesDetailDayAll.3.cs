@@ -6,7 +6,6 @@ using MELTETIX.Library.UIControls;
 
 using QUADARIO.CydeNia.App.Model;
 
-using MELTETIX.ModooPos.App.ui.addition;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.common;
 

@@ -23,7 +23,6 @@ using QUADARIO.CydeNia.App.OrderSheetProcess;
 using QUADARIO.CydeNia.App.Payment;
 using DocumentFormat.OpenXml;
 using System.Data.SQLite;
-using MELTETIX.ModooPos.App.ui.dialog;
 using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace MELTETIX.ModooPos.App.ui.sales.detail
