@@ -4,7 +4,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.@internal;
 using MELTETIX.ModooPos.App.model.payment;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.ui;

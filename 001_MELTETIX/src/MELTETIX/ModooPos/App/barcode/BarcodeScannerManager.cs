@@ -1,4 +1,5 @@
 using System.Linq.Expressions;
+using MELTETIX.ModooPos.App.common;
 
 namespace MELTETIX.ModooPos.App.barcode
 {

@@ -502,6 +502,35 @@ namespace MELTETIX.ModooPos.App.common
                 : order.CUSTOMER_ADDRESS_1 + " " + order.CUSTOMER_ADDRESS_2;
             return address.Trim();
         }
+        /// <summary>
+        /// 상품의 현재 판매 가능 여부. 상품이 없으면(폐기) null.
+        /// 품절이거나 판매 시간(goods_time_limit_begin~end, HH:mm)·판매 요일(goods_day_limit, 0=일요일 ~ 6=토요일) 제한에 걸리면 runFlag 'S'.
+        /// </summary>
+        public static TProductinfo checkGoodsTimeValidation(DaoBaseCRM dao, string PRODUCT_ID)
+        {
+            TGoods goods = dao?.getGoods(PRODUCT_ID);
+            if (goods == null)
+            {
+                return null;
+            }
+
+            DateTime now = DateTime.Now;
+            bool sellable = !StringUtils.isYes(goods.goods_out_of_stock);
+            if (sellable && StringUtils.isYes(goods.goods_time_limit_flag))
+            {
+                TimeSpan begin, end;
+                if (TimeSpan.TryParse(goods.goods_time_limit_begin, out begin) && TimeSpan.TryParse(goods.goods_time_limit_end, out end))
+                {
+                    TimeSpan time = now.TimeOfDay;
+                    sellable = (begin <= end) ? (begin <= time && time <= end) : (time >= begin || time <= end);
+                }
+            }
+            if (sellable && StringUtils.isYes(goods.goods_day_limit_flag))
+            {
+                sellable = (goods.goods_day_limit ?? string.Empty).Contains(((int)now.DayOfWeek).ToString());
+            }
+            return new TProductinfo() { goods_id = goods.goods_id, runFlag = sellable ? 'R' : 'S' };
+        }
 
         #endregion 주문
     }

@@ -11,7 +11,7 @@ using QUADARIO.CydeNia.App.Model;
 using MELTETIX.ModooPos.App.Properties;
 using QUADARIO.CydeNia.App.OrderSheetProcess;
 using MELTETIX.ModooPos.App.orderServer;
-using MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
+using static MELTETIX.Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper;
 using QUADARIO.CydeNia.App.OrderSheetProcess.Model;
 using MELTETIX.ModooPos.App.model.orderServer;
 using QUADARIO.CydeNia.App.V2.Model;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
 using V2 = QUADARIO.CydeNia.App.V2;
-using v2_db = MELTETIX.ModooPos.App.V2.db;
 using model = MELTETIX.ModooPos.App.model.db;
 using QUADARIO.CydeNia.App.Utils;
 

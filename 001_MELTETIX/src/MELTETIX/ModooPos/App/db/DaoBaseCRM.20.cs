@@ -6,7 +6,6 @@ using QUADARIO.CydeNia.App.Common;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.V2.Model;
-using static QUADARIO.CydeNia.App.V2.Common.Const;
 
 namespace MELTETIX.ModooPos.App.db
 {

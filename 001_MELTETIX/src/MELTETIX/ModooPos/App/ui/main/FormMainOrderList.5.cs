@@ -3,7 +3,6 @@ using MELTETIX.ModooPos.App.model;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Payment;
-using static MELTETIX.ModooPos.App.ui.main.FormOrderEdit;
 
 namespace MELTETIX.ModooPos.App.ui.main
 {

@@ -21,7 +21,6 @@ using QUADARIO.CydeNia.App.V2.Model;
 using Newtonsoft.Json;
 using MELTETIX.Module.DeliveryAppOrderAnalysis;
 using QUADARIO.CydeNia.App;
-using static TroyCom.TSeries.TSerMgr;
 
 namespace MELTETIX.ModooPos.App.ui.order
 {

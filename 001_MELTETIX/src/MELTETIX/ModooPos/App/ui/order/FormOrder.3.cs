@@ -13,7 +13,6 @@ using MELTETIX.ModooPos.App.common;
 using System.Net.Mail;
 using Newtonsoft.Json;
 using static MELTETIX.ModooPos.App.common.OrderUtils;
-using static QUADARIO.CydeNia.App.Printer.CPrintMgr;
 using static MELTETIX.ModooPos.App.common.StringUtils;
 using System.Windows;
 using QUADARIO.CydeNia.App.Utils;
@@ -21,7 +20,6 @@ using QUADARIO.CydeNia.App.V2.Model;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 using QUADARIO.CydeNia.App.V2.Forms;
 using System.Net.Http;
-using static MELTETIX.ModooPos.App.ui.gsretail2015.define.DefineGsClass;
 using static MELTETIX.ModooPos.App.common.MessageBox;
 
 namespace MELTETIX.ModooPos.App.ui.order

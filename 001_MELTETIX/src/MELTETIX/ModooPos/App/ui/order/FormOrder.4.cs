@@ -16,19 +16,8 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using static MELTETIX.ModooPos.App.common.Define;
-using static MELTETIX.ModooPos.App.common.Option;
-using static MELTETIX.ModooPos.App.common.SmartPOSApp;
-using static MELTETIX.ModooPos.App.common.Tasks;
 using static MELTETIX.ModooPos.App.ui.order.FormOrder;
-using static QUADARIO.CydeNia.App.Model.POSCMD;
-using static QUADARIO.CydeNia.App.PassBell.Package2.PackageMsgManager;
-using static QUADARIO.CydeNia.App.PassBell.Product.PassBellDoremiManager;
-using static QUADARIO.CydeNia.App.PassBell.Product.PassBellSigManager;
-using static QUADARIO.CydeNia.App.POSCMD;
-using static QUADARIO.CydeNia.App.UI.PhoneNumberDialog1;
 using static QUADARIO.CydeNia.App.V2.Model.V2OrderGoodsOption;
-using static QUADARIO.CydeNia.TRCALLSERVER;
-using static QUADARIO.CydeNia.Tread.ProcessMessageThread;
 
 namespace MELTETIX.ModooPos.App.ui.order
 {

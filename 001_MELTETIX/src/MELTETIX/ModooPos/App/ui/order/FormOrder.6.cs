@@ -1,4 +1,3 @@
-using MELTETIX.ModooPos.App.@class;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;

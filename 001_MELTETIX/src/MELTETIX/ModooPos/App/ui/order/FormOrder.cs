@@ -18,7 +18,6 @@ using System.Runtime;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
-using static MELTETIX.ModooPos.App.ui.common.Util;
 
 namespace MELTETIX.ModooPos.App.ui.order
 {

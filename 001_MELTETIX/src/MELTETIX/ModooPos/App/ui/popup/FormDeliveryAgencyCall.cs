@@ -13,7 +13,6 @@ using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
-using MuLib = MELTETIX.ModooPos.App.lib;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.ModooPos.App.model;

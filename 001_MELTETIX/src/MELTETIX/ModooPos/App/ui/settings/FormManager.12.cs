@@ -54,7 +54,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 if (Settings.Data.Payment.PAYMENT_PRINT_SELECT_INDEX >= 0)
                 {
                     var d = Settings.getPrinterDataByIndex(Settings.Data.Payment.PAYMENT_PRINT_SELECT_INDEX);
-                    if (d.PRINTER_TYPE != EPRINTER_TYPE.NONE)
+                    if (d.PRINTER_TYPE != PRINTER_TYPE.NONE)
                         m_PaymentDeviceInfoLbl.Text += "\n영수증 인쇄 프린터: " + d.PRINTER_DISPLAY_STRING;
                     else
                         m_PaymentDeviceInfoLbl.Text += "\n영수증 인쇄 프린터: " + d.PRINTER_DISPLAY_STRING + " (프린터 설정 안됨)";

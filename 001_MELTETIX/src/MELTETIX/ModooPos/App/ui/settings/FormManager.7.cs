@@ -17,7 +17,6 @@ using MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
 using NF.Daemon.VirtualSerialPort;
 
-using static FTNetwork.Wmpo.Response.SettleResponse;
 using System.Security.Policy;
 
 namespace MELTETIX.ModooPos.App.ui.settings
