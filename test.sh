@@ -6,8 +6,7 @@ cd "$(dirname "$0")"
 dotnet build MELTETIX.sln -c Release -nologo -v:q || { echo "0 passed, 1 failed"; exit 1; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 passed=0; failed=0; status=0
-for proj in tests/*/*.csproj; do
-    [ -e "$proj" ] || continue
+for proj in $(dotnet sln MELTETIX.sln list | tr '\\' / | grep '^tests/.*\.csproj$'); do
     name=$(basename "$proj" .csproj)
     dll=$(ls "$(dirname "$proj")"/bin/Release/net48/"$name".dll 2>/dev/null | head -n 1)
     [ -n "$dll" ] || { echo "no test assembly for $proj"; failed=$((failed + 1)); status=1; continue; }
