@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MELTETIX.Library.UIControls;
 using MELTETIX.Library.UIControls.control;
 using MELTETIX.Library.UIControls.form;
-using MELTETIX.Library.UIControls.@class;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.fintech;

@@ -28,7 +28,6 @@ using TRControls;
 using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
 using static MELTETIX.ModooPos.App.common.Settings;
-using static MELTETIX.ModooPos.App.ui.orderKioskDeliveryKt.pcb.FormOrderKioskDeliveryKtCardPayment;
 
 namespace MELTETIX.ModooPos.App.ui {
     public partial class FormMain : FormBase, IMessageFilter, KtCallManagerEvent, LgUCallManagerEvent

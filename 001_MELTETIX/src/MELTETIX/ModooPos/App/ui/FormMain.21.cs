@@ -20,7 +20,6 @@ using MELTETIX.ModooPos.App.lgu;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.openapi;
-using MELTETIX.ModooPos.App.@object;
 using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.order;
 using MELTETIX.ModooPos.App.sound;

@@ -28,7 +28,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using QUADARIO.CydeNia.App.Model;
-using static MELTETIX.ModooPos.App.bixolon.BixolonPrinter;
 using Response = MELTETIX.ModooPos.App.model.orderServer.Response;
 using ResponseGetOrder = MELTETIX.ModooPos.App.baemin.model.ResponseGetOrder;
 using MELTETIX.Library.UIControls.form;

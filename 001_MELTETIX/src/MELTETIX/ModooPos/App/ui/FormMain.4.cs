@@ -30,7 +30,6 @@ using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using TR.MybellSocket.Core.Common;
-using Sound = MELTETIX.ModooPos.App.ui.util.Sound;
 
 #pragma warning disable IDE0063, IDE0079, IDE0051, IDE0052, IDE0054, IDE1006, IDE0060, IDE0028, IDE0017, IDE0074, IDE0066, CS0168, CS0219
 

@@ -3,7 +3,6 @@ using MELTETIX.ModooPos.App.ui.main;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static QUADARIO.CydeNia.App.Utils.BestAppUtils;
 using System.Linq;
 using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.lgu;
@@ -241,7 +240,7 @@ namespace MELTETIX.ModooPos.App.ui
                     // Printing needs both the setting and the payment method check to pass.
                     if (Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT && PrinterMgr.Print_Check_PayMethod(orderMybell))
                     {
-                        CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.ALL_PRINT_ALL_OPTION__ORDER_APPROVAL, orderMybell.ORDER_UUID, orderMybell.ORDER_NO, null, -1, isShowForm: true);
+                        CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.ALL_PRINT_ALL_OPTION__ORDER_APPROVAL, orderMybell.ORDER_UUID, orderMybell.ORDER_NO, null, -1, bPrintGoods: true);
                     }
 
                     // An order POS sends the order to the main POS; otherwise the order is

@@ -22,7 +22,6 @@ using MELTETIX.ModooPos.App.sound;
 using MELTETIX.ModooPos.App.ui.common;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.events;
-using static MELTETIX.ModooPos.App.common.Constants3.Device;
 using MELTETIX.Library.UIControls.form;
 using AxKTPCBizLib;
 using AxMULTICIDLib;

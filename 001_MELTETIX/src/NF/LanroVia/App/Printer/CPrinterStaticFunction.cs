@@ -178,7 +178,7 @@ namespace MELTETIX.ModooPos.App.Printer
         /// <param name="eProcessMode"></param>
         /// <param name="orderUuid"></param>
         /// <param name="strOrderNo"></param>
-        public static void Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE eProcessMode, string orderUuid, string strOrderNo, CODHList ODHList, int iPamentSplit_SplitNo = -1, bool bPrintGoods = true)
+        public static void Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE eProcessMode, string orderUuid, string strOrderNo, CODHList ODHList = null, int iPamentSplit_SplitNo = -1, bool bPrintGoods = true)
         {
             try
             {
