@@ -94,7 +94,7 @@ namespace MELTETIX.ModooPos.App.Printer
         /// Wraps the single buffer in a one-element list. A null buffer becomes a null entry, which
         /// returns the error code.
         /// </summary>
-        public static int print(string portName, int baudRate, Parity parity, int dataBits, StopBits stopBits, byte[] serialPrintData, bool addPageCut)
+        public static int print(string portName, int baudRate, Parity parity, int dataBits, StopBits stopBits, byte[] serialPrintData, bool addPageCut = false)
         {
             try
             {

@@ -693,7 +693,7 @@ namespace MELTETIX.ModooPos.App.db
         /// <summary>
         /// [V2][OrderGoodsHistory] 수량변경된 주문상품 등록
         /// </summary>
-        public int V2InsertOrderGoodsHistory(V2OrderGoods v2OrderGoods, int MODIFY_NO)
+        public int V2InsertOrderGoodsHistory(V2OrderGoods v2OrderGoods, int MODIFY_NO = 1)
         {
             try
             {

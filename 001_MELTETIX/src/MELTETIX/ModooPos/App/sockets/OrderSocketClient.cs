@@ -668,8 +668,8 @@ namespace MELTETIX.ModooPos.App.sockets
             PlaceOrderData order,
             string to_product_code, 
             string to_device_id, 
-            string from_floor_id, 
-            string from_table_id
+            string from_floor_id = null, 
+            string from_table_id = null
         )
         {
             return  callApiWithoutResponse(SocketCommand.requestPlacedOrderRequest(order, to_product_code, to_device_id, from_floor_id, from_table_id));
@@ -680,9 +680,9 @@ namespace MELTETIX.ModooPos.App.sockets
             PlaceOrderData order,
             PlaceOrderRawData order_raw,
             string to_product_code,
-            string to_device_id,
-            string from_floor_id,
-            string from_table_id
+            string to_device_id = "",
+            string from_floor_id = null,
+            string from_table_id = null
         )
         {
             return callApiWithoutResponse(SocketCommand.requestPlacedOrderRequest(order, order_raw, to_product_code, to_device_id, from_floor_id, from_table_id));

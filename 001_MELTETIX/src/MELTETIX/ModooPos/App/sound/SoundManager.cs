@@ -505,7 +505,7 @@ namespace MELTETIX.ModooPos.App.sound
         /// <summary>
         /// 주문접수 (앱 주문 팝업 : 수락) 사운드
         /// </summary>
-        public static int playSoundOrderReceive(bool bPlay, bool looping)
+        public static int playSoundOrderReceive(bool bPlay, bool looping = false)
         {
             if (bPlay)
                 return !looping ? playSound(SoundType.OrderReceive) : playSoundLooping(SoundType.OrderReceive);
@@ -549,7 +549,7 @@ namespace MELTETIX.ModooPos.App.sound
 
         }
 
-        public static int playSoundBmagentOrderNew(bool play, bool loop)
+        public static int playSoundBmagentOrderNew(bool play, bool loop = false)
         {
             if (play)
                 return !loop ? playSound(SoundType.BmagentOrderNew) : playSoundLooping(SoundType.BmagentOrderNew);
@@ -599,7 +599,7 @@ namespace MELTETIX.ModooPos.App.sound
             else
                 return 1;
         }
-        public static int playSoundBmagentOrderCookStart(bool play, bool loop)
+        public static int playSoundBmagentOrderCookStart(bool play, bool loop = false)
         {
             if (play)
                 return !loop ? playSound(SoundType.BmagentOrderCookStart) : playSoundLooping(SoundType.BmagentOrderCookStart);

@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// Starts the stand-in server (stubs/server) on free loopback ports with one account, for the tests that talk to it.
+    /// </summary>
+    public sealed class StandInServerFixture : IDisposable
+    {
+        public const string Account = "shop1";
+        public const string Password = "pass1";
+
+        public int HttpPort { get; } = FreePort();
+        public int OrderPort { get; } = FreePort();
+        public int NotifyPort { get; } = FreePort();
+        public int KiccPort { get; } = FreePort();
+        public string BaseUrl => "http://127.0.0.1:" + HttpPort + "/";
+
+        private readonly Process _process;
+
+        public StandInServerFixture()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            string exe = Path.Combine(root, "stubs", "server", "bin", "Release", "net48", "StandInServer.exe");
+            var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --port {1} --order-port {2} --notify-port {3} --account {4}:{5} --rider-step 0",
+                exe, HttpPort, OrderPort, NotifyPort, Account, Password))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            psi.EnvironmentVariables["KICC_DAEMON_PORT"] = KiccPort.ToString();
+            _process = Process.Start(psi);
+            _process.OutputDataReceived += (s, e) => { };
+            _process.ErrorDataReceived += (s, e) => { };
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+            for (int i = 0; i < 100 && !IsListening(HttpPort); i++)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        private static bool IsListening(int port)
+        {
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, port);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (!_process.HasExited)
+                {
+                    _process.Kill();
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            _process.Dispose();
+        }
+    }
+}
