@@ -10,7 +10,12 @@ for proj in $(dotnet sln MELTETIX.sln list | tr '\\' / | grep '^tests/.*\.csproj
     name=$(basename "$proj" .csproj)
     dll=$(ls "$(dirname "$proj")"/bin/Release/net48/"$name".dll 2>/dev/null | head -n 1)
     [ -n "$dll" ] || { echo "no test assembly for $proj"; failed=$((failed + 1)); status=1; continue; }
-    out=$(MONO_IOMAP=all xvfb-run -a mono "$runner" "$dll" -noappdomain -parallel none 2>&1); rc=$?
+    # The runner sits beside the test assembly, so the program's files copied there (SqlMap.config, sql/, db/) are its
+    # base directory; HOME is a new folder, so the program's data (My Documents) starts empty and stays out of the user's.
+    cp -u "$(dirname "$runner")"/xunit.* "$(dirname "$dll")"/
+    home=$(mktemp -d)
+    out=$(HOME="$home" MONO_IOMAP=all xvfb-run -a mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none 2>&1); rc=$?
+    rm -rf "$home"
     echo "$out"
     line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors' | tail -n 1)
     total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')

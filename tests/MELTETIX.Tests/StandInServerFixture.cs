@@ -25,7 +25,8 @@ namespace MELTETIX.Tests
 
         public StandInServerFixture()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            // Under -noappdomain the base directory is the runner's: go from the test assembly instead.
+            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StandInServerFixture).Assembly.Location), "..", "..", "..", "..", ".."));
             string exe = Path.Combine(root, "stubs", "server", "bin", "Release", "net48", "StandInServer.exe");
             var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --port {1} --order-port {2} --notify-port {3} --account {4}:{5} --rider-step 0",
                 exe, HttpPort, OrderPort, NotifyPort, Account, Password))

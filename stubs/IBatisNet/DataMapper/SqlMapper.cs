@@ -498,7 +498,10 @@ namespace IBatisNet.DataMapper
                     {
                         if (p.GetIndexParameters().Length == 0 && (p.CanWrite || p.CanRead))
                         {
-                            if (!map.ContainsKey(p.Name) || p.DeclaringType == type)
+                            // Names match without case, so a read-only Discount must not hide a settable DISCOUNT.
+                            MemberInfo old;
+                            bool oldWritable = map.TryGetValue(p.Name, out old) && (old is FieldInfo || ((PropertyInfo)old).CanWrite);
+                            if (old == null || (p.DeclaringType == type && (p.CanWrite || !oldWritable)))
                             {
                                 map[p.Name] = p;
                             }

@@ -377,7 +377,7 @@ namespace MELTETIX.ModooPos.App
         }
 
 
-        public static List<MELTETIX.ModooPos.App.Printer.PrinterMgr> gPrintMgrList = null;
+        public static List<MELTETIX.ModooPos.App.Printer.PrinterMgr> gPrintMgrList = new List<MELTETIX.ModooPos.App.Printer.PrinterMgr>(new MELTETIX.ModooPos.App.Printer.PrinterMgr[(int)MELTETIX.ModooPos.App.Printer.EPRINTER_INDEX.MAX_COUNT]);
         public static readonly Object g_PrinterThreadlock = new Object();
         public static MELTETIX.ModooPos.App.Printer.CExchangeBoxPrinterMgr g_ExchageBoxMgr = null;
         public static MELTETIX.ModooPos.App.SalesData.CSalesDataMgr g_SalesDataMgr = null;

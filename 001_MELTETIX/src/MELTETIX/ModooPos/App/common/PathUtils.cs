@@ -17,7 +17,8 @@ namespace MELTETIX.ModooPos.App.common
         #region 실행 폴더
         public static string getImageFile(string name)
         {
-            return Path.Combine(Application.StartupPath, "resources", "images", name);
+            // GDI+ (libgdiplus) 는 '\\' 경로를 모르므로 이 OS 의 구분자로 바꾼다.
+            return Path.Combine(Application.StartupPath, "resources", "images", name.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         public static string getLegacyImageFile(string name)

@@ -103,7 +103,14 @@ namespace QUADARIO.CydeNia.App.Payment
         public static void DeleteOldLog()
         {
             // Asks the native library to remove logs older than 30 days.
-            CATLogDeletion(30);
+            try
+            {
+                CATLogDeletion(30);
+            }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+            {
+                // 단말기 라이브러리(ksnetcomm.dll)가 없으면 지울 로그도 없다.
+            }
         }
         /// <summary>
         /// Always replaces the result object with a fresh one, so no fields from the previous

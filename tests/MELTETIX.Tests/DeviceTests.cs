@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using MELTETIX.ModooPos.App;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
+using QUADARIO.CID;
+using QUADARIO.CID.CallStar;
+using QUADARIO.CID.SpeedBuReuMi;
+using QUADARIO.CydeNia.App.Model;
+using QUADARIO.CydeNia.App.Payment;
+using Xunit;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// The serial devices on a pty pair (socat): the program opens one end as its COM port, the test writes to the
+    /// other. Mono opens a pty as a serial port only with the modem-control shim stubs/Vendor/pty/ptyshim.c
+    /// preloaded, and a process cannot preload into itself, so each test runs again in a child mono that has it
+    /// (and a HOME of its own, which holds the program's DB).
+    /// </summary>
+    public class SerialDeviceTests
+    {
+        [Fact]
+        public void OrderPaperOnCapturePortComesOutAsOrder()
+        {
+            if (!PtyShim.Loaded)
+            {
+                PtyShim.RunInChild(nameof(OrderPaperOnCapturePortComesOutAsOrder));
+                return;
+            }
+            // As Program.Main: the template DB into the contents folder, then the migration.
+            Directory.CreateDirectory(PathUtils.getContentsPath());
+            File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile(), true);
+            Assert.True(new DBMigration().doMigration(out string message) == 0, message);
+
+            var pages = new BlockingCollection<byte[]>();
+            using (var pair = new PtyPair())
+            using (var receiver = new GeneralSerialPrintParser(pair.ProgramEnd, 9600, pages.Add))
+            {
+                Assert.Equal(0, receiver.open());
+                pair.Write(Paper("후라이드치킨 1 18,000", "└ 양념소스", "배달비 3,000"));
+                Assert.True(pages.TryTake(out byte[] page, 10000), "no page");
+
+                // As FormMain: the page to the 003 parser, the paper to the program's manager.
+                DeliveryAppOrderPaper paper = DdangyoOrderParser.parser(page, out _);
+                var manager = new DdangyoOrderManager();
+                var goods = manager.getMybellV2OrderGoods("D0001", paper, DeliveryAppOrderPaper.getOrderTypeToORDER_TYPE_SUB(paper.orderTypeSub));
+                Assert.Equal(new[] { "후라이드치킨 18000 양념소스", "배달비 3000 " },
+                    goods.Select(g => g.NAME + " " + g.PRICE + " " + string.Join(",", (g.options ?? new List<QUADARIO.CydeNia.App.V2.Model.V2OrderGoodsOption>()).Select(o => o.NAME))));
+                Assert.True(manager.insertDeliveryAppHistory("D0001", "05012345678", new Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order { store = paper }) >= 0);
+                Assert.Equal("D0001", manager.findDeliveryAppHistoryByOrderPaper(paper).ORDER_NO_MYBELL);
+            }
+        }
+
+        [Fact]
+        public void CallerIdFrameOnCidPortRaisesCallEvent()
+        {
+            if (!PtyShim.Loaded)
+            {
+                PtyShim.RunInChild(nameof(CallerIdFrameOnCidPortRaisesCallEvent));
+                return;
+            }
+            var devices = new[]
+            {
+                (CTI130.DEVICE_NAME, "\u00021I01012345678       \u0003", "1 010-1234-5678"),
+                (SpeedBuReuMiDevice.DEVICE_NAME, "\u00500212345678\u005F", "2 0212345678"),
+            };
+            foreach (var (model, frame, call) in devices)
+            {
+                var calls = new BlockingCollection<string>();
+                using (var pair = new PtyPair())
+                using (var cid = new CIDManager())
+                {
+                    cid.PhoneCallCome += (channel, phone) => calls.Add(channel + " " + phone);
+                    Assert.Equal(0, cid.open(model, pair.ProgramEnd, 19200, Parity.None, 8, StopBits.One, null));
+                    pair.Write(Encoding.GetEncoding(28591).GetBytes(frame));
+                    Assert.True(calls.TryTake(out string received, 10000), model + ": no call");
+                    Assert.Equal(call, received);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A Ddangyo store slip as its program prints it: ESC @, the lines, GS V 1.
+        /// </summary>
+        private static byte[] Paper(params string[] menu)
+        {
+            var lines = new List<string> { "[땡겨요] 배달 (매장용)", "가게명 땡겨요치킨", "주문번호 D2024010100001", "주문일자 2024.01.01 12:00",
+                "------------------------", "[배달주소]", "(지번) 역삼동 1-1", "(도로명) 테헤란로 1", "------------------------",
+                "[고객 연락처]", "050-1234-5678", "------------------------", "메뉴명 수량 금액", "------------------------" };
+            lines.AddRange(menu);
+            lines.Add("------------------------");
+            lines.Add("합계(결제완료) 21,000");
+            var bytes = new List<byte> { 0x1B, 0x40 };
+            foreach (string line in lines)
+            {
+                bytes.AddRange(Encoding.UTF8.GetBytes(line + "\n"));
+            }
+            bytes.AddRange(new byte[] { 0x1D, 0x56, 0x01 });
+            return bytes.ToArray();
+        }
+    }
+
+    public class KiccDaemonTests : IClassFixture<StandInServerFixture>
+    {
+        private readonly StandInServerFixture _server;
+
+        public KiccDaemonTests(StandInServerFixture server)
+        {
+            _server = server;
+            Settings.Data.Payment.KICC_DEAMON_PORT = server.KiccPort;
+        }
+
+        [Fact]
+        public void CardApprovalIsApprovedAndItsCancelAccepted()
+        {
+            string inMsg = "", outMsg = "", explain = null;
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CKICC_Deamon.Approval_CreditCard(0, "15000", "0", "", "", false, false, "", false, false, null, ref inMsg, ref outMsg));
+            var result = new CApprovalResult();
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CKICC_Deamon.ParseResultData(PAYMENT_TYPE.APPROVAL_CREDIT_CARD, outMsg, new CApprovalResultMgr(), ref explain, result));
+            string Field(string title) => result.m_strExplainList[result.m_strTitleList.IndexOf(title)];
+            Assert.Equal("15000", Field(CPaymentStatic.AMOUNT));
+
+            var payment = new PaymentDetail { APPROVAL_AMOUNT = "15000", DEAL_DATE = Field(CPaymentStatic.DEAL_DATE), APPROVAL_NO = Field(CPaymentStatic.APPROVAL_NO) };
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CKICC_Deamon.Cancel_CreditCard(0, payment, false, false, "", false, null, ref inMsg, ref outMsg));
+        }
+
+        [Fact]
+        public void RefusedApprovalReportsTheDaemonsCode()
+        {
+            string inMsg = "", outMsg = "";
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.COMMON_DISPLAY_RECEIVE_MSG, CKICC_Deamon.Approval_CreditCard(0, "0", "0", "", "", false, false, "", false, false, null, ref inMsg, ref outMsg));
+            Assert.StartsWith("[승인 오류] ERROR CODE:8001", outMsg);
+        }
+    }
+
+    public class PrinterTests
+    {
+        [Theory]
+        [InlineData("BIXOLON SRP-350III")]   // BXLAPI
+        [InlineData("POS-80")]               // any other name: LKPrint
+        public void TestPrintLandsInPrinterOutput(string printer)
+        {
+            string dir = PtyShim.TempDir();
+            Environment.SetEnvironmentVariable("PRINTER_OUTPUT_DIR", dir);
+            Settings.Data.Print.PRINTER_DATA_LIST[0].PRINTER_SELECT_NAME = printer;
+
+            Program.testPrint("모두의포스", new List<string> { "땡겨요 테스트 인쇄 확인 하였습니다." });
+
+            string text = "";
+            for (int i = 0; i < 100 && !text.Contains("땡겨요 테스트 인쇄 확인 하였습니다."); i++)
+            {
+                Thread.Sleep(100);
+                text = string.Concat(Directory.GetFiles(dir).Select(File.ReadAllText));
+            }
+            Assert.Contains("모두의포스", text);
+            Assert.Contains("땡겨요 테스트 인쇄 확인 하였습니다.", text);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    /// <summary>
+    /// A socat pty pair: the program opens ProgramEnd as its serial port, Write sends to it from the other end.
+    /// </summary>
+    internal sealed class PtyPair : IDisposable
+    {
+        private readonly Process _socat;
+        private readonly string _dir = PtyShim.TempDir();
+
+        public string ProgramEnd => Path.Combine(_dir, "program");
+
+        public PtyPair()
+        {
+            _socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}/program pty,raw,echo=0,link={0}/device", _dir)) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(ProgramEnd) && File.Exists(Path.Combine(_dir, "device"))); i++)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Write(byte[] bytes)
+        {
+            using (var device = new FileStream(Path.Combine(_dir, "device"), FileMode.Open, FileAccess.Write))
+            {
+                device.Write(bytes, 0, bytes.Length);
+            }
+        }
+
+        public void Dispose()
+        {
+            _socat.Kill();
+            _socat.Dispose();
+            Directory.Delete(_dir, true);
+        }
+    }
+
+    internal static class PtyShim
+    {
+        public static bool Loaded => (Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyshim");
+
+        public static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "meltetix-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// Builds the shim and runs the named test of SerialDeviceTests in a child xunit runner with it preloaded.
+        /// </summary>
+        public static void RunInChild(string test)
+        {
+            string dll = typeof(PtyShim).Assembly.Location;
+            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(dll), "..", "..", "..", "..", ".."));
+            string home = TempDir();
+            string shim = Path.Combine(home, "ptyshim.so");
+            Assert.Equal("", Run("gcc", string.Format("-shared -fPIC -o \"{0}\" \"{1}\" -ldl", shim, Path.Combine(root, "stubs", "Vendor", "pty", "ptyshim.c")), null, null, out _));
+
+            // The runner beside the test assembly, so that the program's directory (Application.StartupPath, the base
+            // directory) is the one that holds its SqlMap.config, sql/ and db/.
+            string bin = Path.GetDirectoryName(dll);
+            string runner = Assembly.GetEntryAssembly()?.Location ?? Path.Combine(Environment.GetEnvironmentVariable("NUGET_PACKAGES")
+                ?? Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".nuget", "packages"), "xunit.runner.console", "2.9.3", "tools", "net48", "xunit.console.exe");
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(runner), "xunit.*").Where(f => !File.Exists(Path.Combine(bin, Path.GetFileName(f)))))
+            {
+                File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
+            }
+            string output = Run("mono", string.Format("\"{0}\" \"{1}\" -method \"{2}.{3}\" -noappdomain -parallel none",
+                Path.Combine(bin, "xunit.console.exe"), dll, typeof(SerialDeviceTests).FullName, test), shim, home, out int exit);
+            Directory.Delete(home, true);
+            Assert.True(exit == 0 && output.Contains("Total: 1, Errors: 0, Failed: 0"), output);
+        }
+
+        private static string Run(string file, string arguments, string preload, string home, out int exit)
+        {
+            var info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            if (preload != null)
+            {
+                info.EnvironmentVariables["LD_PRELOAD"] = preload;
+                info.EnvironmentVariables["HOME"] = home;
+            }
+            using (var process = Process.Start(info))
+            {
+                var error = process.StandardError.ReadToEndAsync();
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                exit = process.ExitCode;
+                return output + error.Result;
+            }
+        }
+    }
+}
