@@ -91,7 +91,7 @@ namespace MELTETIX.Tests
             Assert.True(_dao.InsertPaymentDetailOutPaymentId(payment, out string paymentId));
 
             // The next order of the day and device takes the next number.
-            Assert.Equal(order.ORDER_NO.Substring(0, 10) + "0002", OrderUtils.generateOrderNo(_dao, "S"));
+            Assert.Equal(order.ORDER_NO.Substring(0, 10) + (int.Parse(order.ORDER_NO.Substring(10)) + 1).ToString("D4"), OrderUtils.generateOrderNo(_dao, "S"));
             order.ORDER_MEMO = "덜 맵게";
             Assert.True(_dao.SaveOrderInfor(ref order, true));
 

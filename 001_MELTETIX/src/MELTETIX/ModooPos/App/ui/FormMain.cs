@@ -239,7 +239,7 @@ namespace MELTETIX.ModooPos.App.ui
             {
                 ShopTableMgr.StartMopo23TableProcess(this);
             }
-            Program.mAppPath = Application.StartupPath + "\\";
+            Program.mAppPath = Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
             InitializeComponent();
             mRelocationReSizeAdjuster = new RelocationReSizeAdjuster(this);
             _dao = new DaoBaseCRM();
