@@ -90,6 +90,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.panelOpenCloseStatus.Location = new System.Drawing.Point(10, 150);
             this.panelOpenCloseStatus.Name = "panelOpenCloseStatus";
             this.panelOpenCloseStatus.Size = new System.Drawing.Size(960, 60);
+            this.panelOpenCloseStatus.Click += new System.EventHandler(this.panelOpenCloseStatus_Click);
             // 
             // labelShopOpenCloseStatus
             // 
@@ -97,6 +98,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.labelShopOpenCloseStatus.Name = "labelShopOpenCloseStatus";
             this.labelShopOpenCloseStatus.Size = new System.Drawing.Size(200, 24);
             this.labelShopOpenCloseStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelShopOpenCloseStatus.Click += new System.EventHandler(this.panelOpenCloseStatus_Click);
             // 
             // pictureBoxStoreOpenCloseStatus
             // 
@@ -104,6 +106,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.pictureBoxStoreOpenCloseStatus.Name = "pictureBoxStoreOpenCloseStatus";
             this.pictureBoxStoreOpenCloseStatus.Size = new System.Drawing.Size(36, 36);
             this.pictureBoxStoreOpenCloseStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBoxStoreOpenCloseStatus.Click += new System.EventHandler(this.panelOpenCloseStatus_Click);
             // 
             // pictureBoxSales
             // 
@@ -273,6 +276,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonNotice.Size = new System.Drawing.Size(150, 40);
             this.buttonNotice.Text = "공지사항";
             this.buttonNotice.TabIndex = 0;
+            this.buttonNotice.Click += new System.EventHandler(this.buttonNotice_Click);
             // 
             // buttonNotification
             // 
@@ -281,6 +285,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonNotification.Size = new System.Drawing.Size(150, 40);
             this.buttonNotification.Text = "알림";
             this.buttonNotification.TabIndex = 1;
+            this.buttonNotification.Click += new System.EventHandler(this.buttonNotification_Click);
             // 
             // panelNotificationList
             // 
@@ -370,6 +375,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonStoreClose.Size = new System.Drawing.Size(220, 52);
             this.buttonStoreClose.Text = "";
             this.buttonStoreClose.TabIndex = 12;
+            this.buttonStoreClose.Click += new System.EventHandler(this.buttonStoreClose_Click);
             // 
             // noticeCardNotice10
             // 
@@ -442,6 +448,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonDetailsOfSalesClose.Text = "매출 정산 내역";
             this.buttonDetailsOfSalesClose.TabIndex = 18;
             this.buttonDetailsOfSalesClose.UseVisualStyleBackColor = true;
+            this.buttonDetailsOfSalesClose.Click += new System.EventHandler(this.buttonDetailsOfSalesClose_Click);
             // 
             // buttonPageHomeNotice
             // 
@@ -451,6 +458,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonPageHomeNotice.Text = "처음";
             this.buttonPageHomeNotice.TabIndex = 19;
             this.buttonPageHomeNotice.UseVisualStyleBackColor = true;
+            this.buttonPageHomeNotice.Click += new System.EventHandler(this.buttonPageHomeNotice_Click);
             // 
             // buttonPageEndNotice
             // 
@@ -460,6 +468,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonPageEndNotice.Text = "끝";
             this.buttonPageEndNotice.TabIndex = 20;
             this.buttonPageEndNotice.UseVisualStyleBackColor = true;
+            this.buttonPageEndNotice.Click += new System.EventHandler(this.buttonPageEndNotice_Click);
             // 
             // buttonPageNextNotice
             // 
@@ -469,6 +478,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonPageNextNotice.Text = "다음";
             this.buttonPageNextNotice.TabIndex = 21;
             this.buttonPageNextNotice.UseVisualStyleBackColor = true;
+            this.buttonPageNextNotice.Click += new System.EventHandler(this.buttonPageNextNotice_Click);
             // 
             // buttonPagePrevNotice
             // 
@@ -478,6 +488,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonPagePrevNotice.Text = "이전";
             this.buttonPagePrevNotice.TabIndex = 22;
             this.buttonPagePrevNotice.UseVisualStyleBackColor = true;
+            this.buttonPagePrevNotice.Click += new System.EventHandler(this.buttonPagePrevNotice_Click);
             // 
             // labelNoticePage
             // 
@@ -494,6 +505,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonVaultCash.Text = "시재 관리";
             this.buttonVaultCash.TabIndex = 23;
             this.buttonVaultCash.UseVisualStyleBackColor = true;
+            this.buttonVaultCash.Click += new System.EventHandler(this.buttonVaultCash_Click);
             // 
             // panelMainPosStatus
             // 
@@ -525,6 +537,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonWaitingNumber.Text = "대기번호";
             this.buttonWaitingNumber.TabIndex = 24;
             this.buttonWaitingNumber.UseVisualStyleBackColor = true;
+            this.buttonWaitingNumber.Click += new System.EventHandler(this.buttonWaitingNumber_Click);
             // 
             // buttonWaitingNumberManage
             // 
@@ -534,6 +547,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.buttonWaitingNumberManage.Text = "대기번호 관리";
             this.buttonWaitingNumberManage.TabIndex = 25;
             this.buttonWaitingNumberManage.UseVisualStyleBackColor = true;
+            this.buttonWaitingNumberManage.Click += new System.EventHandler(this.buttonWaitingNumberManage_Click);
             // 
             // labelSalesSimple
             // 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
@@ -7,6 +9,7 @@ using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.model.openapi.acct.request;
 using MELTETIX.ModooPos.App.model.openapi.acct.response;
 using MELTETIX.ModooPos.App.openapi.acct;
+using Newtonsoft.Json;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Utils;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
@@ -219,6 +222,7 @@ namespace MELTETIX.ModooPos.App.ui
                 GlobalValue.LoginAuthorization = null;
                 GlobalValue.ProfileData = new ProfileData { id = id };
             }
+            setUserCompanies(GlobalValue.ProfileData);
 
             // 이전에 로그인했던 계정 (다른 계정이면 상품정보를 다시 받음)
             GlobalValue.PreviousLoginID = Settings.Data.Login.Id;
@@ -235,6 +239,74 @@ namespace MELTETIX.ModooPos.App.ui
             Log.Info(string.Format("login : {0}{1}", id, isLocalLogin ? " (local)" : string.Empty));
 
             close(DialogResult.OK);
+        }
+
+        /// <summary>
+        /// 프로필의 배달대행사 계정(delivery_co_acct)과 주문앱 계정(order_co_acct)으로 사용자의 배달대행사, 주문앱 업체, 주문앱 매장 목록을 만듭니다.
+        /// </summary>
+        public static void setUserCompanies(ProfileData profile)
+        {
+            GlobalValue.UserDeliveryCompanies = (profile?.delivery_co_acct ?? new List<DeleveryCompanyAccount>()).Select(o =>
+            {
+                string settings = string.IsNullOrEmpty(o.settings) ? o.delivery_co_settings : o.settings;
+                return new model.DeliveryCompany
+                {
+                    ID = o.delivery_co_id,
+                    COMPANY = o.delivery_co_company,
+                    BRAND = o.delivery_co_brand,
+                    NAME = o.delivery_co_name,
+                    CODE = o.delivery_co_code,
+                    LOGO = o.delivery_co_logo,
+                    API_URL = o.api_url,
+                    API_URL_MYBELL = o.api_url_local,
+                    MODE = string.IsNullOrEmpty(o.mode) ? o.delivery_co_mode : o.mode,
+                    SETTINGS = settings,
+                    INSTANCE = o.delivery_co_instance,
+                    store_id = o.store_id,
+                    settings = o.Settings ?? parseSettings<model.DeliveryCompanySetting>(settings)
+                };
+            }).ToList();
+
+            List<OrderPlatformAccount> accounts = profile?.order_co_acct ?? new List<OrderPlatformAccount>();
+            GlobalValue.UserAppOrderCompanyUsers = accounts.Select(o => new model.AppOrderCompanyUser
+            {
+                SEQ = o.order_co_acct_id,
+                UID = profile.id,
+                ID = o.order_co_id,
+                STORE_ID = o.store_id,
+                STORE_PASSWORD = o.store_pw,
+                STORE_NAME = o.store_name,
+                SETTINGS = o.settings,
+                settings = parseSettings<model.AppOrderCompanyUserSetting>(o.settings)
+            }).ToList();
+            // 주문처(order_co_id)별 하나
+            GlobalValue.UserAppOrderCompanies = accounts.GroupBy(o => o.order_co_id).Select(g => g.First()).Select(o => new model.AppOrderCompany
+            {
+                ID = o.order_co_id,
+                ORDER_FROM = o.order_from,
+                NAME = o.order_co_name,
+                API_URL = o.api_url,
+                API_URL_MYBELL = o.api_url_local,
+                MODE = o.mode,
+                INSTANCE = o.instance
+            }).ToList();
+        }
+
+        private static T parseSettings<T>(string settings) where T : class
+        {
+            if (string.IsNullOrEmpty(settings))
+            {
+                return null;
+            }
+            try
+            {
+                return JsonConvert.DeserializeObject<T>(settings);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("settings : " + settings, ex);
+            }
+            return null;
         }
 
         private void setEnableInput(bool enable)

@@ -571,6 +571,9 @@ namespace MELTETIX.ModooPos.App.ui
                 }
             }
 
+            // 배달대행사 - 연결
+            initDeliveryAgency();
+
             // 주문 서버 - 재연결
             initOrderServer();
 

@@ -323,6 +323,13 @@ namespace MELTETIX.ModooPos.App.ui
                     return -10;
                     // ***********************************************************************
                 }
+
+                // 저장된 배달대행사로 연결 (계정의 배달대행사 목록에 있을 때만)
+                DeliveryCompany deliveryCompany = DeliveryAgencyCommon.findUserDeliveryCompany(Settings.DefaultDeliveryAgencyCompany);
+                if (deliveryCompany != null)
+                {
+                    GlobalValue.DeliveryAgencyManager = new DeliveryAgency.DeliveryAgencyManager(deliveryCompany);
+                }
                 return 0;
             }
             catch (Exception e)

@@ -77,6 +77,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonDeliveryAgencyCallModify.Text = "수정";
             this.buttonDeliveryAgencyCallModify.TabIndex = 0;
             this.buttonDeliveryAgencyCallModify.UseVisualStyleBackColor = true;
+            this.buttonDeliveryAgencyCallModify.Click += new System.EventHandler(this.buttonDeliveryAgencyCallModify_Click);
             // 
             // buttonMemoClear
             // 
@@ -86,6 +87,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonMemoClear.Text = "지우기";
             this.buttonMemoClear.TabIndex = 1;
             this.buttonMemoClear.UseVisualStyleBackColor = true;
+            this.buttonMemoClear.Click += new System.EventHandler(this.buttonMemoClear_Click);
             // 
             // textBoxDeliveryCallMemo
             // 
@@ -110,6 +112,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin40.Tag = 40;
             this.buttonCookingTimeMin40.TabIndex = 4;
             this.buttonCookingTimeMin40.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin40.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin35
             // 
@@ -120,6 +123,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin35.Tag = 35;
             this.buttonCookingTimeMin35.TabIndex = 5;
             this.buttonCookingTimeMin35.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin35.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin30
             // 
@@ -130,6 +134,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin30.Tag = 30;
             this.buttonCookingTimeMin30.TabIndex = 6;
             this.buttonCookingTimeMin30.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin30.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin25
             // 
@@ -140,6 +145,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin25.Tag = 25;
             this.buttonCookingTimeMin25.TabIndex = 7;
             this.buttonCookingTimeMin25.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin25.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin20
             // 
@@ -150,6 +156,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin20.Tag = 20;
             this.buttonCookingTimeMin20.TabIndex = 8;
             this.buttonCookingTimeMin20.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin20.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin15
             // 
@@ -160,6 +167,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin15.Tag = 15;
             this.buttonCookingTimeMin15.TabIndex = 9;
             this.buttonCookingTimeMin15.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin15.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin10
             // 
@@ -170,6 +178,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin10.Tag = 10;
             this.buttonCookingTimeMin10.TabIndex = 10;
             this.buttonCookingTimeMin10.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin10.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin5
             // 
@@ -180,6 +189,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin5.Tag = 5;
             this.buttonCookingTimeMin5.TabIndex = 11;
             this.buttonCookingTimeMin5.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin5.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeImmediately
             // 
@@ -190,6 +200,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeImmediately.Tag = 0;
             this.buttonCookingTimeImmediately.TabIndex = 12;
             this.buttonCookingTimeImmediately.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeImmediately.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // labelCookingTimeTitle
             // 
@@ -215,6 +226,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonOrderListDown.Text = "▼";
             this.buttonOrderListDown.TabIndex = 13;
             this.buttonOrderListDown.UseVisualStyleBackColor = true;
+            this.buttonOrderListDown.Click += new System.EventHandler(this.buttonOrderListDown_Click);
             // 
             // buttonOrderListUp
             // 
@@ -224,6 +236,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonOrderListUp.Text = "▲";
             this.buttonOrderListUp.TabIndex = 14;
             this.buttonOrderListUp.UseVisualStyleBackColor = true;
+            this.buttonOrderListUp.Click += new System.EventHandler(this.buttonOrderListUp_Click);
             // 
             // listViewOrderMenu
             // 
@@ -275,6 +288,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonMap.Text = "지도";
             this.buttonMap.TabIndex = 16;
             this.buttonMap.UseVisualStyleBackColor = true;
+            this.buttonMap.Click += new System.EventHandler(this.buttonMap_Click);
             // 
             // buttonProgressStatus
             // 
@@ -284,6 +298,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonProgressStatus.Text = "진행 상황";
             this.buttonProgressStatus.TabIndex = 17;
             this.buttonProgressStatus.UseVisualStyleBackColor = true;
+            this.buttonProgressStatus.Click += new System.EventHandler(this.buttonProgressStatus_Click);
             // 
             // labelTitle
             // 
@@ -324,6 +339,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonDeliveryAgencyCall.Text = "배달대행 호출";
             this.buttonDeliveryAgencyCall.TabIndex = 18;
             this.buttonDeliveryAgencyCall.UseVisualStyleBackColor = true;
+            this.buttonDeliveryAgencyCall.Click += new System.EventHandler(this.buttonDeliveryAgencyCall_Click);
             // 
             // buttonClose
             // 
@@ -333,6 +349,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonClose.Text = "닫기";
             this.buttonClose.TabIndex = 19;
             this.buttonClose.UseVisualStyleBackColor = true;
+            this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
             // buttonDeliveryAgencyCancel
             // 
@@ -342,6 +359,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonDeliveryAgencyCancel.Text = "호출 취소";
             this.buttonDeliveryAgencyCancel.TabIndex = 20;
             this.buttonDeliveryAgencyCancel.UseVisualStyleBackColor = true;
+            this.buttonDeliveryAgencyCancel.Click += new System.EventHandler(this.buttonDeliveryAgencyCancel_Click);
             // 
             // panelProgressStatus
             // 
@@ -479,6 +497,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin60.Tag = 60;
             this.buttonCookingTimeMin60.TabIndex = 22;
             this.buttonCookingTimeMin60.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin60.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin50
             // 
@@ -489,6 +508,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin50.Tag = 50;
             this.buttonCookingTimeMin50.TabIndex = 23;
             this.buttonCookingTimeMin50.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin50.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // buttonCookingTimeMin45
             // 
@@ -499,6 +519,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCookingTimeMin45.Tag = 45;
             this.buttonCookingTimeMin45.TabIndex = 24;
             this.buttonCookingTimeMin45.UseVisualStyleBackColor = true;
+            this.buttonCookingTimeMin45.Click += new System.EventHandler(this.buttonCookingTime_Click);
             // 
             // panelDeliveryRriderStatus
             // 
@@ -523,6 +544,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonDeliveryAgencyReCall.Text = "재호출";
             this.buttonDeliveryAgencyReCall.TabIndex = 25;
             this.buttonDeliveryAgencyReCall.UseVisualStyleBackColor = true;
+            this.buttonDeliveryAgencyReCall.Click += new System.EventHandler(this.buttonDeliveryAgencyReCall_Click);
             // 
             // buttonCloseTop
             // 
@@ -530,6 +552,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCloseTop.Name = "buttonCloseTop";
             this.buttonCloseTop.Size = new System.Drawing.Size(30, 30);
             this.buttonCloseTop.TabIndex = 26;
+            this.buttonCloseTop.Click += new System.EventHandler(this.buttonClose_Click);
             // 
             // FormDeliveryAgencyCall
             // 
