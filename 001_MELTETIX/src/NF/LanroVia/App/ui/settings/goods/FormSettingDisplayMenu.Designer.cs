@@ -121,6 +121,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory08 = new MELTETIX.Library.UIControls.control.ColorButton();
             this.labelCategoryName = new System.Windows.Forms.Label();
             this.buttonAutoArrangeGoods = new MELTETIX.Library.UIControls.control.ColorButton();
+            this.buttonDisplayMenuAutoArrange = new MELTETIX.Library.UIControls.control.ColorButton();
+            this.buttonApplyOrderScreen = new MELTETIX.Library.UIControls.control.ColorButton();
             this.labelPageGoodsCategory = new System.Windows.Forms.Label();
             this.labelPageGoods = new System.Windows.Forms.Label();
             this.panelMenu18.SuspendLayout();
@@ -704,6 +706,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory00.Text = "선택";
             this.buttonMenuCategory00.TabIndex = 4;
             this.buttonMenuCategory00.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory00.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory02
             // 
@@ -713,6 +716,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory02.Text = "선택";
             this.buttonMenuCategory02.TabIndex = 5;
             this.buttonMenuCategory02.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory02.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory06
             // 
@@ -722,6 +726,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory06.Text = "선택";
             this.buttonMenuCategory06.TabIndex = 6;
             this.buttonMenuCategory06.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory06.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory03
             // 
@@ -731,6 +736,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory03.Text = "선택";
             this.buttonMenuCategory03.TabIndex = 7;
             this.buttonMenuCategory03.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory03.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory07
             // 
@@ -740,6 +746,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory07.Text = "선택";
             this.buttonMenuCategory07.TabIndex = 8;
             this.buttonMenuCategory07.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory07.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory05
             // 
@@ -749,6 +756,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory05.Text = "선택";
             this.buttonMenuCategory05.TabIndex = 9;
             this.buttonMenuCategory05.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory05.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory01
             // 
@@ -758,6 +766,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory01.Text = "선택";
             this.buttonMenuCategory01.TabIndex = 10;
             this.buttonMenuCategory01.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory01.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonMenuCategory04
             // 
@@ -767,6 +776,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory04.Text = "선택";
             this.buttonMenuCategory04.TabIndex = 11;
             this.buttonMenuCategory04.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory04.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // buttonOutOfStock00
             // 
@@ -776,6 +786,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock00.Text = "판매";
             this.buttonOutOfStock00.TabIndex = 12;
             this.buttonOutOfStock00.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock00.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock18
             // 
@@ -785,6 +796,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock18.Text = "판매";
             this.buttonOutOfStock18.TabIndex = 13;
             this.buttonOutOfStock18.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock18.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock17
             // 
@@ -794,6 +806,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock17.Text = "판매";
             this.buttonOutOfStock17.TabIndex = 14;
             this.buttonOutOfStock17.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock17.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock15
             // 
@@ -803,6 +816,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock15.Text = "판매";
             this.buttonOutOfStock15.TabIndex = 15;
             this.buttonOutOfStock15.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock15.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock16
             // 
@@ -812,6 +826,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock16.Text = "판매";
             this.buttonOutOfStock16.TabIndex = 16;
             this.buttonOutOfStock16.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock16.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock14
             // 
@@ -821,6 +836,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock14.Text = "판매";
             this.buttonOutOfStock14.TabIndex = 17;
             this.buttonOutOfStock14.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock14.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock06
             // 
@@ -830,6 +846,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock06.Text = "판매";
             this.buttonOutOfStock06.TabIndex = 18;
             this.buttonOutOfStock06.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock06.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock05
             // 
@@ -839,6 +856,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock05.Text = "판매";
             this.buttonOutOfStock05.TabIndex = 19;
             this.buttonOutOfStock05.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock05.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock04
             // 
@@ -848,6 +866,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock04.Text = "판매";
             this.buttonOutOfStock04.TabIndex = 20;
             this.buttonOutOfStock04.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock04.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock03
             // 
@@ -857,6 +876,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock03.Text = "판매";
             this.buttonOutOfStock03.TabIndex = 21;
             this.buttonOutOfStock03.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock03.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock01
             // 
@@ -866,6 +886,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock01.Text = "판매";
             this.buttonOutOfStock01.TabIndex = 22;
             this.buttonOutOfStock01.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock01.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock02
             // 
@@ -875,6 +896,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock02.Text = "판매";
             this.buttonOutOfStock02.TabIndex = 23;
             this.buttonOutOfStock02.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock02.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock13
             // 
@@ -884,6 +906,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock13.Text = "판매";
             this.buttonOutOfStock13.TabIndex = 24;
             this.buttonOutOfStock13.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock13.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock12
             // 
@@ -893,6 +916,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock12.Text = "판매";
             this.buttonOutOfStock12.TabIndex = 25;
             this.buttonOutOfStock12.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock12.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock11
             // 
@@ -902,6 +926,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock11.Text = "판매";
             this.buttonOutOfStock11.TabIndex = 26;
             this.buttonOutOfStock11.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock11.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock10
             // 
@@ -911,6 +936,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock10.Text = "판매";
             this.buttonOutOfStock10.TabIndex = 27;
             this.buttonOutOfStock10.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock10.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock09
             // 
@@ -920,6 +946,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock09.Text = "판매";
             this.buttonOutOfStock09.TabIndex = 28;
             this.buttonOutOfStock09.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock09.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock08
             // 
@@ -929,6 +956,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock08.Text = "판매";
             this.buttonOutOfStock08.TabIndex = 29;
             this.buttonOutOfStock08.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock08.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // buttonOutOfStock07
             // 
@@ -938,6 +966,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonOutOfStock07.Text = "판매";
             this.buttonOutOfStock07.TabIndex = 30;
             this.buttonOutOfStock07.UseVisualStyleBackColor = true;
+            this.buttonOutOfStock07.Click += new System.EventHandler(this.buttonOutOfStock_Click);
             // 
             // panelGoodsCategory
             // 
@@ -1058,6 +1087,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonMenuCategory08.Text = "선택";
             this.buttonMenuCategory08.TabIndex = 31;
             this.buttonMenuCategory08.UseVisualStyleBackColor = true;
+            this.buttonMenuCategory08.Click += new System.EventHandler(this.buttonMenuCategory_Click);
             // 
             // labelCategoryName
             // 
@@ -1074,6 +1104,27 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.buttonAutoArrangeGoods.Text = "자동 정렬";
             this.buttonAutoArrangeGoods.TabIndex = 32;
             this.buttonAutoArrangeGoods.UseVisualStyleBackColor = true;
+            this.buttonAutoArrangeGoods.Click += new System.EventHandler(this.buttonAutoArrangeGoods_Click);
+            // 
+            // buttonDisplayMenuAutoArrange
+            // 
+            this.buttonDisplayMenuAutoArrange.Location = new System.Drawing.Point(710, 516);
+            this.buttonDisplayMenuAutoArrange.Name = "buttonDisplayMenuAutoArrange";
+            this.buttonDisplayMenuAutoArrange.Size = new System.Drawing.Size(140, 36);
+            this.buttonDisplayMenuAutoArrange.Text = "전체 자동 배치";
+            this.buttonDisplayMenuAutoArrange.TabIndex = 33;
+            this.buttonDisplayMenuAutoArrange.UseVisualStyleBackColor = true;
+            this.buttonDisplayMenuAutoArrange.Click += new System.EventHandler(this.buttonDisplayMenuAutoArrange_Click);
+            // 
+            // buttonApplyOrderScreen
+            // 
+            this.buttonApplyOrderScreen.Location = new System.Drawing.Point(860, 516);
+            this.buttonApplyOrderScreen.Name = "buttonApplyOrderScreen";
+            this.buttonApplyOrderScreen.Size = new System.Drawing.Size(140, 36);
+            this.buttonApplyOrderScreen.Text = "주문 화면 적용";
+            this.buttonApplyOrderScreen.TabIndex = 34;
+            this.buttonApplyOrderScreen.UseVisualStyleBackColor = true;
+            this.buttonApplyOrderScreen.Click += new System.EventHandler(this.buttonApplyOrderScreen_Click);
             // 
             // labelPageGoodsCategory
             // 
@@ -1104,6 +1155,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.Controls.Add(this.panelGoods);
             this.Controls.Add(this.labelCategoryName);
             this.Controls.Add(this.buttonAutoArrangeGoods);
+            this.Controls.Add(this.buttonDisplayMenuAutoArrange);
+            this.Controls.Add(this.buttonApplyOrderScreen);
             this.Controls.Add(this.labelPageGoodsCategory);
             this.Controls.Add(this.labelPageGoods);
             this.Name = "FormSettingDisplayMenu";

@@ -1,0 +1,66 @@
+#!/usr/bin/env bash
+# Starts the program under Mono: builds it if needed, starts the stand-in server (stubs/server) in the
+# background, points the program's provisioning (app setting ProvisionBaseUrl) at it, starts Xvfb when
+# there is no $DISPLAY, and runs MELTETIX.exe with MONO_IOMAP=all. Arguments are handed to the program
+# (e.g. --log writes the program's log under ~/ModooPos/log).
+#
+#   STANDIN_ACCOUNT  account(s) the stand-in accepts, ID:PASSWORD[,ID:PASSWORD]  (default shop1:pass1)
+#   STANDIN_PORT     stand-in HTTP port (default 18080); STANDIN_ORDER_PORT order-server port (default 18081)
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+CONFIGURATION=${CONFIGURATION:-Release}
+APP_DIR=$ROOT/001_MELTETIX/bin/$CONFIGURATION/net48
+SERVER_EXE=$ROOT/stubs/server/bin/$CONFIGURATION/net48/StandInServer.exe
+export STANDIN_ACCOUNT=${STANDIN_ACCOUNT:-shop1:pass1}
+export STANDIN_PORT=${STANDIN_PORT:-18080}
+export STANDIN_ORDER_PORT=${STANDIN_ORDER_PORT:-18081}
+NOTIFY_PORT=${NOTIFY_PORT:-9090}
+
+for tool in mono dotnet; do
+    command -v "$tool" >/dev/null || { echo "start.sh: $tool is missing (see README: Install)" >&2; exit 1; }
+done
+
+if [ ! -f "$APP_DIR/MELTETIX.exe" ] || [ ! -f "$SERVER_EXE" ]; then
+    dotnet build "$ROOT/MELTETIX.sln" -c "$CONFIGURATION"
+fi
+
+PIDS=()
+cleanup() { for pid in "${PIDS[@]:-}"; do [ -n "$pid" ] && kill "$pid" 2>/dev/null || true; done; }
+trap cleanup EXIT
+
+listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+
+# stand-in server (left alone when one already answers on the port)
+if ! listening "$STANDIN_PORT"; then
+    mono "$SERVER_EXE" --port "$STANDIN_PORT" --order-port "$STANDIN_ORDER_PORT" --notify-port "$NOTIFY_PORT" &
+    PIDS+=($!)
+    for _ in $(seq 1 50); do listening "$STANDIN_PORT" && break; sleep 0.2; done
+    listening "$STANDIN_PORT" || { echo "start.sh: the stand-in server did not start" >&2; exit 1; }
+fi
+
+# provisioning from the stand-in: appSettings/ProvisionBaseUrl in the program's config file
+CONFIG=$APP_DIR/MELTETIX.exe.config
+BASE_URL="http://127.0.0.1:$STANDIN_PORT/"
+if grep -q 'key="ProvisionBaseUrl"' "$CONFIG"; then
+    sed -i "s#<add key=\"ProvisionBaseUrl\" value=\"[^\"]*\"#<add key=\"ProvisionBaseUrl\" value=\"$BASE_URL\"#" "$CONFIG"
+elif grep -q '<appSettings>' "$CONFIG"; then
+    sed -i "s#<appSettings>#<appSettings>\n        <add key=\"ProvisionBaseUrl\" value=\"$BASE_URL\" />#" "$CONFIG"
+else
+    sed -i "s#</configSections>#</configSections>\n    <appSettings>\n        <add key=\"ProvisionBaseUrl\" value=\"$BASE_URL\" />\n    </appSettings>#" "$CONFIG"
+fi
+
+# a screen
+if [ -z "${DISPLAY:-}" ]; then
+    command -v Xvfb >/dev/null || { echo "start.sh: no DISPLAY and no Xvfb (apt-get install -y xvfb)" >&2; exit 1; }
+    DISPLAY_NUMBER=${XVFB_DISPLAY:-99}
+    while [ -e "/tmp/.X$DISPLAY_NUMBER-lock" ]; do DISPLAY_NUMBER=$((DISPLAY_NUMBER + 1)); done
+    Xvfb ":$DISPLAY_NUMBER" -screen 0 1280x1024x24 -nolisten tcp &
+    PIDS+=($!)
+    export DISPLAY=":$DISPLAY_NUMBER"
+    for _ in $(seq 1 50); do [ -e "/tmp/.X11-unix/X$DISPLAY_NUMBER" ] && break; sleep 0.1; done
+    echo "start.sh: Xvfb on DISPLAY=$DISPLAY (screenshot: DISPLAY=$DISPLAY import -window root shot.png)"
+fi
+
+cd "$APP_DIR"
+MONO_IOMAP=all mono MELTETIX.exe "$@"
