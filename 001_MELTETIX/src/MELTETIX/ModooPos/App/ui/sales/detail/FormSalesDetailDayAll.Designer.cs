@@ -1289,7 +1289,7 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
             // 
             // imageListOrderShop
             // 
-            this.imageListOrderShop.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListOrderShop.ImageStream")));
+            this.imageListOrderShop.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageListOrderShop.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListOrderShop.Images.SetKeyName(0, "order_delivery.png");
             this.imageListOrderShop.Images.SetKeyName(1, "order_shop.png");
