@@ -195,7 +195,7 @@ namespace MELTETIX.ModooPos.App.common
         public bool EXCHANGE_BOX_AUTO_PAYMENT { get; set; }
         public bool EXCHANGE_BOX_ONLY_CASH_OPEN { get; set; }
         public int EXCHANGE_BOX_PRINTING_METHOD { get; set; }
-        public string EXCHANGE_BOX_PRINTER_PORT { get; set; }
+        public string EXCHANGE_BOX_PRINTER_PORT { get; set; } = string.Empty;
         public string EXCHANGE_BOX_PRINTER_SPEED { get; set; } = "9600";
         public int EXCHANGE_BOX_SLEEP_TIME { get; set; } = 100;
     }

@@ -43,10 +43,8 @@ namespace MELTETIX.ModooPos.App.ui
         {
             try
             {
-                TSalesClose lastSalesClose = _dao.getLastSalesClose();
-                if (lastSalesClose != null && StringUtils.isUse(lastSalesClose.sales_close_flag, false) == false)
+                if (loadOpenSalesClose())
                 {
-                    GlobalValue.SalesClose = lastSalesClose;
                     return 0;
                 }
 
@@ -77,6 +75,20 @@ namespace MELTETIX.ModooPos.App.ui
                 ToastsManager.toastsError(ex.Message, 10000);
             }
             return -99;
+        }
+
+        /// <summary>
+        /// 마감되지 않은 마지막 영업일을 현재 영업일로 읽습니다 (시작하면서 대시보드로 온 경우 아직 읽지 않았음).
+        /// </summary>
+        /// <returns>영업 중이면 true</returns>
+        private bool loadOpenSalesClose()
+        {
+            TSalesClose lastSalesClose = _dao.getLastSalesClose();
+            if (GlobalValue.IsMainPosMode && lastSalesClose != null && StringUtils.isUse(lastSalesClose.sales_close_flag, false) == false)
+            {
+                GlobalValue.SalesClose = lastSalesClose;
+            }
+            return GlobalValue.IsSalesOpened;
         }
 
         /// <summary>
@@ -128,7 +140,7 @@ namespace MELTETIX.ModooPos.App.ui
         /// </summary>
         private void buttonVaultCash_Click(object sender, EventArgs e)
         {
-            if (GlobalValue.IsSalesOpened == false)
+            if (loadOpenSalesClose() == false)
             {
                 ToastsManager.toastsInformation("영업 중이 아닙니다.", 5000);
                 return;
@@ -155,6 +167,11 @@ namespace MELTETIX.ModooPos.App.ui
         /// </summary>
         private void buttonWaitingNumber_Click(object sender, EventArgs e)
         {
+            if (loadOpenSalesClose() == false)
+            {
+                ToastsManager.toastsInformation("영업 중이 아닙니다.", 5000);
+                return;
+            }
             string salesDate = GlobalValue.SalesDate;
             int number = _dao.getNextTWaitingNumber(salesDate);
             if (number < 0 || _dao.insertTWaitingNumber(salesDate, number, null, null, 0, 0, 0, 0) < 0)

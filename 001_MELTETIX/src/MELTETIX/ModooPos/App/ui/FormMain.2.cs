@@ -531,6 +531,9 @@ namespace MELTETIX.ModooPos.App.ui
                 }
             }
 
+            // 배달대행사 - 연결
+            initDeliveryAgency();
+
             // Opening the dashboard returns early, so the order, remote-support and WebSocket
             // servers are not started here on that path. Their timers reconnect them later.
             if (GlobalValue.IsOrderPosMode || isNeedGotoDashbooard() || App.common.Settings.Data.operation_management.startup_login_show_dashboard)
@@ -570,9 +573,6 @@ namespace MELTETIX.ModooPos.App.ui
                     });
                 }
             }
-
-            // 배달대행사 - 연결
-            initDeliveryAgency();
 
             // 주문 서버 - 재연결
             initOrderServer();

@@ -2225,6 +2225,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
             // 
             this.comboBoxDataRetention.Location = new System.Drawing.Point(168, 10);
             this.comboBoxDataRetention.Name = "comboBoxDataRetention";
+            this.comboBoxDataRetention.Items.AddRange(new object[] { "1년", "2년", "3년", "4년", "5년" });
             this.comboBoxDataRetention.Size = new System.Drawing.Size(180, 25);
             this.comboBoxDataRetention.TabIndex = 127;
             this.comboBoxDataRetention.SelectedIndexChanged += new System.EventHandler(this.comboBoxDataRetention_SelectedIndexChanged);
