@@ -1,6 +1,7 @@
 // Stand-in for the vendor's account (acct) server: sign-in with the account the stand-in was started
 // with (others are refused), profile (subscription FREE only), goods and tables it keeps per account,
-// board, devices, texting, multi-VAN ratio; plus the state store the other stand-in parts share.
+// board, devices, texting, multi-VAN ratio, settings backups per product code, prepaid companies;
+// plus the state store the other stand-in parts share.
 // Not the real service; the state lives in memory (and in the --state JSON file when given).
 using System;
 using System.Collections.Generic;
@@ -30,6 +31,7 @@ namespace StandIn
         public List<JObject> coupon_uses = new List<JObject>();
         public int main_van = 100;
         public int sub_van = 0;
+        public Dictionary<string, JObject> setting_backups = new Dictionary<string, JObject>();
     }
 
     public class StoreData
@@ -44,6 +46,7 @@ namespace StandIn
         public List<JObject> relay = new List<JObject>();
         public Dictionary<string, JObject> nor_store = new Dictionary<string, JObject>();
         public List<JObject> stats = new List<JObject>();
+        public List<JObject> prepaid_companies = new List<JObject>();
         public int seq = 0;
     }
 
@@ -69,6 +72,13 @@ namespace StandIn
                 Data.board.Add(post(1, "스탠드인 서버 안내", "이 서버는 시험용 스탠드인입니다. 실제 서비스가 아닙니다.", "Y"));
                 Data.board.Add(post(1, "영업 마감 안내", "영업 마감 후 매출 자료를 확인하십시오.", "N"));
                 Data.board.Add(post(2, "자주 묻는 질문", "테이블 배치는 환경설정에서 바꿀 수 있습니다.", "N"));
+            }
+            if (Data.prepaid_companies.Count == 0)
+            {
+                foreach (string[] company in new[] { new[] { "BAEMIN", "배달의민족" }, new[] { "YOGIYO", "요기요" }, new[] { "COUPANGEATS", "쿠팡이츠" }, new[] { "DDANGYO", "땡겨요" } })
+                {
+                    Data.prepaid_companies.Add(new JObject { ["code_id"] = company[0], ["code_name"] = company[1], ["update_date"] = Program.Now() });
+                }
             }
             foreach (string id in Program.Accounts.Keys)
             {
@@ -130,6 +140,14 @@ namespace StandIn
             return !string.IsNullOrEmpty(token) && Data.tokens.TryGetValue(token, out user) ? user : null;
         }
 
+        /// <summary>
+        /// 선결제 업체 목록이 마지막으로 바뀐 시각 (프로필의 prepaid_update_date)
+        /// </summary>
+        public static string PrepaidUpdateDate()
+        {
+            return Data.prepaid_companies.Select(o => (string)o["update_date"]).DefaultIfEmpty(string.Empty).Max();
+        }
+
         public static Reply Envelope(object data, string message = "")
         {
             return Reply.Ok(new JObject { ["retcode"] = Store.Success, ["message"] = message, ["data"] = data == null ? JValue.CreateNull() : JToken.FromObject(data) });
@@ -147,7 +165,7 @@ namespace StandIn
     }
 
     /// <summary>
-    /// acct : 로그인, 프로필, 상품, 테이블, 게시판, 기기, 알림톡, 멀티밴
+    /// acct : 로그인, 프로필, 상품, 테이블, 게시판, 기기, 알림톡, 멀티밴, 설정 백업/복원, 선결제 업체
     /// </summary>
     public static class Acct
     {
@@ -200,7 +218,13 @@ namespace StandIn
             {
                 return Store.Envelope(new { default_main_van = 100, default_sub_van = 0, main_van = shop.main_van, sub_van = shop.sub_van, update_date = Store.Started.ToString("yyyy-MM-dd HH:mm:ss") });
             }
+            if (path == "information/prepaid-company" && get)
+            {
+                return Store.Envelope(new { last_update_date = Store.PrepaidUpdateDate(), prepaid_list = Store.Data.prepaid_companies });
+            }
             if (p.Length == 3 && p[0] == "device" && get) return devices(shop, p[1], p[2]);
+            if (path == "setting/backup" && post) return settingBackup(shop, user, call.Json());
+            if (p.Length == 3 && p[0] == "setting" && p[1] == "restore" && get) return settingRestore(shop, p[2]);
             if (path == "texting/send" && post) return texting(user, call.Json());
             return Reply.NotFound("unknown acct path: " + path);
         }
@@ -289,6 +313,7 @@ namespace StandIn
                 store_addr_long = Places.Shop.lon,
                 store_open_time = "09:00",
                 local_db_ver = 0,
+                prepaid_update_date = Store.PrepaidUpdateDate(),
                 device_pw_check_flag = "N",
                 is_connect_nor_server = "N",
                 use_rms_server = false,
@@ -517,6 +542,44 @@ namespace StandIn
             body["send_date"] = Program.Now();
             Store.Data.texting.Add(body);
             return Store.Envelope(null, "발송 요청 완료");
+        }
+
+        /// <summary>
+        /// 설정 데이터({"settings": {...}})를 계정의 제품(product_code)별 백업으로 저장합니다. 같은 제품의 이전 백업은 바뀝니다.
+        /// </summary>
+        private static Reply settingBackup(Shop shop, string user, JObject body)
+        {
+            string productCode = (string)body["product_code"];
+            JObject setting = body["user_setting_json"] as JObject;
+            if (string.IsNullOrEmpty(productCode))
+            {
+                return Store.Fail(400, -1, "제품 코드가 없습니다.");
+            }
+            if (!(setting?["settings"] is JObject))
+            {
+                return Store.Fail(400, -2, "백업할 설정 데이터가 없습니다.");
+            }
+            JObject saved = new JObject
+            {
+                ["device_id"] = (string)body["device_id"] ?? string.Empty,
+                ["product_code"] = productCode,
+                ["update_date"] = Program.Now(),
+                ["user_id"] = user,
+            };
+            JObject backup = (JObject)saved.DeepClone();
+            backup["user_setting_json"] = setting;
+            shop.setting_backups[productCode] = backup;
+            return Store.Envelope(saved);
+        }
+
+        private static Reply settingRestore(Shop shop, string productCode)
+        {
+            JObject backup;
+            if (!shop.setting_backups.TryGetValue(productCode, out backup))
+            {
+                return Store.Fail(200, -1, "클라우드에 백업된 설정 데이터가 없습니다.");
+            }
+            return Store.Envelope(backup);
         }
 
         /// <summary>
