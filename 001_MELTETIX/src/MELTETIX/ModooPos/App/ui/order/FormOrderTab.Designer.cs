@@ -45,16 +45,16 @@ namespace MELTETIX.ModooPos.App.ui.order
             this.panelTabs.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTabs.Location = new System.Drawing.Point(0, 0);
             this.panelTabs.Name = "panelTabs";
-            this.panelTabs.Padding = new System.Windows.Forms.Padding(4, 2, 4, 2);
-            this.panelTabs.Size = new System.Drawing.Size(1024, 46);
+            this.panelTabs.Padding = new System.Windows.Forms.Padding(4, 6, 4, 6);
+            this.panelTabs.Size = new System.Drawing.Size(1024, 56);
             this.panelTabs.TabIndex = 0;
             // 
             // flowLayoutPanelTabs
             // 
             this.flowLayoutPanelTabs.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.flowLayoutPanelTabs.Location = new System.Drawing.Point(4, 2);
+            this.flowLayoutPanelTabs.Location = new System.Drawing.Point(4, 6);
             this.flowLayoutPanelTabs.Name = "flowLayoutPanelTabs";
-            this.flowLayoutPanelTabs.Size = new System.Drawing.Size(776, 42);
+            this.flowLayoutPanelTabs.Size = new System.Drawing.Size(776, 44);
             this.flowLayoutPanelTabs.TabIndex = 0;
             this.flowLayoutPanelTabs.WrapContents = false;
             // 
@@ -62,11 +62,11 @@ namespace MELTETIX.ModooPos.App.ui.order
             // 
             this.buttonNewOrder.Dock = System.Windows.Forms.DockStyle.Right;
             this.buttonNewOrder.Font = new System.Drawing.Font("NanumBarunGothic", 11F);
-            this.buttonNewOrder.Location = new System.Drawing.Point(780, 2);
+            this.buttonNewOrder.Location = new System.Drawing.Point(780, 6);
             this.buttonNewOrder.Name = "buttonNewOrder";
             this.buttonNewOrder.NormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(183)))), ((int)(((byte)(7)))));
             this.buttonNewOrder.NormalTextColor = System.Drawing.Color.White;
-            this.buttonNewOrder.Size = new System.Drawing.Size(120, 42);
+            this.buttonNewOrder.Size = new System.Drawing.Size(120, 44);
             this.buttonNewOrder.TabIndex = 1;
             this.buttonNewOrder.TabStop = false;
             this.buttonNewOrder.Text = "+ 새 주문";
@@ -77,11 +77,11 @@ namespace MELTETIX.ModooPos.App.ui.order
             // 
             this.buttonHome.Dock = System.Windows.Forms.DockStyle.Right;
             this.buttonHome.Font = new System.Drawing.Font("NanumBarunGothic", 11F);
-            this.buttonHome.Location = new System.Drawing.Point(900, 2);
+            this.buttonHome.Location = new System.Drawing.Point(900, 6);
             this.buttonHome.Name = "buttonHome";
             this.buttonHome.NormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(117)))), ((int)(((byte)(142)))));
             this.buttonHome.NormalTextColor = System.Drawing.Color.White;
-            this.buttonHome.Size = new System.Drawing.Size(120, 42);
+            this.buttonHome.Size = new System.Drawing.Size(120, 44);
             this.buttonHome.TabIndex = 2;
             this.buttonHome.TabStop = false;
             this.buttonHome.Text = "주문목록";
@@ -91,17 +91,16 @@ namespace MELTETIX.ModooPos.App.ui.order
             // panelContent
             // 
             this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelContent.Location = new System.Drawing.Point(0, 46);
+            this.panelContent.Location = new System.Drawing.Point(0, 56);
             this.panelContent.Name = "panelContent";
-            this.panelContent.Size = new System.Drawing.Size(1024, 722);
+            this.panelContent.Size = new System.Drawing.Size(1024, 682);
             this.panelContent.TabIndex = 1;
             // 
             // FormOrderTab
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(236)))), ((int)(((byte)(240)))));
-            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.ClientSize = new System.Drawing.Size(1024, 738);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.panelTabs);
             this.Font = new System.Drawing.Font("NanumBarunGothic", 9F);

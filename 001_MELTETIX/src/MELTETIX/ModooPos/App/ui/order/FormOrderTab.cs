@@ -33,7 +33,34 @@ namespace MELTETIX.ModooPos.App.ui.order
             if (P != null)
             {
                 Size = P.ClientSize;
+                P.LocationChanged += parentPanel_BoundsChanged;
+                P.SizeChanged += parentPanel_BoundsChanged;
+                Load += (sender, e) => parentPanel_BoundsChanged(P, e);
+                FormClosed += (sender, e) =>
+                {
+                    P.LocationChanged -= parentPanel_BoundsChanged;
+                    P.SizeChanged -= parentPanel_BoundsChanged;
+                };
             }
+        }
+
+        /// <summary>
+        /// 주문화면이 열려 있는 동안 메인화면은 상단바를 숨깁니다(setVisibleActionBar(false)).
+        /// 메인화면이 부모 패널을 본문 자리(상단바 아래)에 놓을 때마다 숨겨진 상단바 자리까지 위로 넓혀,
+        /// 탭은 상단바 자리에, 주문화면(FormOrder)은 설계된 크기(1006x682) 그대로 본문 자리에 둡니다.
+        /// </summary>
+        private void parentPanel_BoundsChanged(object sender, EventArgs e)
+        {
+            Panel parent = sender as Panel;
+            if (parent == null || IsDisposed || Parent != parent)
+            {
+                return;
+            }
+            if (parent.Top > 0)
+            {
+                parent.Bounds = new Rectangle(parent.Left, 0, parent.Width, parent.Bottom);
+            }
+            Bounds = new Rectangle(Point.Empty, parent.ClientSize);
         }
 
         #region OrderTabInterface
@@ -132,7 +159,9 @@ namespace MELTETIX.ModooPos.App.ui.order
             _tabSequence++;
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
-            form.Dock = DockStyle.Fill;
+            // 주문화면은 설계된 크기 그대로 탭 아래 가운데에 둡니다.
+            form.Anchor = AnchorStyles.Top;
+            form.Location = new Point(Math.Max(0, (panelContent.ClientSize.Width - form.Width) / 2), 0);
             // 탭 구분값: FormOrder 가 CloseOrder(Text) 로 자신을 닫을 때 사용
             form.Text = string.Format("{0}#{1}", string.IsNullOrEmpty(caption) ? "주문" : caption, _tabSequence);
 
