@@ -191,6 +191,7 @@ namespace MELTETIX.ModooPos.App.ui
             // buttonMinimize
             // 
             this.buttonMinimize.FlatAppearance.BorderSize = 0;
+            this.buttonMinimize.ButtonImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.buttonMinimize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonMinimize.Location = new System.Drawing.Point(0, 0);
             this.buttonMinimize.Name = "buttonMinimize";
@@ -203,6 +204,7 @@ namespace MELTETIX.ModooPos.App.ui
             // buttonMaximize
             // 
             this.buttonMaximize.FlatAppearance.BorderSize = 0;
+            this.buttonMaximize.ButtonImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.buttonMaximize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonMaximize.Location = new System.Drawing.Point(46, 0);
             this.buttonMaximize.Name = "buttonMaximize";
@@ -215,6 +217,7 @@ namespace MELTETIX.ModooPos.App.ui
             // buttonRestore
             // 
             this.buttonRestore.FlatAppearance.BorderSize = 0;
+            this.buttonRestore.ButtonImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.buttonRestore.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonRestore.Location = new System.Drawing.Point(46, 0);
             this.buttonRestore.Name = "buttonRestore";
@@ -227,6 +230,7 @@ namespace MELTETIX.ModooPos.App.ui
             // buttonClose
             // 
             this.buttonClose.FlatAppearance.BorderSize = 0;
+            this.buttonClose.ButtonImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.buttonClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonClose.Location = new System.Drawing.Point(92, 0);
             this.buttonClose.Name = "buttonClose";
