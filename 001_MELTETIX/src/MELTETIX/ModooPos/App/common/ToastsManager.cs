@@ -130,8 +130,16 @@ namespace MELTETIX.ModooPos.App.common
             formToasts.Show();
         }
 
+        delegate void toastsShowMessageDelegate(FormToasts.ToastsType toastsType, string message, int aucoClose);
         public static void toastsShow(FormToasts.ToastsType toastsType, string message, int aucoClose = AutoClose)
         {
+            // 알림 창은 자동 닫힘 타이머와 함께 UI 스레드에서 만듭니다. 다른 스레드에서 시작한 타이머는
+            // 그 스레드에 메시지 루프가 없어 울리지 않으므로 알림 창이 닫히지 않습니다.
+            if (mBoundsForm != null && mBoundsForm.InvokeRequired)
+            {
+                mBoundsForm.Invoke(new toastsShowMessageDelegate(toastsShow), toastsType, message, aucoClose);
+                return;
+            }
             FormToasts formToasts = new FormToasts(toastsType, message, aucoClose);
             toastsShow(formToasts);
         }

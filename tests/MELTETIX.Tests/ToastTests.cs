@@ -1,0 +1,33 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.ui.common;
+using Xunit;
+
+namespace MELTETIX.Tests
+{
+    public sealed class ToastTests
+    {
+        [Fact]
+        public void AToastAskedForOnAnotherThreadClosesAfterItsTime()
+        {
+            using (var main = new Form())
+            {
+                main.Show();
+                ToastsManager.setBouns(main);
+                Task shown = Task.Run(() => ToastsManager.toastsInformation("알림 시간 확인", 300));
+                DateTime until = DateTime.Now.AddSeconds(5);
+                while (DateTime.Now < until && !(shown.IsCompleted && !Application.OpenForms.OfType<FormToasts>().Any()))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.True(shown.IsCompleted);
+                Assert.Empty(Application.OpenForms.OfType<FormToasts>());
+            }
+        }
+    }
+}
