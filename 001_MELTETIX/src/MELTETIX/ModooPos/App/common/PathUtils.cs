@@ -74,13 +74,15 @@ namespace MELTETIX.ModooPos.App.common
             return Path.Combine(getTempPath(), "cloud_backup");
         }
 
-        public static void CreateCBTempFolder()
+        // 클라우드 백업용 임시 폴더를 (없으면) 만들고 그 경로를 돌려준다.
+        public static string CreateCBTempFolder()
         {
             string folder = GetCBTempFolder();
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
             }
+            return folder;
         }
         #endregion
 

@@ -606,8 +606,7 @@ namespace QUADARIO.CydeNia.App.DataManage
                 //	DB 파일 정보
                 //------------------
                 string strFile = PathUtils.getDbFile();
-                PathUtils.CreateCBTempFolder();
-                string strTempFolder = PathUtils.GetCBTempFolder();
+                string strTempFolder = PathUtils.CreateCBTempFolder();
 
                 //------------------
                 //	파일 카피

@@ -557,8 +557,7 @@ namespace QUADARIO.CydeNia.App.DataManage
                 if (headerString == DataManageConst.MYBELL_CB_DOWNLOAD_FILE_HEADER)
                 {
                     //temp 파일 생성
-                    PathUtils.CreateCBTempFolder();
-                    string tempFolder = PathUtils.GetCBTempFolder();
+                    string tempFolder = PathUtils.CreateCBTempFolder();
                     string tempDownloadFilePath = Path.Combine(tempFolder, DataManageConst.CB_TEMP_FILE_NAME_DOWNLOAD);
                     if (File.Exists(tempDownloadFilePath))
                     {
