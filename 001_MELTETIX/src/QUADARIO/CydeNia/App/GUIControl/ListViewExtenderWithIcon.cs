@@ -5,64 +5,46 @@ using System.Windows.Forms;
 namespace QUADARIO.CydeNia.App.GUIControl
 {
     /// <summary>
-    /// 0번 열에는 항목의 ImageIndex에 해당하는 아이콘을 가운데 그리고, 나머지 열은 글자를 그린다.
-    /// gridPen이 있으면 칸 아래에 가로 줄을 긋는다.
+    /// 이 폴더의 열(ListViewButtonColumn 등)을 받는 아이콘 목록. 칸은 모두 MELTETIX.ModooPos.App.ui.extender.ListViewExtenderWithIcon이
+    /// 그리고(등록한 열의 칸은 그 열이 그린다), 이 클래스는 열의 마우스 올림, 눌림, 클릭을 받는다.
     /// </summary>
     public class ListViewExtenderWithIcon : ListViewExtender
     {
-        private readonly List<Image> _images;
-        private readonly StringFormatFlags _stringFormatFlags;
-        private readonly Pen _gridPen;
+        private readonly MELTETIX.ModooPos.App.ui.extender.ListViewExtenderWithIcon _drawer;
 
         public ListViewExtenderWithIcon(ListView listView, bool drawDefault = false, List<Image> images = null, StringFormatFlags stringFormatFlags = StringFormatFlags.NoWrap, Pen gridPen = null)
             : base(listView, drawDefault)
         {
-            _images = images;
-            _stringFormatFlags = stringFormatFlags;
-            _gridPen = gridPen;
+            _drawer = new MELTETIX.ModooPos.App.ui.extender.ListViewExtenderWithIcon(listView, drawDefault, images, stringFormatFlags, gridPen);
+        }
+
+        public new void AddColumn(ListViewColumn column)
+        {
+            base.AddColumn(column);
+            _drawer.AddColumn(new DrawnColumn(column));
         }
 
         protected override void OnDrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
-            ListViewColumn column = GetColumn(e.ColumnIndex);
-            if (column != null)
-            {
-                column.Draw(e);
-            }
-            else
-            {
-                using (SolidBrush back = new SolidBrush(e.Item.Selected ? SelectedBackColor : e.SubItem.BackColor))
-                {
-                    e.Graphics.FillRectangle(back, e.Bounds);
-                }
+            // 그리기는 _drawer가 한다.
+        }
 
-                if (e.ColumnIndex == 0 && _images != null && e.Item.ImageIndex >= 0 && e.Item.ImageIndex < _images.Count)
-                {
-                    Image image = _images[e.Item.ImageIndex];
-                    if (image != null)
-                    {
-                        e.Graphics.DrawImage(image, e.Bounds.X + (e.Bounds.Width - image.Width) / 2, e.Bounds.Y + (e.Bounds.Height - image.Height) / 2, image.Width, image.Height);
-                    }
-                }
-                else
-                {
-                    HorizontalAlignment align = ListView.Columns[e.ColumnIndex].TextAlign;
-                    using (StringFormat format = new StringFormat())
-                    using (SolidBrush brush = new SolidBrush(e.Item.Selected ? SelectedForeColor : e.SubItem.ForeColor))
-                    {
-                        format.Alignment = align == HorizontalAlignment.Left ? StringAlignment.Near : align == HorizontalAlignment.Right ? StringAlignment.Far : StringAlignment.Center;
-                        format.LineAlignment = StringAlignment.Center;
-                        format.Trimming = StringTrimming.EllipsisCharacter;
-                        format.FormatFlags = _stringFormatFlags;
-                        Rectangle bounds = Rectangle.Inflate(e.Bounds, -2, -2);
-                        e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, brush, bounds, format);
-                    }
-                }
+        /// <summary>
+        /// 이 폴더의 열을 _drawer에 등록하는 열. 칸 그리기를 그 열에 넘긴다.
+        /// </summary>
+        private class DrawnColumn : MELTETIX.Library.UIControls.extender.ListViewColumn
+        {
+            private readonly ListViewColumn _column;
+
+            public DrawnColumn(ListViewColumn column)
+                : base(column.ColumnIndex)
+            {
+                _column = column;
             }
 
-            if (_gridPen != null)
+            public override void Draw(DrawListViewSubItemEventArgs e)
             {
-                e.Graphics.DrawLine(_gridPen, e.Bounds.X, e.Bounds.Bottom - 1, e.Bounds.Right, e.Bounds.Bottom - 1);
+                _column.Draw(e);
             }
         }
     }
