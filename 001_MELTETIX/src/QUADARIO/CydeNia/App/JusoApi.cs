@@ -5,24 +5,17 @@ using System.Net;
 using System.Text;
 using Newtonsoft.Json;
 using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.model.juso;
 using MELTETIX.ModooPos.App.prvision;
 
 namespace QUADARIO.CydeNia.App
 {
     /// <summary>
-    /// 주소 검색 API (provision 의 juso 주소). Load 는 입력 주소로 검색하여 첫 결과의 도로명/지번 주소와 우편번호를 채웁니다.
+    /// 주소 검색 API (provision 의 juso 주소). search 는 검색 결과 목록을 돌려주고, Load 는 입력 주소로 검색하여
+    /// 첫 결과의 도로명/지번 주소와 우편번호를 채웁니다.
     /// </summary>
     public class JusoApi
     {
-        private class JusoItem
-        {
-            public string roadAddr { get; set; }
-            public string jibunAddr { get; set; }
-            public string zipNo { get; set; }
-            public string rn { get; set; }
-            public string emdNm { get; set; }
-        }
-
         private class JusoCommon
         {
             public string errorCode { get; set; }
@@ -33,7 +26,7 @@ namespace QUADARIO.CydeNia.App
         private class JusoResults
         {
             public JusoCommon common { get; set; }
-            public List<JusoItem> juso { get; set; }
+            public List<JusoData> juso { get; set; }
         }
 
         private class JusoResponse
@@ -110,6 +103,34 @@ namespace QUADARIO.CydeNia.App
         }
 
         /// <summary>
+        /// 검색어로 주소를 검색하여 countPerPage 건까지 돌려줍니다. 검색 API 가 오류 코드를 돌려주면
+        /// "주소 검색 : 코드 - 메시지" 를 담은 예외를, 통신에 실패하면 그 예외를 던집니다.
+        /// </summary>
+        public static List<JusoData> search(string keyword, int countPerPage)
+        {
+            string query = string.Format("addrLinkApi.do?currentPage=1&countPerPage={0}&resultType=json&keyword={1}", countPerPage, Uri.EscapeDataString(keyword));
+            string baseUrl = ProvisionManager.Provision.juso;
+            Uri url = new Uri(new Uri(baseUrl.EndsWith("/") ? baseUrl : baseUrl + "/"), query);
+
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = "GET";
+            request.Timeout = 10 * 1000;
+            string text;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                text = reader.ReadToEnd();
+            }
+
+            JusoResponse jusoResponse = JsonConvert.DeserializeObject<JusoResponse>(text);
+            if (jusoResponse?.results?.common != null && jusoResponse.results.common.errorCode != null && jusoResponse.results.common.errorCode != "0")
+            {
+                throw new Exception(string.Format("주소 검색 : {0} - {1}", jusoResponse.results.common.errorCode, jusoResponse.results.common.errorMessage));
+            }
+            return jusoResponse?.results?.juso ?? new List<JusoData>();
+        }
+
+        /// <summary>
         /// 주소를 검색하여 첫 결과로 멤버를 채웁니다. 결과가 없거나 실패하면 false (멤버는 빈 문자열).
         /// </summary>
         public bool Load(string address1, string address2, string addressType)
@@ -122,27 +143,8 @@ namespace QUADARIO.CydeNia.App
                 {
                     return false;
                 }
-                string query = string.Format("addrLinkApi.do?currentPage=1&countPerPage=10&resultType=json&keyword={0}", Uri.EscapeDataString(keyword));
-                string baseUrl = ProvisionManager.Provision.juso;
-                Uri url = new Uri(new Uri(baseUrl.EndsWith("/") ? baseUrl : baseUrl + "/"), query);
-
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = "GET";
-                request.Timeout = 10 * 1000;
-                string text;
-                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                {
-                    text = reader.ReadToEnd();
-                }
-
-                JusoResponse jusoResponse = JsonConvert.DeserializeObject<JusoResponse>(text);
-                if (jusoResponse?.results?.common != null && jusoResponse.results.common.errorCode != null && jusoResponse.results.common.errorCode != "0")
-                {
-                    Log.Error(string.Format("주소 검색 : {0} - {1}", jusoResponse.results.common.errorCode, jusoResponse.results.common.errorMessage));
-                    return false;
-                }
-                JusoItem juso = (jusoResponse?.results?.juso?.Count ?? 0) > 0 ? jusoResponse.results.juso[0] : null;
+                List<JusoData> list = search(keyword, 10);
+                JusoData juso = list.Count > 0 ? list[0] : null;
                 if (juso == null)
                 {
                     return false;

@@ -2,18 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using MELTETIX.Library.UIControls.form;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.juso;
-using MELTETIX.ModooPos.App.prvision;
 using MELTETIX.ModooPos.App.ui.extender;
 using MELTETIX.ModooPos.App.ui.order;
 using QUADARIO.CydeNia.App.Model;
@@ -38,23 +33,6 @@ namespace MELTETIX.ModooPos.App.ui.popup.address
 
         // 배달 건물로 등록된 배달 지역의 구분 값
         private const string BUILDING_SEPARATE = "1024";
-
-        private class JusoResults
-        {
-            public JusoCommon common { get; set; }
-            public List<JusoData> juso { get; set; }
-        }
-
-        private class JusoCommon
-        {
-            public string errorCode { get; set; }
-            public string errorMessage { get; set; }
-        }
-
-        private class JusoResponse
-        {
-            public JusoResults results { get; set; }
-        }
 
         private readonly Inputfrm _inputFrm;
         private readonly bool _searchCurrentAddress;
@@ -150,28 +128,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.address
             Cursor = Cursors.WaitCursor;
             try
             {
-                string query = string.Format("addrLinkApi.do?currentPage=1&countPerPage=50&resultType=json&keyword={0}", Uri.EscapeDataString(keyword));
-                string baseUrl = ProvisionManager.Provision.juso;
-                Uri url = new Uri(new Uri(baseUrl.EndsWith("/") ? baseUrl : baseUrl + "/"), query);
-
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = "GET";
-                request.Timeout = 10 * 1000;
-                string text;
-                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                {
-                    text = reader.ReadToEnd();
-                }
-
-                JusoResponse jusoResponse = JsonConvert.DeserializeObject<JusoResponse>(text);
-                if (jusoResponse?.results?.common?.errorCode != null && jusoResponse.results.common.errorCode != "0")
-                {
-                    ToastsManager.toastsError(string.Format("주소 검색 : {0}", jusoResponse.results.common.errorMessage), 5000);
-                    return;
-                }
-
-                List<AddressSearchData> list = (jusoResponse?.results?.juso ?? new List<JusoData>())
+                List<AddressSearchData> list = QUADARIO.CydeNia.App.JusoApi.search(keyword, 50)
                     .Select(j => new AddressSearchData() { juso = j, roadNameAddress = j.roadAddr, landLotBasedAddress = j.jibunAddr })
                     .ToList();
                 fillAddressList(list);
