@@ -7,8 +7,8 @@ using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.openapi;
 using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.model.openapi.acct.response;
+using MELTETIX.ModooPos.App.openapi;
 using MELTETIX.ModooPos.App.openapi.acct;
-using Newtonsoft.Json;
 
 namespace MELTETIX.ModooPos.App.common
 {
@@ -63,11 +63,10 @@ namespace MELTETIX.ModooPos.App.common
         /// </summary>
         public static RestApiResult<T> callApiPostMultipart<T>(Uri url, Dictionary<string, string> parameters, string filePathName, string fileParameterName, int timeout = 60)
         {
-            RestApiResult<T> result = new RestApiResult<T>();
+            string boundary = "----" + DateTime.Now.Ticks.ToString("x");
+            byte[] body;
             try
             {
-                string boundary = "----" + DateTime.Now.Ticks.ToString("x");
-                byte[] body;
                 using (MemoryStream stream = new MemoryStream())
                 {
                     if (parameters != null)
@@ -83,48 +82,13 @@ namespace MELTETIX.ModooPos.App.common
                     writeText(stream, string.Format("\r\n--{0}--\r\n", boundary));
                     body = stream.ToArray();
                 }
-
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = "POST";
-                request.Accept = "application/json";
-                request.ContentType = "multipart/form-data; boundary=" + boundary;
-                request.Timeout = (timeout > 0 ? timeout : 60) * 1000;
-                request.ContentLength = body.Length;
-                using (Stream requestStream = request.GetRequestStream())
-                {
-                    requestStream.Write(body, 0, body.Length);
-                }
-
-                HttpWebResponse response;
-                try
-                {
-                    response = (HttpWebResponse)request.GetResponse();
-                }
-                catch (WebException we) when (we.Response is HttpWebResponse)
-                {
-                    response = (HttpWebResponse)we.Response;
-                }
-
-                using (response)
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                {
-                    string text = reader.ReadToEnd();
-                    result.StatusCode = response.StatusCode;
-                    result.message = response.StatusCode == HttpStatusCode.OK ? string.Empty : (string.IsNullOrEmpty(text) ? response.StatusDescription : text);
-                    if (!string.IsNullOrEmpty(text) && response.StatusCode == HttpStatusCode.OK)
-                    {
-                        result.response = JsonConvert.DeserializeObject<T>(text);
-                    }
-                }
             }
             catch (Exception e)
             {
                 Log.Error(string.Format("callApiPostMultipart {0} : {1}", url, e.Message));
-                result.StatusCode = HttpStatusCode.ExpectationFailed;
-                result.message = e.Message;
-                result.response = default(T);
+                return new RestApiResult<T>() { StatusCode = HttpStatusCode.ExpectationFailed, message = e.Message };
             }
-            return result;
+            return OpenApi.callApi<RestApiResult<T>, T>("POST", url, null, body, "multipart/form-data; boundary=" + boundary, timeout);
         }
 
         // 선결제 업체 공통코드 그룹

@@ -18,12 +18,12 @@ namespace MELTETIX.ModooPos.App.openapi
     {
         public static RestApiResult<T> callApiGet<T>(Uri url, Dictionary<string, string> headers = null, int timeout = 60)
         {
-            return callApi<T>("GET", url, headers, null, null, timeout);
+            return callApi<RestApiResult<T>, T>("GET", url, headers, null, null, timeout);
         }
 
         public static RestApiResult<T> callApiDelete<T>(Uri url, Dictionary<string, string> headers = null, int timeout = 60)
         {
-            return callApi<T>("DELETE", url, headers, null, null, timeout);
+            return callApi<RestApiResult<T>, T>("DELETE", url, headers, null, null, timeout);
         }
 
         /// <summary>
@@ -31,17 +31,17 @@ namespace MELTETIX.ModooPos.App.openapi
         /// </summary>
         public static RestApiResult<T> callApiPost<T>(Uri url, Dictionary<string, string> parameters, byte[] body, Dictionary<string, string> headers = null, int timeout = 60)
         {
-            return callApi<T>("POST", appendQuery(url, parameters), headers, body, "application/octet-stream", timeout);
+            return callApi<RestApiResult<T>, T>("POST", appendQuery(url, parameters), headers, body, "application/octet-stream", timeout);
         }
 
         public static RestApiResult<T> callApiPostJson<T>(Uri url, Dictionary<string, string> headers, object body, int timeout = 60)
         {
-            return callApi<T>("POST", url, headers, toJsonBytes(body), "application/json; charset=utf-8", timeout);
+            return callApi<RestApiResult<T>, T>("POST", url, headers, toJsonBytes(body), "application/json; charset=utf-8", timeout);
         }
 
         public static RestApiResult<T> callApiPutJson<T>(Uri url, Dictionary<string, string> headers, object body, int timeout = 60)
         {
-            return callApi<T>("PUT", url, headers, toJsonBytes(body), "application/json; charset=utf-8", timeout);
+            return callApi<RestApiResult<T>, T>("PUT", url, headers, toJsonBytes(body), "application/json; charset=utf-8", timeout);
         }
 
         public static Dictionary<string, string> authorizationHeader(string authorization)
@@ -87,9 +87,12 @@ namespace MELTETIX.ModooPos.App.openapi
             return Encoding.UTF8.GetBytes(json);
         }
 
-        private static RestApiResult<T> callApi<T>(string method, Uri url, Dictionary<string, string> headers, byte[] body, string contentType, int timeout)
+        /// <summary>
+        /// body 가 null 이 아니면 contentType 으로 보냅니다. 결과는 TResult (RestApiResult 또는 그 파생 형식) 로 돌려줍니다.
+        /// </summary>
+        public static TResult callApi<TResult, T>(string method, Uri url, Dictionary<string, string> headers, byte[] body, string contentType, int timeout) where TResult : RestApiResult<T>, new()
         {
-            RestApiResult<T> result = new RestApiResult<T>();
+            TResult result = new TResult();
             try
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
