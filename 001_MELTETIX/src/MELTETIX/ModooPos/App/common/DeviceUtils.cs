@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Linq;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using AppSettings = MELTETIX.ModooPos.App.Properties.Settings;
 
 namespace MELTETIX.ModooPos.App.common
 {
@@ -41,26 +40,8 @@ namespace MELTETIX.ModooPos.App.common
         /// </summary>
         public static string getFirstNotUsePortName()
         {
-            AppSettings settings = AppSettings.Default;
             HashSet<string> used = new HashSet<string>(getPortNames(), StringComparer.OrdinalIgnoreCase);
-            foreach (string port in new[] {
-                settings.DELIVERY_APP_BAEMIN_IN, settings.DELIVERY_APP_BAEMIN_OUT,
-                settings.DELIVERY_APP_YOGIYO_IN, settings.DELIVERY_APP_YOGIYO_OUT,
-                settings.DELIVERY_APP_COUPANGEATS_IN, settings.DELIVERY_APP_COUPANGEATS_OUT,
-                settings.DELIVERY_APP_DDANGYO_IN, settings.DELIVERY_APP_DDANGYO_OUT,
-                settings.DELIVERY_APP_SPECIAL_DELIVERY_IN, settings.DELIVERY_APP_SPECIAL_DELIVERY_OUT,
-                settings.ORDER_APP_ANALYSIS_IN, settings.ORDER_APP_ANALYSIS_OUT })
-            {
-                if (!string.IsNullOrEmpty(port))
-                {
-                    used.Add(port);
-                }
-            }
-            Settings.Data.OrderApp.APPS?.ForEach(o =>
-            {
-                if (!string.IsNullOrEmpty(o.PortIn)) used.Add(o.PortIn);
-                if (!string.IsNullOrEmpty(o.PortOut)) used.Add(o.PortOut);
-            });
+            used.UnionWith(NF.Daemon.VirtualSerialPort.SerialPortUtils.getUseOrderAppPorts());
 
             for (int number = 1; number <= 255; number++)
             {
