@@ -2,7 +2,9 @@
 // over BXLPAPI.dll) and LKPrint (the LK-P printer SDK class over LKPOS.dll). Instead of driving a
 // printer they write what they are sent, as text, to one file per print job in the folder named by
 // the PRINTER_OUTPUT_DIR environment variable (default: <temp>/printer-output). Each file is named
-// after the printer and the time the job started.
+// after the printer and the time the job started. The program prints each job on its own thread,
+// so the connection and the open job are kept per thread: a job started on one thread is written
+// and ended only by that thread, and two jobs printing at once stay apart.
 using System;
 using System.IO;
 using System.Text;
@@ -36,7 +38,13 @@ namespace Vendor.StandIn
             {
                 safeName = safeName.Replace(c, '_');
             }
-            string path = Path.Combine(Folder, string.Format("{0}-{1:yyyyMMdd-HHmmss-fff}.txt", safeName, DateTime.Now));
+            string name = string.Format("{0}-{1:yyyyMMdd-HHmmss-fff}", safeName, DateTime.Now);
+            string path = Path.Combine(Folder, name + ".txt");
+            // A job started in the same millisecond as the one before it gets a numbered name of its own.
+            for (int n = 2; File.Exists(path); n++)
+            {
+                path = Path.Combine(Folder, string.Format("{0}-{1}.txt", name, n));
+            }
             _writer = new StreamWriter(path, false, new UTF8Encoding(false));
             return path;
         }
@@ -67,8 +75,10 @@ public static class BXLAPI
     const string CONTROL_FONT = "FontControl";
     const string CONTROL_CUT = "P";
 
-    static readonly Vendor.StandIn.PrintJobFile _job = new Vendor.StandIn.PrintJobFile();
-    static string _printerName;
+    [ThreadStatic] static Vendor.StandIn.PrintJobFile _threadJob;
+    [ThreadStatic] static string _printerName;
+
+    static Vendor.StandIn.PrintJobFile _job => _threadJob ?? (_threadJob = new Vendor.StandIn.PrintJobFile());
 
     public static bool ConnectPrinter(string printerName)
     {
@@ -165,8 +175,10 @@ public static class LKPrint
     const int LK_SUCCESS = 0;
     const int LK_FAIL = -1;
 
-    static readonly Vendor.StandIn.PrintJobFile _job = new Vendor.StandIn.PrintJobFile();
-    static string _portName;
+    [ThreadStatic] static Vendor.StandIn.PrintJobFile _threadJob;
+    [ThreadStatic] static string _portName;
+
+    static Vendor.StandIn.PrintJobFile _job => _threadJob ?? (_threadJob = new Vendor.StandIn.PrintJobFile());
 
     public static int OpenPort(string portName, int portType)
     {

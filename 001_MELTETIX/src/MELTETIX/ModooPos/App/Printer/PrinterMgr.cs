@@ -257,6 +257,8 @@ namespace MELTETIX.ModooPos.App.Printer
                     }
                     break;
             }
+            // 소멸자가 다시 부를 때 다른 인쇄 작업의 연결을 끊지 않도록 한 번만 해제한다.
+            mIsConnected = false;
         }
 
 

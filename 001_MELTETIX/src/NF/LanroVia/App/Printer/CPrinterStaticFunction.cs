@@ -1357,26 +1357,19 @@ namespace MELTETIX.ModooPos.App.Printer
                             break;
                         case EPRINT_PROCESS_MODE.FIRST_PRINT_NO_PREVIEW__SALES_CLOSE:
                             {
-                                Program.gPrintMgrList[printIndex].T_StartPrint(false);
-                                
+                                // 정산서 인쇄는 인쇄 시작과 끝을 스스로 한다.
                                 SalesCloseEx SalesCloseEx = (SalesCloseEx)param.m_ParamDic.m_Dic["SalesCloseEx"];
                                 List<SalesCloseDeliverMan> listSalesCloseDeliverMan = (List<SalesCloseDeliverMan>)param.m_ParamDic.m_Dic["SalesCloseDeliverMan"];
                                 Program.gPrintMgrList[printIndex].PrintSalesClose(SalesCloseEx, listSalesCloseDeliverMan);
-
-                                Program.gPrintMgrList[printIndex].T_EndPrint();
                             }
                             break;
                         case EPRINT_PROCESS_MODE.FIRST_PRINT_NO_PREVIEW__SALES_CLOSE_ITEM:
                             {
-                                Program.gPrintMgrList[printIndex].T_StartPrint(false);
-
                                 SalesCloseItem salesCloseItem = (SalesCloseItem)param.m_ParamDic.m_Dic["SalesCloseItem"];
                                 List<SalesCloseDeliverMan> listSalesCloseDeliverMan = (List<SalesCloseDeliverMan>)param.m_ParamDic.m_Dic["SalesCloseDeliverMan"];
                                 string posSeqNo;
 
                                 Program.gPrintMgrList[printIndex].printSalesCloseItem(salesCloseItem, listSalesCloseDeliverMan, out posSeqNo);
-
-                                Program.gPrintMgrList[printIndex].T_EndPrint();
                             }
                             break;
                         case EPRINT_PROCESS_MODE.FIRST_PRINT_NO_PREVIEW__TEST:
