@@ -575,6 +575,9 @@ namespace MELTETIX.ModooPos.App.ui.order {
                 //주문일시
                 this._order.ORDER_DATE = DateTime.Now;
 
+                //대기번호는 새로 받는다 (주문 이력에서 불러온 주문의 번호를 쓰지 않는다)
+                this._order.ORDER_WAITING_NO = null;
+
                 //영업일자
                 if(string.IsNullOrEmpty(this._order.SALES_DATE)) {
                     this._order.SALES_DATE = GlobalValue.SalesDate;
@@ -632,7 +635,8 @@ namespace MELTETIX.ModooPos.App.ui.order {
             this._order.PAYMENT_METHOD = paymethod == "T" ? string.Empty : paymethod;
             this._order.ORDER_PAY_TYPE = OrderUtils.isPaymentMethodPrepayment(this._order.PAYMENT_METHOD) ? "prepay" : "afterpay";
             this._order.AMOUNT = (int)this.calculateTotalAmount(this._order.OrderGoodsList);
-            this._order.PAYMENT = (int)calculateTotalPayment(this._order.OrderGoodsList);
+            // 결제 금액에서 주문 할인과 사용 포인트를 뺀다 (매장 주문 저장과 같이)
+            this._order.PAYMENT = (int)calculateTotalPayment(this._order.OrderGoodsList) - this._order.DiscountTotalAmount - this._order.MPAIDPOINT;
 
             this._order.ORDER_TYPE = "D";
             // An order that already has a status keeps it; only an empty status becomes "S".

@@ -101,8 +101,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
                 return;
             }
 
-            // 주류 금액에는 포인트를 사용할 수 없다.
-            if (point > _totalPayment - discountAmount - _alcoholAmount)
+            // 주류 금액에는 포인트를 사용할 수 없다. (포인트를 쓸 때만 본다)
+            if (point > 0 && point > _totalPayment - discountAmount - _alcoholAmount)
             {
                 ToastsManager.toastsInformation(string.Format("포인트는 주류 금액({0:#,##0}원)을 뺀 금액까지 사용할 수 있습니다.", _alcoholAmount), 5000);
                 return;

@@ -39,6 +39,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             this.buttonPrintOrder = new System.Windows.Forms.Button();
             this.buttonPrintReceipt = new System.Windows.Forms.Button();
             this.buttonCancelOrder = new System.Windows.Forms.Button();
+            this.buttonModifyOrder = new System.Windows.Forms.Button();
             this.buttonClose = new System.Windows.Forms.Button();
             this.panelTitle.SuspendLayout();
             this.SuspendLayout();
@@ -164,6 +165,17 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             this.buttonCancelOrder.UseVisualStyleBackColor = true;
             this.buttonCancelOrder.Click += new System.EventHandler(this.buttonCancelOrder_Click);
             // 
+            // buttonModifyOrder
+            // 
+            this.buttonModifyOrder.Font = new System.Drawing.Font("맑은 고딕", 11F, System.Drawing.FontStyle.Bold);
+            this.buttonModifyOrder.Location = new System.Drawing.Point(180, 640);
+            this.buttonModifyOrder.Name = "buttonModifyOrder";
+            this.buttonModifyOrder.Size = new System.Drawing.Size(160, 52);
+            this.buttonModifyOrder.TabIndex = 12;
+            this.buttonModifyOrder.Text = "주문 수정";
+            this.buttonModifyOrder.UseVisualStyleBackColor = true;
+            this.buttonModifyOrder.Click += new System.EventHandler(this.buttonModifyOrder_Click);
+            // 
             // buttonClose
             // 
             this.buttonClose.Font = new System.Drawing.Font("맑은 고딕", 11F);
@@ -182,6 +194,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(520, 708);
             this.Controls.Add(this.buttonClose);
+            this.Controls.Add(this.buttonModifyOrder);
             this.Controls.Add(this.buttonCancelOrder);
             this.Controls.Add(this.buttonPrintReceipt);
             this.Controls.Add(this.buttonPrintOrder);
@@ -216,6 +229,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
         private System.Windows.Forms.Button buttonPrintOrder;
         private System.Windows.Forms.Button buttonPrintReceipt;
         private System.Windows.Forms.Button buttonCancelOrder;
+        private System.Windows.Forms.Button buttonModifyOrder;
         private System.Windows.Forms.Button buttonClose;
     }
 }

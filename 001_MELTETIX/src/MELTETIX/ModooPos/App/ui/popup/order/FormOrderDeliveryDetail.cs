@@ -3,13 +3,12 @@ using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.Printer;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Payment;
 
 namespace MELTETIX.ModooPos.App.ui.popup.order
 {
     /// <summary>
     /// 배달 주문 상세. 고객, 주소, 배달원, 배달 시간, 주문 상품과 결제 정보를 보여 주고
-    /// 배달 완료(완료된 주문은 결제 수단 변경), 배달 전표 / 영수증 인쇄, 주문(결제) 취소를 할 수 있다.
+    /// 배달 완료(완료된 주문은 결제 수단 변경), 배달 전표 / 영수증 인쇄, 주문 수정, 주문(결제) 취소를 할 수 있다.
     /// </summary>
     public partial class FormOrderDeliveryDetail : FormOrderDetailBase
     {
@@ -33,7 +32,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             {
                 textBoxOrder.Text = string.Empty;
                 ToastsManager.toastsError(string.Format("주문 정보를 확인 할 수 없습니다.\r\n주문번호 : {0}", _orderNo), 5000);
-                buttonComplete.Enabled = buttonPrintOrder.Enabled = buttonPrintReceipt.Enabled = buttonCancelOrder.Enabled = false;
+                buttonComplete.Enabled = buttonPrintOrder.Enabled = buttonPrintReceipt.Enabled = buttonCancelOrder.Enabled = buttonModifyOrder.Enabled = false;
                 return;
             }
             _order.OrderGoodsList = _dao.V2SelectOrderGoods(_order);
@@ -53,6 +52,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             buttonComplete.Text = OrderUtils.isCompletedOrder(_order) ? "결제수단 변경" : "배달 완료";
             buttonComplete.Enabled = !canceled;
             buttonCancelOrder.Enabled = !canceled;
+            buttonModifyOrder.Enabled = true;
         }
 
         private void buttonComplete_Click(object sender, EventArgs e)
@@ -70,10 +70,15 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.FIRST_PRINT_ONE_OPTION__DELIVERY_RECEIPT, _order.ORDER_UUID, _order.ORDER_NO, null);
         }
 
+        private void buttonModifyOrder_Click(object sender, EventArgs e)
+        {
+            OrderUtils.editOrder(this, _dao, _order.ORDER_NO, false);
+            refreshOrder();
+        }
+
         private void buttonCancelOrder_Click(object sender, EventArgs e)
         {
-            CPaymentMgr.CancelDeliveryOrderOrPayment(_order.ORDER_NO, _dao, new CPaymentMgr(this, false));
-            refreshOrder();
+            cancelOrderWithPayment();
         }
     }
 }

@@ -17,6 +17,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
     {
         protected readonly DaoBaseCRM _dao = new DaoBaseCRM();
         protected Order _order;
+        private bool _cancelOrderAfterPayment;
 
         /// <summary>
         /// 주문을 DB 에서 다시 읽어 화면에 보인다.
@@ -46,6 +47,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
 
         /// <summary>
         /// 결제를 취소하고 주문을 취소한다. 주문까지 취소되면 창을 닫는다.
+        /// 키오스크 / 오더탭 주문은 결제와 함께 주문을 취소하고, 포스 주문은 남은 결제를 먼저 취소한 뒤
+        /// (단말기 취소는 작업이 끝난 뒤) 메인 화면의 주문 취소로 주문을 취소한다.
         /// </summary>
         protected void cancelOrderWithPayment()
         {
@@ -53,11 +56,51 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             {
                 return;
             }
-            new CPaymentMgr(this, true).CancelPaymentWithOrder(_dao, _order.ORDER_NO);
+            if (OrderUtils.isKioskOrder(_order) || OrderUtils.isOrderTabOrder(_order))
+            {
+                new CPaymentMgr(this, true).CancelPaymentWithOrder(_dao, _order.ORDER_NO);
+            }
+            else if (hasPayment())
+            {
+                _cancelOrderAfterPayment = true;
+                new CPaymentMgr(this, false).CancelPayment(_dao, _order.ORDER_NO);
+                if (!hasPayment())
+                {
+                    cancelOrder();
+                    return;
+                }
+            }
+            else
+            {
+                cancelOrder();
+                return;
+            }
             if (!IsDisposed)
             {
                 refreshOrder();
             }
+        }
+
+        private bool hasPayment()
+        {
+            return (_dao.SelectPaymentDetailList_ExcludeCancel(_order.ORDER_NO)?.Count ?? 0) > 0;
+        }
+
+        private void cancelOrder()
+        {
+            _cancelOrderAfterPayment = false;
+            if (IsDisposed || GlobalValue.FormMain == null)
+            {
+                return;
+            }
+            // 단말기 없이 취소한 결제(현금)는 주문도 함께 취소되어 있다.
+            if (OrderUtils.isCanceledOrder(OrderUtils.getOrder(_dao, _order.ORDER_NO))
+                || GlobalValue.FormMain.orderCancel(_order.ORDER_NO, true, true) == 0)
+            {
+                close(DialogResult.OK);
+                return;
+            }
+            refreshOrder();
         }
 
         protected void buttonClose_Click(object sender, EventArgs e)
@@ -79,6 +122,10 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
                 case EPaymentCallBack.CANCEL_WORKER_THREAD_COMPLETED:
                     CPaymentMgr.SetDoNotRelease(false);
                     CPaymentMgr.ReleaseDeviceModule();
+                    if (_cancelOrderAfterPayment && !hasPayment())
+                    {
+                        cancelOrder();
+                    }
                     break;
             }
         }

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MELTETIX.ModooPos.App;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.model.openapi.acct.data;
+using MELTETIX.ModooPos.App.Printer;
+using MELTETIX.ModooPos.App.ui.order;
+using MELTETIX.ModooPos.App.ui.popup.order;
+using QUADARIO.CydeNia.App.Model;
+using QUADARIO.CydeNia.App.V2.Model;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// Issue 18 part A: the order detail's cancel, its prints, the discount dialog, the waiting number of a re-order and
+    /// the printer jobs, through the forms' handlers and the managers they call, on a fresh copy of the template DB.
+    /// Printers write to the BXLAPI stand-in's folder (PRINTER_OUTPUT_DIR). HOME must be a temporary directory (test.sh).
+    /// </summary>
+    public sealed class OrderCancelPrintDiscountTests : IDisposable
+    {
+        private const string Day = "20261215";
+        private static bool _dbReady;
+        private readonly DaoBaseCRM _dao;
+        private readonly string _printDir = Path.Combine(Path.GetTempPath(), "h18-print-" + Guid.NewGuid().ToString("N"));
+        private readonly Timer _dialogWatch = new Timer { Interval = 100 };
+        private readonly List<string> _dialogs = new List<string>();
+
+        public OrderCancelPrintDiscountTests()
+        {
+            // Each modal question is answered Yes (OK) and its text noted.
+            _dialogWatch.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    _dialogs.Add(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            _dialogWatch.Start();
+            if (!_dbReady)
+            {
+                string dbFile = PathUtils.getDbFile();
+                Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the tests replace " + dbFile);
+                Directory.CreateDirectory(PathUtils.getContentsPath());
+                File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
+                Assert.Equal(0, new DBMigration().doMigration(out string message));
+                _dbReady = true;
+            }
+            GlobalValue.LoginData = new LoginData { device_no = "01" };
+            GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
+            Environment.SetEnvironmentVariable("PRINTER_OUTPUT_DIR", _printDir);
+            Settings.Data.Print.PRINTER_DATA_LIST[0].PRINTER_SELECT_NAME = "BIXOLON SRP-350";
+            _dao = new DaoBaseCRM();
+        }
+
+        public void Dispose()
+        {
+            _dialogWatch.Dispose();
+            GlobalValue.Goods = null;
+            Settings.Data.Print.PRINTER_DATA_LIST[0].PRINTER_SELECT_NAME = CPrinterStatic.PRINTER_NONE;
+            Environment.SetEnvironmentVariable("PRINTER_OUTPUT_DIR", null);
+        }
+
+        private Order saveShopOrder(string status, string paymentMethod)
+        {
+            var order = new Order
+            {
+                ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "S"), SALES_DATE = Day,
+                ORDER_TYPE = "S", ORDER_STATUS = status, PAYMENT_METHOD = paymentMethod, CUSTOMER_TEL_NUM = "T1", AMOUNT = 7000, PAYMENT = 7000,
+            };
+            Assert.True(_dao.SaveOrderInfor(ref order));
+            var goods = new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "된장찌개", QUANTITY = 1, PRICE = 7000, AMOUNT = 7000, TOTAL_AMOUNT = 7000, DISPLAY_ORDER = 1 };
+            Assert.Equal(0, _dao.V2SaveOrderGoods(goods));
+            return order;
+        }
+
+        private static object call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        private static T field<T>(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Waits for the print threads and returns the text of each job file, oldest first.</summary>
+        private string[] printed(int jobs)
+        {
+            for (int i = 0; i < 100 && (!Directory.Exists(_printDir) || Directory.GetFiles(_printDir).Length < jobs); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(300);
+            lock (Program.g_PrinterThreadlock)
+            {
+                return Directory.Exists(_printDir) ? Directory.GetFiles(_printDir).OrderBy(f => f).Select(File.ReadAllText).ToArray() : new string[0];
+            }
+        }
+
+        [Fact]
+        public void DetailCancelOfACashPaidShopOrderCancelsThePaymentAndTheOrder()
+        {
+            Order order = saveShopOrder("F", "S");
+            var cash = new PaymentDetail { ORDER_NO = order.ORDER_NO, ORDER_UUID = order.ORDER_UUID, DEAL_DATE = Day + "120000", APPROVAL_TYPE = 4, APPROVAL_AMOUNT = "7000", DEVICE_NO = "01" };
+            Assert.True(_dao.InsertPaymentDetailOutPaymentId(cash, out string paymentId));
+
+            using (var detail = new FormOrderShopDetail(OrderUtils.getOrder(_dao, order.ORDER_NO)))
+            {
+                call(detail, "buttonCancelOrder_Click", detail, EventArgs.Empty);
+            }
+
+            Assert.Contains("결제 내역을 취소하시겠습니까?", _dialogs);
+            Assert.Empty(_dao.SelectPaymentDetailList_ExcludeCancel(order.ORDER_NO));
+            Assert.True(OrderUtils.isCanceledOrder(OrderUtils.getOrder(_dao, order.ORDER_NO)));
+        }
+
+        [Fact]
+        public void DetailPrintsTheKitchenOrderWithItsGoodsAndTheBillAsAReceipt()
+        {
+            Order order = saveShopOrder("S", "S");
+            GlobalValue.Goods = new List<TGoods> { new TGoods { goods_id = "g1", goods_name = "된장찌개", goods_pids = "Y" } };
+
+            using (var detail = new FormOrderShopDetail(OrderUtils.getOrder(_dao, order.ORDER_NO)))
+            {
+                call(detail, "buttonPrintOrder_Click", detail, EventArgs.Empty);
+                Assert.Single(printed(1));
+                call(detail, "buttonPrintBill_Click", detail, EventArgs.Empty);
+            }
+
+            string[] jobs = printed(2);
+            Assert.Equal(2, jobs.Length);
+            Assert.StartsWith("[주방 주문서-매장]", jobs[0]);
+            Assert.Contains("된장찌개", jobs[0]);
+            Assert.StartsWith("[영수증-고객용]", jobs[1]);
+            Assert.Contains("된장찌개", jobs[1]);
+        }
+
+        [Fact]
+        public void DiscountOfThreeThousandWonIsTakenAndPointsOnAlcoholAreRefused()
+        {
+            // OrderUtils.getAlcoholAmount counts every goods line, so here the whole 15,000 won.
+            using (var discount = new FormInputDiscount(15000, 15000, 0, "W", 1000, 0))
+            {
+                discount.onLoad(discount, EventArgs.Empty);
+                field<TextBox>(discount, "textBoxDiscount").Text = "3000";
+                call(discount, "buttonOk_Click", discount, EventArgs.Empty);
+                Assert.Equal(new object[] { DialogResult.OK, "W", 3000, 0 }, new object[] { discount.DialogResult, discount.mDISCOUNT_TYPE, discount.mDiscout, discount.mUsePoint });
+            }
+            using (var discount = new FormInputDiscount(15000, 15000, 0, "W", 1000, 0))
+            {
+                discount.onLoad(discount, EventArgs.Empty);
+                field<TextBox>(discount, "textBoxPoint").Text = "1000";
+                call(discount, "buttonOk_Click", discount, EventArgs.Empty);
+                Assert.NotEqual(DialogResult.OK, discount.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void ReOrderFromTheHistoryGetsANewWaitingNumberAndKeepsItsDiscount()
+        {
+            var first = new Order
+            {
+                ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D",
+                ORDER_STATUS = "S", PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = "01012345678", AMOUNT = 7000, PAYMENT = 6000, ORDER_DATE = DateTime.Now,
+                DISCOUNT_TYPE = "W", DISCOUNT = 1000, DISCOUNT_AMOUNT = 1000,
+            };
+            Assert.True(_dao.SaveOrderInfor(ref first));
+            Assert.Equal(0, _dao.V2SaveOrderGoods(new V2OrderGoods { ORDER_NO = first.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "된장찌개", QUANTITY = 1, PRICE = 7000, AMOUNT = 7000, TOTAL_AMOUNT = 7000, DISCOUNTED_TOTAL_AMOUNT = 7000, DISPLAY_ORDER = 1 }));
+
+            Order again;
+            using (var form = new FormOrder(null, FormOrder.ReceiptOfOrderType.DELIVERY, null, null))
+            {
+                typeof(FormOrder).GetField("_cidPhoneNumber", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, first.CUSTOMER_TEL_NUM);
+                foreach (string box in new[] { "tbAddress1", "tbAddress2", "tbDispAddress1" })
+                {
+                    field<TextBox>(form, box).Text = "테헤란로 152";
+                }
+                form.SetModifyOrder(OrderUtils.getOrder(_dao, first.ORDER_NO));
+                Assert.True((bool)call(form, "SaveOrderInfoDelivery"));
+                again = _dao.SelectOrderByOrderID(field<Order>(form, "_order").ORDER_NO);
+            }
+
+            Assert.NotEqual(first.ORDER_NO, again.ORDER_NO);
+            Assert.Equal(first.ORDER_WAITING_NO, _dao.SelectOrderByOrderID(first.ORDER_NO).ORDER_WAITING_NO);
+            Assert.NotEqual(first.ORDER_WAITING_NO, again.ORDER_WAITING_NO);
+            // The order's 1,000 won discount is taken off the payment that is saved.
+            Assert.Equal(6000, again.PAYMENT);
+            Assert.Equal("된장찌개", _dao.V2SelectOrderGoods(again.ORDER_NO).Single().NAME);
+        }
+
+        [Fact]
+        public void ASecondReleaseOfAPrinterLeavesTheNextJobAndTheCloseSlipEndsItsJobOnce()
+        {
+            // A released manager is released again by its finalizer while the next job prints.
+            var first = new PrinterMgr(EPRINTER_INDEX.INDEX_0);
+            Assert.True(first.ConnectPrinter("BIXOLON SRP-350"));
+            first.DeInitPrinter();
+            var next = new PrinterMgr(EPRINTER_INDEX.INDEX_0);
+            Assert.True(next.ConnectPrinter("BIXOLON SRP-350"));
+            first.DeInitPrinter();
+            next.TestPrint("다음 작업", new List<string> { "인쇄 됩니다" });
+            next.DeInitPrinter();
+            Assert.Contains("인쇄 됩니다", printed(1).Single());
+
+            // The close slip through the print thread ends each of its jobs once: on BIXOLON the courier slips and the
+            // summary are two jobs, and no job is left open for a second end.
+            var slip = new CPrintParamDic();
+            slip.Add("SalesCloseItem", new SalesCloseItem { SalesDate = Day, Data = new TSalesClose { sales_close_date = Day }, DetailData = new List<TSalesCloseDetail>() });
+            slip.Add("SalesCloseDeliverMan", new List<SalesCloseDeliverMan>());
+            CPrinterStaticFunction.PrintAtFirstDevcie(EPRINT_PROCESS_MODE.FIRST_PRINT_NO_PREVIEW__SALES_CLOSE_ITEM, slip);
+            string[] jobs = printed(3);
+            Assert.Equal(3, jobs.Length);
+            Assert.Contains(jobs, job => job.Contains(Day.Substring(0, 4)));
+        }
+    }
+}
