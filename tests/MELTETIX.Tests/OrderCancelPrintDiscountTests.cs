@@ -172,12 +172,12 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
-        public void ReOrderFromTheHistoryGetsANewWaitingNumberAndKeepsItsDiscount()
+        public void ReOrderFromTheHistoryIsANewOrderWithANewWaitingNumberAndKeepsItsDiscount()
         {
             var first = new Order
             {
                 ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D",
-                ORDER_STATUS = "S", PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = "01012345678", AMOUNT = 7000, PAYMENT = 6000, ORDER_DATE = DateTime.Now,
+                ORDER_STATUS = "F", PAYMENT_STATUS = "inComplete", PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = "01012345678", AMOUNT = 7000, PAYMENT = 6000, ORDER_DATE = DateTime.Now,
                 DISCOUNT_TYPE = "W", DISCOUNT = 1000, DISCOUNT_AMOUNT = 1000,
             };
             Assert.True(_dao.SaveOrderInfor(ref first));
@@ -199,6 +199,8 @@ namespace MELTETIX.Tests
             Assert.NotEqual(first.ORDER_NO, again.ORDER_NO);
             Assert.Equal(first.ORDER_WAITING_NO, _dao.SelectOrderByOrderID(first.ORDER_NO).ORDER_WAITING_NO);
             Assert.NotEqual(first.ORDER_WAITING_NO, again.ORDER_WAITING_NO);
+            // The first order was completed and paid; the re-order starts as a new, unpaid order.
+            Assert.Equal(new object[] { "S", "inBefore" }, new object[] { again.ORDER_STATUS, again.PAYMENT_STATUS });
             // The order's 1,000 won discount is taken off the payment that is saved.
             Assert.Equal(6000, again.PAYMENT);
             Assert.Equal("된장찌개", _dao.V2SelectOrderGoods(again.ORDER_NO).Single().NAME);

@@ -575,8 +575,9 @@ namespace MELTETIX.ModooPos.App.ui.order {
                 //주문일시
                 this._order.ORDER_DATE = DateTime.Now;
 
-                //대기번호는 새로 받는다 (주문 이력에서 불러온 주문의 번호를 쓰지 않는다)
-                this._order.ORDER_WAITING_NO = null;
+                //대기번호, 영업일자, 주문 상태는 새 주문의 것으로 (주문 이력에서 불러온 주문의 값을 쓰지 않는다)
+                this._order.ORDER_WAITING_NO = this._order.SALES_DATE = this._order.ORDER_STATUS = null;
+                this._order.COOKING_STATUS = this._order.SERVING_STATUS = this._order.PAYMENT_STATUS = null;
 
                 //영업일자
                 if(string.IsNullOrEmpty(this._order.SALES_DATE)) {
