@@ -131,7 +131,7 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
-        public void DetailPrintsTheKitchenOrderWithItsGoodsAndTheBillAsAReceipt()
+        public void DetailPrintsTheKitchenOrderAndTheBillWithTheirGoods()
         {
             Order order = saveShopOrder("S", "S");
             GlobalValue.Goods = new List<TGoods> { new TGoods { goods_id = "g1", goods_name = "된장찌개", goods_pids = "Y" } };
@@ -147,7 +147,7 @@ namespace MELTETIX.Tests
             Assert.Equal(2, jobs.Length);
             Assert.StartsWith("[주방 주문서-매장]", jobs[0]);
             Assert.Contains("된장찌개", jobs[0]);
-            Assert.StartsWith("[영수증-고객용]", jobs[1]);
+            Assert.StartsWith("[고객 주문서]", jobs[1]);
             Assert.Contains("된장찌개", jobs[1]);
         }
 

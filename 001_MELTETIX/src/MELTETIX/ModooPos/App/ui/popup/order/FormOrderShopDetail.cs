@@ -58,7 +58,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
 
         private void buttonPrintBill_Click(object sender, EventArgs e)
         {
-            CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.FIRST_PRINT_ONE_OPTION__SHOP_RECEIPT, _order.ORDER_UUID, _order.ORDER_NO, null);
+            CPrinterStaticFunction.Print_DeliveryPaper_OrderPaper_Receipt(EPRINT_PROCESS_MODE.FIRST_PRINT_ONE_OPTION__SHOP_BILL, _order.ORDER_UUID, _order.ORDER_NO, null);
         }
 
         private void buttonComplete_Click(object sender, EventArgs e)
