@@ -63,4 +63,10 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 
 cd "$APP_DIR"
-MONO_IOMAP=all mono MELTETIX.exe "$@"
+# The program restarts itself (Program.restartApplication after a restore, a log out ...): Application.Restart
+# starts a new "mono MELTETIX.exe" with the same arguments and environment, and the first one exits. The screen and
+# the stand-in server stay up while a copy started from here (marked by MELTETIX_START_SH) still runs.
+status=0
+MELTETIX_START_SH=$$ MONO_IOMAP=all mono MELTETIX.exe "$@" || status=$?
+while grep -qsxz "MELTETIX_START_SH=$$" /proc/[0-9]*/environ; do sleep 1; done
+exit $status
