@@ -332,8 +332,7 @@ namespace MELTETIX.ModooPos.App.ui.myinfo
             // 
             // FormManagerStoreInformation
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(242)))), ((int)(((byte)(245)))));
             this.ClientSize = new System.Drawing.Size(900, 580);
             this.Controls.Add(this.labelNotice);

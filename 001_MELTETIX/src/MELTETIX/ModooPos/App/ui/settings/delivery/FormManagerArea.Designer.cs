@@ -368,8 +368,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.delivery
             // 
             // FormManagerArea
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1000, 620);
             this.Controls.Add(this.buttonBuildingDelete);
