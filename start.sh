@@ -2,7 +2,8 @@
 # Starts the program under Mono: builds it if needed, starts the stand-in server (stubs/server) in the
 # background, points the program's provisioning (app setting ProvisionBaseUrl) at it, starts Xvfb when
 # there is no $DISPLAY, and runs MELTETIX.exe with MONO_IOMAP=all. Arguments are handed to the program
-# (e.g. --log writes the program's log under ~/ModooPos/log).
+# (e.g. --log writes the program's log under ~/ModooPos/log). Xvfb and the stand-in stay up until the program
+# ends, also when it restarts itself (log out, restore).
 #
 #   STANDIN_ACCOUNT  account(s) the stand-in accepts, ID:PASSWORD[,ID:PASSWORD]  (default shop1:pass1)
 #   STANDIN_PORT     stand-in HTTP port (default 18080); STANDIN_ORDER_PORT order-server port (default 18081)
