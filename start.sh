@@ -2,7 +2,8 @@
 # Starts the program under Mono: builds it if needed, starts the stand-in server (stubs/server) in the
 # background, points the program's provisioning (app setting ProvisionBaseUrl) at it, starts Xvfb when
 # there is no $DISPLAY, and runs MELTETIX.exe with MONO_IOMAP=all. Arguments are handed to the program
-# (e.g. --log writes the program's log under ~/ModooPos/log).
+# (e.g. --log writes the program's log under ~/ModooPos/log). Xvfb and the stand-in stay up until the program
+# ends, also when it restarts itself (log out, restore).
 #
 #   STANDIN_ACCOUNT  account(s) the stand-in accepts, ID:PASSWORD[,ID:PASSWORD]  (default shop1:pass1)
 #   STANDIN_PORT     stand-in HTTP port (default 18080); STANDIN_ORDER_PORT order-server port (default 18081)
@@ -63,4 +64,10 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 
 cd "$APP_DIR"
-MONO_IOMAP=all mono MELTETIX.exe "$@"
+# The program restarts itself (Program.restartApplication after a restore, a log out ...): Application.Restart
+# starts a new "mono MELTETIX.exe" with the same arguments and environment, and the first one exits. The screen and
+# the stand-in server stay up while a copy started from here (marked by MELTETIX_START_SH) still runs.
+status=0
+MELTETIX_START_SH=$$ MONO_IOMAP=all mono MELTETIX.exe "$@" || status=$?
+while grep -qsxz "MELTETIX_START_SH=$$" /proc/[0-9]*/environ; do sleep 1; done
+exit $status
