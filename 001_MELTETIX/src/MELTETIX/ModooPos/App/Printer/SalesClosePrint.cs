@@ -42,7 +42,8 @@ namespace MELTETIX.ModooPos.App.Printer
             {
                 db.DaoBaseCRM daoBaseCrm = new db.DaoBaseCRM();
 
-                _salesClose = daoBaseCrm.getSalesClosedItemBySalesCloseDate(salesDate);
+                // 정산 전인 영업일은 지금까지의 주문으로 정산 정보를 만든다.
+                _salesClose = daoBaseCrm.getSalesClosedItemBySalesCloseDate(salesDate) ?? SalesUtils.getSalesCloseItem(daoBaseCrm, salesDate, true, out _);
                 _salesCloseDeliverMans = daoBaseCrm.SelectSalesCloseDeliverManSummeryByDate(salesDate);
 
                 return BaseConst.SUCC_RES_CODE;

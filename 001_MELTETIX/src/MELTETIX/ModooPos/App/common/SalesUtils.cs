@@ -211,6 +211,21 @@ namespace MELTETIX.ModooPos.App.common
             return null;
         }
 
+        /// <summary>
+        /// 정산 상세의 주문 구분(order_category) 표시 이름 : 정산서 인쇄와 같은 이름 (S 매장, D 배달, T 포장, K 키오스크)
+        /// </summary>
+        public static string getOrderCategoryDisplayName(string order_category)
+        {
+            switch (order_category)
+            {
+                case "S": return "매장";
+                case "D": return "배달";
+                case "T": return "포장";
+                case "K": return "키오스크";
+            }
+            return order_category;
+        }
+
         public static TSalesCloseDetail createSalesCloseDetailByOrderFrom(TSalesClose salesClose, string order_category, string order_from
             , List<Order> sales)
         {
@@ -347,6 +362,9 @@ namespace MELTETIX.ModooPos.App.common
                     sales_point_earn_count = 0,
                     sales_point_use_amount = 0,
                     sales_point_use_count = 0,
+                    // 개점 시재는 영업 시작 때 값을 그대로, 마감 시재는 시재금 내역의 마지막 잔액
+                    sales_vault_cash_open = salesClose.sales_vault_cash_open,
+                    sales_vault_cash_close = dao.getTVaultCashLastBalance(sales_close_date),
                     create_date = salesClose.create_date,
                     update_date = salesClose.update_date
                 };

@@ -65,7 +65,7 @@ namespace MELTETIX.ModooPos.App.ui.sales
             listViewDetail.BeginUpdate();
             item.DetailData?.ForEach(o =>
             {
-                listViewDetail.Items.Add(new ListViewItem(new string[] { o.order_category, o.order_from, o.sales_count.ToString("N0"), o.sales_amount.ToString("N0") }));
+                listViewDetail.Items.Add(new ListViewItem(new string[] { SalesUtils.getOrderCategoryDisplayName(o.order_category), o.order_from, o.sales_count.ToString("N0"), o.sales_amount.ToString("N0") }));
             });
             listViewDetail.EndUpdate();
         }
