@@ -41,7 +41,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             {
                 sb.AppendLine("대기번호 : " + order.ORDER_WAITING_NO);
             }
-            string tel = QUADARIO.CydeNia.App.Utils.StringUtil.getOrderTelNumber(order);
+            // 매장(테이블)·키오스크 주문의 CUSTOMER_TEL_NUM 에는 테이블/기기 ID 가 들어 있다.
+            string tel = OrderUtils.isDeliveryOrder(order) ? QUADARIO.CydeNia.App.Utils.StringUtil.getOrderTelNumber(order) : null;
             if (!string.IsNullOrEmpty(tel))
             {
                 sb.AppendLine("전화번호 : " + tel);

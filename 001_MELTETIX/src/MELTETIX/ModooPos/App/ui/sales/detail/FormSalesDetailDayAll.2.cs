@@ -210,6 +210,9 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
                 _ordersAll = order != null ? new List<Order>() { order } : null;
             }
 
+            // 주문상품 표시용 상품 목록
+            _ordersAll?.ForEach(o => o.OrderGoodsList = o.OrderGoodsList ?? _dao.V2SelectOrderGoods(o));
+
             _ordersInProgressing = _ordersAll?.Where(o =>
                 OrderUtils.isInProcessingOrder(o.ORDER_STATUS)
             )?.ToList();
