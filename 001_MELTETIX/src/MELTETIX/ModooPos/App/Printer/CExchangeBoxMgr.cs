@@ -115,8 +115,8 @@ namespace MELTETIX.ModooPos.App.Printer
                 return false;
             }
 
-            // UNKOWN 값인면은 걍 여기서 OPEN 시킨다. 
-            if (eType == EExchangeBoxOpen_PaymentType.UNKNOWN)
+            // UNKOWN 값인면은 걍 여기서 OPEN 시킨다. (FORCE : 항상 오픈)
+            if (eType == EExchangeBoxOpen_PaymentType.UNKNOWN || eType == EExchangeBoxOpen_PaymentType.FORCE)
             {
                 return true;
             }
