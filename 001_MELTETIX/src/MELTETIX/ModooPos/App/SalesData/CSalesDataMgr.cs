@@ -30,7 +30,7 @@ namespace MELTETIX.ModooPos.App.SalesData
         public bool EnabledProcess { get; set; } = true;
 
         #region 서버 URL
-        private string m_strURL = "http://salesdata.example";
+        private string m_strURL = "";
         #endregion
 
         #region 스레드 - 판매 데이터 파일 생성
@@ -74,6 +74,7 @@ namespace MELTETIX.ModooPos.App.SalesData
         public CSalesDataMgr()
         {
             m_Dao = new DaoBaseCRM();
+            m_strURL = MELTETIX.ModooPos.App.prvision.ProvisionManager.Provision.sales_data;
 
             //판매 데이터 파일 생성 스레드
             m_MakeFile_LastTime = DateTime.Now;

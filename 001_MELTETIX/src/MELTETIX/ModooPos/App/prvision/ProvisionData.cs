@@ -45,6 +45,10 @@ namespace MELTETIX.ModooPos.App.prvision
 
         [JsonProperty]
         public string reward { get; private set; }
+
+        // 통합 매출 서버 (매출자료 업로드)
+        [JsonProperty]
+        public string sales_data { get; private set; }
         
         [JsonProperty]
         public string nor_url { get; private set; }
@@ -76,6 +80,7 @@ namespace MELTETIX.ModooPos.App.prvision
                 product = null,
                 remote = "https://www.service.example/remote-support",
                 reward = "http://reward.service.example",
+                sales_data = "http://salesdata.example",
                 socket = "snipe.company.example",
                 stat = "http://ownerapi.company.example/api/v1",
                 support = "http://www.company.example/support/",
@@ -97,6 +102,9 @@ namespace MELTETIX.ModooPos.App.prvision
                 {
                     if (string.IsNullOrEmpty(__data.reward))
                         __data.reward = "http://reward.service.example";
+
+                    if (string.IsNullOrEmpty(__data.sales_data))
+                        __data.sales_data = "http://salesdata.example";
 
                     if (string.IsNullOrEmpty(__data.nor_url))
                         __data.nor_url = "https://nor.service.example";
