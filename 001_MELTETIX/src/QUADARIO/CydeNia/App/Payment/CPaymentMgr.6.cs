@@ -135,6 +135,14 @@ namespace QUADARIO.CydeNia.App.Payment
                         {
                             AddNewCustomer(pDao, uiPaymentSelect.mPointUser);
                         }
+
+                        // 매장 주문 포인트 적립 (리워드 사용, 적립 대상 매장)
+                        if (MELTETIX.ModooPos.App.Properties.Settings.Default.RD_USE_REWARD_SYSTEM && MELTETIX.ModooPos.App.Properties.Settings.Default.RD_REWARD_TARGET_S)
+                        {
+                            MypointMgr mypointMgr = new MypointMgr(pDao);
+                            mypointMgr.ChargeMyPoint(NewOrder, false);
+                            mypointMgr.RecalcMyPoint(NewOrder.CUSTOMER_TEL_NUM);
+                        }
                     }
                 }
                 else
