@@ -483,9 +483,9 @@ namespace MELTETIX.ModooPos.App.common
                 return 0;
             }
 
-            // Every goods AMOUNT is counted regardless of the alcohol flag; only option amounts
-            // are filtered by the linked goods' alcohol flag.
-            var goodsAmount = v2OrderGoodsList?.Sum(g => g.AMOUNT) ?? 0;
+            // Goods count when their own alcohol flag is in use, options when their linked goods'
+            // flag is.
+            var goodsAmount = v2OrderGoodsList?.Where(g => g?.goods?.goods_alcohol_flag != null && g.goods.goods_alcohol_flag.isUse()).Sum(g => g.AMOUNT) ?? 0;
 
             var amountOption = 0;
             // An option counts only when its linked goods has an alcohol flag set to in use; a
