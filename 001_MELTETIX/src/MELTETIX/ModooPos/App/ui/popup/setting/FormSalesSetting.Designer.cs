@@ -32,6 +32,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
             this.checkBoxPrintSaleCloseEmptyItem = new System.Windows.Forms.CheckBox();
             this.checkBoxPrintSaleCloseDetailEmptyItem = new System.Windows.Forms.CheckBox();
             this.checkBoxCancelOrderToSalesDate = new System.Windows.Forms.CheckBox();
+            this.checkBoxAutoSalesClose = new System.Windows.Forms.CheckBox();
             this.buttonCancel = new MELTETIX.Library.UIControls.control.ColorButton();
             this.buttonOk = new MELTETIX.Library.UIControls.control.ColorButton();
             this.SuspendLayout();
@@ -80,15 +81,25 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
             this.checkBoxCancelOrderToSalesDate.Text = "영업일자가 다른 주문 취소 시 현재 영업일자로 처리";
             this.checkBoxCancelOrderToSalesDate.UseVisualStyleBackColor = true;
             // 
+            // checkBoxAutoSalesClose
+            // 
+            this.checkBoxAutoSalesClose.Font = new System.Drawing.Font("NanumBarunGothic", 12F);
+            this.checkBoxAutoSalesClose.Location = new System.Drawing.Point(30, 212);
+            this.checkBoxAutoSalesClose.Name = "checkBoxAutoSalesClose";
+            this.checkBoxAutoSalesClose.Size = new System.Drawing.Size(400, 32);
+            this.checkBoxAutoSalesClose.TabIndex = 4;
+            this.checkBoxAutoSalesClose.Text = "자동 영업마감 (지난 영업일이 마감되지 않았으면 마감)";
+            this.checkBoxAutoSalesClose.UseVisualStyleBackColor = true;
+            // 
             // buttonCancel
             // 
             this.buttonCancel.Font = new System.Drawing.Font("NanumBarunGothic", 12F);
-            this.buttonCancel.Location = new System.Drawing.Point(30, 236);
+            this.buttonCancel.Location = new System.Drawing.Point(30, 280);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.NormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(107)))), ((int)(((byte)(117)))), ((int)(((byte)(142)))));
             this.buttonCancel.NormalTextColor = System.Drawing.Color.White;
             this.buttonCancel.Size = new System.Drawing.Size(194, 52);
-            this.buttonCancel.TabIndex = 4;
+            this.buttonCancel.TabIndex = 5;
             this.buttonCancel.Text = "취소";
             this.buttonCancel.UseVisualStyleBackColor = false;
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
@@ -96,12 +107,12 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
             // buttonOk
             // 
             this.buttonOk.Font = new System.Drawing.Font("NanumBarunGothic", 12F, System.Drawing.FontStyle.Bold);
-            this.buttonOk.Location = new System.Drawing.Point(236, 236);
+            this.buttonOk.Location = new System.Drawing.Point(236, 280);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.NormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(77)))), ((int)(((byte)(79)))));
             this.buttonOk.NormalTextColor = System.Drawing.Color.White;
             this.buttonOk.Size = new System.Drawing.Size(194, 52);
-            this.buttonOk.TabIndex = 5;
+            this.buttonOk.TabIndex = 6;
             this.buttonOk.Text = "저장";
             this.buttonOk.UseVisualStyleBackColor = false;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
@@ -111,9 +122,10 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(460, 312);
+            this.ClientSize = new System.Drawing.Size(460, 356);
             this.Controls.Add(this.buttonOk);
             this.Controls.Add(this.buttonCancel);
+            this.Controls.Add(this.checkBoxAutoSalesClose);
             this.Controls.Add(this.checkBoxCancelOrderToSalesDate);
             this.Controls.Add(this.checkBoxPrintSaleCloseDetailEmptyItem);
             this.Controls.Add(this.checkBoxPrintSaleCloseEmptyItem);
@@ -133,6 +145,7 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
         private System.Windows.Forms.CheckBox checkBoxPrintSaleCloseEmptyItem;
         private System.Windows.Forms.CheckBox checkBoxPrintSaleCloseDetailEmptyItem;
         private System.Windows.Forms.CheckBox checkBoxCancelOrderToSalesDate;
+        private System.Windows.Forms.CheckBox checkBoxAutoSalesClose;
         private MELTETIX.Library.UIControls.control.ColorButton buttonCancel;
         private MELTETIX.Library.UIControls.control.ColorButton buttonOk;
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
+using QUADARIO.CydeNia.App.AutoSalesClose;
 
 namespace MELTETIX.ModooPos.App.ui.popup.setting
 {
@@ -22,6 +23,9 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
             checkBoxPrintSaleCloseEmptyItem.Checked = data.print_sale_close_empty_item;
             checkBoxPrintSaleCloseDetailEmptyItem.Checked = data.print_sale_close_detail_empty_item;
             checkBoxCancelOrderToSalesDate.Checked = data.cancel_order_to_sales_date;
+            // 자동 영업마감 설정은 로그인 때 만든 자동 마감 관리자가 가지고 있다.
+            checkBoxAutoSalesClose.Enabled = Program.g_AutoSalesCloseMgr != null;
+            checkBoxAutoSalesClose.Checked = Program.g_AutoSalesCloseMgr?.Option == EAutoSalesColseOption.AUTO;
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -35,6 +39,10 @@ namespace MELTETIX.ModooPos.App.ui.popup.setting
             if (Settings.save() < 0)
             {
                 return;
+            }
+            if (Program.g_AutoSalesCloseMgr != null)
+            {
+                Program.g_AutoSalesCloseMgr.Option = checkBoxAutoSalesClose.Checked ? EAutoSalesColseOption.AUTO : EAutoSalesColseOption.MANUAL;
             }
             close(DialogResult.OK);
         }
