@@ -85,6 +85,7 @@ namespace MELTETIX.ModooPos.App.events
         public static int OrderServerManage(OrderServerManageParm1 parm1, object parm2 = null, object parm3 = null) { return raise(MainFormEventType.OrderServerManage, parm1, parm2, parm3); }
         public static int RelocationReSizeAdjuster() { return raise(MainFormEventType.RelocationReSizeAdjuster); }
         public static int DoSalesClose(bool parm1) { return raise(MainFormEventType.DoSalesClose, parm1); }
+        public static int GoodsSetSync(bool enforce) { return raise(MainFormEventType.GoodsSetSync, enforce); }
         public static int OrderSync(string productCode) { return raise(MainFormEventType.OrderSync, productCode); }
         public static int PopupNotice(object parm1) { return raise(MainFormEventType.PopupNotice, parm1); }
         public static int RmsServerManage(RmsServerManageParm1 parm1, object parm2 = null, object parm3 = null) { return raise(MainFormEventType.RmsServerManage, parm1, parm2, parm3); }

@@ -1,5 +1,7 @@
+using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.openapi;
+using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.model.openapi.acct.response;
 using MELTETIX.ModooPos.App.prvision;
 using Newtonsoft.Json;
@@ -20,15 +22,15 @@ namespace MELTETIX.ModooPos.App.openapi.acct
         public class UploadGoodsSetAllDataRequest
         {
             [JsonProperty("goods_set")]
-            public TGoodsSet goods_set { get; set; }
+            public UploadGoodsSetData goods_set { get; set; }
             [JsonProperty("goods_option_category_list")]
-            public List<TGoodsOptionCategory> goods_option_category_list { get; set; }
+            public List<UploadGoodsOptionCategoryData> goods_option_category_list { get; set; }
             [JsonProperty("goods_option_list")]
-            public List<TGoodsOption> goods_option_list { get; set; }
+            public List<UploadGoodsOptionData> goods_option_list { get; set; }
             [JsonProperty("goods_category_list")]
-            public List<TGoodsCategory> goods_category_list { get; set; }
+            public List<UploadGoodsCategoryData> goods_category_list { get; set; }
             [JsonProperty("goods_list")]
-            public List<TGoods> goods_list { get; set; }
+            public List<UploadGoodsData> goods_list { get; set; }
         }
 
         /// <summary>
@@ -62,7 +64,7 @@ namespace MELTETIX.ModooPos.App.openapi.acct
         }
 
         /// <summary>
-        /// 상품세트 전체 저장 (세트, 옵션분류, 옵션, 상품분류, 상품)
+        /// 상품세트 전체 저장 (세트, 옵션분류, 옵션, 상품분류, 상품). 업로드용 형식(GoodsUtils.convertToUpload)으로 보낸다.
         /// </summary>
         public static RestApiResult<GoodsUploadSetAllDataPostResponse> postUploadGoodsSetAllData(string authorization, TGoodsSet goodsSet,
             List<TGoodsOptionCategory> goodsOptionCategories, List<TGoodsOption> goodsOptions,
@@ -70,11 +72,11 @@ namespace MELTETIX.ModooPos.App.openapi.acct
         {
             UploadGoodsSetAllDataRequest request = new UploadGoodsSetAllDataRequest()
             {
-                goods_set = goodsSet,
-                goods_option_category_list = goodsOptionCategories,
-                goods_option_list = goodsOptions,
-                goods_category_list = goodsCategories,
-                goods_list = goods,
+                goods_set = GoodsUtils.convertToUpload(goodsSet),
+                goods_option_category_list = GoodsUtils.convertToUpload(goodsOptionCategories),
+                goods_option_list = GoodsUtils.convertToUpload(goodsOptions),
+                goods_category_list = GoodsUtils.convertToUpload(goodsCategories),
+                goods_list = GoodsUtils.convertToUpload(goods),
             };
             return OpenApi.callApiPostJson<GoodsUploadSetAllDataPostResponse>(
                 new Uri(new Uri(ProvisionManager.Provision.acct), "goods/upload/set-all-data"),

@@ -1,19 +1,30 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.model.db;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
 namespace MELTETIX.ModooPos.App.ui.settings.goods
 {
     /// <summary>
-    /// 상품 세트 관리 (설정 화면의 상품 세트 탭). 자체(매장) 상품 세트를 만들고 이름/설명을 바꾸거나 지운다.
+    /// 상품 등록 (설정 화면의 상품등록 탭). 자체(매장) 상품 세트를 만들고, 그 세트의 카테고리, 상품, 옵션 분류, 옵션을
+    /// 추가/저장/삭제하며, 세트를 서버에 저장하거나 서버에서 가져온다.
     /// 본사 상품 세트와 자동으로 만들어지는 세트(배달앱, MATE CONNECT)는 보기만 한다.
     /// </summary>
     public partial class FormSettingGoodsSet : Form
     {
+        // 판매 상태 (goods_status) : 화면 표시
+        private static readonly KeyValuePair<string, string>[] _goodsStatuses =
+        {
+            new KeyValuePair<string, string>("OnSale", "판매중"),
+            new KeyValuePair<string, string>("Hidden", "숨김"),
+            new KeyValuePair<string, string>("OutOfStock", "품절"),
+        };
+
         private readonly DaoBaseCRM _dao;
 
         public FormSettingGoodsSet(DaoBaseCRM dao)
@@ -21,15 +32,25 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             InitializeComponent();
 
             _dao = dao ?? new DaoBaseCRM();
-            updateList(null);
+            comboBoxGoodsStatus.Items.AddRange(_goodsStatuses.Select(o => (object)o.Value).ToArray());
+        }
+
+        private void FormSettingGoodsSet_Load(object sender, EventArgs e)
+        {
+            // 화면이 뜬 뒤에, 자체(매장) 상품 세트가 있으면 그 세트를 고른 채로 목록을 채운다
+            BeginInvoke((MethodInvoker)(() => updateList(_dao.getGoodsSetUser()?.goods_set_id)));
         }
 
         private TGoodsSet SelectedGoodsSet => listViewGoodsSet.SelectedItems.Count > 0 ? listViewGoodsSet.SelectedItems[0].Tag as TGoodsSet : null;
+        private TGoodsCategory SelectedCategory => listBoxCategory.SelectedItem as TGoodsCategory;
+        private TGoods SelectedGoods => listViewGoods.SelectedItems.Count > 0 ? listViewGoods.SelectedItems[0].Tag as TGoods : null;
+        private TGoodsOptionCategory SelectedOptionCategory => listViewOptionCategory.SelectedItems.Count > 0 ? listViewOptionCategory.SelectedItems[0].Tag as TGoodsOptionCategory : null;
+        private TGoodsOption SelectedOption => listViewOption.SelectedItems.Count > 0 ? listViewOption.SelectedItems[0].Tag as TGoodsOption : null;
 
-        private static bool isEditable(TGoodsSet goodsSet)
-        {
-            return goodsSet == null || (GoodsUtils.isUserGoodsSet(goodsSet.goods_set_type) && !GoodsUtils.isAutoGenerateGoodsSet(goodsSet));
-        }
+        // 선택한 세트의 카테고리, 상품, 옵션을 고칠 수 있는지
+        private bool CanEditSelectedGoodsSet => GoodsUtils.canEditGoodsSet(SelectedGoodsSet);
+
+        #region 상품 세트
 
         private void updateList(string selectGoodsSetId)
         {
@@ -41,7 +62,6 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
                 {
                     o.goods_set_name,
                     GoodsUtils.getGoodsSetTypeDisplayText(o),
-                    o.goods_set_description,
                     (o.update_date ?? o.create_date)?.ToString("yyyy-MM-dd") ?? string.Empty
                 });
                 item.Tag = o;
@@ -58,14 +78,25 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void updateEditor()
         {
             TGoodsSet goodsSet = SelectedGoodsSet;
-            bool editable = isEditable(goodsSet);
+            bool editable = goodsSet == null || GoodsUtils.canEditGoodsSet(goodsSet);
 
             textBoxName.Text = goodsSet?.goods_set_name ?? string.Empty;
             textBoxDescription.Text = goodsSet?.goods_set_description ?? string.Empty;
+            checkBoxUseOption.Checked = goodsSet == null || GoodsUtils.isUseOptionGoodsSet(goodsSet);
             textBoxName.ReadOnly = textBoxDescription.ReadOnly = !editable;
-            buttonSave.Enabled = editable;
+            checkBoxUseOption.Enabled = buttonSave.Enabled = editable;
             buttonDelete.Enabled = goodsSet != null && editable;
+            buttonUpload.Enabled = goodsSet != null && editable;
             labelReadOnly.Text = editable ? string.Empty : "본사 상품 세트와 자동으로 만들어진 상품 세트는 바꿀 수 없습니다.";
+
+            bool editItems = CanEditSelectedGoodsSet;
+            foreach (Control control in new Control[] { buttonCategoryAdd, buttonCategorySave, buttonCategoryDelete, buttonGoodsAdd, buttonGoodsSave, buttonGoodsDelete,
+                                                        buttonOptionCategoryAdd, buttonOptionCategorySave, buttonOptionCategoryDelete, buttonOptionAdd, buttonOptionSave, buttonOptionDelete })
+            {
+                control.Enabled = editItems;
+            }
+            updateCategoryList(null);
+            updateOptionCategoryList(null);
         }
 
         private void listViewGoodsSet_SelectedIndexChanged(object sender, EventArgs e)
@@ -85,17 +116,19 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             string name = textBoxName.Text.Trim();
             if (string.IsNullOrEmpty(name))
             {
-                ToastsManager.toastsInformation("상품 세트 이름을 입력 하십시오.", 5000);
+                MessageBox.Inform(this, "상품 세트 이름을 입력해주세요");
                 textBoxName.Focus();
                 return;
             }
             string description = textBoxDescription.Text.Trim();
+            // S2 : 옵션을 쓰는 상품 세트
+            string goodsSetStruct = checkBoxUseOption.Checked ? "S2" : "S1";
 
             TGoodsSet goodsSet = SelectedGoodsSet;
             if (goodsSet == null)
             {
-                string goodsSetId = Guid.NewGuid().ToString("N").Substring(0, 16);
-                if (_dao.insertGoodsSet(goodsSetId, name, "U", null, description) < 0)
+                string goodsSetId = GoodsUtils.getNewGoodsId();
+                if (string.IsNullOrEmpty(goodsSetId) || _dao.insertGoodsSet(goodsSetId, name, "U", goodsSetStruct, description) < 0)
                 {
                     ToastsManager.toastsError("상품 세트를 추가 할 수 없습니다.", 10000);
                     return;
@@ -104,33 +137,559 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             }
             else
             {
-                if (_dao.updateGoodsSet(goodsSet.goods_set_id, name, goods_set_description: description) == false)
+                if (_dao.updateGoodsSet(goodsSet.goods_set_id, name, goods_set_struct: goodsSetStruct, goods_set_description: description) == false)
                 {
                     ToastsManager.toastsError("상품 세트를 저장 할 수 없습니다.", 10000);
                     return;
                 }
                 updateList(goodsSet.goods_set_id);
             }
+            GlobalValue.NeedGoodsRefresh = true;
             ToastsManager.toastsInformation("상품 세트를 저장 하였습니다.", 5000);
         }
 
         private void buttonDelete_Click(object sender, EventArgs e)
         {
             TGoodsSet goodsSet = SelectedGoodsSet;
-            if (goodsSet == null || !isEditable(goodsSet))
+            if (!GoodsUtils.canEditGoodsSet(goodsSet))
             {
                 return;
             }
-            if (MessageBox.AskYesNo(this, string.Format("'{0}' 상품 세트를 삭제 하시겠습니까?", goodsSet.goods_set_name)) != DialogResult.Yes)
+            if (MessageBox.AskYesNo(this, string.Format("'{0}' 상품 세트를 삭제 하시겠습니까?\r\n세트의 카테고리, 상품, 옵션도 함께 삭제됩니다.", goodsSet.goods_set_name)) != DialogResult.Yes)
             {
                 return;
             }
-            if (_dao.deleteGoodsSet(goodsSet.goods_set_id) == false)
+            if (_dao.resetGoodsCategory(goodsSet.goods_set_id) < 0 || _dao.resetGoodsOptionCategory(goodsSet.goods_set_id) < 0 || _dao.deleteGoodsSet(goodsSet.goods_set_id) == false)
             {
                 ToastsManager.toastsError("상품 세트를 삭제 할 수 없습니다.", 10000);
                 return;
             }
+            GlobalValue.NeedGoodsRefresh = true;
             updateList(null);
         }
+
+        /// <summary>
+        /// 선택한 자체(매장) 상품 세트를 서버에 저장합니다.
+        /// </summary>
+        private void buttonUpload_Click(object sender, EventArgs e)
+        {
+            TGoodsSet goodsSet = SelectedGoodsSet;
+            if (!GoodsUtils.canEditGoodsSet(goodsSet))
+            {
+                return;
+            }
+            Cursor.Current = Cursors.WaitCursor;
+            int result = GoodsUtils.uploadGoodsSetUser(_dao, goodsSet, out string message);
+            Cursor.Current = Cursors.Default;
+            if (result < 0)
+            {
+                MessageBox.Error(this, message);
+                return;
+            }
+            MessageBox.Inform(this, message);
+            updateList(goodsSet.goods_set_id);
+        }
+
+        /// <summary>
+        /// 서버에 저장된 상품 세트를 다시 받습니다 (메인 화면의 상품세트 동기화).
+        /// </summary>
+        private void buttonDownload_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.AskYesNo(this, "서버에 저장된 상품 세트로 바꿉니다.\r\n서버에 저장하지 않은 내용은 사라집니다.\r\n진행 하시겠습니까?") != DialogResult.Yes)
+            {
+                return;
+            }
+            GlobalValue.NeedGoodsSync = true;
+            MainFormEvents.GoodsSetSync(true);
+            updateList(SelectedGoodsSet?.goods_set_id);
+        }
+
+        #endregion 상품 세트
+
+        #region 카테고리
+
+        private void updateCategoryList(string selectCategoryId)
+        {
+            TGoodsSet goodsSet = SelectedGoodsSet;
+            listBoxCategory.BeginUpdate();
+            listBoxCategory.Items.Clear();
+            if (goodsSet != null)
+            {
+                _dao.selectGoodsCategory(goodsSet.goods_set_id)?.ToList().ForEach(o =>
+                {
+                    int index = listBoxCategory.Items.Add(o);
+                    if (selectCategoryId != null && string.Compare(o.goods_category_id, selectCategoryId) == 0)
+                    {
+                        listBoxCategory.SelectedIndex = index;
+                    }
+                });
+            }
+            listBoxCategory.EndUpdate();
+            textBoxCategoryName.Text = SelectedCategory?.goods_category_name ?? string.Empty;
+            updateGoodsList(null);
+        }
+
+        private void listBoxCategory_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            textBoxCategoryName.Text = SelectedCategory?.goods_category_name ?? string.Empty;
+            updateGoodsList(null);
+        }
+
+        private string getCategoryName()
+        {
+            string name = textBoxCategoryName.Text.Trim();
+            if (string.IsNullOrEmpty(name))
+            {
+                MessageBox.Inform(this, "카테고리 이름을 입력해주세요");
+                textBoxCategoryName.Focus();
+            }
+            return name;
+        }
+
+        private void buttonCategoryAdd_Click(object sender, EventArgs e)
+        {
+            TGoodsSet goodsSet = SelectedGoodsSet;
+            string name = getCategoryName();
+            if (!GoodsUtils.canEditGoodsSet(goodsSet) || string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            string categoryId = GoodsUtils.getNewGoodsId();
+            int displayOrder = _dao.getGoodsCategoryNextDisplayOrder(goodsSet.goods_set_id);
+            if (string.IsNullOrEmpty(categoryId) || displayOrder < 0
+                || _dao.insertGoodsCategory(goodsSet.goods_set_id, categoryId, name, string.Empty, string.Empty, displayOrder, "Y") < 0)
+            {
+                ToastsManager.toastsError("카테고리를 추가 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateCategoryList(categoryId);
+        }
+
+        private void buttonCategorySave_Click(object sender, EventArgs e)
+        {
+            TGoodsCategory category = SelectedCategory;
+            string name = category == null ? null : getCategoryName();
+            if (string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            if (_dao.updateGoodsCategory(category.goods_category_id, name) == false)
+            {
+                ToastsManager.toastsError("카테고리를 저장 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateCategoryList(category.goods_category_id);
+        }
+
+        private void buttonCategoryDelete_Click(object sender, EventArgs e)
+        {
+            TGoodsCategory category = SelectedCategory;
+            if (category == null
+                || MessageBox.AskYesNo(this, string.Format("'{0}' 카테고리와 카테고리의 상품을 삭제 하시겠습니까?", category.goods_category_name)) != DialogResult.Yes)
+            {
+                return;
+            }
+            if (_dao.resetGoodsCategoryByCategoryId(category.goods_category_id) < 0)
+            {
+                ToastsManager.toastsError("카테고리를 삭제 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateCategoryList(null);
+        }
+
+        #endregion 카테고리
+
+        #region 상품
+
+        private void updateGoodsList(string selectGoodsId)
+        {
+            TGoodsCategory category = SelectedCategory;
+            listViewGoods.BeginUpdate();
+            listViewGoods.Items.Clear();
+            if (category != null)
+            {
+                _dao.selectGoods(category.goods_category_id)?.ToList().ForEach(o =>
+                {
+                    var item = new ListViewItem(new string[]
+                    {
+                        o.goods_name,
+                        o.goods_price.ToString("#,##0"),
+                        getGoodsStatusText(o.goods_status),
+                        StringUtils.isUse(o.goods_taxation_flag) ? "과세" : "면세",
+                        o.goods_barcode ?? string.Empty
+                    });
+                    item.Tag = o;
+                    listViewGoods.Items.Add(item);
+                    if (selectGoodsId != null && string.Compare(o.goods_id, selectGoodsId) == 0)
+                    {
+                        item.Selected = true;
+                    }
+                });
+            }
+            listViewGoods.EndUpdate();
+            updateGoodsEditor();
+        }
+
+        private static string getGoodsStatusText(string goods_status)
+        {
+            return _goodsStatuses.Where(o => string.Compare(o.Key, goods_status) == 0).Select(o => o.Value).FirstOrDefault() ?? string.Empty;
+        }
+
+        /// <summary>
+        /// 상품의 옵션 분류 (goods_option_categories) 는 옵션 분류 번호(goods_option_category_seq)를 쉼표로 이은 것이다.
+        /// </summary>
+        private void updateGoodsEditor()
+        {
+            TGoods goods = SelectedGoods;
+            textBoxGoodsName.Text = goods?.goods_name ?? string.Empty;
+            textBoxGoodsPrice.Text = goods?.goods_price.ToString() ?? string.Empty;
+            textBoxGoodsBarcode.Text = goods?.goods_barcode ?? string.Empty;
+            checkBoxGoodsTaxation.Checked = goods == null || StringUtils.isUse(goods.goods_taxation_flag);
+            checkBoxGoodsMarketPrice.Checked = goods != null && StringUtils.isUse(goods.goods_market_price_flag);
+            int statusIndex = Array.FindIndex(_goodsStatuses, o => string.Compare(o.Key, goods?.goods_status) == 0);
+            comboBoxGoodsStatus.SelectedIndex = statusIndex < 0 ? 0 : statusIndex;
+
+            string[] seqs = (goods?.goods_option_categories ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            checkedListBoxGoodsOptionCategory.Items.Clear();
+            if (SelectedGoodsSet != null)
+            {
+                _dao.selectGoodsOptionCategory(SelectedGoodsSet.goods_set_id)?.ToList().ForEach(o =>
+                {
+                    int index = checkedListBoxGoodsOptionCategory.Items.Add(new OptionCategoryItem(o));
+                    checkedListBoxGoodsOptionCategory.SetItemChecked(index, seqs.Contains(o.goods_option_category_seq.ToString()));
+                });
+            }
+        }
+
+        private void listViewGoods_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            updateGoodsEditor();
+        }
+
+        /// <returns>입력이 맞지 않으면 false</returns>
+        private bool getGoodsInput(out string name, out int price)
+        {
+            name = textBoxGoodsName.Text.Trim();
+            price = 0;
+            if (string.IsNullOrEmpty(name))
+            {
+                MessageBox.Inform(this, "상품명을 입력해주세요");
+                textBoxGoodsName.Focus();
+                return false;
+            }
+            if (!int.TryParse(textBoxGoodsPrice.Text.Trim().Replace(",", string.Empty), out price) || price < 0)
+            {
+                MessageBox.Inform(this, "상품 가격을 숫자로 입력해주세요");
+                textBoxGoodsPrice.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        private string GoodsStatusInput => _goodsStatuses[Math.Max(0, comboBoxGoodsStatus.SelectedIndex)].Key;
+        private string GoodsOptionCategoriesInput => string.Join(",", checkedListBoxGoodsOptionCategory.CheckedItems.OfType<OptionCategoryItem>().Select(o => o.OptionCategory.goods_option_category_seq));
+
+        private void buttonGoodsAdd_Click(object sender, EventArgs e)
+        {
+            TGoodsCategory category = SelectedCategory;
+            if (category == null)
+            {
+                MessageBox.Inform(this, "상품을 추가할 카테고리를 선택해주세요");
+                return;
+            }
+            if (!getGoodsInput(out string name, out int price))
+            {
+                return;
+            }
+            string goodsId = GoodsUtils.getNewGoodsId();
+            int count = _dao.getGoodsCount(category.goods_category_id);
+            if (string.IsNullOrEmpty(goodsId) || count < 0
+                || _dao.insertGoods(category.goods_category_id, goodsId, name, string.Empty, string.Empty, price, GoodsOptionCategoriesInput, count + 1,
+                                    checkBoxGoodsMarketPrice.Checked ? "Y" : "N", checkBoxGoodsTaxation.Checked ? "Y" : "N", GoodsStatusInput,
+                                    null, null, null, "N", "N", textBoxGoodsBarcode.Text.Trim()) < 0)
+            {
+                ToastsManager.toastsError("상품을 추가 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateGoodsList(goodsId);
+        }
+
+        private void buttonGoodsSave_Click(object sender, EventArgs e)
+        {
+            TGoods goods = SelectedGoods;
+            if (goods == null || !getGoodsInput(out string name, out int price))
+            {
+                return;
+            }
+            if (_dao.updateGoods(goods.goods_id, name, goods_price: price, goods_option_categories: GoodsOptionCategoriesInput, goods_barcode: textBoxGoodsBarcode.Text.Trim(),
+                                 goods_market_price_flag: checkBoxGoodsMarketPrice.Checked ? "Y" : "N", goods_taxation_flag: checkBoxGoodsTaxation.Checked ? "Y" : "N",
+                                 goods_status: GoodsStatusInput) == false)
+            {
+                ToastsManager.toastsError("상품을 저장 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateGoodsList(goods.goods_id);
+        }
+
+        private void buttonGoodsDelete_Click(object sender, EventArgs e)
+        {
+            TGoods goods = SelectedGoods;
+            if (goods == null || MessageBox.AskYesNo(this, string.Format("'{0}' 상품을 삭제 하시겠습니까?", goods.goods_name)) != DialogResult.Yes)
+            {
+                return;
+            }
+            if (_dao.resetGoodsByGoodsId(goods.goods_id) < 0)
+            {
+                ToastsManager.toastsError("상품을 삭제 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateGoodsList(null);
+        }
+
+        #endregion 상품
+
+        #region 옵션 분류
+
+        /// <summary>
+        /// 상품의 옵션 분류 선택 목록에 옵션 분류 이름을 보인다.
+        /// </summary>
+        private sealed class OptionCategoryItem
+        {
+            public readonly TGoodsOptionCategory OptionCategory;
+            public OptionCategoryItem(TGoodsOptionCategory optionCategory) { OptionCategory = optionCategory; }
+            public override string ToString() { return OptionCategory.goods_option_category_name; }
+        }
+
+        private void updateOptionCategoryList(string selectOptionCategoryId)
+        {
+            TGoodsSet goodsSet = SelectedGoodsSet;
+            listViewOptionCategory.BeginUpdate();
+            listViewOptionCategory.Items.Clear();
+            if (goodsSet != null)
+            {
+                _dao.selectGoodsOptionCategory(goodsSet.goods_set_id)?.ToList().ForEach(o =>
+                {
+                    var item = new ListViewItem(new string[]
+                    {
+                        o.goods_option_category_name,
+                        StringUtils.isUse(o.goods_option_category_required) ? "필수" : string.Empty,
+                        o.goods_option_category_max_choice.ToString()
+                    });
+                    item.Tag = o;
+                    listViewOptionCategory.Items.Add(item);
+                    if (selectOptionCategoryId != null && string.Compare(o.goods_option_category_id, selectOptionCategoryId) == 0)
+                    {
+                        item.Selected = true;
+                    }
+                });
+            }
+            listViewOptionCategory.EndUpdate();
+            updateOptionCategoryEditor();
+            updateGoodsEditor();
+        }
+
+        private void updateOptionCategoryEditor()
+        {
+            TGoodsOptionCategory optionCategory = SelectedOptionCategory;
+            textBoxOptionCategoryName.Text = optionCategory?.goods_option_category_name ?? string.Empty;
+            checkBoxOptionCategoryRequired.Checked = optionCategory != null && StringUtils.isUse(optionCategory.goods_option_category_required);
+            numericUpDownOptionCategoryMaxChoice.Value = Math.Max(numericUpDownOptionCategoryMaxChoice.Minimum, Math.Min(numericUpDownOptionCategoryMaxChoice.Maximum, optionCategory?.goods_option_category_max_choice ?? 0));
+            updateOptionList(null);
+        }
+
+        private void listViewOptionCategory_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            updateOptionCategoryEditor();
+        }
+
+        private string getOptionCategoryName()
+        {
+            string name = textBoxOptionCategoryName.Text.Trim();
+            if (string.IsNullOrEmpty(name))
+            {
+                MessageBox.Inform(this, "옵션 분류 이름을 입력해주세요");
+                textBoxOptionCategoryName.Focus();
+            }
+            return name;
+        }
+
+        private void buttonOptionCategoryAdd_Click(object sender, EventArgs e)
+        {
+            TGoodsSet goodsSet = SelectedGoodsSet;
+            string name = getOptionCategoryName();
+            if (!GoodsUtils.canEditGoodsSet(goodsSet) || string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            string optionCategoryId = GoodsUtils.getNewGoodsOptionId();
+            int displayOrder = _dao.getGoodsOptionCategoryNextDisplayOrder(goodsSet.goods_set_id);
+            if (string.IsNullOrEmpty(optionCategoryId) || displayOrder < 0
+                || _dao.insertGoodsOptionCategory(goodsSet.goods_set_id, optionCategoryId, name, string.Empty, checkBoxOptionCategoryRequired.Checked ? "Y" : "N",
+                                                  (int)numericUpDownOptionCategoryMaxChoice.Value, displayOrder) < 0)
+            {
+                ToastsManager.toastsError("옵션 분류를 추가 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateOptionCategoryList(optionCategoryId);
+        }
+
+        private void buttonOptionCategorySave_Click(object sender, EventArgs e)
+        {
+            TGoodsOptionCategory optionCategory = SelectedOptionCategory;
+            string name = optionCategory == null ? null : getOptionCategoryName();
+            if (string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            if (_dao.updateGoodsOptionCategory(optionCategory.goods_option_category_id, name, goods_option_category_required: checkBoxOptionCategoryRequired.Checked ? "Y" : "N",
+                                               goods_option_category_max_choice: (int)numericUpDownOptionCategoryMaxChoice.Value) == false)
+            {
+                ToastsManager.toastsError("옵션 분류를 저장 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateOptionCategoryList(optionCategory.goods_option_category_id);
+        }
+
+        private void buttonOptionCategoryDelete_Click(object sender, EventArgs e)
+        {
+            TGoodsOptionCategory optionCategory = SelectedOptionCategory;
+            if (optionCategory == null
+                || MessageBox.AskYesNo(this, string.Format("'{0}' 옵션 분류와 분류의 옵션을 삭제 하시겠습니까?", optionCategory.goods_option_category_name)) != DialogResult.Yes)
+            {
+                return;
+            }
+            if (_dao.resetGoodsOptionCategoryByGoodsOptionCategoryId(optionCategory.goods_option_category_id) < 0)
+            {
+                ToastsManager.toastsError("옵션 분류를 삭제 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateOptionCategoryList(null);
+        }
+
+        #endregion 옵션 분류
+
+        #region 옵션
+
+        private void updateOptionList(string selectOptionId)
+        {
+            TGoodsOptionCategory optionCategory = SelectedOptionCategory;
+            listViewOption.BeginUpdate();
+            listViewOption.Items.Clear();
+            if (optionCategory != null)
+            {
+                _dao.selectGoodsOption(optionCategory.goods_option_category_id)?.ToList().ForEach(o =>
+                {
+                    var item = new ListViewItem(new string[] { o.goods_option_name, o.goods_option_price.ToString("#,##0") });
+                    item.Tag = o;
+                    listViewOption.Items.Add(item);
+                    if (selectOptionId != null && string.Compare(o.goods_option_id, selectOptionId) == 0)
+                    {
+                        item.Selected = true;
+                    }
+                });
+            }
+            listViewOption.EndUpdate();
+            updateOptionEditor();
+        }
+
+        private void updateOptionEditor()
+        {
+            TGoodsOption option = SelectedOption;
+            textBoxOptionName.Text = option?.goods_option_name ?? string.Empty;
+            textBoxOptionPrice.Text = option?.goods_option_price.ToString() ?? string.Empty;
+        }
+
+        private void listViewOption_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            updateOptionEditor();
+        }
+
+        /// <returns>입력이 맞지 않으면 false</returns>
+        private bool getOptionInput(out string name, out int price)
+        {
+            name = textBoxOptionName.Text.Trim();
+            price = 0;
+            if (string.IsNullOrEmpty(name))
+            {
+                MessageBox.Inform(this, "옵션명을 입력해주세요");
+                textBoxOptionName.Focus();
+                return false;
+            }
+            string priceText = textBoxOptionPrice.Text.Trim().Replace(",", string.Empty);
+            if (priceText.Length > 0 && !int.TryParse(priceText, out price))
+            {
+                MessageBox.Inform(this, "옵션 가격을 숫자로 입력해주세요");
+                textBoxOptionPrice.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        private void buttonOptionAdd_Click(object sender, EventArgs e)
+        {
+            TGoodsOptionCategory optionCategory = SelectedOptionCategory;
+            if (optionCategory == null)
+            {
+                MessageBox.Inform(this, "옵션을 추가할 옵션 분류를 선택해주세요");
+                return;
+            }
+            if (!getOptionInput(out string name, out int price))
+            {
+                return;
+            }
+            string optionId = GoodsUtils.getNewGoodsOptionId();
+            int count = _dao.getGoodsOptionCount(optionCategory.goods_option_category_id);
+            if (string.IsNullOrEmpty(optionId) || count < 0
+                || _dao.insertGoodsOption(optionCategory.goods_option_category_id, optionId, name, string.Empty, string.Empty, price, count + 1, "N", string.Empty, "N", 0) < 0)
+            {
+                ToastsManager.toastsError("옵션을 추가 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateOptionList(optionId);
+        }
+
+        private void buttonOptionSave_Click(object sender, EventArgs e)
+        {
+            TGoodsOption option = SelectedOption;
+            if (option == null || !getOptionInput(out string name, out int price))
+            {
+                return;
+            }
+            if (_dao.updateGoodsOption(option.goods_option_id, name, goods_option_price: price) == false)
+            {
+                ToastsManager.toastsError("옵션을 저장 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateOptionList(option.goods_option_id);
+        }
+
+        private void buttonOptionDelete_Click(object sender, EventArgs e)
+        {
+            TGoodsOption option = SelectedOption;
+            if (option == null || MessageBox.AskYesNo(this, string.Format("'{0}' 옵션을 삭제 하시겠습니까?", option.goods_option_name)) != DialogResult.Yes)
+            {
+                return;
+            }
+            if (_dao.resetGoodsOptionByGoodsOptionId(option.goods_option_id) < 0)
+            {
+                ToastsManager.toastsError("옵션을 삭제 할 수 없습니다.", 10000);
+                return;
+            }
+            GlobalValue.NeedGoodsRefresh = true;
+            updateOptionList(null);
+        }
+
+        #endregion 옵션
     }
 }
