@@ -332,6 +332,9 @@ namespace MELTETIX.ModooPos.App.ui
         public override void onLoad(object sender, EventArgs e)
         {
             base.onLoad(sender, e);
+            // 서버에 로그인한 계정의 상품세트를 받는다 (메인 화면이 뜨기 전)
+            GlobalValue.NeedGoodsSync = GlobalValue.IsLogin && !GlobalValue.IsLocalLogin;
+            syncGoodsSet(false);
         }
 
         public override void onMove(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.events;
 using Newtonsoft.Json;
 using System;
 using QUADARIO.CydeNia.App.Utils;
@@ -8,7 +9,8 @@ using QUADARIO.CydeNia.App.Utils;
 namespace QUADARIO.CydeNia.App.DataManage
 {
     /// <summary>
-    /// Login-time data tasks: product reset on account change and a backup status check.
+    /// Login-time data tasks: product reset on account change (the goods set is then downloaded again)
+    /// and a backup status check.
     /// </summary>
     class CDataManageLogin
     {
@@ -43,6 +45,9 @@ namespace QUADARIO.CydeNia.App.DataManage
                             MessageBox.Error(errMsg);
                             return result;
                         }
+                        // 지운 상품을 이 계정의 상품세트로 다시 받는다
+                        GlobalValue.NeedGoodsSync = true;
+                        MainFormEvents.GoodsSetSync(false);
                     }
                 }
 
