@@ -262,11 +262,13 @@ namespace MELTETIX.ModooPos.App.ui.settings
                     InitSortOrdergoods();          //상품 정렬방식
 
                     labelDeviceId.Text = string.Format("장치 ID : {0}", GlobalValue.DEVICE_ID);
+                    InitMySetting();            // 화상 키보드 (사업장 설정 탭이 없어 이 탭에 있다)
                 }
                 else if (tabPageMgr.SelectedTab.Name == "tabPageMgrOrderIn")
                 {
                     // 사용요금제 설정
                     InitOrderCall();
+                    InitMySetting();            // CID 종류 (주문 연동 탭에 있다)
                 }
                 else if (tabPageMgr.SelectedTab.Name == "tabPageDeliveryAgency")
                 {
