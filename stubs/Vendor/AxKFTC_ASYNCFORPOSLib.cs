@@ -1,9 +1,11 @@
 // Stand-in for the KFTC CAT terminal ActiveX control (AxKFTC_ASYNCFORPOSLib.AxKFTC_AsyncforPOS,
-// the AxImp wrapper of KFTC_AsyncforPOS.ocx). It opens the named serial port for real, but speaks
-// no terminal protocol: every transaction request is refused with error code "E04" (상태체크 실패),
-// no reply event is ever raised, and the reply getters return the (empty) last reply fields.
+// the AxImp wrapper of KFTC_AsyncforPOS.ocx) together with the terminal behind it. No terminal is
+// attached: opening a COM port only takes its number, a status check is answered, and each card or
+// cash-receipt approval and cancel is answered through OnRecvCatData a moment later with what
+// CardApprovals decides (approval numbers it makes); the reply getters return that last reply.
 using System;
-using System.IO.Ports;
+using System.Collections.Generic;
+using System.Globalization;
 using Vendor.StandIn;
 
 namespace AxKFTC_ASYNCFORPOSLib
@@ -37,61 +39,64 @@ namespace AxKFTC_ASYNCFORPOSLib
         const string SUCCESS = "SUCCESS";
         const string FAIL = "FAIL";
         const string ERROR_OPEN_COMPORT = "E01";
-        const string ERROR_CHECK_STATUS = "E04";
+        const string RESPONSE_APPROVED = "000";
+        const string RESPONSE_REFUSED = "800";
+        // The program reads req_type 1000 as the answer to a status check, any other as a transaction's.
+        const int REPLY_CHECK_STATE = 1000;
+        const int REPLY_TRANSACTION = 0;
+        const string CAT_ID = "KFTC0001";
 
-        SerialPort _port;
+        string _port;
         string _lastErrorCode = string.Empty;
+        Dictionary<string, string> _reply = new Dictionary<string, string>();
+        int _seqNumber;
 
         public event _DKFTC_AsyncforPOSEvents_OnRecvCatDataEventHandler OnRecvCatData;
         public event _DKFTC_AsyncforPOSEvents_OnRecvArrvDataEventHandler OnRecvArrvData;
 
         public string OpenComPort(string port, string baudRate, string dataBits, string parity, string stopBits)
         {
-            try
+            int number;
+            if (!int.TryParse(port, out number) || number <= 0)
             {
-                CloseComPort();
-                _port = new SerialPort(SerialPortName(port), int.Parse(baudRate), (Parity)int.Parse(parity), int.Parse(dataBits),
-                    int.Parse(stopBits) == 0 ? StopBits.One : (StopBits)int.Parse(stopBits));
-                _port.Open();
-                _lastErrorCode = string.Empty;
-                return SUCCESS;
-            }
-            catch (Exception)
-            {
-                _port = null;
                 _lastErrorCode = ERROR_OPEN_COMPORT;
                 return FAIL;
             }
+            _port = port;
+            _lastErrorCode = string.Empty;
+            return SUCCESS;
         }
 
         public string CloseComPort()
         {
-            if (_port != null)
-            {
-                try { _port.Close(); } catch (Exception) { }
-                _port = null;
-            }
+            _port = null;
             return SUCCESS;
         }
 
-        public string SetComTimeOut(string timeOut)
+        public string SetComTimeOut(string timeOut) => _port == null ? FAIL : SUCCESS;
+
+        public string CheckComState(string command)
         {
-            if (_port == null) return FAIL;
-            _port.ReadTimeout = _port.WriteTimeout = int.Parse(timeOut);
+            if (_port == null)
+            {
+                return Refuse();
+            }
+            RaiseLater(() => OnRecvCatData?.Invoke(this, new _DKFTC_AsyncforPOSEvents_OnRecvCatDataEvent(REPLY_CHECK_STATE)));
             return SUCCESS;
         }
 
-        public string CheckComState(string command) => Refuse();
+        /// <summary>
+        /// A plain command to the terminal (the ACK after a reply); the terminal answers nothing.
+        /// </summary>
+        public string TransactCom(string command) => _port == null ? Refuse() : SUCCESS;
 
-        public string TransactCom(string command) => Refuse();
+        public string TransactCreditApp(string catId, string month, string amount, string tax) => Transact(true, month, Total(amount, tax), null);
 
-        public string TransactCreditApp(string catId, string month, string amount, string tax) => Refuse();
+        public string TransactCreditCan(string catId, string month, string amount, string appNumber, string appDate) => Transact(true, month, amount, appNumber);
 
-        public string TransactCreditCan(string catId, string month, string amount, string appNumber, string appDate) => Refuse();
+        public string TransactCashApp(string catId, string separation, string amount, string tax) => Transact(false, string.Empty, Total(amount, tax), null);
 
-        public string TransactCashApp(string catId, string separation, string amount, string tax) => Refuse();
-
-        public string TransactCashCan(string catId, string separation, string amount, string appNumber, string appDate) => Refuse();
+        public string TransactCashCan(string catId, string separation, string amount, string appNumber, string appDate) => Transact(false, string.Empty, amount, appNumber);
 
         public string GetLastErrorCode() => _lastErrorCode;
 
@@ -112,25 +117,63 @@ namespace AxKFTC_ASYNCFORPOSLib
         public string GetCardNumber() => Reply("CardNumber");
 
         /// <summary>
-        /// No terminal protocol is spoken here, so a request is refused as a failed status check.
+        /// One approval (approvalNo null) or cancel of amount, VAT included; the terminal's reply
+        /// follows through OnRecvCatData.
         /// </summary>
-        string Refuse()
+        string Transact(bool card, string month, string amount, string approvalNo)
         {
-            _lastErrorCode = _port == null ? ERROR_OPEN_COMPORT : ERROR_CHECK_STATUS;
-            return FAIL;
+            if (_port == null)
+            {
+                return Refuse();
+            }
+            bool cancel = approvalNo != null;
+            string refused = cancel ? CardApprovals.Cancel(card, amount, approvalNo) : CardApprovals.Approve(card, amount, out approvalNo);
+            Dictionary<string, string> reply = new Dictionary<string, string>
+            {
+                ["ResponseCode"] = refused == null ? RESPONSE_APPROVED : RESPONSE_REFUSED,
+                ["AppNumber"] = refused == null ? approvalNo : string.Empty,
+                ["AppDateTime"] = DateTime.Now.ToString("yyMMddHHmmss", CultureInfo.InvariantCulture),
+                ["Amount"] = amount,
+                ["CatID"] = CAT_ID,
+                ["ResponseDisplay"] = refused ?? (cancel ? "정상 취소" : "정상 승인"),
+                ["SeqNumber"] = (++_seqNumber).ToString("D4", CultureInfo.InvariantCulture),
+                ["Month"] = month,
+                ["CardName"] = card ? CardApprovals.ISSUER_NAME : string.Empty,
+                ["BuyingBankCode"] = card ? CardApprovals.ISSUER_CODE : string.Empty,
+                ["BuyingBank"] = card ? CardApprovals.ISSUER_NAME : string.Empty,
+                ["CardNumber"] = card ? CardApprovals.MaskedCardNo(6) : string.Empty,
+            };
+            RaiseLater(() =>
+            {
+                _reply = reply;
+                OnRecvCatData?.Invoke(this, new _DKFTC_AsyncforPOSEvents_OnRecvCatDataEvent(REPLY_TRANSACTION));
+            });
+            return SUCCESS;
         }
 
         /// <summary>
-        /// No terminal ever answers, so every reply field is empty.
+        /// The terminal takes the amount less its VAT, and the VAT beside it.
         /// </summary>
-        static string Reply(string name)
+        static string Total(string amount, string tax)
         {
-            return string.Empty;
+            int value;
+            int vat;
+            return int.TryParse(amount, out value) && int.TryParse(tax, out vat) ? (value + vat).ToString(CultureInfo.InvariantCulture) : amount;
         }
 
-        static string SerialPortName(string port)
+        /// <summary>
+        /// A request with no port open never reaches the terminal.
+        /// </summary>
+        string Refuse()
         {
-            return Environment.OSVersion.Platform == PlatformID.Unix ? "/dev/ttyS" + (int.Parse(port) - 1) : "COM" + port;
+            _lastErrorCode = ERROR_OPEN_COMPORT;
+            return FAIL;
+        }
+
+        string Reply(string name)
+        {
+            string value;
+            return _reply.TryGetValue(name, out value) ? value : string.Empty;
         }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the KT phone service ActiveX control (AxKTPCBizLib.AxKTPCBizX, the AxImp wrapper
-// of KTPCBiz.ocx) that joins the shop's KT line to report incoming calls. The KT service is not
-// reached here: logging in answers "network error", joining a line answers "no service" and no
-// call event is ever raised.
+// of KTPCBiz.ocx) that joins the shop's KT line to report incoming calls. No KT service is reached:
+// logging in accepts only the account this stand-in is configured with (CID_ACCOUNT, see
+// AxHostStandIn.cs), and while logged in each call given through the call file is raised as a
+// ringing OnCidEvent.
 using Vendor.StandIn;
 
 namespace AxKTPCBizLib
@@ -20,25 +21,46 @@ namespace AxKTPCBizLib
     public class AxKTPCBizX : AxControlStandIn
     {
         const int NO_SERVICE = -1;
-        const int NETWORK_ERROR = 1600;
+        const int SUCCESS = 200;
+        const int UNREGISTERED_ID = 401;
+        const int WRONG_PASSWORD = 405;
+        const string CALL_RINGING = "RING";
+
+        bool _logined;
+        int _callSequence;
 
         public event _DKTPCBizXEvents_OnCidEventEventHandler OnCidEvent;
 
         /// <summary>
-        /// Logs in to the KT service; the service is not reachable here.
+        /// Logs in with the shop's KT account; only the configured account is accepted.
         /// </summary>
         public int Login(string server, string authKey, string id, string password)
         {
-            return NETWORK_ERROR;
+            string accountId;
+            string accountPassword;
+            ConfiguredAccount(out accountId, out accountPassword);
+            if (id != accountId)
+            {
+                return UNREGISTERED_ID;
+            }
+            if (password != accountPassword)
+            {
+                return WRONG_PASSWORD;
+            }
+            _logined = true;
+            WatchCalls(ring);
+            return SUCCESS;
         }
 
         public int Logout()
         {
+            StopWatchingCalls();
+            _logined = false;
             return 0;
         }
 
         /// <summary>
-        /// Would show the service's settings window; there is no service here.
+        /// Would show the service's settings window; there is no such window here.
         /// </summary>
         public int ShowConfig(int mode, int style)
         {
@@ -46,11 +68,11 @@ namespace AxKTPCBizLib
         }
 
         /// <summary>
-        /// Joins the line with the given authentication key; the KT service is not reachable here.
+        /// Joins the line of the logged-in account.
         /// </summary>
         public int LineJoin(string authKey)
         {
-            return NO_SERVICE;
+            return _logined ? SUCCESS : NO_SERVICE;
         }
 
         /// <summary>
@@ -65,6 +87,18 @@ namespace AxKTPCBizLib
         /// </summary>
         public void HelpEx(string server)
         {
+        }
+
+        void ring(string caller, string callee)
+        {
+            OnCidEvent?.Invoke(this, new _DKTPCBizXEvents_OnCidEventEvent
+            {
+                sCaller = caller,
+                sCallee = callee,
+                sResult = CALL_RINGING,
+                sMiSeqno = (++_callSequence).ToString(),
+                sEventData = string.Empty
+            });
         }
     }
 }

@@ -1,16 +1,23 @@
 // Stand-in for the KIS POS agent ActiveX control (AxKisPosAgentLib.AxKisPosAgent, the AxImp wrapper
-// of KisPosAgent.ocx), which hands requests to the KIS agent program over TCP. No agent program is
-// spoken to here: the request properties keep what they are given, both start calls answer that
-// the agent is not running (-1), so OnApprovalChanged / OnApprovalEnd are never raised and the
-// reply properties stay empty.
+// of KisPosAgent.ocx), which hands requests to the KIS agent program over TCP, together with the
+// agent and its terminal. No agent program is spoken to: the request properties keep what they are
+// given, a terminal check is answered, and each card (D1 approval, D2 cancel) or cash-receipt (H1;
+// a cancel carries the original approval number) request is answered a moment later through
+// OnApprovalEnd, with the reply properties set from what CardApprovals decides (approval numbers
+// it makes). OnApprovalChanged is never raised.
 using System;
+using System.Globalization;
 using Vendor.StandIn;
 
 namespace AxKisPosAgentLib
 {
     public class AxKisPosAgent : AxControlStandIn
     {
-        const short AGENT_NOT_RUNNING = -1;
+        const short STARTED = 0;
+        const string AGENT_OK = "0000";
+        const string REPLY_APPROVED = "0000";
+        const string REPLY_REFUSED = "8000";
+        const string CAT_ID = "KIS00001";
 
         public event EventHandler OnApprovalChanged;
         public event EventHandler OnApprovalEnd;
@@ -76,21 +83,74 @@ namespace AxKisPosAgentLib
         }
 
         /// <summary>
-        /// Terminal check request; the agent is not running here.
+        /// Terminal check request: the agent and its terminal answer through OnApprovalEnd.
         /// </summary>
         public short KIS_Approval_Unit()
         {
-            outRtn = AGENT_NOT_RUNNING;
-            return AGENT_NOT_RUNNING;
+            Action reply = Reply(AGENT_OK, string.Empty, string.Empty, string.Empty, false);
+            RaiseLater(() =>
+            {
+                reply();
+                OnApprovalEnd?.Invoke(this, EventArgs.Empty);
+            });
+            outRtn = STARTED;
+            return STARTED;
         }
 
         /// <summary>
-        /// Approval request; the agent is not running here.
+        /// Approval or cancel request of the trade type set; the reply comes through OnApprovalEnd.
         /// </summary>
         public int KIS_ICApproval()
         {
-            outRtn = AGENT_NOT_RUNNING;
-            return AGENT_NOT_RUNNING;
+            bool card = inTradeType == "D1" || inTradeType == "D2";
+            bool cancel = inTradeType == "D2" || (inTradeType == "H1" && !string.IsNullOrEmpty(inOrgAuthNo));
+            string approvalNo = inOrgAuthNo;
+            string refused = !card && inTradeType != "H1" ? "지원하지 않는 거래입니다.(" + inTradeType + ")"
+                : cancel ? CardApprovals.Cancel(card, inTranAmt, inOrgAuthNo)
+                : CardApprovals.Approve(card, inTranAmt, out approvalNo);
+            Action reply = Reply(AGENT_OK, refused == null ? REPLY_APPROVED : REPLY_REFUSED, refused == null ? approvalNo : string.Empty,
+                refused ?? (cancel ? "정상 취소" : "정상 승인"), card);
+            RaiseLater(() =>
+            {
+                reply();
+                OnApprovalEnd?.Invoke(this, EventArgs.Empty);
+            });
+            outRtn = STARTED;
+            return STARTED;
+        }
+
+        /// <summary>
+        /// The reply to the request set now, to be put in the reply properties when it arrives.
+        /// </summary>
+        Action Reply(string agentCode, string replyCode, string approvalNo, string message, bool card)
+        {
+            DateTime now = DateTime.Now;
+            string amount = inTranAmt ?? string.Empty;
+            string vat = inVatAmt ?? string.Empty;
+            string service = inSvcAmt ?? string.Empty;
+            string months = card && !string.IsNullOrEmpty(inInstallment) ? inInstallment : "00";
+            return () =>
+            {
+                outRtn = STARTED;
+                outAgentCode = agentCode;
+                outAgentData = string.Empty;
+                outReplyCode = replyCode;
+                outReplyMsg1 = message;
+                outReplyMsg2 = string.Empty;
+                outCatId = CAT_ID;
+                outCardNo = card ? CardApprovals.CARD_NO.Substring(0, 6) : string.Empty;
+                outInstallment = months;
+                outTranAmt = amount;
+                outVatAmt = vat;
+                outSvcAmt = service;
+                outAuthNo = approvalNo;
+                outReplyDate = now.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                outAccepterCode = outIssuerCode = card ? CardApprovals.ISSUER_CODE : string.Empty;
+                outAccepterName = outIssuerName = card ? CardApprovals.ISSUER_NAME : string.Empty;
+                outTradeNum = approvalNo;
+                outTradeReqDate = outReplyDate;
+                outTradeReqTime = now.ToString("HHmmss", CultureInfo.InvariantCulture);
+            };
         }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for the multi-line caller ID ActiveX control (AxMULTICIDLib.AxMulticid, the AxImp
-// wrapper of Multicid.ocx) that reads the USB CID boxes. No box is attached here: every dialer
-// slot reports type 0 (empty) and no CID, ring, hook or device event is raised.
+// wrapper of Multicid.ocx) that reads the USB CID boxes. The call file (see AxHostStandIn.cs)
+// stands in for one box on slot 0: while the file exists the slot reports a box, and each call
+// given through it is raised as CidMsgRx in the box's ASCII message form. No ring, hook or device
+// event is raised.
 using System;
+using System.IO;
 using Vendor.StandIn;
 
 namespace AxMULTICIDLib
@@ -54,6 +57,9 @@ namespace AxMULTICIDLib
     public class AxMulticid : AxControlStandIn
     {
         const int DIALER_NONE = 0x00;
+        const int DIALER_BOX = 0x03;
+        const short BOX_SLOT = 0;
+        const char CID_CODE_ASCII = (char)0x02;
 
         public event _DMulticidEvents_CidMsgRxEventHandler CidMsgRx;
         public event _DMulticidEvents_displayDbgMessageEventHandler displayDbgMessage;
@@ -62,11 +68,20 @@ namespace AxMULTICIDLib
         public event EventHandler DeviceChange;
 
         /// <summary>
-        /// Dialer type of the box in a slot; no box is attached to any slot here.
+        /// The box starts reporting calls once the designer has set the control up.
+        /// </summary>
+        public override void EndInit()
+        {
+            WatchCalls((caller, callee) => CidMsgRx?.Invoke(this, new _DMulticidEvents_CidMsgRxEvent(0,
+                string.Concat((char)('1' + BOX_SLOT), "Y", CID_CODE_ASCII, (char)caller.Length, caller))));
+        }
+
+        /// <summary>
+        /// Dialer type of the box in a slot: the one box sits on slot 0 while the call file exists.
         /// </summary>
         public int GetDialerType(short slot)
         {
-            return DIALER_NONE;
+            return slot == BOX_SLOT && File.Exists(CallFile) ? DIALER_BOX : DIALER_NONE;
         }
     }
 }

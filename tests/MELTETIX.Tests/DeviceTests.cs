@@ -8,8 +8,12 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using AxKTPCBizLib;
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Printer;
@@ -18,6 +22,7 @@ using QUADARIO.CID.CallStar;
 using QUADARIO.CID.SpeedBuReuMi;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
+using QUADARIO.CydeNia.App.Payment.CardTerminals;
 using Xunit;
 
 namespace MELTETIX.Tests
@@ -141,6 +146,86 @@ namespace MELTETIX.Tests
             string inMsg = "", outMsg = "";
             Assert.Equal(ECOMMON_PAYMENT_RETURN.COMMON_DISPLAY_RECEIVE_MSG, CKICC_Deamon.Approval_CreditCard(0, "0", "0", "", "", false, false, "", false, false, null, ref inMsg, ref outMsg));
             Assert.StartsWith("[승인 오류] ERROR CODE:8001", outMsg);
+        }
+    }
+
+    /// <summary>
+    /// The terminals that answer through an ActiveX control's events: the program makes the control on its form's
+    /// thread and waits for the reply on a worker, so the test waits on a worker and lets the control's thread run.
+    /// </summary>
+    public class ActiveXDeviceTests
+    {
+        [Theory]
+        [InlineData(EPAYMENT_DEVICE_COMPANY.KFTC, 0)]  // CAT terminal
+        [InlineData(EPAYMENT_DEVICE_COMPANY.KIS, 1)]   // KIS-POS-AGENT
+        public void CardPaymentAndItsCancelRunThroughTheTerminal(EPAYMENT_DEVICE_COMPANY company, int model)
+        {
+            Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = (int)company;
+            Settings.Data.Payment.PAYMENT_DEVICE_NAME_SUB_INDEX = model;
+            CPaymentMgr.CreateDeviceModule();
+            string inMsg = "", outMsg = "", explain = "";
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, Pumped(() => CPaymentMgr.Approval_CreditCard(1, "11000", "00", "0", "1000", true, false, "", false, false, null, ref inMsg, ref outMsg)));
+            var result = new CApprovalResult();
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CardTerminalFactory.GetCardTerminal().ParseApprovalResultData(PAYMENT_TYPE.APPROVAL_CREDIT_CARD, outMsg, new CApprovalResultMgr(), ref explain, result));
+            string Field(string title) => result.m_strExplainList[result.m_strTitleList.IndexOf(title)];
+            Assert.Equal("11000", Field(CPaymentStatic.AMOUNT));
+
+            var payment = new PaymentDetail { APPROVAL_AMOUNT = "11000", APPROVAL_TAX = "1000", DEAL_DATE = Field(CPaymentStatic.DEAL_DATE), APPROVAL_NO = Field(CPaymentStatic.APPROVAL_NO) };
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, Pumped(() => CPaymentMgr.Cancel_CreditCard(1, payment, true, false, "", false, null, ref inMsg, ref outMsg)));
+            CPaymentMgr.ReleaseDeviceModule();
+        }
+
+        [Fact]
+        public void KtCallManagerSignsInWithTheAccountAndTakesACall()
+        {
+            string calls = Path.Combine(PtyShim.TempDir(), "cid-calls");
+            File.WriteAllText(calls, "");
+            Environment.SetEnvironmentVariable("CID_CALL_FILE", calls);
+            Environment.SetEnvironmentVariable("CID_ACCOUNT", "kt1:secret");
+            var received = new BlockingCollection<string>();
+            using (var control = new AxKTPCBizX())
+            {
+                var manager = new KtCallManager(control, new CallRecorder(received));
+                Assert.False(KtCallManagerError.isSuccess(manager.login("shop1", KtCallManager.encryptUserInformation("shop1", "kt1", "wrong"))));
+                Assert.True(KtCallManagerError.isSuccess(manager.login("shop1", KtCallManager.encryptUserInformation("shop1", "kt1", "secret"))));
+
+                File.AppendAllText(calls, "01012345678 0212345678\n");
+                string[] call = Pumped(() => received.TryTake(out string taken, 10000) ? taken : "no call").Split(' ');
+                // As FormMain.eventCid: a ringing call with a caller opens the caller's order.
+                Assert.Equal("01012345678", call[0]);
+                Assert.True(manager.isCallRingingStatus(call[1]));
+                manager.logout();
+            }
+            Directory.Delete(Path.GetDirectoryName(calls), true);
+        }
+
+        private sealed class CallRecorder : KtCallManagerEvent
+        {
+            private readonly BlockingCollection<string> _calls;
+
+            public CallRecorder(BlockingCollection<string> calls)
+            {
+                _calls = calls;
+            }
+
+            public void eventCid(string sCaller, string sCallee, string sResult, string sMiSeqno, string sEventData)
+            {
+                _calls.Add(sCaller + " " + sResult);
+            }
+        }
+
+        /// <summary>
+        /// Runs request on a worker, as the program does, while this thread (the control's) handles its messages.
+        /// </summary>
+        private static T Pumped<T>(Func<T> request)
+        {
+            Task<T> task = Task.Run(request);
+            while (!task.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return task.Result;
         }
     }
 

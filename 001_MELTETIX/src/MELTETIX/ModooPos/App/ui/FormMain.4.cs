@@ -61,18 +61,18 @@ namespace MELTETIX.ModooPos.App.ui
                     // slip is copied to the other. If neither slip has one, a time-based number is
                     // made instead, for example "baemin20240101093015123". This keeps the
                     // duplicate check and the saved ORDER_NO_SUB consistent.
-                    if (string.IsNullOrEmpty(orderBaemin.customer.orderNumber) && (orderBaemin.store != null && !string.IsNullOrEmpty(orderBaemin.store.orderNumber)))
+                    if (orderBaemin.customer != null && string.IsNullOrEmpty(orderBaemin.customer.orderNumber) && (orderBaemin.store != null && !string.IsNullOrEmpty(orderBaemin.store.orderNumber)))
                         orderBaemin.customer.orderNumber = orderBaemin.store.orderNumber;
-                    else if (!string.IsNullOrEmpty(orderBaemin.customer.orderNumber) && (orderBaemin.store != null && string.IsNullOrEmpty(orderBaemin.store.orderNumber)))
+                    else if (orderBaemin.customer != null && !string.IsNullOrEmpty(orderBaemin.customer.orderNumber) && (orderBaemin.store != null && string.IsNullOrEmpty(orderBaemin.store.orderNumber)))
                         orderBaemin.store.orderNumber = orderBaemin.customer.orderNumber;
-                    else if (string.IsNullOrEmpty(orderBaemin.customer.orderNumber) && (orderBaemin.store == null || string.IsNullOrEmpty(orderBaemin.store.orderNumber)))
+                    else if (string.IsNullOrEmpty(orderPaper.orderNumber) && (orderBaemin.store == null || string.IsNullOrEmpty(orderBaemin.store.orderNumber)))
                         orderPaper.orderNumber = "baemin" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
 
                     // The phone number is shared the same way. A number on only one slip is copied
                     // to the other, so either slip can be used for the customer lookup.
-                    if (string.IsNullOrEmpty(orderBaemin.customer.phone) && (orderBaemin.store != null && !string.IsNullOrEmpty(orderBaemin.store.phone)))
+                    if (orderBaemin.customer != null && string.IsNullOrEmpty(orderBaemin.customer.phone) && (orderBaemin.store != null && !string.IsNullOrEmpty(orderBaemin.store.phone)))
                         orderBaemin.customer.phone = orderBaemin.store.phone;
-                    else if (!string.IsNullOrEmpty(orderBaemin.customer.phone) && (orderBaemin.store != null && string.IsNullOrEmpty(orderBaemin.store.phone)))
+                    else if (orderBaemin.customer != null && !string.IsNullOrEmpty(orderBaemin.customer.phone) && (orderBaemin.store != null && string.IsNullOrEmpty(orderBaemin.store.phone)))
                         orderBaemin.store.phone = orderBaemin.customer.phone;
                     #endregion
 

@@ -26,6 +26,10 @@ namespace QUADARIO.CydeNia.App.Payment
             m_Parent = pParent;
 
             m_bParentClose = bParentClose;
+
+            // A cancel's end releases the device module (CANCEL_WORKER_THREAD_COMPLETED), so the
+            // manager made for it creates the module first, on the form's thread.
+            CreateDeviceModule();
         }
 
         /// <summary>

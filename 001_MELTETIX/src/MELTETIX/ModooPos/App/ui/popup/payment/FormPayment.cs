@@ -196,6 +196,8 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
             _dealSeparation = dealSeparation;
 
             setButtonsEnabled(false);
+            // The terminal's control is made here, on the form's thread, before the worker asks it.
+            CPaymentMgr.CreateDeviceModule();
             labelStatus.Text = string.IsNullOrEmpty(_deviceExplain) ? "결제 승인 요청중... 결제기 화면의 내용을 확인 해 주세요." : _deviceExplain;
 
             _worker = new BackgroundWorker();
