@@ -8,7 +8,9 @@
 //   CID_CALL_FILE (default ~/cid-calls), e.g. `echo 01012345678 >> ~/cid-calls`;
 // - the KT and LG U+ stand-ins accept one account, CID_ACCOUNT as ID:PASSWORD (default cid1:pass1);
 // - an event is posted to the thread that made the control (as a control's events come through its
-//   form's messages), or raised on the stand-in's own thread when that thread had no context.
+//   form's messages), or raised on the stand-in's own thread when that thread had no context; the
+//   reply to a card transaction comes on the stand-in's own thread, since the program waits for it
+//   by polling, on whichever thread asked.
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -69,14 +71,22 @@ namespace Vendor.StandIn
         }
 
         /// <summary>
-        /// Raises an event a moment after the request that it answers, as a device or service answers.
+        /// Raises an event a moment after the request that it answers, as a device or service answers:
+        /// posted to the control's thread, or raised on the stand-in's own thread (onOwnThread).
         /// </summary>
-        protected void RaiseLater(Action raise)
+        protected void RaiseLater(Action raise, bool onOwnThread = false)
         {
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 Thread.Sleep(REPLY_DELAY);
-                Raise(raise);
+                if (onOwnThread)
+                {
+                    raise();
+                }
+                else
+                {
+                    Raise(raise);
+                }
             });
         }
 

@@ -147,7 +147,7 @@ namespace AxKFTC_ASYNCFORPOSLib
             {
                 _reply = reply;
                 OnRecvCatData?.Invoke(this, new _DKFTC_AsyncforPOSEvents_OnRecvCatDataEvent(REPLY_TRANSACTION));
-            });
+            }, true);
             return SUCCESS;
         }
 

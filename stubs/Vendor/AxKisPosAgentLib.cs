@@ -114,7 +114,7 @@ namespace AxKisPosAgentLib
             {
                 reply();
                 OnApprovalEnd?.Invoke(this, EventArgs.Empty);
-            });
+            }, true);
             outRtn = STARTED;
             return STARTED;
         }
