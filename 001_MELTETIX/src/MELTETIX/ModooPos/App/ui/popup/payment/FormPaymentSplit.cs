@@ -291,8 +291,6 @@ namespace MELTETIX.ModooPos.App.ui.popup.payment
                 Cursor = Cursors.WaitCursor;
                 try
                 {
-                    // The terminal's control is made on the form's thread before the cancel asks it.
-                    CPaymentMgr.CreateDeviceModule();
                     CPaymentMgr.CancelApproval(paymentDetail, _dao, CPaymentMgr.GetCurrentPort(), barcode, ref bCancelApproval, ref bChangeDB, ref strExplain);
                 }
                 finally
