@@ -1142,8 +1142,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             // 
             // FormSettingDisplayMenu
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(1010, 560);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Text = "상품 진열";
