@@ -223,6 +223,8 @@ namespace MELTETIX.ModooPos.App.ui
                 GlobalValue.ProfileData = new ProfileData { id = id };
             }
             setUserCompanies(GlobalValue.ProfileData);
+            // 근무중인 배달원 (배달원 호출, 접시 회수에 씁니다)
+            GlobalValue.DeliveryMans = new db.DaoBaseCRM().getDeliveryManList("Y")?.ToList();
 
             // 이전에 로그인했던 계정 (다른 계정이면 상품정보를 다시 받음)
             GlobalValue.PreviousLoginID = Settings.Data.Login.Id;
@@ -266,6 +268,8 @@ namespace MELTETIX.ModooPos.App.ui
                     settings = o.Settings ?? parseSettings<model.DeliveryCompanySetting>(settings)
                 };
             }).ToList();
+            // 서버가 계정에 배달대행사를 내려주었을 때만 배달대행을 쓸 수 있습니다.
+            GlobalValue.IsCanUseDeliveryAgency = GlobalValue.UserDeliveryCompanies.Count > 0;
 
             List<OrderPlatformAccount> accounts = profile?.order_co_acct ?? new List<OrderPlatformAccount>();
             GlobalValue.UserAppOrderCompanyUsers = accounts.Select(o => new model.AppOrderCompanyUser

@@ -23,9 +23,11 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.columnHeaderOrderNo = new System.Windows.Forms.ColumnHeader();
             this.columnHeaderAddress = new System.Windows.Forms.ColumnHeader();
             this.webBrowserMap = new System.Windows.Forms.WebBrowser();
+            this.pictureBoxMap = new System.Windows.Forms.PictureBox();
             this.labelNotSupport = new System.Windows.Forms.Label();
             this.buttonClose = new System.Windows.Forms.Button();
             this.panelTitle.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMap)).BeginInit();
             this.SuspendLayout();
             // 
             // panelTitle
@@ -87,6 +89,15 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.webBrowserMap.Size = new System.Drawing.Size(710, 580);
             this.webBrowserMap.TabIndex = 3;
             // 
+            // pictureBoxMap
+            // 
+            this.pictureBoxMap.Location = new System.Drawing.Point(280, 58);
+            this.pictureBoxMap.Name = "pictureBoxMap";
+            this.pictureBoxMap.Size = new System.Drawing.Size(710, 580);
+            this.pictureBoxMap.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBoxMap.TabStop = false;
+            this.pictureBoxMap.Visible = false;
+            // 
             // labelNotSupport
             // 
             this.labelNotSupport.Font = new System.Drawing.Font("맑은 고딕", 11F);
@@ -118,6 +129,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.Controls.Add(this.buttonClose);
             this.Controls.Add(this.labelNotSupport);
             this.Controls.Add(this.webBrowserMap);
+            this.Controls.Add(this.pictureBoxMap);
             this.Controls.Add(this.listViewOrder);
             this.Controls.Add(this.panelTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -126,6 +138,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "지도";
             this.panelTitle.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMap)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -138,6 +151,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
         private System.Windows.Forms.ColumnHeader columnHeaderOrderNo;
         private System.Windows.Forms.ColumnHeader columnHeaderAddress;
         private System.Windows.Forms.WebBrowser webBrowserMap;
+        private System.Windows.Forms.PictureBox pictureBoxMap;
         private System.Windows.Forms.Label labelNotSupport;
         private System.Windows.Forms.Button buttonClose;
     }

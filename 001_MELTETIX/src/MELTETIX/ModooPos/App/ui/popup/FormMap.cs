@@ -113,12 +113,23 @@ namespace MELTETIX.ModooPos.App.ui.popup
                 {
                     url.AppendFormat("&loc{0}={1},{2}", i, _coords[i].sY, _coords[i].sX);
                 }
-                webBrowserMap.Navigate(url.ToString());
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    // Mono 의 WebBrowser 는 페이지를 그리지 못하므로 지도 주소가 주는 그림을 그대로 보여줍니다.
+                    webBrowserMap.Visible = false;
+                    pictureBoxMap.Visible = true;
+                    pictureBoxMap.Load(url.ToString());
+                }
+                else
+                {
+                    webBrowserMap.Navigate(url.ToString());
+                }
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
                 webBrowserMap.Visible = false;
+                pictureBoxMap.Visible = false;
                 labelNotSupport.Visible = true;
             }
         }
