@@ -58,7 +58,7 @@ namespace StandIn
         }
 
         /// <summary>
-        /// 검색어의 낱말이 모두 도로명 주소나 지번 주소에 있는 주소 (건물명도 봅니다)
+        /// 검색어의 낱말이 모두 도로명 주소나 지번 주소에 있는 주소 (건물명도 봅니다). 아는 주소가 없으면 주소의 낱말로 정한 곳 (Locate)
         /// </summary>
         public static List<Place> Search(string keyword)
         {
@@ -67,12 +67,18 @@ namespace StandIn
             {
                 return new List<Place>();
             }
-            return All.Where(p => matches(p.roadAddr + (string.IsNullOrEmpty(p.bdNm) ? string.Empty : " " + p.bdNm), tokens) || matches(p.jibunAddr, tokens)).ToList();
+            List<Place> found = All.Where(p => matches(p.roadAddr + (string.IsNullOrEmpty(p.bdNm) ? string.Empty : " " + p.bdNm), tokens) || matches(p.jibunAddr, tokens)).ToList();
+            Place located = found.Count == 0 ? Locate(keyword) : null;
+            if (located != null)
+            {
+                found.Add(located);
+            }
+            return found;
         }
 
         public static Place Find(string address)
         {
-            return Search(address).FirstOrDefault() ?? Locate(address);
+            return Search(address).FirstOrDefault();
         }
 
         /// <summary>
@@ -261,11 +267,6 @@ namespace StandIn
             if (!int.TryParse(call.Query("page"), out page) || page < 1) page = 1;
             if (!int.TryParse(call.Query("count"), out count) || count < 1) count = 10;
             List<Place> found = Search(query);
-            Place located = found.Count == 0 ? Locate(query) : null;
-            if (located != null)
-            {
-                found.Add(located);
-            }
             var addresses = found.Skip((page - 1) * count).Take(count).Select(p => new
             {
                 roadAddress = p.roadAddr,

@@ -43,7 +43,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             {
                 _orderNos.Add(orderNo);
                 _coords.Add(new CoordString(geocode.longitude.Value.ToString(CultureInfo.InvariantCulture), geocode.latitude.Value.ToString(CultureInfo.InvariantCulture)));
-                listViewOrder.Items.Add(new ListViewItem(new string[] { orderNo, geocode.roadNameAddress ?? geocode.landLotBasedAddress }));
+                listViewOrder.Items.Add(new ListViewItem(new string[] { orderNo, string.IsNullOrEmpty(geocode.roadNameAddress) ? geocode.landLotBasedAddress : geocode.roadNameAddress }));
             }
         }
 

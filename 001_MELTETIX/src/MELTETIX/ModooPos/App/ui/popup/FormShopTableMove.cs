@@ -61,6 +61,18 @@ namespace MELTETIX.ModooPos.App.ui.popup
                 return;
             }
 
+            // 합석한 테이블이면 합석 정보(merge_tables)의 테이블도 옮긴 테이블로 바꾼다.
+            foreach (Order order in ShopTableItem.selectShopOrders(_dao))
+            {
+                TableActions tableActions = OrderUtils.parseTableActions(order.TABLE_ACTIONS);
+                int index = tableActions?.merge_tables?.IndexOf(from.Table.table_id) ?? -1;
+                if (index >= 0)
+                {
+                    tableActions.merge_tables[index] = to.Table.table_id;
+                    _dao.updateTableActions(order.ORDER_NO, tableActions);
+                }
+            }
+
             CPrintParamDic cpd = new CPrintParamDic();
             cpd.Add("orderNo", from.Order.ORDER_NO);
             cpd.Add("title", "테이블 이동");
