@@ -35,6 +35,20 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonMap = new MELTETIX.Library.UIControls.control.ColorButton();
             this.buttonProgressStatus = new MELTETIX.Library.UIControls.control.ColorButton();
             this.labelTitle = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
             this.labelDeliveryChargeUnit = new System.Windows.Forms.Label();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
@@ -71,9 +85,9 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // 
             // buttonDeliveryAgencyCallModify
             // 
-            this.buttonDeliveryAgencyCallModify.Location = new System.Drawing.Point(220, 556);
+            this.buttonDeliveryAgencyCallModify.Location = new System.Drawing.Point(215, 556);
             this.buttonDeliveryAgencyCallModify.Name = "buttonDeliveryAgencyCallModify";
-            this.buttonDeliveryAgencyCallModify.Size = new System.Drawing.Size(200, 44);
+            this.buttonDeliveryAgencyCallModify.Size = new System.Drawing.Size(125, 44);
             this.buttonDeliveryAgencyCallModify.Text = "수정";
             this.buttonDeliveryAgencyCallModify.TabIndex = 0;
             this.buttonDeliveryAgencyCallModify.UseVisualStyleBackColor = true;
@@ -91,14 +105,14 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // 
             // textBoxDeliveryCallMemo
             // 
-            this.textBoxDeliveryCallMemo.Location = new System.Drawing.Point(10, 516);
+            this.textBoxDeliveryCallMemo.Location = new System.Drawing.Point(100, 516);
             this.textBoxDeliveryCallMemo.Name = "textBoxDeliveryCallMemo";
-            this.textBoxDeliveryCallMemo.Size = new System.Drawing.Size(340, 25);
+            this.textBoxDeliveryCallMemo.Size = new System.Drawing.Size(250, 25);
             this.textBoxDeliveryCallMemo.TabIndex = 2;
             // 
             // textBoxDeliveryCallPhone
             // 
-            this.textBoxDeliveryCallPhone.Location = new System.Drawing.Point(10, 484);
+            this.textBoxDeliveryCallPhone.Location = new System.Drawing.Point(100, 484);
             this.textBoxDeliveryCallPhone.Name = "textBoxDeliveryCallPhone";
             this.textBoxDeliveryCallPhone.Size = new System.Drawing.Size(300, 25);
             this.textBoxDeliveryCallPhone.TabIndex = 3;
@@ -212,10 +226,10 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // 
             // labelDeliveryCharge
             // 
-            this.labelDeliveryCharge.Location = new System.Drawing.Point(10, 330);
+            this.labelDeliveryCharge.Location = new System.Drawing.Point(100, 330);
             this.labelDeliveryCharge.Name = "labelDeliveryCharge";
-            this.labelDeliveryCharge.Size = new System.Drawing.Size(200, 28);
-            this.labelDeliveryCharge.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelDeliveryCharge.Size = new System.Drawing.Size(80, 28);
+            this.labelDeliveryCharge.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.labelDeliveryCharge.Text = "";
             // 
             // buttonOrderListDown
@@ -250,33 +264,33 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // 
             // labelPaymentMethod
             // 
-            this.labelPaymentMethod.Location = new System.Drawing.Point(10, 184);
+            this.labelPaymentMethod.Location = new System.Drawing.Point(100, 184);
             this.labelPaymentMethod.Name = "labelPaymentMethod";
-            this.labelPaymentMethod.Size = new System.Drawing.Size(430, 24);
+            this.labelPaymentMethod.Size = new System.Drawing.Size(340, 24);
             this.labelPaymentMethod.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelPaymentMethod.Text = "";
             // 
             // labelAmount
             // 
-            this.labelAmount.Location = new System.Drawing.Point(10, 156);
+            this.labelAmount.Location = new System.Drawing.Point(100, 156);
             this.labelAmount.Name = "labelAmount";
-            this.labelAmount.Size = new System.Drawing.Size(430, 24);
+            this.labelAmount.Size = new System.Drawing.Size(340, 24);
             this.labelAmount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelAmount.Text = "";
             // 
             // labelPhoneOrder
             // 
-            this.labelPhoneOrder.Location = new System.Drawing.Point(10, 128);
+            this.labelPhoneOrder.Location = new System.Drawing.Point(100, 128);
             this.labelPhoneOrder.Name = "labelPhoneOrder";
-            this.labelPhoneOrder.Size = new System.Drawing.Size(430, 24);
+            this.labelPhoneOrder.Size = new System.Drawing.Size(340, 24);
             this.labelPhoneOrder.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelPhoneOrder.Text = "";
             // 
             // labelAddress
             // 
-            this.labelAddress.Location = new System.Drawing.Point(10, 100);
+            this.labelAddress.Location = new System.Drawing.Point(100, 100);
             this.labelAddress.Name = "labelAddress";
-            this.labelAddress.Size = new System.Drawing.Size(430, 24);
+            this.labelAddress.Size = new System.Drawing.Size(340, 24);
             this.labelAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelAddress.Text = "";
             // 
@@ -310,11 +324,11 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // 
             // labelDeliveryChargeUnit
             // 
-            this.labelDeliveryChargeUnit.Location = new System.Drawing.Point(214, 330);
+            this.labelDeliveryChargeUnit.Location = new System.Drawing.Point(184, 330);
             this.labelDeliveryChargeUnit.Name = "labelDeliveryChargeUnit";
             this.labelDeliveryChargeUnit.Size = new System.Drawing.Size(40, 28);
             this.labelDeliveryChargeUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelDeliveryChargeUnit.Text = "";
+            this.labelDeliveryChargeUnit.Text = "원";
             // 
             // columnHeader1
             // 
@@ -373,6 +387,13 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.panelProgressStatus.Controls.Add(this.labelDeliveryChargeUnit2);
             this.panelProgressStatus.Controls.Add(this.labelDeliveryCharge2);
             this.panelProgressStatus.Controls.Add(this.panelDeliveryRriderStatus);
+            this.panelProgressStatus.Controls.Add(this.label23);
+            this.panelProgressStatus.Controls.Add(this.label26);
+            this.panelProgressStatus.Controls.Add(this.label28);
+            this.panelProgressStatus.Controls.Add(this.label30);
+            this.panelProgressStatus.Controls.Add(this.label32);
+            this.panelProgressStatus.Controls.Add(this.label19);
+            this.panelProgressStatus.Controls.Add(this.label21);
             this.panelProgressStatus.Location = new System.Drawing.Point(460, 86);
             this.panelProgressStatus.Name = "panelProgressStatus";
             this.panelProgressStatus.Size = new System.Drawing.Size(420, 420);
@@ -402,74 +423,74 @@ namespace MELTETIX.ModooPos.App.ui.popup
             // 
             // labelDeliveryCallStatusCancel
             // 
-            this.labelDeliveryCallStatusCancel.Location = new System.Drawing.Point(10, 130);
+            this.labelDeliveryCallStatusCancel.Location = new System.Drawing.Point(100, 130);
             this.labelDeliveryCallStatusCancel.Name = "labelDeliveryCallStatusCancel";
-            this.labelDeliveryCallStatusCancel.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryCallStatusCancel.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryCallStatusCancel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryCallStatusCancel.Text = "";
             // 
             // labelDeliveryCallStatusComplete
             // 
-            this.labelDeliveryCallStatusComplete.Location = new System.Drawing.Point(10, 100);
+            this.labelDeliveryCallStatusComplete.Location = new System.Drawing.Point(100, 100);
             this.labelDeliveryCallStatusComplete.Name = "labelDeliveryCallStatusComplete";
-            this.labelDeliveryCallStatusComplete.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryCallStatusComplete.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryCallStatusComplete.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryCallStatusComplete.Text = "";
             // 
             // labelDeliveryCallStatusPickup
             // 
-            this.labelDeliveryCallStatusPickup.Location = new System.Drawing.Point(10, 70);
+            this.labelDeliveryCallStatusPickup.Location = new System.Drawing.Point(100, 70);
             this.labelDeliveryCallStatusPickup.Name = "labelDeliveryCallStatusPickup";
-            this.labelDeliveryCallStatusPickup.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryCallStatusPickup.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryCallStatusPickup.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryCallStatusPickup.Text = "";
             // 
             // labelDeliveryCallStatusAssign
             // 
-            this.labelDeliveryCallStatusAssign.Location = new System.Drawing.Point(10, 40);
+            this.labelDeliveryCallStatusAssign.Location = new System.Drawing.Point(100, 40);
             this.labelDeliveryCallStatusAssign.Name = "labelDeliveryCallStatusAssign";
-            this.labelDeliveryCallStatusAssign.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryCallStatusAssign.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryCallStatusAssign.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryCallStatusAssign.Text = "";
             // 
             // labelDeliveryCallStatusRegister
             // 
-            this.labelDeliveryCallStatusRegister.Location = new System.Drawing.Point(10, 10);
+            this.labelDeliveryCallStatusRegister.Location = new System.Drawing.Point(100, 10);
             this.labelDeliveryCallStatusRegister.Name = "labelDeliveryCallStatusRegister";
-            this.labelDeliveryCallStatusRegister.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryCallStatusRegister.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryCallStatusRegister.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryCallStatusRegister.Text = "";
             // 
             // labelDeliveryManPhone
             // 
-            this.labelDeliveryManPhone.Location = new System.Drawing.Point(10, 190);
+            this.labelDeliveryManPhone.Location = new System.Drawing.Point(100, 190);
             this.labelDeliveryManPhone.Name = "labelDeliveryManPhone";
-            this.labelDeliveryManPhone.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryManPhone.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryManPhone.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryManPhone.Text = "";
             // 
             // labelDeliveryManName
             // 
-            this.labelDeliveryManName.Location = new System.Drawing.Point(10, 160);
+            this.labelDeliveryManName.Location = new System.Drawing.Point(100, 160);
             this.labelDeliveryManName.Name = "labelDeliveryManName";
-            this.labelDeliveryManName.Size = new System.Drawing.Size(400, 24);
+            this.labelDeliveryManName.Size = new System.Drawing.Size(310, 24);
             this.labelDeliveryManName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeliveryManName.Text = "";
             // 
             // labelDeliveryChargeUnit2
             // 
-            this.labelDeliveryChargeUnit2.Location = new System.Drawing.Point(214, 220);
+            this.labelDeliveryChargeUnit2.Location = new System.Drawing.Point(184, 220);
             this.labelDeliveryChargeUnit2.Name = "labelDeliveryChargeUnit2";
             this.labelDeliveryChargeUnit2.Size = new System.Drawing.Size(40, 24);
             this.labelDeliveryChargeUnit2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelDeliveryChargeUnit2.Text = "";
+            this.labelDeliveryChargeUnit2.Text = "원";
             // 
             // labelDeliveryCharge2
             // 
-            this.labelDeliveryCharge2.Location = new System.Drawing.Point(10, 220);
+            this.labelDeliveryCharge2.Location = new System.Drawing.Point(100, 220);
             this.labelDeliveryCharge2.Name = "labelDeliveryCharge2";
-            this.labelDeliveryCharge2.Size = new System.Drawing.Size(200, 24);
-            this.labelDeliveryCharge2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelDeliveryCharge2.Size = new System.Drawing.Size(80, 24);
+            this.labelDeliveryCharge2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.labelDeliveryCharge2.Text = "";
             // 
             // labelDeliveryCallNo
@@ -554,6 +575,118 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.buttonCloseTop.TabIndex = 26;
             this.buttonCloseTop.Click += new System.EventHandler(this.buttonClose_Click);
             // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(10, 100);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(90, 24);
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label1.Text = "주소";
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(10, 128);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(90, 24);
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label3.Text = "전화번호";
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(10, 156);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(90, 24);
+            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label5.Text = "결제금액";
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(10, 184);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(90, 24);
+            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label7.Text = "결제방법";
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(10, 330);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(90, 28);
+            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label10.Text = "배달요금";
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(10, 484);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(90, 25);
+            this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label13.Text = "연락처";
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(10, 516);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(90, 25);
+            this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label14.Text = "메모";
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(10, 10);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(90, 24);
+            this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label23.Text = "접수";
+            // 
+            // label26
+            // 
+            this.label26.Location = new System.Drawing.Point(10, 40);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(90, 24);
+            this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label26.Text = "배정";
+            // 
+            // label28
+            // 
+            this.label28.Location = new System.Drawing.Point(10, 70);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(90, 24);
+            this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label28.Text = "픽업";
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(10, 100);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(90, 24);
+            this.label30.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label30.Text = "완료";
+            // 
+            // label32
+            // 
+            this.label32.Location = new System.Drawing.Point(10, 130);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(90, 24);
+            this.label32.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label32.Text = "취소";
+            // 
+            // label19
+            // 
+            this.label19.Location = new System.Drawing.Point(10, 160);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(90, 24);
+            this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label19.Text = "배달기사";
+            // 
+            // label21
+            // 
+            this.label21.Location = new System.Drawing.Point(10, 190);
+            this.label21.Name = "label21";
+            this.label21.Size = new System.Drawing.Size(90, 24);
+            this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label21.Text = "기사 연락처";
+            // 
             // FormDeliveryAgencyCall
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
@@ -600,6 +733,13 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.Controls.Add(this.buttonCookingTimeMin45);
             this.Controls.Add(this.buttonDeliveryAgencyReCall);
             this.Controls.Add(this.buttonCloseTop);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.label14);
             this.Name = "FormDeliveryAgencyCall";
             this.panelDeliveryRriderStatus.ResumeLayout(false);
             this.panelMap.ResumeLayout(false);
