@@ -329,6 +329,8 @@ namespace MELTETIX.ModooPos.App.ui
                 if (deliveryCompany != null)
                 {
                     GlobalValue.DeliveryAgencyManager = new DeliveryAgency.DeliveryAgencyManager(deliveryCompany);
+                    // 로그인 때의 동기화(DoLogIn)는 연결 전에 지나가므로 연결한 뒤 대기, 할증, 예치금을 받습니다.
+                    updateDeliveryAgencyStatus(true);
                 }
                 return 0;
             }
