@@ -57,6 +57,11 @@ namespace MELTETIX.Tests
         public void Dispose()
         {
             _dialogWatch.Dispose();
+            // The toasts of this test go with it, so they are not counted by the next.
+            foreach (FormToasts toast in Application.OpenForms.OfType<FormToasts>().ToList())
+            {
+                toast.Close();
+            }
         }
 
         /// <summary>
