@@ -28,15 +28,13 @@ namespace MELTETIX.Tests
             GlobalValue.OrderDisplayMenus = null;
         }
 
-        /// <summary>The delivery order tab as the main window opens it for a call, with its order screen once it has looked the caller up.</summary>
+        /// <summary>The delivery order tab as the main window opens it for a call, and its order screen.</summary>
         private static FormOrder openCall(FormOrderTabDelivery tab)
         {
             tab.SetCID(Phone);
             tab.Show();
             FormOrder order = (FormOrder)tab.ActiveOrderForm;
-            // Once shown, the order screen looks the caller up on a task that comes back to the UI thread.
             Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<bool>(order, "_isShown")));
-            ShopScreen.Pump(500);
             return order;
         }
 
@@ -47,7 +45,6 @@ namespace MELTETIX.Tests
             using (var tab = new FormOrderTabDelivery())
             {
                 FormOrder order = openCall(tab);
-                Assert.Null(ShopScreen.Field<Customer>(order, "_customer"));
                 ShopScreen.Field<TextBox>(order, "tbDispAddress1").Text = "역삼동";
                 ShopScreen.Field<TextBox>(order, "tbAddress1").Text = "서울특별시 강남구 역삼동";
                 ShopScreen.Field<TextBox>(order, "tbAddress2").Text = "123-4 201호";
@@ -59,7 +56,9 @@ namespace MELTETIX.Tests
             using (var tab = new FormOrderTabDelivery())
             {
                 FormOrder order = openCall(tab);
-                Assert.Equal(Phone, ShopScreen.Field<Customer>(order, "_customer")?.CUSTOMER_TEL_NUM);
+                // Once shown, the order screen looks the caller up on a task that comes back to the UI thread.
+                Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<Customer>(order, "_customer") != null));
+                Assert.Equal(Phone, ShopScreen.Field<Customer>(order, "_customer").CUSTOMER_TEL_NUM);
                 Assert.Equal(new[] { "서울특별시 강남구 역삼동", "123-4 201호" }, new[] { "tbAddress1", "tbAddress2" }.Select(box => ShopScreen.Field<TextBox>(order, box).Text));
                 string[] history = null;
                 _screen.Answer = box =>

@@ -103,13 +103,6 @@ namespace MELTETIX.Tests
             return done();
         }
 
-        /// <summary>Pumps the UI thread for the given time.</summary>
-        public static void Pump(int milliseconds)
-        {
-            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
-            WaitFor(() => DateTime.Now >= until);
-        }
-
         public static T Field<T>(object target, string name)
         {
             return (T)member(target.GetType(), name, t => t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)).GetValue(target);
