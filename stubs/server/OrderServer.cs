@@ -1,7 +1,8 @@
 // Stand-in for the vendor's order server (and the RMS server): TCP, UTF-8 JSON messages each ended by
 // a marker ("^EOM^", RMS "EOM"). Not the real service: it registers clients, answers the requests
-// addressed to the server, relays the others to the client they name, and pushes orders placed
-// through the admin command (POST admin/order) to the connected main POS.
+// addressed to the server, relays the others to the client they name, and pushes the admin command's
+// requests (POST admin/order: place_order, update_order and the other commands the POS takes) to the
+// connected main POS.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,8 +38,9 @@ namespace StandIn
         // 응답을 기다리지 않고 보내는 명령어 (받을 클라이언트가 없어도 응답하지 않습니다)
         private static readonly string[] _noAck = { "placed_order", "updated_order", "completed_order", "update_goods", "number_order", "unlock_table" };
         private readonly string _name;
-        private readonly int _port;
+        private int _port;
         private readonly string _eom;
+        private readonly int _heartbeatSeconds;
         private readonly List<Client> _clients = new List<Client>();
         private readonly Dictionary<string, TaskCompletionSource<JObject>> _waits = new Dictionary<string, TaskCompletionSource<JObject>>();
         private readonly List<Placed> _placed = new List<Placed>();
@@ -48,17 +50,25 @@ namespace StandIn
         private int _waitingNo = 0;
         private Timer _heartbeat;
 
-        public OrderServer(string name, int port, string eom)
+        // 관리 명령의 주문을 만드는 항목 (place_order 가 아닌 명령에는 싣지 않습니다)
+        private static readonly string[] _adminKeys = { "cmd", "account", "timeout", "items", "floor_id", "table_id", "dining_location", "phone", "request", "from_product_code", "from_device_id" };
+
+        public OrderServer(string name, int port, string eom, int heartbeatSeconds)
         {
             _name = name;
             _port = port;
             _eom = eom;
+            _heartbeatSeconds = heartbeatSeconds;
         }
 
-        public void Start()
+        /// <summary>
+        /// 듣기 시작합니다. 포트가 0 이면 빈 포트. 듣는 포트
+        /// </summary>
+        public int Start()
         {
             TcpListener listener = new TcpListener(IPAddress.Parse(Program.Host), _port);
             listener.Start();
+            _port = ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(() =>
             {
                 while (true)
@@ -73,7 +83,8 @@ namespace StandIn
                     new Thread(() => read(client)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
-            _heartbeat = new Timer(_ => heartbeat(), null, 30000, 30000);
+            _heartbeat = new Timer(_ => heartbeat(), null, _heartbeatSeconds * 1000, _heartbeatSeconds * 1000);
+            return _port;
         }
 
         private void log(string format, params object[] args)
@@ -416,12 +427,15 @@ namespace StandIn
         }
 
         /// <summary>
-        /// POST admin/order : place_order 를 메인포스(들)에 보내고 ack_place_order 를 기다려 돌려줍니다.
+        /// POST admin/order : 명령(cmd, 기본 place_order)을 메인포스(들)에 보내고 응답(ack_ + cmd)을 기다려 돌려줍니다.
+        /// place_order 의 주문은 orders 로, 없으면 items 로 만듭니다. 그 밖의 명령(update_order, cancel_order, lock_table ...)에는
+        /// body 의 나머지 항목(order, order_no, message ...)을 그대로 싣습니다.
         /// </summary>
-        public Reply PlaceOrderFromAdmin(JObject body)
+        public Reply SendFromAdmin(JObject body)
         {
+            string cmd = (string)body["cmd"] ?? "place_order";
             JArray orders = body["orders"] as JArray;
-            if (orders == null)
+            if (cmd == "place_order" && orders == null)
             {
                 string error;
                 JObject order = buildOrder(body, out error);
@@ -447,7 +461,7 @@ namespace StandIn
                 string messageId = Guid.NewGuid().ToString("N");
                 JObject request = new JObject
                 {
-                    ["cmd"] = "place_order",
+                    ["cmd"] = cmd,
                     ["from_product_code"] = (string)body["from_product_code"] ?? (_name == "rms" ? "rms_server" : "order_tab"),
                     ["from_device_id"] = (string)body["from_device_id"] ?? "standin-tab-01",
                     ["from_device_no"] = "01",
@@ -458,10 +472,12 @@ namespace StandIn
                     ["message_id"] = messageId,
                     ["message_dt"] = Program.Now(),
                     ["message"] = string.Empty,
-                    ["orders"] = orders,
-                    ["order_raws"] = body["order_raws"],
                     ["status"] = 0,
                 };
+                foreach (JProperty item in body.Properties().Where(o => !_adminKeys.Contains(o.Name)))
+                {
+                    request[item.Name] = item.Value;
+                }
                 TaskCompletionSource<JObject> wait = new TaskCompletionSource<JObject>();
                 lock (_waits)
                 {
@@ -469,10 +485,14 @@ namespace StandIn
                 }
                 lock (_placed)
                 {
-                    foreach (JObject order in orders.OfType<JObject>())
+                    foreach (JObject order in cmd == "place_order" ? orders.OfType<JObject>() : Enumerable.Empty<JObject>())
                     {
                         _placed.Add(new Placed { message_id = messageId, order = order, order_id = (string)order["order_id"], order_no = (string)order["order_no"], order_waiting_no = (string)order["order_waiting_no"], to_device_id = main.DeviceId });
                     }
+                }
+                if (cmd == "place_order")
+                {
+                    request["orders"] = orders;
                 }
                 send(main, request);
                 JObject answer = wait.Task.Wait(TimeSpan.FromSeconds(timeout)) ? wait.Task.Result : null;
@@ -492,7 +512,7 @@ namespace StandIn
                 results.Add(new JObject { ["to_product_code"] = main.ProductCode, ["to_device_id"] = main.DeviceId, ["message_id"] = messageId, ["ack"] = answer });
             }
             bool ok = results.All(r => r["ack"].Type != JTokenType.Null && (int?)r["ack"]["status"] == 200);
-            return new Reply(results.Any(r => r["ack"].Type == JTokenType.Null) ? 504 : 200, new JObject { ["placed"] = ok, ["orders"] = orders, ["results"] = new JArray(results) });
+            return new Reply(results.Any(r => r["ack"].Type == JTokenType.Null) ? 504 : 200, new JObject { ["cmd"] = cmd, ["placed"] = ok, ["orders"] = orders, ["results"] = new JArray(results) });
         }
     }
 }

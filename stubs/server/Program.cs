@@ -1,7 +1,7 @@
-// Stand-in for the vendor's and third parties' servers (provisioning, acct API, reward, order server,
-// delivery agencies, address search, order relay, notification socket ...). Not the real services: a small local server
-// on 127.0.0.1 that keeps its own state in memory (optionally in a JSON file) so the program's API
-// clients can run against it.
+// Stand-in for the vendor's and third parties' servers (provisioning, acct API, reward, order server, RMS,
+// delivery agencies, address search, order relay, NOR websocket, notification socket, cloud backup, sales data,
+// the external POS ...). Not the real services: a small local server on 127.0.0.1 that keeps its own state in
+// memory (optionally in a JSON file) so the program's API clients can run against it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +23,7 @@ namespace StandIn
         public string Method;
         public string[] Path;
         public string Body;
+        public byte[] Raw;
 
         public string Query(string name)
         {
@@ -61,6 +62,7 @@ namespace StandIn
         public int Status;
         public JToken Body;
         public string Text;
+        public byte[] Bytes;
 
         public Reply(int status, object body)
         {
@@ -78,7 +80,9 @@ namespace StandIn
         public static int HttpPort = 18080;
         public static int OrderPort = 18081;
         public static int RmsPort = 0;
+        public static int NorPort = 0;
         public static int NotifyPort = 0;
+        public static string PosDir;
         public static int RiderStepSeconds = 30;
         public static string StatePath;
         public static readonly Dictionary<string, string> Accounts = new Dictionary<string, string>();
@@ -88,6 +92,7 @@ namespace StandIn
         public static OrderServer Orders;
         public static OrderServer Rms;
         public static NotifyServer Notify;
+        public static NorSocket Nor;
 
         public static int Main(string[] args)
         {
@@ -98,7 +103,7 @@ namespace StandIn
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: StandInServer.exe --port 18080 --order-port 18081 [--rms-port 18082] [--notify-port 9090] --account ID:PASSWORD [--account ...] [--state FILE] [--rider-step SECONDS]");
+                Console.Error.WriteLine("usage: StandInServer.exe --port 18080 --order-port 18081 [--rms-port 18082] [--nor-port 18083] [--notify-port 9090] --account ID:PASSWORD [--account ...] [--state FILE] [--rider-step SECONDS] [--pos-dir DIR]");
                 return 2;
             }
             if (Accounts.Count == 0)
@@ -111,13 +116,13 @@ namespace StandIn
             Riders.Start();
             KiccDaemon.Start();
 
-            Orders = new OrderServer("order", OrderPort, "^EOM^");
+            Orders = new OrderServer("order", OrderPort, "^EOM^", 30);
             Orders.Start();
-            if (RmsPort > 0)
-            {
-                Rms = new OrderServer("rms", RmsPort, "EOM");
-                Rms.Start();
-            }
+            // RMS(원격 지원 서버)는 5초마다 heartbeat (프로그램은 10초 넘게 없으면 다시 연결합니다). 포트를 주지 않으면 빈 포트
+            Rms = new OrderServer("rms", RmsPort, "EOM", 5);
+            RmsPort = Rms.Start();
+            Nor = new NorSocket(NorPort);
+            NorPort = Nor.Start();
             if (NotifyPort > 0)
             {
                 Notify = new NotifyServer(NotifyPort);
@@ -128,8 +133,8 @@ namespace StandIn
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
-            Console.WriteLine("stand-in server: http {0} order-server tcp {1}:{2}{3} accounts {4}", BaseUrl, Host, OrderPort,
-                RmsPort > 0 ? string.Format(" rms tcp {0}:{1}", Host, RmsPort) : string.Empty, string.Join(",", Accounts.Keys));
+            Console.WriteLine("stand-in server: http {0} order-server tcp {1}:{2} rms tcp {1}:{3} nor ws {1}:{4} accounts {5}", BaseUrl, Host, OrderPort,
+                RmsPort, NorPort, string.Join(",", Accounts.Keys));
             Console.WriteLine("provisioning: {0}pos23.release  (app setting ProvisionBaseUrl = {0})", BaseUrl);
 
             while (listener.IsListening)
@@ -151,6 +156,7 @@ namespace StandIn
             int value;
             if (int.TryParse(Environment.GetEnvironmentVariable("STANDIN_PORT"), out value)) HttpPort = value;
             if (int.TryParse(Environment.GetEnvironmentVariable("STANDIN_ORDER_PORT"), out value)) OrderPort = value;
+            StatePath = Environment.GetEnvironmentVariable("STANDIN_STATE");
             for (int i = 0; i < args.Length; i++)
             {
                 string name = args[i];
@@ -160,6 +166,8 @@ namespace StandIn
                     case "--port": HttpPort = int.Parse(arg); i++; break;
                     case "--order-port": OrderPort = int.Parse(arg); i++; break;
                     case "--rms-port": RmsPort = int.Parse(arg); i++; break;
+                    case "--nor-port": NorPort = int.Parse(arg); i++; break;
+                    case "--pos-dir": PosDir = arg; i++; break;
                     case "--notify-port": NotifyPort = int.Parse(arg); i++; break;
                     case "--account": accounts.Add(arg); i++; break;
                     case "--state": StatePath = arg; i++; break;
@@ -189,9 +197,11 @@ namespace StandIn
             };
             try
             {
-                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                using (MemoryStream body = new MemoryStream())
                 {
-                    call.Body = reader.ReadToEnd();
+                    context.Request.InputStream.CopyTo(body);
+                    call.Raw = body.ToArray();
+                    call.Body = Encoding.UTF8.GetString(call.Raw);
                 }
                 reply = route(call);
             }
@@ -202,9 +212,9 @@ namespace StandIn
             Console.WriteLine("{0} {1} {2} -> {3}", DateTime.Now.ToString("HH:mm:ss"), call.Method, context.Request.Url.PathAndQuery, reply.Status);
             try
             {
-                byte[] bytes = Encoding.UTF8.GetBytes(reply.Text ?? reply.Body.ToString(Formatting.None));
+                byte[] bytes = reply.Bytes ?? Encoding.UTF8.GetBytes(reply.Text ?? reply.Body.ToString(Formatting.None));
                 context.Response.StatusCode = reply.Status;
-                context.Response.ContentType = reply.Text != null ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
+                context.Response.ContentType = reply.Bytes != null ? "application/octet-stream" : reply.Text != null ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.OutputStream.Close();
@@ -239,9 +249,9 @@ namespace StandIn
                 case "osp": return Relay.Osp(call);
                 case "stat": return Relay.Stat(call);
                 case "admin": return admin(call);
-                case "CRM_API":
-                    // 클라우드 백업/복원 : 유료 서비스라 무료(FREE) 계정에는 열지 않습니다. (1001 : 유료 사용자가 아님)
-                    return Reply.Ok(new { resCode = "1001", msg = "유료 서비스 가입 후 사용할 수 있는 기능입니다.", data = new Dictionary<string, string>() });
+                case "CRM_API": return Backup.Crm(call);
+                case "sales_data": return Backup.SalesData(call);
+                case "astems": return Astems.Route(call);
                 case "order_app_analysis":
                     // 배달 앱 주문 분석 모듈의 버전 정보 ("업데이트 여부,버전") : 이 서버에는 올려 둔 업데이트가 없습니다.
                     if (call.Path.Length == 2 && call.Path[1].EndsWith(".txt"))
@@ -281,16 +291,21 @@ namespace StandIn
                 ["text"] = b + "acct/texting/",
                 ["reward"] = b + "reward/",
                 ["nor_url"] = b + "nor/",
-                ["nor_socket_url"] = string.Format("ws://{0}:{1}/nor-socket", Host, HttpPort),
+                ["nor_socket_url"] = string.Format("ws://{0}:{1}/nor-socket", Host, NorPort),
+                ["sales_data"] = BaseUrl.TrimEnd('/'),
             };
         }
 
         /// <summary>
         /// 관리 명령 (시험이나 사람이 씁니다)
-        /// POST admin/order   주문을 주문 서버 소켓으로 메인포스에 보냅니다.
+        /// POST admin/order   명령(cmd, 기본 place_order)을 주문 서버 소켓으로 메인포스에 보냅니다. (admin/rms-order 는 RMS 로)
+        /// POST admin/account 계정의 상태 {account, order_apps, use_rms_server, connect_nor_server, subs_service}
+        /// POST admin/app-order  주문앱 신규 주문 {account, company, items, phone, address, timeout} 또는 취소 {account, cancel}
+        /// POST admin/nor-order  주문 중계 웹소켓으로 주문 {account, items, order_type, phone, address}
+        /// GET  admin/pos     외부 POS 의 상품과 받은 판매 파일
         /// POST admin/device  계정에 기기 등록 {account, device_id, product_code}
         /// POST admin/coupon  쿠폰 등록 {account, kind, no, type, name, amount}
-        /// GET  admin/clients 주문 서버와 알림 소켓에 접속한 클라이언트
+        /// GET  admin/clients 주문 서버, RMS, 알림 소켓, 주문 중계 웹소켓에 접속한 클라이언트
         /// POST admin/notify  알림 소켓으로 보냄 {account, cmd, msg}
         /// POST admin/rider/{callNo}/next   배달 호출을 다음 상태로
         /// GET  admin/calls   배달 호출 목록
@@ -302,11 +317,27 @@ namespace StandIn
             string what = call.Path.Length > 1 ? call.Path[1] : string.Empty;
             if (what == "order" && call.Method == "POST")
             {
-                return Orders.PlaceOrderFromAdmin(call.Json());
+                return Orders.SendFromAdmin(call.Json());
             }
-            if (what == "rms-order" && call.Method == "POST" && Rms != null)
+            if (what == "rms-order" && call.Method == "POST")
             {
-                return Rms.PlaceOrderFromAdmin(call.Json());
+                return Rms.SendFromAdmin(call.Json());
+            }
+            if (what == "account" && call.Method == "POST")
+            {
+                return Acct.SetAccount(call.Json());
+            }
+            if (what == "app-order" && call.Method == "POST")
+            {
+                return Relay.AppOrder(call.Json());
+            }
+            if (what == "nor-order" && call.Method == "POST")
+            {
+                return Nor.PlaceFromAdmin(call.Json());
+            }
+            if (what == "pos")
+            {
+                return Astems.State();
             }
             if (what == "device" && call.Method == "POST")
             {
@@ -318,7 +349,7 @@ namespace StandIn
             }
             if (what == "clients")
             {
-                return Reply.Ok(new { order = Orders.ClientList(), rms = Rms?.ClientList(), notify = Notify?.ClientList() });
+                return Reply.Ok(new { order = Orders.ClientList(), rms = Rms.ClientList(), notify = Notify?.ClientList(), nor = Nor.ClientList() });
             }
             if (what == "notify" && call.Method == "POST" && Notify != null)
             {

@@ -1,10 +1,14 @@
-// Stand-in for the vendor's reward server (points, gift coupons) and for the order-relay, NOR,
-// order-sheet and owner-stats servers. Not the real services: points and coupons are a ledger kept
+// Stand-in for the vendor's reward server (points, gift coupons) and for the order-relay (app orders
+// pushed over the notification socket, confirmed and cancelled at its routes), NOR, order-sheet
+// (reads a printed order sheet's text: "항목 : 값" lines, menu lines "이름 수량 금액", option lines
+// "+ 이름 수량 금액") and owner-stats servers. Not the real services: points and coupons are a ledger kept
 // per account; coupons exist only when registered through the admin command (none are granted).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace StandIn
@@ -412,7 +416,13 @@ namespace StandIn
                 }
                 if (path == "internal/agent-communication/order-sync" || path == "internal/agent-communication/open-store" || path == "internal/agent-communication/close-store")
                 {
-                    return storeStatus(user, path.Substring(path.LastIndexOf('/') + 1), body);
+                    Reply reply = storeStatus(user, path.Substring(path.LastIndexOf('/') + 1), body);
+                    if (reply.Status == 200 && path.EndsWith("order-sync"))
+                    {
+                        // 쌓인(받았다는 응답이 없는) 주문을 웹소켓으로 다시 보냅니다.
+                        System.Threading.ThreadPool.QueueUserWorkItem(_ => Program.Nor.Resend(user));
+                    }
+                    return reply;
                 }
                 string next = path == "internal/agent-communication/confirm-order" ? "confirm"
                     : path == "internal/agent-communication/complete-order" ? "complete"
@@ -468,8 +478,110 @@ namespace StandIn
 
         private static readonly string[,] _orderCompanies =
         {
-            { "BAEMIN", "배달의민족" }, { "YOGIYO", "요기요" }, { "COUPANGEATS", "쿠팡이츠" }, { "DDANGYO", "땡겨요" },
+            { "BAEMIN", "배달의민족" }, { "YOGIYO", "요기요" }, { "COUPANGEATS", "쿠팡이츠" }, { "DDANGYO", "땡겨요" }, { "WMPO", "위메프오" },
         };
+
+        /// <summary>
+        /// 주문처 코드의 이름 (모르는 코드는 코드 그대로)
+        /// </summary>
+        public static string OrderCompanyName(string code)
+        {
+            for (int i = 0; i < _orderCompanies.GetLength(0); i++)
+            {
+                if (_orderCompanies[i, 0] == code)
+                {
+                    return _orderCompanies[i, 1];
+                }
+            }
+            return code;
+        }
+
+        /// <summary>
+        /// 관리 명령 : 계정의 주문앱 주문처(company)에서 새 주문을 알림 소켓(RecvBaeDalOrder, newOrder)으로 보냅니다.
+        /// {account, company, items: [{name, quantity, price, options: [{name, quantity, price}]}], phone, address, request, timeout}
+        /// items 가 없으면 계정에 올린 첫 상품 하나. {account, cancel: 주문번호} 는 그 주문의 취소(cancelOrder)를 보냅니다.
+        /// </summary>
+        public static Reply AppOrder(JObject body)
+        {
+            if (Program.Notify == null)
+            {
+                return new Reply(409, new { message = "알림 소켓(--notify-port)이 없습니다." });
+            }
+            JObject data;
+            string user = (string)body["account"] ?? Program.Accounts.Keys.First();
+            string type = body["cancel"] == null ? "newOrder" : "cancelOrder";
+            string name;
+            lock (Program.Lock)
+            {
+                if (!Program.Accounts.ContainsKey(user))
+                {
+                    return Store.Fail(404, -1, "unknown account");
+                }
+                Shop shop = Store.ShopOf(user);
+                JObject item;
+                if (type == "cancelOrder")
+                {
+                    item = Store.Data.relay.FirstOrDefault(o => (string)o["source"] == "relay" && ((string)o["key"]).StartsWith(user + "/") && ((string)o["key"]).EndsWith("/" + (string)body["cancel"]));
+                    if (item == null || (string)item["state"] == "cancel")
+                    {
+                        return Store.Fail(404, -1, item == null ? "주문을 찾을 수 없습니다." : "이미 취소된 주문입니다.");
+                    }
+                    JObject order = (JObject)item["order"]["customer"];
+                    name = (string)order["deliveryApp"];
+                    data = new JObject { ["myBellId"] = user, ["appOrderCompany"] = order["appOrderCompany"], ["appOrderStore"] = order["orderStoreId"], ["appOrderId"] = order["orderNumber"] };
+                }
+                else
+                {
+                    string code = (string)body["company"] ?? shop.order_apps.FirstOrDefault();
+                    if (code == null || !shop.order_apps.Contains(code))
+                    {
+                        return Store.Fail(400, -1, "계정의 주문앱 주문처가 아닙니다: " + code);
+                    }
+                    JArray menus = new JArray();
+                    JArray items = body["items"] as JArray;
+                    JObject first = shop.goods.FirstOrDefault();
+                    if (items == null && first != null)
+                    {
+                        items = new JArray(new JObject { ["name"] = first["goods_name"], ["quantity"] = 1, ["price"] = first["goods_price"] });
+                    }
+                    if (items == null)
+                    {
+                        return Store.Fail(400, -1, "items 를 주거나 상품을 먼저 올리십시오.");
+                    }
+                    int total = 0;
+                    foreach (JObject menu in items.OfType<JObject>())
+                    {
+                        int quantity = (int?)menu["quantity"] ?? 1;
+                        JArray options = new JArray((menu["options"] as JArray ?? new JArray()).OfType<JObject>().Select(o => new JObject { ["name"] = o["name"], ["quantity"] = (int?)o["quantity"] ?? 1, ["price"] = (int?)o["price"] ?? 0 }));
+                        int amount = (((int?)menu["price"] ?? 0) + options.Sum(o => (int)o["quantity"] * (int)o["price"])) * quantity;
+                        total += amount;
+                        menus.Add(new JObject { ["name"] = menu["name"], ["quantity"] = quantity, ["price"] = (int?)menu["price"] ?? 0, ["amount"] = amount, ["subMenu"] = options });
+                    }
+                    name = OrderCompanyName(code);
+                    JObject paper = new JObject
+                    {
+                        ["deliveryApp"] = name, ["appOrderCompany"] = code, ["orderType"] = "Delivery", ["orderPaperType"] = "Customer", ["payment"] = "AdvancePayment",
+                        ["request"] = (string)body["request"] ?? string.Empty, ["orderNumber"] = Store.NextId(code.Substring(0, 1)), ["orderDateTime"] = Program.Now(),
+                        ["orderStore"] = "스탠드인 매장", ["orderStoreId"] = code.Substring(0, 2) + user,
+                        ["landLotBasedAddress"] = (string)body["address"] ?? Places.Shop.jibunAddr, ["roadNameAddress"] = (string)body["address"] ?? Places.Shop.roadAddr,
+                        ["phone"] = (string)body["phone"] ?? "010-0000-0000", ["listMenu"] = menus, ["amount"] = total,
+                    };
+                    data = new JObject
+                    {
+                        ["deliveryApp"] = name, ["appOrderCompany"] = code, ["GOODS_GUBUN_CODE_L"] = "900", ["PREPAIDCMPCODE"] = code, ["orderType"] = "Delivery",
+                        ["timeout"] = (int?)body["timeout"] ?? 60, ["customer"] = paper,
+                    };
+                    item = new JObject { ["source"] = "relay", ["key"] = string.Format("{0}/{1}/{2}", user, code, (string)paper["orderNumber"]), ["order"] = data };
+                    Store.Data.relay.Add(item);
+                }
+                item["state"] = type == "newOrder" ? "new" : "cancel";
+                item["update_date"] = Program.Now();
+                Store.Save();
+            }
+            JObject notification = new JObject { ["type"] = type, ["orderFrom"] = name, ["data"] = data };
+            Reply pushed = Program.Notify.PushFromAdmin(new JObject { ["account"] = user, ["cmd"] = "RecvBaeDalOrder", ["msg"] = notification.ToString(Formatting.None) });
+            return new Reply(pushed.Status, new JObject { ["sent"] = pushed.Body["sent"], ["notification"] = notification });
+        }
 
         public static Reply Osp(Call call)
         {
@@ -500,7 +612,78 @@ namespace StandIn
                     return Reply.Ok(new { result = "OK", collect_id = (string)item["key"] });
                 }
             }
+            if (path == "order-sheet/process" && call.Method == "POST")
+            {
+                JObject body = call.Json();
+                JObject sheet = parseOrderSheet((string)body["order_sheet"] ?? string.Empty, OrderCompanyName((string)body["order_co_id"]), (string)body["store_name"]);
+                sheet["order_from"] = (string)body["order_co_id"];
+                lock (Program.Lock)
+                {
+                    Store.Data.relay.Add(new JObject { ["source"] = "osp-process", ["key"] = sheet["order_id"], ["order_co_id"] = body["order_co_id"], ["user_id"] = body["user_id"], ["parse_rate"] = sheet["parse_rate"], ["sheet"] = sheet, ["update_date"] = Program.Now() });
+                    Store.Save();
+                }
+                return Reply.Ok(sheet);
+            }
             return Reply.NotFound("unknown osp path: " + path);
+        }
+
+        private static readonly Regex _sheetField = new Regex(@"^\s*(주문번호|주문일시|연락처|전화번호|주소|요청사항|결제|합계)\s*[:：]\s*(.*?)\s*$");
+        private static readonly Regex _sheetMenu = new Regex(@"^\s*([+ㄴ])?\s*(\S.*?)\s+(\d+)\s*개?\s+([\d,]+)\s*원?\s*$");
+
+        /// <summary>
+        /// 주문서의 글자를 주문 시트로 읽습니다. parse_rate 는 주문번호, 메뉴, 합계, 메뉴 금액과 합계의 일치 네 가지 중 맞은 비율(0~100)
+        /// </summary>
+        private static JObject parseOrderSheet(string text, string name, string storeName)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            JArray menus = new JArray();
+            foreach (string line in text.Split('\n').Select(o => o.TrimEnd('\r')))
+            {
+                Match field = _sheetField.Match(line);
+                Match menu = field.Success ? Match.Empty : _sheetMenu.Match(line);
+                if (field.Success)
+                {
+                    fields[field.Groups[1].Value == "전화번호" ? "연락처" : field.Groups[1].Value] = field.Groups[2].Value;
+                }
+                else if (menu.Success)
+                {
+                    int quantity = int.Parse(menu.Groups[3].Value);
+                    int amount = int.Parse(menu.Groups[4].Value.Replace(",", string.Empty));
+                    JObject item = new JObject { ["name"] = menu.Groups[2].Value, ["quantity"] = quantity, ["price"] = quantity == 0 ? 0 : amount / quantity, ["amount"] = amount };
+                    if (menu.Groups[1].Success && menus.Count > 0)
+                    {
+                        ((JArray)menus.Last["options"]).Add(item);
+                    }
+                    else
+                    {
+                        item["options"] = new JArray();
+                        menus.Add(item);
+                    }
+                }
+            }
+            string value;
+            int total = 0;
+            int menuTotal = menus.Sum(o => (int)o["amount"] + o["options"].Sum(p => (int)p["amount"]));
+            bool hasTotal = fields.TryGetValue("합계", out value) && int.TryParse(Regex.Replace(value, @"[^\d]", string.Empty), out total);
+            total = hasTotal ? total : menuTotal;
+            string address = fields.TryGetValue("주소", out value) ? value : string.Empty;
+            bool road = Regex.IsMatch(address, @"(로|길)\s*\d");
+            bool pickup = text.Contains("포장");
+            string pay = fields.TryGetValue("결제", out value) ? value : string.Empty;
+            return new JObject
+            {
+                ["name"] = name, ["prepaid_code"] = string.Empty, ["order_type"] = pickup ? 2 : 1, ["order_type_detail"] = pickup ? 1 : 0,
+                ["sheet_type"] = text.Contains("취소") ? 2 : 1, ["sheet_pair"] = false, ["order_store"] = storeName ?? string.Empty,
+                ["order_id"] = fields.TryGetValue("주문번호", out value) ? value : string.Empty, ["order_id_2"] = string.Empty,
+                ["order_datetime"] = fields.TryGetValue("주문일시", out value) ? value : Program.Now(),
+                ["order_pay"] = pay.Contains("선결제") || pay.Contains("결제완료") ? 1 : 3, ["order_pay_type"] = pay,
+                ["customer_phone"] = fields.TryGetValue("연락처", out value) ? value : string.Empty,
+                ["address_road"] = road ? address : string.Empty, ["address_jibun"] = road ? string.Empty : address, ["pickup_datetime"] = string.Empty,
+                ["customer_request_store"] = fields.TryGetValue("요청사항", out value) ? value : string.Empty, ["customer_request_delivery"] = string.Empty,
+                ["order_detail"] = menus, ["order_amount"] = total, ["order_status"] = string.Empty, ["cooking_status"] = string.Empty, ["serving_status"] = string.Empty,
+                ["payment_status"] = string.Empty, ["test_print"] = text.Contains("테스트 인쇄"),
+                ["parse_rate"] = 25 * ((fields.ContainsKey("주문번호") ? 1 : 0) + (menus.Count > 0 ? 1 : 0) + (hasTotal ? 1 : 0) + (hasTotal && menuTotal == total ? 1 : 0)),
+            };
         }
 
         /// <summary>

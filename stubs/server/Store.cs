@@ -1,12 +1,14 @@
 // Stand-in for the vendor's account (acct) server: sign-in with the account the stand-in was started
-// with (others are refused), profile (subscription FREE only), goods and tables it keeps per account,
-// board, devices, texting, multi-VAN ratio, settings backups per product code, prepaid companies;
-// plus the state store the other stand-in parts share.
+// with (others are refused), profile (subscription FREE unless a test's admin call sets it; order-app
+// companies, RMS and NOR from the account's state), goods and tables it keeps per account, board,
+// devices, texting, multi-VAN ratio, settings backups per product code, prepaid companies, diagnosis
+// reports; plus the state store the other stand-in parts share.
 // Not the real service; the state lives in memory (and in the --state JSON file when given).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -32,6 +34,22 @@ namespace StandIn
         public int main_van = 100;
         public int sub_van = 0;
         public Dictionary<string, JObject> setting_backups = new Dictionary<string, JObject>();
+        /// <summary>
+        /// 계정의 주문앱 주문처 (BAEMIN, YOGIYO, COUPANGEATS, DDANGYO, WMPO), RMS 와 주문 중계(NOR) 사용 : 상태 파일이나 관리 명령으로
+        /// </summary>
+        public List<string> order_apps = new List<string>();
+        public bool use_rms_server;
+        public bool connect_nor_server;
+        /// <summary>
+        /// 구독 : 시험의 관리 명령(admin/account)으로만 바뀝니다. 상태 파일에는 남기지도 읽지도 않습니다.
+        /// </summary>
+        [JsonIgnore]
+        public string subs_service = "FREE";
+        public List<JObject> diagnoses = new List<JObject>();
+        /// <summary>
+        /// 클라우드 백업 (유료) : 마지막 백업(data, Base64), 백업 승인(ticket), 복원 인증번호(cer_no)
+        /// </summary>
+        public JObject cloud_backup = new JObject();
     }
 
     public class StoreData
@@ -45,6 +63,9 @@ namespace StandIn
         public List<JObject> deposit_history = new List<JObject>();
         public List<JObject> relay = new List<JObject>();
         public Dictionary<string, JObject> nor_store = new Dictionary<string, JObject>();
+        public List<JObject> nor_orders = new List<JObject>();
+        public List<JObject> sales_data = new List<JObject>();
+        public List<JObject> pos_goods = new List<JObject>();
         public List<JObject> stats = new List<JObject>();
         public List<JObject> prepaid_companies = new List<JObject>();
         public int seq = 0;
@@ -200,7 +221,7 @@ namespace StandIn
                 Store.Data.tokens.Remove(call.Token());
                 return Store.Envelope(null);
             }
-            if (path == "profile" && get) return Store.Envelope(profile(user));
+            if (path == "profile" && get) return Store.Envelope(profile(user, shop));
             if (path == "goods/class" && get) return Store.Envelope(goodsClasses());
             if (p.Length == 3 && p[0] == "goods" && p[1] == "set" && get) return Store.Envelope(goodsSets(shop, p[2]));
             if (path == "goods/upload/set-all-data" && post) return uploadGoods(shop, user, call.Json());
@@ -226,6 +247,7 @@ namespace StandIn
             if (path == "setting/backup" && post) return settingBackup(shop, user, call.Json());
             if (p.Length == 3 && p[0] == "setting" && p[1] == "restore" && get) return settingRestore(shop, p[2]);
             if (path == "texting/send" && post) return texting(user, call.Json());
+            if (path == "\u200Bsystem\u200B/request_diagnose" && post) return diagnose(shop, user, call.Json());
             return Reply.NotFound("unknown acct path: " + path);
         }
 
@@ -290,15 +312,15 @@ namespace StandIn
         /// <summary>
         /// 구독은 무료(FREE) 상태로만 답합니다. 배달대행사 계정 둘(거북이 방식, 일반 방식)은 이 서버를 가리킵니다.
         /// </summary>
-        private static JObject profile(string user)
+        private static JObject profile(string user, Shop shop)
         {
             string b = Program.BaseUrl;
             return JObject.FromObject(new
             {
                 id = user,
                 store_name = "스탠드인 매장",
-                subs_service = "FREE",
-                subs_type = "FREE",
+                subs_service = shop.subs_service,
+                subs_type = shop.subs_service,
                 user_goods_type = "U",
                 user_store_name = "스탠드인 매장",
                 user_store_ceo_name = "홍길동",
@@ -315,13 +337,18 @@ namespace StandIn
                 local_db_ver = 0,
                 prepaid_update_date = Store.PrepaidUpdateDate(),
                 device_pw_check_flag = "N",
-                is_connect_nor_server = "N",
-                use_rms_server = false,
+                is_connect_nor_server = shop.connect_nor_server ? "Y" : "N",
+                use_rms_server = shop.use_rms_server,
                 rms_server = Program.Host,
                 rms_server_port = Program.RmsPort,
                 board = new { group_board1_id = 2, group_board2_id = 2, group_notice_board_id = 1, group_qna_board_id = 2, mopo_notice_board_id = 1 },
                 group = new { group_id = string.Empty, group_name = string.Empty },
-                order_co_acct = new object[0],
+                order_co_acct = shop.order_apps.Select((code, i) => new
+                {
+                    order_co_acct_id = i + 1, order_co_id = code, order_co_name = Relay.OrderCompanyName(code), order_from = Relay.OrderCompanyName(code),
+                    api_url = b + "relay/", api_url_local = b + "relay/", instance = string.Empty, mode = "real",
+                    store_id = code.Substring(0, 2) + user, store_name = "스탠드인 매장", store_pw = string.Empty, settings = string.Empty,
+                }),
                 delivery_co_acct = new[]
                 {
                     new
@@ -580,6 +607,50 @@ namespace StandIn
                 return Store.Fail(200, -1, "클라우드에 백업된 설정 데이터가 없습니다.");
             }
             return Store.Envelope(backup);
+        }
+
+        /// <summary>
+        /// 주문지 분석 실패 등 진단 보고 : 받은 그대로(DATA 는 두 번 Base64 를 풀어) 계정에 남깁니다.
+        /// </summary>
+        private static Reply diagnose(Shop shop, string user, JObject body)
+        {
+            if (string.IsNullOrEmpty((string)body["CATEGORY"]))
+            {
+                return Reply.Ok(new { code = -1, message = "CATEGORY 가 없습니다." });
+            }
+            try
+            {
+                body["DATA"] = Encoding.UTF8.GetString(Convert.FromBase64String(Encoding.UTF8.GetString(Convert.FromBase64String((string)body["DATA"] ?? string.Empty))));
+            }
+            catch (FormatException)
+            {
+            }
+            body["user_id"] = user;
+            body["create_date"] = Program.Now();
+            shop.diagnoses.Add(body);
+            return Reply.Ok(new { code = Store.Success, message = string.Empty });
+        }
+
+        /// <summary>
+        /// 관리 명령 : 계정의 상태 {account, order_apps, use_rms_server, connect_nor_server, subs_service}. 주지 않은 항목은 그대로
+        /// </summary>
+        public static Reply SetAccount(JObject body)
+        {
+            lock (Program.Lock)
+            {
+                string user = (string)body["account"] ?? Program.Accounts.Keys.First();
+                if (!Program.Accounts.ContainsKey(user))
+                {
+                    return Store.Fail(404, -1, "unknown account");
+                }
+                Shop shop = Store.ShopOf(user);
+                shop.order_apps = body["order_apps"]?.ToObject<List<string>>() ?? shop.order_apps;
+                shop.use_rms_server = (bool?)body["use_rms_server"] ?? shop.use_rms_server;
+                shop.connect_nor_server = (bool?)body["connect_nor_server"] ?? shop.connect_nor_server;
+                shop.subs_service = (string)body["subs_service"] ?? shop.subs_service;
+                Store.Save();
+                return Reply.Ok(new { account = user, shop.order_apps, shop.use_rms_server, shop.connect_nor_server, shop.subs_service });
+            }
         }
 
         /// <summary>

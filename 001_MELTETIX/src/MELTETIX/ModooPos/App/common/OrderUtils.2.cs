@@ -33,7 +33,7 @@ namespace MELTETIX.ModooPos.App.common
             try
             {
                 // 리워트를 결제에 포함되어 있어서 추가작업이 필요한 내역
-                var osInclude = orderServerPayments.Where(p => p.Rewards?.Count > 0).ToList();
+                var osInclude = orderServerPayments?.Where(p => p.Rewards?.Count > 0).ToList();
                 if (osInclude?.Count > 0)
                 {
                     // 리워드 별도 결제 내역
@@ -135,7 +135,7 @@ namespace MELTETIX.ModooPos.App.common
             try
             {
                 // 리워트를 결제에 포함되어 있어서 추가작업이 필요한 내역
-                var osInclude = orderServerPayments.Where(p => p.Rewards?.Count > 0).ToList();
+                var osInclude = orderServerPayments?.Where(p => p.Rewards?.Count > 0).ToList();
                 if (osInclude?.Count > 0)
                 {
                     // 리워드 별도 결제 내역

@@ -1135,7 +1135,8 @@ namespace MELTETIX.ModooPos.App.orderServer
                                             T_GOODS_OPTION_DISPLAY_ORDER = goodsOption.display_order,
                                             COOKING_STATUS = "inProcess",
                                             SERVING_STATUS = "inBefore",
-                                            LINK_GOODS_ID = goodsOption.goods_option_goods_link_id
+                                            LINK_GOODS_ID = goodsOption.goods_option_goods_link_id,
+                                            CREATE_DATE = DateTime.Now
                                         };
                                         listOption.Add(orderGoodsOption);
                                     }
@@ -1168,6 +1169,7 @@ namespace MELTETIX.ModooPos.App.orderServer
                                 GOODS_COOKING_STATUS = "inProcess",
                                 GOODS_SERVING_STATUS = "inBefore",
                                 ORDER_GOODS_MEMO = Goods.request,
+                                CREATE_DATE = DateTime.Now,
                                 goods = tGoods,
                                 options = listOption,
                                 CheckedChange = false

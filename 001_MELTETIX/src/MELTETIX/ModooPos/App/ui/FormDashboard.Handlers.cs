@@ -31,6 +31,10 @@ namespace MELTETIX.ModooPos.App.ui
                 ToastsManager.toastsInformation("영업 중이 아닙니다.", 5000);
                 return;
             }
+            // 대시보드로 시작하면 FormMain_Shown 이 연결하지 않은 주문 서버, 원격 지원 서버, 주문 중계 웹소켓을 영업 중에 연결
+            if (GlobalValue.FormMain?.HasOrderSocket == false) MainFormEvents.OrderServerManage(OrderServerManageParm1.Open);
+            if (GlobalValue.FormMain?.HasRmsSocket == false) MainFormEvents.RmsServerManage(RmsServerManageParm1.Open);
+            if (GlobalValue.FormMain?.HasNorWebSocket == false) MainFormEvents.NorWebSocketServerManage(NorWebSocketServerManageParm1.Open);
             GlobalValue.FormMain?.ShowHidePanel(GlobalValue.FormMain.GetChildPanelForm(), false);
             Close();
         }

@@ -465,7 +465,11 @@ namespace MELTETIX.ModooPos.App.ui
                 else
                     ToastsManager.toastsInformation(string.Format("POS 연동 모드로 실행 되었습니다."), 5000);
 
-                if (Program.gPosManager.POSInterworking.setting.isStartMinimize)
+                // 연동 설정의 isStartUpdateGoods : 시작할 때 POS 의 상품정보로 상품을 갱신
+                if (Program.gPosManager?.POSInterworking?.setting?.isStartUpdateGoods == true)
+                    Program.gPosManager.invalidateFillGoodsWaitDialog(null);
+
+                if (Program.gPosManager?.POSInterworking?.setting?.isStartMinimize == true)
                     windowMinimize();
             }
 
@@ -535,7 +539,8 @@ namespace MELTETIX.ModooPos.App.ui
             initDeliveryAgency();
 
             // Opening the dashboard returns early, so the order, remote-support and WebSocket
-            // servers are not started here on that path. Their timers reconnect them later.
+            // servers are not started here on that path. The dashboard's 주문 접수 starts them
+            // once the day is open.
             if (GlobalValue.IsOrderPosMode || isNeedGotoDashbooard() || App.common.Settings.Data.operation_management.startup_login_show_dashboard)
             {
                 showDashboard();
