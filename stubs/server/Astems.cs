@@ -5,6 +5,7 @@
 // Not the real POS: it keeps the goods registered per shop id and lists the sales files it finds
 // (GET admin/pos).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -94,9 +95,12 @@ namespace StandIn
             string dir = posDir();
             JArray sales = new JArray();
             Regex salesFile = new Regex(@"(^|/)c:/Garrilio/Sales/(\d{8})/S[^/]*\.json$", RegexOptions.IgnoreCase);
+            HashSet<string> seen = new HashSet<string>();
             foreach (string file in Directory.Exists(dir) ? Directory.GetFiles(dir, "S*.json", SearchOption.AllDirectories) : new string[0])
             {
-                if (salesFile.IsMatch(file.Substring(dir.Length).Replace('\\', '/')))
+                Match match = salesFile.Match(file.Substring(dir.Length).Replace('\\', '/'));
+                // c:\Garrilio\Sales 가 c:/Garrilio/Sales 로 링크되어 있으면 같은 파일이 두 번 보입니다.
+                if (match.Success && seen.Add(match.Groups[2].Value + "/" + Path.GetFileName(file)))
                 {
                     JObject sale = JObject.Parse(File.ReadAllText(file));
                     sales.Add(new JObject

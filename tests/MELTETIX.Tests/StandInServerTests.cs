@@ -1,16 +1,11 @@
 using System;
 using System.Net;
-using System.Threading;
-using System.Threading.Tasks;
 using DeliveryAgency;
 using MELTETIX.ModooPos.App.model;
 using MELTETIX.ModooPos.App.model.openapi;
 using MELTETIX.ModooPos.App.model.openapi.acct.request;
 using MELTETIX.ModooPos.App.model.openapi.acct.response;
-using MELTETIX.ModooPos.App.model.orderServer;
 using MELTETIX.ModooPos.App.openapi.acct;
-using MELTETIX.ModooPos.App.sockets;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MELTETIX.Tests
@@ -56,30 +51,6 @@ namespace MELTETIX.Tests
             Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
             Assert.True(string.IsNullOrEmpty(refused.response?.authorization));
             Assert.False(string.IsNullOrEmpty(refused.response?.message));
-        }
-
-        [Fact]
-        public void OrderPlacedOverTheOrderServerSocket_ReachesThePlaceOrderHandler()
-        {
-            TaskCompletionSource<RequestPlaceOrder> got = new TaskCompletionSource<RequestPlaceOrder>();
-            using (ManualResetEventSlim connected = new ManualResetEventSlim())
-            using (OrderSocketClient client = new OrderSocketClient("^EOM^"))
-            {
-                client.EventConnected += error => connected.Set();
-                client.EventPlaceOrder += request =>
-                {
-                    got.TrySetResult(request);
-                    return Response.createResponsePlaceOrder(request, null, 200, string.Empty);
-                };
-                client.ConnectIp(IPAddress.Loopback.ToString(), _server.OrderPort, "mainPos");
-                Assert.True(connected.Wait(15000));
-                Assert.True(client.IsLogin);
-
-                JObject placed = JObject.Parse(admin("order", "{\"orders\":[{\"order_id\":\"T-100\",\"order_waiting_no\":\"7\"}]}"));
-                Assert.True(got.Task.Wait(5000));
-                Assert.Equal("T-100 7", got.Task.Result.orders[0].order_id + " " + got.Task.Result.orders[0].order_waiting_no);
-                Assert.True((bool)placed["placed"]);
-            }
         }
 
         [Fact]

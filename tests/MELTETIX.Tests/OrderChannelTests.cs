@@ -1,0 +1,244 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
+using MELTETIX.ModooPos.App;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.events;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.model.openapi.acct.request;
+using MELTETIX.ModooPos.App.openapi.acct;
+using MELTETIX.ModooPos.App.prvision;
+using MELTETIX.ModooPos.App.ui;
+using Newtonsoft.Json.Linq;
+using QUADARIO.CydeNia.App.Model;
+using QUADARIO.CydeNia.App.POS;
+using QUADARIO.CydeNia.App.V2.Model;
+using Xunit;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// Issue 20: the order channels as FormMain joins them, against the stand-in server. The account is put on a paid plan,
+    /// with an order-app company, RMS and NOR, by the test's own admin call; the day is open and the dashboard's 주문 접수
+    /// opens the order server, RMS and NOR; what they send reaches FormMain's own handlers and lands in the shop DB.
+    /// </summary>
+    public sealed class OrderChannelTests : IClassFixture<StandInServerFixture>, IDisposable
+    {
+        private static FormMain _main;
+        private readonly StandInServerFixture _server;
+        private readonly DaoBaseCRM _dao = new DaoBaseCRM();
+
+        public OrderChannelTests(StandInServerFixture server)
+        {
+            _server = server;
+            if (_main == null)
+            {
+                start();
+            }
+            // 주문 접수 on the dashboard, on the form's own thread.
+            _main.Invoke((Action)(() =>
+            {
+                FormDashboard dashboard = new FormDashboard(_main);
+                typeof(FormDashboard).GetMethod("panelOpenCloseStatus_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dashboard, new object[] { null, EventArgs.Empty });
+            }));
+        }
+
+        /// <summary>
+        /// The channels close before the stand-in server of the fixture stops, as the program closes them.
+        /// </summary>
+        public void Dispose()
+        {
+            MainFormEvents.OrderServerManage(OrderServerManageParm1.Close);
+            MainFormEvents.RmsServerManage(RmsServerManageParm1.Close);
+            MainFormEvents.NorWebSocketServerManage(NorWebSocketServerManageParm1.Close);
+        }
+
+        private JObject admin(string path, object body = null)
+        {
+            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                return JObject.Parse(body == null ? web.DownloadString(_server.BaseUrl + "admin/" + path) : web.UploadString(_server.BaseUrl + "admin/" + path, JObject.FromObject(body).ToString()));
+            }
+        }
+
+        private static object scalar(string sql)
+        {
+            using (SQLiteConnection db = new SQLiteConnection("Data Source=" + PathUtils.getDbFile()))
+            {
+                db.Open();
+                return new SQLiteCommand(sql, db).ExecuteScalar();
+            }
+        }
+
+        private static bool waitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// A signed-in main POS with an open day, one table and a goods set uploaded to the account, then 주문 접수.
+        /// </summary>
+        private void start()
+        {
+            Assert.True(PathUtils.getDbFile().StartsWith(Path.GetTempPath()), "HOME must be a temporary directory");
+            Directory.CreateDirectory(PathUtils.getContentsPath());
+            if (!File.Exists(PathUtils.getDbFile()))
+            {
+                File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile());
+            }
+            Assert.Equal(0, new DBMigration().doMigration(out string message));
+            Assert.Equal(0, AppSetting.Provision(_server.BaseUrl));
+            admin("account", new { subs_service = "PREMIUM", order_apps = new[] { "BAEMIN" }, use_rms_server = true, connect_nor_server = true });
+            Settings.Data.DeviceId = "oc-test";
+            var login = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "main_pos", device_id = "oc-test" }).response;
+            GlobalValue.LoginAuthorization = login.authorization;
+            GlobalValue.LoginData = login.data;
+            GlobalValue.ProfileData = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
+            FormLogin.setUserCompanies(GlobalValue.ProfileData);
+            Settings.Data.operation_management.use_order_server = true;
+            Settings.Data.operation_management.order_server_port = _server.OrderPort;
+            Settings.Data.operation_management.order_processing.use_nor_server = true;
+            Settings.Data.ShowPopup.show_order_receive = false;
+
+            _dao.insertSalesClose(DateTime.Now.ToString("yyyyMMdd"), 0);
+            _dao.TFloor_InsertData(new TFloor { floor_id = "oc_f", floor_name = "2층", display_order = 9, floor_rows = 4, floor_cols = 4 });
+            _dao.TTable_InsertData(new TTable { floor_id = "oc_f", table_id = "oc_t", table_name = "창가", display_order = 1 });
+            _dao.TTable_InsertData(new TTable { floor_id = "oc_f", table_id = "oc_t2", table_name = "안쪽", display_order = 2 });
+            scalar("INSERT OR REPLACE INTO t_goods_set (goods_set_id, goods_set_name, goods_set_type) VALUES ('oc_set', '기본', 'U');"
+                + "INSERT OR REPLACE INTO t_goods_category (goods_set_id, goods_category_id, goods_category_name, display_order) VALUES ('oc_set', 'oc_cat', '식사', 1);"
+                + "INSERT OR REPLACE INTO t_goods (goods_category_id, goods_id, goods_name, goods_price, display_order) VALUES ('oc_cat', 'oc_g', '김치찌개', 8000, 1);");
+            Assert.True(GoodsUtils.uploadGoodsSetUser(_dao, _dao.getGoodsSet("oc_set"), out string error) >= 0, error);
+
+            // FormMain on a thread of its own that pumps its messages, as Program.Main runs it.
+            using (ManualResetEventSlim ready = new ManualResetEventSlim())
+            {
+                Thread ui = new Thread(() =>
+                {
+                    _main = new FormMain();
+                    IntPtr handle = _main.Handle;
+                    GlobalValue.FormMain = _main;
+                    // FormMain_Load subscribes the form to the program's events.
+                    MainFormEvents.OnMainFormEvents += (EventHandler<MainFormArgs>)Delegate.CreateDelegate(typeof(EventHandler<MainFormArgs>), _main, "onMainFormEvent");
+                    ready.Set();
+                    System.Windows.Forms.Application.Run();
+                }) { IsBackground = true };
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                ready.Wait();
+            }
+        }
+
+        [Fact]
+        public void DashboardOpensTheChannels_AndAnOrderServerOrderIsPlacedAndUpdatedThroughFormMain()
+        {
+            Assert.True(waitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
+            JObject clients = admin("clients");
+            Assert.Equal("main_pos main_pos", (string)clients["order"][0]["product_code"] + " " + (string)clients["rms"][0]["product_code"]);
+
+            JObject placed = admin("order", new { table_id = "oc_t", items = new[] { new { goods_id = "oc_g", quantity = 2 } } });
+            Assert.True((int)placed["results"][0]["ack"]["status"] == 200, placed.ToString());
+            string orderNo = (string)placed["results"][0]["ack"]["orders"][0]["order_no"];
+            Assert.Equal(16000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO = '" + orderNo + "'")));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(scalar("select CREATE_DATE from V2_Order_Goods where ORDER_NO = '" + orderNo + "'")).Date);
+
+            JObject updated = admin("order", new { cmd = "update_order", order = new { order_no = orderNo, serving_status = "inComplete" } });
+            Assert.Equal(200, (int)updated["results"][0]["ack"]["status"]);
+            Assert.Equal("inComplete", scalar("select SERVING_STATUS from `Order` where ORDER_NO = '" + orderNo + "'"));
+            JObject refused = admin("order", new { cmd = "update_order", order = new { order_no = orderNo, order_status = "inFoo" } });
+            Assert.Equal(400, (int)refused["results"][0]["ack"]["status"]);
+        }
+
+        [Fact]
+        public void RmsAndNorOrdersArriveThroughFormMain()
+        {
+            Assert.True(waitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
+            JObject rms = admin("rms-order", new { table_id = "oc_t2", items = new[] { new { goods_id = "oc_g", quantity = 1 } } });
+            Assert.Equal(200, (int)rms["results"][0]["ack"]["status"]);
+            Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = '" + (string)rms["orders"][0]["order_id"] + "'")));
+
+            JObject nor = admin("nor-order", new { items = new[] { new { goods_id = "oc_g", quantity = 3 } }, order_type = "TAKEOUT", phone = "010-2222-3333" });
+            Assert.Equal("placed", (string)nor["state"]);
+            Assert.Equal(24000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = '" + (string)nor["order"]["order_id"] + "'")));
+        }
+
+        [Fact]
+        public void AppOrderFromTheNotificationSocketIsConfirmedAndStored()
+        {
+            // The notification client as FormMain_Shown builds it.
+            using (YogiyoSocketClient socket = new YogiyoSocketClient())
+            {
+                typeof(FormMain).GetField("yogiyoClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_main, socket);
+                socket.errHandler += _main.OnYogiyoError;
+                socket.msgHandler += _main.OnYogiyoOrder;
+                socket.sndHandler += _main.OnYogiyoSocketSend;
+                socket.statusChangeHandler += _main.OnYogiyoStatusChange;
+                socket.deliveryAgencyNotificationHandler += _main.OnDeliveryAgencyNotification;
+                socket.deliveryAgencyNotificationHandlerV2 += _main.OnDeliveryAgencyNotificationV2;
+                socket.orderAppNotificationHandler += _main.OnOrderAppNotification;
+                socket.Connect("127.0.0.1", _server.NotifyPort, GlobalValue.LoginID);
+                Assert.True(waitFor(() => admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
+
+                JObject pushed = admin("app-order", new { timeout = 0, items = new[] { new { name = "김치찌개", quantity = 1, price = 8000 } }, phone = "010-5555-6666" });
+                string appOrderNo = (string)pushed["notification"]["data"]["customer"]["orderNumber"];
+                Assert.True(waitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = '" + appOrderNo + "'") == 1));
+                Assert.Equal("confirm", (string)admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
+            }
+        }
+
+        [Fact]
+        public void OrderSheetIsProcessedAndStored()
+        {
+            QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.invalidate();
+            Settings.findOrderAppLinked("BAEMIN").Use = true;
+            string sheet = "[배달의민족] 주문전표\n주문번호 : OS0001\n연락처 : 010-7777-8888\n주소 : 서울특별시 강남구 테헤란로 152\n결제 : 선결제\n김치찌개 2 16,000\n+ 공기밥 1 1,000\n합계 : 17,000\n";
+            byte[] page = Encoding.GetEncoding(949).GetBytes(sheet).Concat(new byte[] { 0x1D, 0x56, 0x00 }).ToArray();
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page);
+            Assert.Equal(17000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = 'OS0001'")));
+            Assert.Equal("공기밥", scalar("select NAME from V2_Order_Goods_Option where ORDER_NO = (select ORDER_NO from `Order` where ORDER_NO_SUB = 'OS0001')"));
+        }
+
+        [Fact]
+        public void ExternalPosRegistersGoodsAndGetsTheSalesFile()
+        {
+            string cwd = Environment.CurrentDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "astems-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "c:", "Garrilio", "Sales"));
+            File.WriteAllText(Path.Combine(dir, "c:", "Garrilio", "interworking.json"),
+                "{\"pos\":{\"token\":\"YOUR_INTERWORKING_TOKEN\"},\"shop\":{\"id\":\"MS01\"},\"url\":\"" + _server.BaseUrl + "astems\"}");
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                // Mono makes c:\Garrilio\Sales a folder of that name but writes its files under c:/Garrilio/Sales (README).
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ln", "-s c:/Garrilio/Sales c:\\\\Garrilio\\\\Sales") { UseShellExecute = false }).WaitForExit();
+                Program.gPosInterworking = "astems";
+                PosManager pos = new PosManager(_main);
+                Assert.Equal(0, pos.initialize());
+                Assert.True(pos.registerGoods("갈비탕", 12000) >= 0);
+                Assert.Equal("갈비탕 000001", string.Join(" ", admin("pos")["goods"].Select(o => (string)o["goodsNm"] + " " + (string)o["goodsCd"])));
+
+                Order order = new Order { ORDER_NO = "20261215010042", ORDER_TYPE = "D", AMOUNT = 12000, PAYMENT = 12000, PAID = 12000, PAYMENT_METHOD = "S", ORDER_DATE = DateTime.Now,
+                    OrderGoodsList = new[] { new V2OrderGoods { NAME = "갈비탕", RELATION_CODE = "000001", PRICE = 12000, QUANTITY = 1, AMOUNT = 12000 } }.ToList() };
+                Assert.Equal(0, pos.sendSalesInformation(order, 1));
+                JObject sale = JObject.Parse(File.ReadAllText(Path.Combine("c:", "Garrilio", "Sales", DateTime.Now.ToString("yyyyMMdd"), "S" + DateTime.Now.ToString("yyyyMMdd") + "MS01990042.json")));
+                Assert.Equal("000001 12000 0", (string)sale["Details"][0]["GoodsCode"] + " " + (string)sale["TradeTotAmt"] + " " + (string)sale["SaleType"]);
+            }
+            finally
+            {
+                Program.gPosInterworking = null;
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
