@@ -54,8 +54,6 @@ namespace StandIn
         {
             switch (name)
             {
-                case "v01_ReqBackupInfo":
-                    return answer(1, string.Empty, new { last_backup_time = (string)b["success_time"] ?? string.Empty, file_size = ((string)b["data"] ?? string.Empty).Length * 3 / 4 });
                 case "v01_ReqCBStart":
                     b["ticket"] = Guid.NewGuid().ToString("N");
                     return answer(1, string.Empty, new { ticketKey = (string)b["ticket"] });
@@ -101,8 +99,6 @@ namespace StandIn
                 case "v01_ReqCRCancel":
                     b.Remove("cer_no");
                     b.Remove("cer_ok");
-                    return answer(1, string.Empty);
-                case "Test":
                     return answer(1, string.Empty);
             }
             return Reply.NotFound("unknown CRM_API: " + name);

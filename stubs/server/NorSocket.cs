@@ -83,7 +83,7 @@ namespace StandIn
                     }
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is SocketException || ex is ObjectDisposedException)
+            catch (Exception ex)
             {
                 log("{0}: {1}", client.Endpoint, ex.Message);
             }
@@ -328,13 +328,22 @@ namespace StandIn
                 {
                     _waits[messageId] = wait;
                 }
-                send(client, new JObject
+                bool sent = true;
+                try
                 {
-                    ["cmd"] = "place_order", ["from_product_code"] = NorServer, ["from_device_id"] = string.Empty, ["from_floor_id"] = string.Empty, ["from_table_id"] = string.Empty,
+                    send(client, new JObject
+                    {
+                        ["cmd"] = "place_order", ["from_product_code"] = NorServer, ["from_device_id"] = string.Empty, ["from_floor_id"] = string.Empty, ["from_table_id"] = string.Empty,
                     ["to_product_code"] = client.ProductCode, ["to_device_id"] = client.DeviceId, ["message_id"] = messageId, ["message_dt"] = Program.Now(),
-                    ["message"] = string.Empty, ["order"] = pending["order"],
-                });
-                JObject answer = wait.Task.Wait(TimeSpan.FromSeconds(timeout)) ? wait.Task.Result : null;
+                        ["message"] = string.Empty, ["order"] = pending["order"],
+                    });
+                }
+                catch (Exception ex)
+                {
+                    log("place_order to {0}: {1}", client.Endpoint, ex.Message);
+                    sent = false;
+                }
+                JObject answer = sent && wait.Task.Wait(TimeSpan.FromSeconds(timeout)) ? wait.Task.Result : null;
                 lock (_waits)
                 {
                     _waits.Remove(messageId);
