@@ -384,6 +384,7 @@ namespace MELTETIX.ModooPos.App
         public static CNorMgr g_NorMgr = null;
 
         public static CAutoSalesCloseMgr g_AutoSalesCloseMgr = null;
+        internal static QUADARIO.CydeNia.App.OwnerStats.COwnerStatsMgr g_OwnerStatsMgr = null;
         public static void Timer_ClsoePrinter(object sender, System.Timers.ElapsedEventArgs e)
         {
             if (gPrintMgrList != null)

@@ -637,6 +637,11 @@ namespace MELTETIX.ModooPos.App.ui
                 Program.g_AutoSalesCloseMgr.Process();
             }
 
+            if (Program.g_OwnerStatsMgr != null)
+            {
+                Program.g_OwnerStatsMgr.Process();
+            }
+
             // 주문관리 화면 수기 주문 연동
             FormMainOrderList tmpOrderList = _subMain as FormMainOrderList;
             if (tmpOrderList != null && tmpOrderList.Visible == true)
@@ -836,6 +841,10 @@ namespace MELTETIX.ModooPos.App.ui
 
                 // 자동 마감 관리자 생성
                 Program.g_AutoSalesCloseMgr = new CAutoSalesCloseMgr(_dao);
+
+                // 점주 통계 관리자 생성 (유료 버전만 동작)
+                Program.g_OwnerStatsMgr = new QUADARIO.CydeNia.App.OwnerStats.COwnerStatsMgr();
+                Program.g_OwnerStatsMgr.Start();
 
                 // 전역 상품정보 빌드
                 GoodsUtils.refreshGlobalGoods(_dao);
