@@ -536,6 +536,8 @@ namespace MELTETIX.ModooPos.App.ui
         {
             // The order counts are loaded before updateOrderCount runs below, so the first render
             // shows current numbers instead of zeros.
+            // 시작하면서 대시보드로 온 경우 마감되지 않은 영업일을 읽어 둔다 (그 영업일의 주문과 매출을 표시)
+            loadOpenSalesClose();
             GlobalValue.DashboardOrder = _dao.getDashboardOrderCount(GlobalValue.SalesDate);
             _noticeCardNotice.ForEach(o => o.setImage(
                 Image.FromFile(PathUtils.getImageFile(@"Fuction\Chk_read_read.png")),
