@@ -76,19 +76,48 @@ namespace StandIn
                     call.assign = now;
                     call.state = "assign";
                     depositChange(call.store, -(call.charge + call.extra), string.Format("배달요금 {0}", call.seq));
-                    Program.Notify?.RiderChanged(call, "deliveryAssign");
+                    changed(call, "deliveryAssign");
                     break;
                 case "assign":
                     call.pickup = now;
                     call.state = "pickup";
-                    Program.Notify?.RiderChanged(call, "deliveryPickup");
+                    changed(call, "deliveryPickup");
                     break;
                 case "pickup":
                     call.done = now;
                     call.state = "complete";
-                    Program.Notify?.RiderChanged(call, "deliveryComplete");
+                    changed(call, "deliveryComplete");
                     break;
             }
+        }
+
+        /// <summary>
+        /// 상태 알림 : 일반 방식은 RecvOrderV2, 거북이 방식은 RecvOrder (DataNotification : agency "turtletool",
+        /// 주문번호는 trackno 에서 매장 코드를 뗀 것, 배정은 status "false")
+        /// </summary>
+        private static void changed(RiderCall call, string type)
+        {
+            string account = Program.Accounts.Keys.FirstOrDefault(a => call.store == a || call.store == "TT" + a);
+            if (call.agency != "TT" || account == null || Program.Notify == null)
+            {
+                Program.Notify?.RiderChanged(call, type);
+                return;
+            }
+            JObject notification = new JObject
+            {
+                ["id"] = Store.NextId("N"),
+                ["agency"] = "turtletool",
+                ["type"] = type,
+                ["status"] = type == "deliveryAssign" ? "false" : call.state,
+                ["orderNumber"] = (call.trackno ?? string.Empty).EndsWith(call.store) ? call.trackno.Substring(0, call.trackno.Length - call.store.Length) : call.trackno,
+                ["callNumber"] = call.seq,
+                ["dateTime"] = Program.Now(),
+                ["address"] = call.address,
+                ["latitude"] = call.lat,
+                ["longitude"] = call.lon,
+                ["driver"] = call.crid == null ? null : new JObject { ["id"] = call.crid, ["name"] = call.crname, ["phone"] = call.crhp },
+            };
+            Program.Notify.PushFromAdmin(new JObject { ["account"] = account, ["cmd"] = "RecvOrder", ["msg"] = notification });
         }
 
         public static Reply Advance(string seq)
@@ -178,7 +207,7 @@ namespace StandIn
             };
             fill(call, body, place);
             Store.Data.calls.Add(call);
-            Program.Notify?.RiderChanged(call, "deliveryRegister");
+            changed(call, "deliveryRegister");
             return call;
         }
 
@@ -212,7 +241,7 @@ namespace StandIn
             if (call.state != "register") { code = "0203"; return "배정콜 취소불가(소속업체 문의요망)"; }
             call.cancel = Program.Now();
             call.state = "cancel";
-            Program.Notify?.RiderChanged(call, "deliveryCancel");
+            changed(call, "deliveryCancel");
             return null;
         }
 
@@ -277,19 +306,19 @@ namespace StandIn
                     return Reply.Ok(tt(new { responsetype = type, store, extra = extraNow() }));
                 case "wait":
                     int waiting = _riders.GetLength(0) - Store.Data.calls.Count(o => o.state == "assign" || o.state == "pickup");
-                    return Reply.Ok(tt(new { responsetype = type, store, waits = new[] { new { wait = Math.Max(0, waiting), waitState = waiting > 0 ? "원활" : "지연", time = Program.Now() } } }));
+                    return Reply.Ok(tt(new { responsetype = type, store, waits = new[] { new { wait = Math.Max(0, waiting), waitState = waiting > 0 ? "S" : "D", time = Program.Now() } } }));
                 case "checkcharge":
                     {
                         Place place = destination((string)body["address"]);
                         if (place == null)
                         {
-                            return Reply.Ok(tt(new { responsetype = type, store, address = (string)body["address"], ispossible = "N", message = "목적지좌표 조회 실패" }));
+                            return Reply.Ok(tt(new { responsetype = type, store, address = (string)body["address"], ispossible = "false", message = "목적지좌표 조회 실패" }));
                         }
                         int dist = distanceTo(place);
                         return Reply.Ok(tt(new
                         {
                             responsetype = type, store, address = (string)body["address"], building = (string)body["building"], dongho = (string)body["dongho"],
-                            lon = place.lon, lat = place.lat, ispossible = deposit(store) > 0 ? "Y" : "N", wait = _riders.GetLength(0),
+                            lon = place.lon, lat = place.lat, ispossible = deposit(store) > 0 ? "true" : "false", wait = _riders.GetLength(0),
                             bank = "스탠드인은행", accnt = "123-456-789012", remain = deposit(store), dist, charge = chargeOf(dist), extra = extraNow(), total = chargeOf(dist) + extraNow(),
                         }));
                     }

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using DeliveryAgency;
+using DeliveryAgency.Model;
+using DeliveryAgency.Util;
+using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
+using MELTETIX.ModooPos.App;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.model.deliveryAgency;
+using MELTETIX.ModooPos.App.model.openapi.acct.data;
+using MELTETIX.ModooPos.App.model.openapi.acct.request;
+using MELTETIX.ModooPos.App.openapi.acct;
+using MELTETIX.ModooPos.App.ui;
+using Newtonsoft.Json.Linq;
+using QUADARIO.CydeNia.App.Model;
+using Xunit;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// Issue 18 (J8) through the TurtleTool-style agency: its mapper gives the V1 models, which the program asks for when the
+    /// agency's mode is "V1", and its status changes come as V1 notifications (RecvOrder).
+    /// </summary>
+    public sealed class TurtleToolRiderTests : IClassFixture<StandInServerFixture>, IDisposable
+    {
+        private const string Day = "20261215";
+        private readonly StandInServerFixture _server;
+        private readonly DaoBaseCRM _dao;
+
+        public TurtleToolRiderTests(StandInServerFixture server)
+        {
+            _server = server;
+            Directory.CreateDirectory(PathUtils.getContentsPath());
+            File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile(), true);
+            Assert.Equal(0, new DBMigration().doMigration(out string message));
+            _dao = new DaoBaseCRM();
+            Assert.Equal(0, AppSetting.Provision(server.BaseUrl));
+            GlobalValue.LoginAuthorization = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "mainPos", device_id = "test-device" }).response.authorization;
+            GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
+            GlobalValue.LoginData = new LoginData { device_no = "01" };
+        }
+
+        public void Dispose()
+        {
+            AppSetting.Set("ProvisionBaseUrl", null);
+            GlobalValue.LoginAuthorization = null;
+            GlobalValue.ProfileData = null;
+            GlobalValue.DeliveryAgencyManager = null;
+        }
+
+        [Fact]
+        public void TurtleToolRiderIsQuotedAndCalledInItsV1Models_AndItsAssignmentIsPushedForThePosOrder()
+        {
+            ProfileData profile = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
+            // The account server names the agency's API version in the account's mode: "V1" for a TurtleTool-style agency.
+            profile.delivery_co_acct.Single(a => a.delivery_co_id == "STANDIN_TT").mode = "V1";
+            GlobalValue.ProfileData = profile;
+            FormLogin.setUserCompanies(profile);
+            GlobalValue.DeliveryAgencyManager = new DeliveryAgencyManager(DeliveryAgencyCommon.findUserDeliveryCompany("STANDIN_TT"));
+
+            var order = new Order
+            {
+                ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D", ORDER_STATUS = "S",
+                PAYMENT_METHOD = "S", AMOUNT = 9000, PAYMENT = 9000, ORDER_TEL_NUM = "01012345678", CUSTOMER_ADDRESS_1 = "서울특별시 강남구 역삼동", CUSTOMER_ADDRESS_2 = "679-5",
+            };
+            Assert.True(_dao.SaveOrderInfor(ref order));
+            Assert.Equal(0, DeliveryUtils.getDeliveryCharge(order, "TTshop1", "서울특별시 강남구 역삼동 679-5", null, null, out DeliveryAgencyRateCheckV2 rate).result);
+            Assert.True(rate.charge >= 3000 && rate.statusDelivery == StatusDelivery.Deliverable);
+
+            List<JObject> pushed = new List<JObject>();
+            YogiyoSocketClient socket = new YogiyoSocketClient();
+            socket.deliveryAgencyNotificationHandler += json => { lock (pushed) pushed.Add(JObject.Parse(json)); };
+            socket.statusChangeHandler += status => { };
+            socket.errHandler += error => { };
+            socket.Connect("127.0.0.1", _server.NotifyPort, StandInServerFixture.Account);
+            try
+            {
+                Thread.Sleep(500);
+                Assert.Equal(0, DeliveryUtils.callDeliveryAgencyCallAfterOrder(DeliveryUtils.CALL_AFTER_ORDER_DEFAULT_COOKING_TIME, null, _dao, order));
+                DeliveryAgencyCall call = _dao.SelectDeliveryAgencyCallByOrderNo(order.ORDER_NO);
+                Assert.Equal("turtletool register", call.AGENCY + " " + call.STATUS);
+
+                using (WebClient web = new WebClient())
+                {
+                    web.UploadString(_server.BaseUrl + "admin/rider/" + call.CALL_NO + "/next", string.Empty);
+                }
+                for (int i = 0; i < 50 && !pushed.Any(p => (string)p["type"] == "deliveryAssign"); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                JObject assigned = pushed.Single(p => (string)p["type"] == "deliveryAssign");
+                Assert.Equal(order.ORDER_NO + " " + call.CALL_NO, (string)assigned["orderNumber"] + " " + (string)assigned["callNumber"]);
+                Assert.Equal(0, GlobalValue.DeliveryAgencyManager.call_get(GlobalValue.LoginID, "TTshop1", (string)assigned["orderNumber"], call.CALL_NO, null, out DeliveryAgencyCall now).result);
+                Assert.Equal("assign " + (string)assigned["driver"]["name"], now.STATUS + " " + now.DELIVERY_MAN_NAME);
+            }
+            finally
+            {
+                socket.Dispose();
+            }
+        }
+    }
+}
