@@ -13,16 +13,21 @@ for proj in $(dotnet sln MELTETIX.sln list | tr '\\' / | grep '^tests/.*\.csproj
     # The runner sits beside the test assembly, so the program's files copied there (SqlMap.config, sql/, db/) are its
     # base directory; HOME is a new folder, so the program's data (My Documents) starts empty and stays out of the user's.
     cp -u "$(dirname "$runner")"/xunit.* "$(dirname "$dll")"/
-    home=$(mktemp -d)
-    out=$(HOME="$home" MONO_IOMAP=all xvfb-run -a mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none 2>&1); rc=$?
-    rm -rf "$home"
-    echo "$out"
-    line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors' | tail -n 1)
-    total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-    fail=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); skip=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-    if [ -z "$line" ]; then failed=$((failed + 1)); status=1; continue; fi
-    passed=$((passed + total - fail - skip - errors)); failed=$((failed + fail + errors))
-    [ "$rc" -eq 0 ] || status=1
+    # Test classes marked [Trait("process", "own")] run a window on a UI thread of their own (as Program.Main runs
+    # FormMain); Mono's WinForms keeps one window list for every thread, so they run in a process of their own.
+    for pass in "-notrait process=own" "-trait process=own"; do
+        home=$(mktemp -d)
+        out=$(HOME="$home" MONO_IOMAP=all xvfb-run -a mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none $pass 2>&1); rc=$?
+        rm -rf "$home"
+        echo "$out"
+        line=$(echo "$out" | grep -E 'Total: [0-9]+' | tail -n 1)
+        if [ -z "$line" ]; then failed=$((failed + 1)); status=1; continue; fi
+        echo "$line" | grep -qE 'Total: 0$' && continue
+        total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/'); errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+        fail=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); skip=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+        passed=$((passed + total - fail - skip - errors)); failed=$((failed + fail + errors))
+        [ "$rc" -eq 0 ] || status=1
+    done
 done
 echo "$passed passed, $failed failed"
 exit $status

@@ -354,8 +354,8 @@ namespace StandIn
                     new
                     {
                         delivery_co_id = "STANDIN_TT", delivery_co_code = "STANDIN_TT", delivery_co_company = "STANDIN", delivery_co_name = "스탠드인 배달대행(TT)",
-                        delivery_co_instance = "DeliveryAgency.TurtleTool.TurtleToolMapper", delivery_co_mode = "real", delivery_co_brand = string.Empty,
-                        api_url = b + "turtle", api_url_local = b + "turtle", store_id = "TT" + user, store_name = "스탠드인 매장", mode = "real",
+                        delivery_co_instance = "DeliveryAgency.TurtleTool.TurtleToolMapper", delivery_co_mode = "V1", delivery_co_brand = string.Empty,
+                        api_url = b + "turtle", api_url_local = b + "turtle", store_id = "TT" + user, store_name = "스탠드인 매장", mode = "V1",
                     },
                     new
                     {

@@ -29,6 +29,7 @@ namespace MELTETIX.Tests
     /// with an order-app company, RMS and NOR, by the test's own admin call; the day is open and the dashboard's 주문 접수
     /// opens the order server, RMS and NOR; what they send reaches FormMain's own handlers and lands in the shop DB.
     /// </summary>
+    [Trait("process", "own")]
     public sealed class OrderChannelTests : IClassFixture<StandInServerFixture>, IDisposable
     {
         private static FormMain _main;

@@ -59,8 +59,6 @@ namespace MELTETIX.Tests
         public void TurtleToolRiderIsQuotedAndCalledInItsV1Models_AndItsAssignmentIsPushedForThePosOrder()
         {
             ProfileData profile = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
-            // The account server names the agency's API version in the account's mode: "V1" for a TurtleTool-style agency.
-            profile.delivery_co_acct.Single(a => a.delivery_co_id == "STANDIN_TT").mode = "V1";
             GlobalValue.ProfileData = profile;
             FormLogin.setUserCompanies(profile);
             GlobalValue.DeliveryAgencyManager = new DeliveryAgencyManager(DeliveryAgencyCommon.findUserDeliveryCompany("STANDIN_TT"));
@@ -91,11 +89,12 @@ namespace MELTETIX.Tests
                 {
                     web.UploadString(_server.BaseUrl + "admin/rider/" + call.CALL_NO + "/next", string.Empty);
                 }
-                for (int i = 0; i < 50 && !pushed.Any(p => (string)p["type"] == "deliveryAssign"); i++)
+                Func<JObject[]> received = () => { lock (pushed) return pushed.ToArray(); };
+                for (int i = 0; i < 50 && !received().Any(p => (string)p["type"] == "deliveryAssign"); i++)
                 {
                     Thread.Sleep(100);
                 }
-                JObject assigned = pushed.Single(p => (string)p["type"] == "deliveryAssign");
+                JObject assigned = received().Single(p => (string)p["type"] == "deliveryAssign");
                 Assert.Equal(order.ORDER_NO + " " + call.CALL_NO, (string)assigned["orderNumber"] + " " + (string)assigned["callNumber"]);
                 Assert.Equal(0, GlobalValue.DeliveryAgencyManager.call_get(GlobalValue.LoginID, "TTshop1", (string)assigned["orderNumber"], call.CALL_NO, null, out DeliveryAgencyCall now).result);
                 Assert.Equal("assign " + (string)assigned["driver"]["name"], now.STATUS + " " + now.DELIVERY_MAN_NAME);
