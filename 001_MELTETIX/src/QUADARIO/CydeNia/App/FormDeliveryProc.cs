@@ -504,7 +504,7 @@ namespace QUADARIO.CydeNia.App
                 }
             }
             FormMap frmMap = new FormMap(aNo, aAddr);
-            frmMap.ShowDialog();
+            frmMap.ShowDialog(this);
         }
         #endregion
 
@@ -770,7 +770,7 @@ namespace QUADARIO.CydeNia.App
             order.ORDER_NO = listViewDelWait.Items[nIndex].SubItems[8].Text.TrimEnd();
 
             FormDeliveryDetail frm = new FormDeliveryDetail(order);
-            frm.ShowDialog();
+            frm.ShowDialog(this);
         }
 
 
@@ -1065,7 +1065,7 @@ namespace QUADARIO.CydeNia.App
             // A dialog collects the amount the customer actually paid; mPhoneNum holds what was
             // typed.
             FormInputPhoneNum ctrl = new FormInputPhoneNum(totalPrice, false);
-            ctrl.ShowDialog();
+            ctrl.ShowDialog(this);
             if (!string.IsNullOrEmpty(ctrl.mPhoneNum))
             {
                 tbPaid.Text = ctrl.mPhoneNum;

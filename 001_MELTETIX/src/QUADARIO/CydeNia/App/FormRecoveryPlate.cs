@@ -519,7 +519,7 @@ namespace QUADARIO.CydeNia.App
             }
 
             FormRecoveryPlateMan fPlateMan = new FormRecoveryPlateMan();
-            if (fPlateMan.ShowDialog() == DialogResult.OK)
+            if (fPlateMan.ShowDialog(this) == DialogResult.OK)
             {
                 // The status is written before printing, so the sheet is printed even if some
                 // orders were refused. The collector's name given here goes on the sheet.

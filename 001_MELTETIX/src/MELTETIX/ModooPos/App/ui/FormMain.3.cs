@@ -241,7 +241,7 @@ namespace MELTETIX.ModooPos.App.ui
 
 			using (var f = new FormSelectDeliveryMan())
 			{
-				if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				if (f.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 				{
 					switch(f.AfterShowWindow)
 					{

@@ -25,7 +25,7 @@ namespace QUADARIO.CydeNia.App.Payment
             {
                 // 전체 결제
                 MELTETIX.ModooPos.App.ui.popup.payment.FormPaymentSelect uiPaymentSelect = new MELTETIX.ModooPos.App.ui.popup.payment.FormPaymentSelect(NewOrder, false);
-                if (uiPaymentSelect.ShowDialog() == DialogResult.Cancel)
+                if (uiPaymentSelect.ShowDialog(MELTETIX.ModooPos.App.common.GlobalValue.FormMain) == DialogResult.Cancel)
                 {
                     return false;
                 }
@@ -186,7 +186,7 @@ namespace QUADARIO.CydeNia.App.Payment
 
                 // 분할 결제는 금액 자체가 변경 되지 않는다
                 MELTETIX.ModooPos.App.ui.popup.payment.FormPaymentSelect uiPaymentSelect = new MELTETIX.ModooPos.App.ui.popup.payment.FormPaymentSelect(newPaySplitOrder, true, NewOrder.PAYMENT);
-                if (uiPaymentSelect.ShowDialog() == DialogResult.Cancel)
+                if (uiPaymentSelect.ShowDialog(MELTETIX.ModooPos.App.common.GlobalValue.FormMain) == DialogResult.Cancel)
                 {
                     return false;
                 }

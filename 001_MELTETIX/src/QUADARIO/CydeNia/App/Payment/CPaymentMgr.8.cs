@@ -468,7 +468,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 {
                     // Returns 11 when the dialog is dismissed or nothing is picked; nothing is
                     // written in that case.
-                    if (DialogResult.OK != frmSelectPaymentMethod.ShowDialog())
+                    if (DialogResult.OK != frmSelectPaymentMethod.ShowDialog(MELTETIX.ModooPos.App.common.GlobalValue.FormMain))
                     {
                         return 11;
                     }

@@ -675,7 +675,7 @@ namespace MELTETIX.ModooPos.App.ui.order
             {
                 using (var pn = new FormPhoneNumberInput(null, null, null, false))
                 {
-                    pn.ShowDialog();
+                    pn.ShowDialog(this);
                     if (string.IsNullOrEmpty(pn.PhoneNumber)) return false;
                     else _cidPhoneNumber = StringUtils.RemoveDash(pn.PhoneNumber);
                 }

@@ -76,7 +76,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 int AlcoholAmount = OrderUtils.getAlcoholAmount(_order.OrderGoodsList);
 
                 FormInputDiscount frm = new FormInputDiscount( totalPayment, AlcoholAmount, _order.DISCOUNT, _order.DISCOUNT_TYPE, UsedPoint, _order.MPAIDPOINT );
-                if( frm.ShowDialog() == DialogResult.OK )
+                if( frm.ShowDialog(this) == DialogResult.OK )
                 {
                     // Type and rate come from the dialog; DISCOUNT_AMOUNT is reset to 0 so
                     // updateOrderTotal derives it again from the new values.
