@@ -283,7 +283,7 @@ namespace MELTETIX.ModooPos.App.ui
             // 
             this.labelVersionType.AutoSize = true;
             this.labelVersionType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.labelVersionType.Location = new System.Drawing.Point(8, 8);
+            this.labelVersionType.Location = new System.Drawing.Point(8, 1);
             this.labelVersionType.Name = "labelVersionType";
             this.labelVersionType.Size = new System.Drawing.Size(0, 14);
             this.labelVersionType.TabIndex = 0;
@@ -293,7 +293,7 @@ namespace MELTETIX.ModooPos.App.ui
             // 
             this.labelDeliveryAgency.AutoSize = true;
             this.labelDeliveryAgency.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.labelDeliveryAgency.Location = new System.Drawing.Point(8, 8);
+            this.labelDeliveryAgency.Location = new System.Drawing.Point(8, 1);
             this.labelDeliveryAgency.Name = "labelDeliveryAgency";
             this.labelDeliveryAgency.Size = new System.Drawing.Size(0, 14);
             this.labelDeliveryAgency.TabIndex = 1;
@@ -303,7 +303,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.labelShopName.AutoSize = true;
             this.labelShopName.Font = new System.Drawing.Font("NanumBarunGothic", 9F, System.Drawing.FontStyle.Bold);
             this.labelShopName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.labelShopName.Location = new System.Drawing.Point(200, 8);
+            this.labelShopName.Location = new System.Drawing.Point(240, 1);
             this.labelShopName.Name = "labelShopName";
             this.labelShopName.Size = new System.Drawing.Size(0, 14);
             this.labelShopName.TabIndex = 2;
@@ -312,7 +312,7 @@ namespace MELTETIX.ModooPos.App.ui
             // 
             this.labelProduct.AutoSize = true;
             this.labelProduct.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.labelProduct.Location = new System.Drawing.Point(360, 8);
+            this.labelProduct.Location = new System.Drawing.Point(8, 15);
             this.labelProduct.Name = "labelProduct";
             this.labelProduct.Size = new System.Drawing.Size(0, 14);
             this.labelProduct.TabIndex = 3;
@@ -321,7 +321,7 @@ namespace MELTETIX.ModooPos.App.ui
             // 
             this.labelDeliveryAgencyBankInformation.AutoSize = true;
             this.labelDeliveryAgencyBankInformation.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(73)))), ((int)(((byte)(96)))));
-            this.labelDeliveryAgencyBankInformation.Location = new System.Drawing.Point(360, 8);
+            this.labelDeliveryAgencyBankInformation.Location = new System.Drawing.Point(8, 15);
             this.labelDeliveryAgencyBankInformation.Name = "labelDeliveryAgencyBankInformation";
             this.labelDeliveryAgencyBankInformation.Size = new System.Drawing.Size(0, 14);
             this.labelDeliveryAgencyBankInformation.TabIndex = 4;
@@ -346,7 +346,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.panelAppInformation.Controls.Add(this.labelDeliveryAgencyDeposit);
             this.panelAppInformation.Location = new System.Drawing.Point(540, 0);
             this.panelAppInformation.Name = "panelAppInformation";
-            this.panelAppInformation.Size = new System.Drawing.Size(320, 30);
+            this.panelAppInformation.Size = new System.Drawing.Size(320, 15);
             this.panelAppInformation.TabIndex = 6;
             // 
             // label1
@@ -354,7 +354,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(153)))), ((int)(((byte)(166)))));
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(34, 30);
+            this.label1.Size = new System.Drawing.Size(34, 15);
             this.label1.TabIndex = 0;
             this.label1.Text = "대기";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -364,7 +364,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.labelDeliveryAgencyWait.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(21)))), ((int)(((byte)(63)))));
             this.labelDeliveryAgencyWait.Location = new System.Drawing.Point(34, 0);
             this.labelDeliveryAgencyWait.Name = "labelDeliveryAgencyWait";
-            this.labelDeliveryAgencyWait.Size = new System.Drawing.Size(66, 30);
+            this.labelDeliveryAgencyWait.Size = new System.Drawing.Size(66, 15);
             this.labelDeliveryAgencyWait.TabIndex = 1;
             this.labelDeliveryAgencyWait.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -373,7 +373,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.label3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(153)))), ((int)(((byte)(166)))));
             this.label3.Location = new System.Drawing.Point(100, 0);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(34, 30);
+            this.label3.Size = new System.Drawing.Size(34, 15);
             this.label3.TabIndex = 2;
             this.label3.Text = "할증";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -383,7 +383,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.labelDeliveryExtraCharge.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(21)))), ((int)(((byte)(63)))));
             this.labelDeliveryExtraCharge.Location = new System.Drawing.Point(134, 0);
             this.labelDeliveryExtraCharge.Name = "labelDeliveryExtraCharge";
-            this.labelDeliveryExtraCharge.Size = new System.Drawing.Size(66, 30);
+            this.labelDeliveryExtraCharge.Size = new System.Drawing.Size(66, 15);
             this.labelDeliveryExtraCharge.TabIndex = 3;
             this.labelDeliveryExtraCharge.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -392,7 +392,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.label5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(153)))), ((int)(((byte)(166)))));
             this.label5.Location = new System.Drawing.Point(200, 0);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(46, 30);
+            this.label5.Size = new System.Drawing.Size(46, 15);
             this.label5.TabIndex = 4;
             this.label5.Text = "예치금";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -402,7 +402,7 @@ namespace MELTETIX.ModooPos.App.ui
             this.labelDeliveryAgencyDeposit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(21)))), ((int)(((byte)(63)))));
             this.labelDeliveryAgencyDeposit.Location = new System.Drawing.Point(246, 0);
             this.labelDeliveryAgencyDeposit.Name = "labelDeliveryAgencyDeposit";
-            this.labelDeliveryAgencyDeposit.Size = new System.Drawing.Size(74, 30);
+            this.labelDeliveryAgencyDeposit.Size = new System.Drawing.Size(74, 15);
             this.labelDeliveryAgencyDeposit.TabIndex = 5;
             this.labelDeliveryAgencyDeposit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
