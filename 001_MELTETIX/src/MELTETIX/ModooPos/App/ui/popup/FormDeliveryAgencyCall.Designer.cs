@@ -412,7 +412,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
             this.labelMapIENotSupport.Name = "labelMapIENotSupport";
             this.labelMapIENotSupport.Size = new System.Drawing.Size(400, 60);
             this.labelMapIENotSupport.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelMapIENotSupport.Text = "";
+            this.labelMapIENotSupport.Text = "네이버 지도는 Internet Explorer 11부터 지원됩니다.\r\nInternet Explorer 11 이상 설치 후 사용하십시오.";
             // 
             // webBrowserMap
             // 
