@@ -1013,8 +1013,8 @@ namespace MELTETIX.ModooPos.App.common
 				RequireAskPrint = true,                                 //영수증 취소/확인 요청메시지 표출 여부
 				StartPosition = FormStartPosition.CenterParent,
 			};
-			// The form is shown without an owner and is not disposed here.
-			theForm.ShowDialog();
+			// The form is not disposed here.
+			theForm.ShowDialog(GlobalValue.FormMain);
         }
 
 

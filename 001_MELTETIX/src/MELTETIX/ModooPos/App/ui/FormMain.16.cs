@@ -507,7 +507,7 @@ namespace MELTETIX.ModooPos.App.ui
                         RequireAskPrint = true,
                         StartPosition = FormStartPosition.CenterParent
                     };
-                    f.ShowDialog();
+                    f.ShowDialog(this);
                     return 0;
                 }
 

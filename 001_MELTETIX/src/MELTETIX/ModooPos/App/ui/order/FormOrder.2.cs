@@ -552,7 +552,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 using (popup.customer.FormSelectCustomer customerFrm = new popup.customer.FormSelectCustomer())
                 {
                     customerFrm.SetCustmerList(ref customers);
-                    customerFrm.ShowDialog();
+                    customerFrm.ShowDialog(this);
 
                     // Closing the selection popup without OK keeps the previous customer, who is
                     // then filled in again.

@@ -47,7 +47,7 @@ namespace MELTETIX.ModooPos.App.ui.order
 
             MELTETIX.ModooPos.App.ui.popup.payment.FormSelectPrepaidPayment f = new MELTETIX.ModooPos.App.ui.popup.payment.FormSelectPrepaidPayment(logiPreID);
             f.SetPrepaidCompanyList(preList);
-            if (f.ShowDialog() == DialogResult.OK)
+            if (f.ShowDialog(this) == DialogResult.OK)
             {
                 // The code is only replaced when the dialog is confirmed; cancelling keeps any
                 // earlier choice.

@@ -618,7 +618,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                     using (MELTETIX.ModooPos.App.ui.popup.order.FormOrderMemo formOrderMemo = new MELTETIX.ModooPos.App.ui.popup.order.FormOrderMemo())
                     {
                         formOrderMemo.SetInitData(this._registeredMemo, oRDERMEMO);
-                        if (formOrderMemo.ShowDialog() == DialogResult.OK)
+                        if (formOrderMemo.ShowDialog(this) == DialogResult.OK)
                         {
                             // Only an OK result writes back; both the input form and the memo box
                             // get the new text.

@@ -73,7 +73,7 @@ namespace MELTETIX.ModooPos.App.ui.order
             orderMenu.order = _order;
             orderMenu.selectedGoods = g;
             // The order is left untouched unless the dialog returns OK.
-            if (orderMenu.ShowDialog() == DialogResult.OK)
+            if (orderMenu.ShowDialog(this) == DialogResult.OK)
             {
                 var optionCategories = displayGoods.GoodsOptionCategories;
 
