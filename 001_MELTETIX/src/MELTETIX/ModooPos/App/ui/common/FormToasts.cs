@@ -66,6 +66,11 @@ namespace MELTETIX.ModooPos.App.ui.common
 
         private void timerAutoClose_Tick(object sender, EventArgs e)
         {
+            // 모달 창이 떠 있는 동안에는 이 창이 비활성이라 (Mono) 닫기가 무시되므로, 모달 창이 닫힌 뒤에 닫는다.
+            if (!Enabled)
+            {
+                return;
+            }
             timerAutoClose.Stop();
             Close();
         }
