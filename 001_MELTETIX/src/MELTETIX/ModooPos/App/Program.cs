@@ -284,6 +284,9 @@ namespace MELTETIX.ModooPos.App
 
                     // 로그인 됨. 메인 폼으로 진행!
                     GlobalValue.FormMain = new FormMain();
+                    // Mono 는 창 핸들을 만드는 도중, 창의 스레드를 기록하기 전에 Load 를 부른다. 그 사이 작업 스레드에서는
+                    // InvokeRequired 가 false 라서 공지 팝업 같은 창이 작업 스레드에 만들어져 그려지지 않는다. 핸들을 먼저 만든다.
+                    _ = GlobalValue.FormMain.Handle;
                     Application.Run(GlobalValue.FormMain);
                 }
 
