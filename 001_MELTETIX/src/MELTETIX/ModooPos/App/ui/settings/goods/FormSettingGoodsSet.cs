@@ -52,26 +52,35 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
 
         #region 상품 세트
 
+        /// <summary>
+        /// 목록을 다시 채우고 id 가 selectId 인 행을 고른다. 행의 Tag 는 그 행의 데이터.
+        /// </summary>
+        private static void fillListView<T>(ListView listView, IEnumerable<T> rows, Func<T, string[]> columns, Func<T, string> id, string selectId)
+        {
+            listView.BeginUpdate();
+            listView.Items.Clear();
+            foreach (T o in rows ?? Enumerable.Empty<T>())
+            {
+                var item = new ListViewItem(columns(o)) { Tag = o };
+                listView.Items.Add(item);
+                if (selectId != null && string.Compare(id(o), selectId) == 0)
+                {
+                    item.Selected = true;
+                }
+            }
+            listView.EndUpdate();
+        }
+
         private void updateList(string selectGoodsSetId)
         {
-            listViewGoodsSet.BeginUpdate();
-            listViewGoodsSet.Items.Clear();
-            _dao.selectGoodsSet(use_flag: "Y")?.ToList().ForEach(o =>
-            {
-                var item = new ListViewItem(new string[]
+            fillListView(listViewGoodsSet, _dao.selectGoodsSet(use_flag: "Y"),
+                o => new string[]
                 {
                     o.goods_set_name,
                     GoodsUtils.getGoodsSetTypeDisplayText(o),
                     (o.update_date ?? o.create_date)?.ToString("yyyy-MM-dd") ?? string.Empty
-                });
-                item.Tag = o;
-                listViewGoodsSet.Items.Add(item);
-                if (selectGoodsSetId != null && string.Compare(o.goods_set_id, selectGoodsSetId) == 0)
-                {
-                    item.Selected = true;
-                }
-            });
-            listViewGoodsSet.EndUpdate();
+                },
+                o => o.goods_set_id, selectGoodsSetId);
             updateEditor();
         }
 
@@ -307,29 +316,16 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void updateGoodsList(string selectGoodsId)
         {
             TGoodsCategory category = SelectedCategory;
-            listViewGoods.BeginUpdate();
-            listViewGoods.Items.Clear();
-            if (category != null)
-            {
-                _dao.selectGoods(category.goods_category_id)?.ToList().ForEach(o =>
+            fillListView(listViewGoods, category == null ? null : _dao.selectGoods(category.goods_category_id),
+                o => new string[]
                 {
-                    var item = new ListViewItem(new string[]
-                    {
-                        o.goods_name,
-                        o.goods_price.ToString("#,##0"),
-                        getGoodsStatusText(o.goods_status),
-                        StringUtils.isUse(o.goods_taxation_flag) ? "과세" : "면세",
-                        o.goods_barcode ?? string.Empty
-                    });
-                    item.Tag = o;
-                    listViewGoods.Items.Add(item);
-                    if (selectGoodsId != null && string.Compare(o.goods_id, selectGoodsId) == 0)
-                    {
-                        item.Selected = true;
-                    }
-                });
-            }
-            listViewGoods.EndUpdate();
+                    o.goods_name,
+                    o.goods_price.ToString("#,##0"),
+                    getGoodsStatusText(o.goods_status),
+                    StringUtils.isUse(o.goods_taxation_flag) ? "과세" : "면세",
+                    o.goods_barcode ?? string.Empty
+                },
+                o => o.goods_id, selectGoodsId);
             updateGoodsEditor();
         }
 
@@ -469,27 +465,14 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void updateOptionCategoryList(string selectOptionCategoryId)
         {
             TGoodsSet goodsSet = SelectedGoodsSet;
-            listViewOptionCategory.BeginUpdate();
-            listViewOptionCategory.Items.Clear();
-            if (goodsSet != null)
-            {
-                _dao.selectGoodsOptionCategory(goodsSet.goods_set_id)?.ToList().ForEach(o =>
+            fillListView(listViewOptionCategory, goodsSet == null ? null : _dao.selectGoodsOptionCategory(goodsSet.goods_set_id),
+                o => new string[]
                 {
-                    var item = new ListViewItem(new string[]
-                    {
-                        o.goods_option_category_name,
-                        StringUtils.isUse(o.goods_option_category_required) ? "필수" : string.Empty,
-                        o.goods_option_category_max_choice.ToString()
-                    });
-                    item.Tag = o;
-                    listViewOptionCategory.Items.Add(item);
-                    if (selectOptionCategoryId != null && string.Compare(o.goods_option_category_id, selectOptionCategoryId) == 0)
-                    {
-                        item.Selected = true;
-                    }
-                });
-            }
-            listViewOptionCategory.EndUpdate();
+                    o.goods_option_category_name,
+                    StringUtils.isUse(o.goods_option_category_required) ? "필수" : string.Empty,
+                    o.goods_option_category_max_choice.ToString()
+                },
+                o => o.goods_option_category_id, selectOptionCategoryId);
             updateOptionCategoryEditor();
             updateGoodsEditor();
         }
@@ -582,22 +565,9 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void updateOptionList(string selectOptionId)
         {
             TGoodsOptionCategory optionCategory = SelectedOptionCategory;
-            listViewOption.BeginUpdate();
-            listViewOption.Items.Clear();
-            if (optionCategory != null)
-            {
-                _dao.selectGoodsOption(optionCategory.goods_option_category_id)?.ToList().ForEach(o =>
-                {
-                    var item = new ListViewItem(new string[] { o.goods_option_name, o.goods_option_price.ToString("#,##0") });
-                    item.Tag = o;
-                    listViewOption.Items.Add(item);
-                    if (selectOptionId != null && string.Compare(o.goods_option_id, selectOptionId) == 0)
-                    {
-                        item.Selected = true;
-                    }
-                });
-            }
-            listViewOption.EndUpdate();
+            fillListView(listViewOption, optionCategory == null ? null : _dao.selectGoodsOption(optionCategory.goods_option_category_id),
+                o => new string[] { o.goods_option_name, o.goods_option_price.ToString("#,##0") },
+                o => o.goods_option_id, selectOptionId);
             updateOptionEditor();
         }
 
