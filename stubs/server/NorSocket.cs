@@ -378,37 +378,26 @@ namespace StandIn
                 error = "items 를 주거나 상품을 먼저 올리십시오. (goods/upload/set-all-data)";
                 return null;
             }
+            List<Store.OrderLine> lines = Store.OrderLines(shop, items, out error);
+            if (lines == null)
+            {
+                return null;
+            }
             JArray goodsList = new JArray();
             int total = 0;
-            foreach (JObject item in items.OfType<JObject>())
+            foreach (Store.OrderLine line in lines)
             {
-                JObject goods = shop.goods.FirstOrDefault(o => (string)o["goods_id"] == (string)item["goods_id"]);
-                if (goods == null)
-                {
-                    error = "상품을 찾을 수 없습니다: " + (string)item["goods_id"];
-                    return null;
-                }
-                int quantity = (int?)item["quantity"] ?? 1;
                 JArray options = new JArray();
-                foreach (JObject choice in (item["options"] as JArray ?? new JArray()).OfType<JObject>())
+                foreach (Store.OrderLineOption o in line.Options)
                 {
-                    JObject option = shop.options.FirstOrDefault(o => (string)o["goods_option_id"] == (string)choice["goods_option_id"]);
-                    if (option == null)
-                    {
-                        error = "옵션을 찾을 수 없습니다: " + (string)choice["goods_option_id"];
-                        return null;
-                    }
-                    int count = ((int?)choice["quantity"] ?? 1) * quantity;
-                    int price = (int?)option["goods_option_price"] ?? 0;
-                    options.Add(new JObject { ["goods_option_id"] = option["goods_option_id"], ["name"] = option["goods_option_name"], ["price"] = price, ["quantity"] = count, ["amount"] = price * count });
-                    total += price * count;
+                    options.Add(new JObject { ["goods_option_id"] = o.Option["goods_option_id"], ["name"] = o.Option["goods_option_name"], ["price"] = o.Price, ["quantity"] = o.Quantity, ["amount"] = o.Price * o.Quantity });
+                    total += o.Price * o.Quantity;
                 }
-                int goodsPrice = (int?)goods["goods_price"] ?? 0;
-                total += goodsPrice * quantity;
+                total += line.Price * line.Quantity;
                 goodsList.Add(new JObject
                 {
-                    ["order_item_id"] = Guid.NewGuid().ToString("N"), ["goods_id"] = goods["goods_id"], ["goods_category_id"] = goods["goods_category_id"], ["name"] = goods["goods_name"],
-                    ["quantity"] = quantity, ["price"] = goodsPrice, ["amount"] = goodsPrice * quantity, ["memo"] = string.Empty, ["goods_option_list"] = options,
+                    ["order_item_id"] = Guid.NewGuid().ToString("N"), ["goods_id"] = line.Goods["goods_id"], ["goods_category_id"] = line.Goods["goods_category_id"], ["name"] = line.Goods["goods_name"],
+                    ["quantity"] = line.Quantity, ["price"] = line.Price, ["amount"] = line.Price * line.Quantity, ["memo"] = string.Empty, ["goods_option_list"] = options,
                 });
             }
             string orderType = (string)body["order_type"] ?? "TAKEOUT";

@@ -369,45 +369,34 @@ namespace StandIn
                 }
                 items = new JArray(new JObject { ["goods_id"] = first["goods_id"], ["quantity"] = 1 });
             }
+            List<Store.OrderLine> lines = Store.OrderLines(shop, items, out error);
+            if (lines == null)
+            {
+                return null;
+            }
             string now = Program.Now();
             JArray detail = new JArray();
             int total = 0;
-            foreach (JObject item in items.OfType<JObject>())
+            foreach (Store.OrderLine line in lines)
             {
-                JObject goods = shop.goods.FirstOrDefault(o => (string)o["goods_id"] == (string)item["goods_id"]);
-                if (goods == null)
-                {
-                    error = "상품을 찾을 수 없습니다: " + (string)item["goods_id"];
-                    return null;
-                }
-                int quantity = (int?)item["quantity"] ?? 1;
-                int price = (int?)goods["goods_price"] ?? 0;
                 JArray options = new JArray();
-                foreach (JObject choice in (item["options"] as JArray ?? new JArray()).OfType<JObject>())
+                foreach (Store.OrderLineOption o in line.Options)
                 {
-                    JObject option = shop.options.FirstOrDefault(o => (string)o["goods_option_id"] == (string)choice["goods_option_id"]);
-                    if (option == null)
-                    {
-                        error = "옵션을 찾을 수 없습니다: " + (string)choice["goods_option_id"];
-                        return null;
-                    }
-                    int optionQuantity = ((int?)choice["quantity"] ?? 1) * quantity;
-                    int optionPrice = (int?)option["goods_option_price"] ?? 0;
                     options.Add(new JObject
                     {
-                        ["goods_option_id"] = option["goods_option_id"], ["name"] = option["goods_option_name"], ["quantity"] = optionQuantity, ["quantity2"] = 0,
-                        ["price"] = optionPrice, ["amount"] = optionPrice * optionQuantity, ["amount2"] = 0,
+                        ["goods_option_id"] = o.Option["goods_option_id"], ["name"] = o.Option["goods_option_name"], ["quantity"] = o.Quantity, ["quantity2"] = 0,
+                        ["price"] = o.Price, ["amount"] = o.Price * o.Quantity, ["amount2"] = 0,
                         ["option_cooking_status"] = "inBefore", ["option_serving_status"] = "inBefore", ["option_update_time"] = now,
                     });
-                    total += optionPrice * optionQuantity;
+                    total += o.Price * o.Quantity;
                 }
-                total += price * quantity;
+                total += line.Price * line.Quantity;
                 detail.Add(new JObject
                 {
-                    ["order_item_id"] = Guid.NewGuid().ToString("N"), ["goods_id"] = goods["goods_id"], ["goods_category_id"] = goods["goods_category_id"],
-                    ["name"] = goods["goods_name"], ["quantity"] = quantity, ["price"] = price, ["amount"] = price * quantity,
+                    ["order_item_id"] = Guid.NewGuid().ToString("N"), ["goods_id"] = line.Goods["goods_id"], ["goods_category_id"] = line.Goods["goods_category_id"],
+                    ["name"] = line.Goods["goods_name"], ["quantity"] = line.Quantity, ["price"] = line.Price, ["amount"] = line.Price * line.Quantity,
                     ["order_item_cooking_status"] = "inBefore", ["order_item_serving_status"] = "inBefore", ["goods_cooking_status"] = "inBefore", ["goods_serving_status"] = "inBefore",
-                    ["request"] = (string)item["request"] ?? string.Empty, ["goods_update_time"] = now, ["options"] = options,
+                    ["request"] = (string)line.Item["request"] ?? string.Empty, ["goods_update_time"] = now, ["options"] = options,
                 });
             }
             string waiting = (Interlocked.Increment(ref _waitingNo) % 1000).ToString();

@@ -147,6 +147,57 @@ namespace StandIn
             return shop;
         }
 
+        /// <summary>
+        /// 관리 명령의 주문 항목 하나 : 계정에 올린 상품과 수량, 고른 옵션과 (상품 수량을 곱한) 옵션 수량
+        /// </summary>
+        public class OrderLine
+        {
+            public JObject Item;
+            public JObject Goods;
+            public int Quantity;
+            public int Price;
+            public List<OrderLineOption> Options = new List<OrderLineOption>();
+        }
+
+        public class OrderLineOption
+        {
+            public JObject Option;
+            public int Quantity;
+            public int Price;
+        }
+
+        /// <summary>
+        /// 관리 명령의 items [{goods_id, quantity, options: [{goods_option_id, quantity}]}] 를 계정에 올린 상품과 옵션으로 찾습니다.
+        /// 찾지 못한 것이 있으면 null 과 그 까닭.
+        /// </summary>
+        public static List<OrderLine> OrderLines(Shop shop, JArray items, out string error)
+        {
+            error = null;
+            List<OrderLine> lines = new List<OrderLine>();
+            foreach (JObject item in items.OfType<JObject>())
+            {
+                JObject goods = shop.goods.FirstOrDefault(o => (string)o["goods_id"] == (string)item["goods_id"]);
+                if (goods == null)
+                {
+                    error = "상품을 찾을 수 없습니다: " + (string)item["goods_id"];
+                    return null;
+                }
+                OrderLine line = new OrderLine { Item = item, Goods = goods, Quantity = (int?)item["quantity"] ?? 1, Price = (int?)goods["goods_price"] ?? 0 };
+                foreach (JObject choice in (item["options"] as JArray ?? new JArray()).OfType<JObject>())
+                {
+                    JObject option = shop.options.FirstOrDefault(o => (string)o["goods_option_id"] == (string)choice["goods_option_id"]);
+                    if (option == null)
+                    {
+                        error = "옵션을 찾을 수 없습니다: " + (string)choice["goods_option_id"];
+                        return null;
+                    }
+                    line.Options.Add(new OrderLineOption { Option = option, Quantity = ((int?)choice["quantity"] ?? 1) * line.Quantity, Price = (int?)option["goods_option_price"] ?? 0 });
+                }
+                lines.Add(line);
+            }
+            return lines;
+        }
+
         public static string NextId(string prefix)
         {
             return string.Format("{0}{1:yyyyMMddHHmmss}{2:D4}", prefix, DateTime.Now, ++Data.seq % 10000);
