@@ -298,7 +298,7 @@ namespace StandIn
 
         /// <summary>
         /// 배달 지도 : CenterPoint=위도,경도 &amp;No=주문번호,... &amp;loc0=위도,경도 &amp;loc1=... 의 점들과 매장을 그린 PNG 그림
-        /// (지도 창이 이 주소를 엽니다). 그림은 응답에 바로 씁니다.
+        /// (지도 창이 이 주소를 엽니다).
         /// </summary>
         private static Reply deliveryMap(Call call)
         {
@@ -368,12 +368,7 @@ namespace StandIn
                     png = stream.ToArray();
                 }
             }
-            // 서버의 응답(Reply)은 JSON 이나 글만 보내므로 그림은 여기서 씁니다.
-            call.Context.Response.ContentType = "image/png";
-            call.Context.Response.ContentLength64 = png.Length;
-            call.Context.Response.OutputStream.Write(png, 0, png.Length);
-            call.Context.Response.OutputStream.Close();
-            return Reply.Ok(new { points = points.Count, meters_per_pixel = metersPerPixel });
+            return new Reply(200, null) { Bytes = png, ContentType = "image/png" };
         }
     }
 }

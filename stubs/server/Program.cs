@@ -63,6 +63,7 @@ namespace StandIn
         public JToken Body;
         public string Text;
         public byte[] Bytes;
+        public string ContentType;
 
         public Reply(int status, object body)
         {
@@ -214,7 +215,7 @@ namespace StandIn
             {
                 byte[] bytes = reply.Bytes ?? Encoding.UTF8.GetBytes(reply.Text ?? reply.Body.ToString(Formatting.None));
                 context.Response.StatusCode = reply.Status;
-                context.Response.ContentType = reply.Bytes != null ? "application/octet-stream" : reply.Text != null ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
+                context.Response.ContentType = reply.ContentType ?? (reply.Bytes != null ? "application/octet-stream" : reply.Text != null ? "text/plain; charset=utf-8" : "application/json; charset=utf-8");
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.OutputStream.Close();

@@ -361,7 +361,7 @@ namespace StandIn
         }
 
         /// <summary>
-        /// 구독은 무료(FREE) 상태로만 답합니다. 배달대행사 계정 둘(거북이 방식, 일반 방식)은 이 서버를 가리킵니다.
+        /// 구독은 계정의 subs_service (시험의 관리 명령이 정하지 않으면 무료 FREE). 배달대행사 계정 둘(거북이 방식 V1, 일반 방식)은 이 서버를 가리킵니다.
         /// </summary>
         private static JObject profile(string user, Shop shop)
         {
