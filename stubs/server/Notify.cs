@@ -1,7 +1,7 @@
 // Stand-in for the vendor's notification server (the TCP socket the program's ClientSocket /
 // YogiyoSocketClient log in to): one UTF-8 JSON message a line {"cmd","id","password","msg"}.
 // Not the real service: it takes Login only for the accounts the stand-in was started with, answers
-// Nop/Logout, and pushes rider call changes (RecvOrderV2) and the admin command's messages to the
+// Nop/Logout, and pushes rider call changes (RecvOrderV2; RecvOrder for the TurtleTool-style agency) and the admin command's messages to the
 // logged-in clients of an account, counting their acks.
 using System;
 using System.Collections.Concurrent;
@@ -209,7 +209,7 @@ namespace StandIn
         }
 
         /// <summary>
-        /// 배달 호출의 상태가 바뀌면 (Program.Lock 안에서 부릅니다) DataNotificationV2 를 RecvOrderV2 로 보냅니다.
+        /// 배달 호출의 상태가 바뀌면 (Program.Lock 안에서 부릅니다) DataNotificationV2 를 RecvOrderV2 로 (거북이 방식은 DataNotification 을 RecvOrder 로) 보냅니다.
         /// type : deliveryRegister, deliveryAssign(status "true"), deliveryPickup, deliveryComplete, deliveryCancel
         /// </summary>
         public void RiderChanged(RiderCall call, string type)
@@ -217,6 +217,26 @@ namespace StandIn
             string account = Program.Accounts.Keys.FirstOrDefault(a => call.store == a || call.store == "TT" + a || call.store == "GN" + a);
             if (account == null)
             {
+                return;
+            }
+            if (call.agency == "TT")
+            {
+                // 거북이 방식 : RecvOrder (DataNotification : agency "turtletool", 주문번호는 trackno 에서 매장 코드를 뗀 것, 배정은 status "false")
+                JObject v1 = new JObject
+                {
+                    ["id"] = Store.NextId("N"),
+                    ["agency"] = "turtletool",
+                    ["type"] = type,
+                    ["status"] = type == "deliveryAssign" ? "false" : call.state,
+                    ["orderNumber"] = (call.trackno ?? string.Empty).EndsWith(call.store) ? call.trackno.Substring(0, call.trackno.Length - call.store.Length) : call.trackno,
+                    ["callNumber"] = call.seq,
+                    ["dateTime"] = Program.Now(),
+                    ["address"] = call.address,
+                    ["latitude"] = call.lat,
+                    ["longitude"] = call.lon,
+                    ["driver"] = call.crid == null ? null : new JObject { ["id"] = call.crid, ["name"] = call.crname, ["phone"] = call.crhp },
+                };
+                _outbox.Add(Tuple.Create(account, "RecvOrder", v1.ToString(Formatting.None)));
                 return;
             }
             int deposit;

@@ -76,48 +76,19 @@ namespace StandIn
                     call.assign = now;
                     call.state = "assign";
                     depositChange(call.store, -(call.charge + call.extra), string.Format("배달요금 {0}", call.seq));
-                    changed(call, "deliveryAssign");
+                    Program.Notify?.RiderChanged(call, "deliveryAssign");
                     break;
                 case "assign":
                     call.pickup = now;
                     call.state = "pickup";
-                    changed(call, "deliveryPickup");
+                    Program.Notify?.RiderChanged(call, "deliveryPickup");
                     break;
                 case "pickup":
                     call.done = now;
                     call.state = "complete";
-                    changed(call, "deliveryComplete");
+                    Program.Notify?.RiderChanged(call, "deliveryComplete");
                     break;
             }
-        }
-
-        /// <summary>
-        /// 상태 알림 : 일반 방식은 RecvOrderV2, 거북이 방식은 RecvOrder (DataNotification : agency "turtletool",
-        /// 주문번호는 trackno 에서 매장 코드를 뗀 것, 배정은 status "false")
-        /// </summary>
-        private static void changed(RiderCall call, string type)
-        {
-            string account = Program.Accounts.Keys.FirstOrDefault(a => call.store == a || call.store == "TT" + a);
-            if (call.agency != "TT" || account == null || Program.Notify == null)
-            {
-                Program.Notify?.RiderChanged(call, type);
-                return;
-            }
-            JObject notification = new JObject
-            {
-                ["id"] = Store.NextId("N"),
-                ["agency"] = "turtletool",
-                ["type"] = type,
-                ["status"] = type == "deliveryAssign" ? "false" : call.state,
-                ["orderNumber"] = (call.trackno ?? string.Empty).EndsWith(call.store) ? call.trackno.Substring(0, call.trackno.Length - call.store.Length) : call.trackno,
-                ["callNumber"] = call.seq,
-                ["dateTime"] = Program.Now(),
-                ["address"] = call.address,
-                ["latitude"] = call.lat,
-                ["longitude"] = call.lon,
-                ["driver"] = call.crid == null ? null : new JObject { ["id"] = call.crid, ["name"] = call.crname, ["phone"] = call.crhp },
-            };
-            Program.Notify.PushFromAdmin(new JObject { ["account"] = account, ["cmd"] = "RecvOrder", ["msg"] = notification });
         }
 
         public static Reply Advance(string seq)
@@ -207,7 +178,7 @@ namespace StandIn
             };
             fill(call, body, place);
             Store.Data.calls.Add(call);
-            changed(call, "deliveryRegister");
+            Program.Notify?.RiderChanged(call, "deliveryRegister");
             return call;
         }
 
@@ -241,7 +212,7 @@ namespace StandIn
             if (call.state != "register") { code = "0203"; return "배정콜 취소불가(소속업체 문의요망)"; }
             call.cancel = Program.Now();
             call.state = "cancel";
-            changed(call, "deliveryCancel");
+            Program.Notify?.RiderChanged(call, "deliveryCancel");
             return null;
         }
 
