@@ -127,7 +127,7 @@ namespace AxKFTC_ASYNCFORPOSLib
                 return Refuse();
             }
             bool cancel = approvalNo != null;
-            string refused = cancel ? CardApprovals.Cancel(card, amount, approvalNo) : CardApprovals.Approve(card, amount, out approvalNo);
+            string refused = CardApprovals.Message(cancel ? CardApprovals.Cancel(card, amount, approvalNo) : CardApprovals.Approve(card, amount, out approvalNo));
             Dictionary<string, string> reply = new Dictionary<string, string>
             {
                 ["ResponseCode"] = refused == null ? RESPONSE_APPROVED : RESPONSE_REFUSED,

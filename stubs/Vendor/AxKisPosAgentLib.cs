@@ -106,8 +106,7 @@ namespace AxKisPosAgentLib
             bool cancel = inTradeType == "D2" || (inTradeType == "H1" && !string.IsNullOrEmpty(inOrgAuthNo));
             string approvalNo = inOrgAuthNo;
             string refused = !card && inTradeType != "H1" ? "지원하지 않는 거래입니다.(" + inTradeType + ")"
-                : cancel ? CardApprovals.Cancel(card, inTranAmt, inOrgAuthNo)
-                : CardApprovals.Approve(card, inTranAmt, out approvalNo);
+                : CardApprovals.Message(cancel ? CardApprovals.Cancel(card, inTranAmt, inOrgAuthNo) : CardApprovals.Approve(card, inTranAmt, out approvalNo));
             Action reply = Reply(AGENT_OK, refused == null ? REPLY_APPROVED : REPLY_REFUSED, refused == null ? approvalNo : string.Empty,
                 refused ?? (cancel ? "정상 취소" : "정상 승인"), card);
             RaiseLater(() =>

@@ -1,5 +1,5 @@
-// The card company's side of the card-terminal stand-ins (AxKFTC_ASYNCFORPOSLib, AxKisPosAgentLib):
-// no VAN is reached, so approvals are made here with approval numbers of its own, and a cancel is
+// The card company's side of the card-terminal stand-ins (AxKFTC_ASYNCFORPOSLib, AxKisPosAgentLib, and
+// the stand-in server's KICC daemon, which compiles this file too): no VAN is reached, so approvals are made here with approval numbers of its own, and a cancel is
 // checked against the approvals it made (one made elsewhere, e.g. before a restart, is cancelled as
 // sent). The card read is always the test card CARD_NO.
 using System;
@@ -21,6 +21,15 @@ namespace Vendor.StandIn
             public bool Cancelled;
         }
 
+        // Refusals: a code (the KICC daemon answers it as it is) and its message (the other terminals show it)
+        static readonly Dictionary<string, string> _refusals = new Dictionary<string, string>
+        {
+            ["8001"] = "거래 금액 오류",
+            ["8003"] = "원거래 승인번호가 없습니다.",
+            ["8004"] = "이미 취소된 거래입니다.",
+            ["8005"] = "원거래와 금액 또는 거래 종류가 다릅니다.",
+        };
+
         static readonly Dictionary<string, Approval> _approvals = new Dictionary<string, Approval>();
         // Approval numbers go on from the seconds of the day, so a restarted program makes new ones.
         static int _sequence = (int)DateTime.Now.TimeOfDay.TotalSeconds * 100;
@@ -28,14 +37,14 @@ namespace Vendor.StandIn
         /// <summary>
         /// Approves a card (card) or cash-receipt payment of amount (VAT included).
         /// </summary>
-        /// <returns>null when approved (approvalNo set), else why it was refused</returns>
+        /// <returns>null when approved (approvalNo set), else the refusal code (Message tells why)</returns>
         public static string Approve(bool card, string amount, out string approvalNo)
         {
             approvalNo = string.Empty;
             int value;
             if (!int.TryParse(amount, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) || value <= 0)
             {
-                return "거래 금액 오류";
+                return "8001";
             }
             lock (_approvals)
             {
@@ -45,17 +54,17 @@ namespace Vendor.StandIn
             return null;
         }
 
-        /// <returns>null when the approval approvalNo of amount is cancelled, else why it was refused</returns>
+        /// <returns>null when the approval approvalNo of amount is cancelled, else the refusal code</returns>
         public static string Cancel(bool card, string amount, string approvalNo)
         {
             int value;
             if (!int.TryParse(amount, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) || value <= 0)
             {
-                return "거래 금액 오류";
+                return "8001";
             }
             if (string.IsNullOrEmpty(approvalNo))
             {
-                return "원거래 승인번호가 없습니다.";
+                return "8003";
             }
             lock (_approvals)
             {
@@ -64,16 +73,24 @@ namespace Vendor.StandIn
                 {
                     if (approval.Cancelled)
                     {
-                        return "이미 취소된 거래입니다.";
+                        return "8004";
                     }
                     if (approval.Amount != value || approval.Card != card)
                     {
-                        return "원거래와 금액 또는 거래 종류가 다릅니다.";
+                        return "8005";
                     }
                     approval.Cancelled = true;
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Why a refusal code was given (null for null).
+        /// </summary>
+        public static string Message(string code)
+        {
+            return code == null ? null : _refusals[code];
         }
 
         public static string MaskedCardNo(int shown)

@@ -5,7 +5,8 @@
 // (D4, B2) what it is sent, and answering the connection test (GT) with its terminal id.
 // The port is the program's setting Payment.KICC_DEAMON_PORT (8090 unless changed); set
 // KICC_DAEMON_PORT here when the program's setting differs. The test card and terminal id can be
-// set with KICC_CARD_NO and KICC_TID.
+// set with KICC_CARD_NO and KICC_TID. Approvals and cancels are checked by the card terminals' common ledger
+// (stubs/Vendor/CardApprovals.cs, compiled in here too).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,25 +14,14 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
+using Vendor.StandIn;
 
 namespace StandIn
 {
     public static class KiccDaemon
     {
         private const string RESULT_OK = "0000";
-        private const string ISSUER_CODE = "026";
-        private const string ISSUER_NAME = "테스트카드";
         private const string VAN_NAME = "KICC";
-
-        private class Approval
-        {
-            public string Code;
-            public int Amount;
-            public bool Cancelled;
-        }
-
-        private static readonly Dictionary<string, Approval> _approvals = new Dictionary<string, Approval>();
-        private static int _sequence;
 
         public static int Port = 8090;
         public static string CardNo = "9410011234567890";
@@ -47,8 +37,6 @@ namespace StandIn
             if (int.TryParse(Environment.GetEnvironmentVariable("KICC_DAEMON_PORT"), out value)) Port = value;
             CardNo = Environment.GetEnvironmentVariable("KICC_CARD_NO") ?? CardNo;
             Tid = Environment.GetEnvironmentVariable("KICC_TID") ?? Tid;
-            // Approval numbers go on from the seconds of the day, so a restarted daemon makes new ones.
-            _sequence = (int)DateTime.Now.TimeOfDay.TotalSeconds * 100;
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", Port));
@@ -174,10 +162,10 @@ namespace StandIn
                 ["RQ17"] = VAN_NAME,
                 ["RS01"] = code,
                 ["RS07"] = now.ToString("yyMMddHHmmss", CultureInfo.InvariantCulture),
-                ["RS05"] = card ? ISSUER_CODE : string.Empty,
-                ["RS11"] = card ? ISSUER_CODE : string.Empty,
-                ["RS12"] = card ? ISSUER_NAME : string.Empty,
-                ["RS14"] = card ? ISSUER_NAME : string.Empty,
+                ["RS05"] = card ? CardApprovals.ISSUER_CODE : string.Empty,
+                ["RS11"] = card ? CardApprovals.ISSUER_CODE : string.Empty,
+                ["RS12"] = card ? CardApprovals.ISSUER_NAME : string.Empty,
+                ["RS14"] = card ? CardApprovals.ISSUER_NAME : string.Empty,
             };
 
             int months;
@@ -192,39 +180,15 @@ namespace StandIn
             // The client sends no tax: the VAT included in the amount is amount / 11.
             result["RQ13"] = (amount / 11).ToString(CultureInfo.InvariantCulture);
 
-            lock (_approvals)
+            // An approval made here is checked on its cancel; one made elsewhere (another device or an earlier
+            // run) is cancelled as sent.
+            string approvalNo = field(fields, 5);
+            string refused = cancel ? CardApprovals.Cancel(card, field(fields, 2), approvalNo) : CardApprovals.Approve(card, field(fields, 2), out approvalNo);
+            if (refused != null)
             {
-                if (!cancel)
-                {
-                    string approvalNo = (++_sequence % 100000000).ToString("D8", CultureInfo.InvariantCulture);
-                    _approvals[approvalNo] = new Approval { Code = code, Amount = amount };
-                    result["RS09"] = approvalNo;
-                }
-                else
-                {
-                    string approvalNo = field(fields, 5);
-                    if (approvalNo == string.Empty)
-                    {
-                        return refuse(result, "8003", "원거래 승인번호가 없습니다.");
-                    }
-                    // An approval this daemon made is checked; one made elsewhere (another device or
-                    // an earlier run) is cancelled as sent.
-                    Approval approval;
-                    if (_approvals.TryGetValue(approvalNo, out approval))
-                    {
-                        if (approval.Cancelled)
-                        {
-                            return refuse(result, "8004", "이미 취소된 거래입니다.");
-                        }
-                        if (approval.Amount != amount || approval.Code[0] != code[0])
-                        {
-                            return refuse(result, "8005", "원거래와 금액 또는 거래 종류가 다릅니다.");
-                        }
-                        approval.Cancelled = true;
-                    }
-                    result["RS09"] = approvalNo;
-                }
+                return refuse(result, refused, CardApprovals.Message(refused));
             }
+            result["RS09"] = approvalNo;
             result["RS04"] = RESULT_OK;
             result["RS16"] = cancel ? "정상 취소" : "정상 승인";
             return result;
