@@ -23,12 +23,7 @@ namespace MELTETIX.Tests
         [Fact]
         public void DashboardShowsTheDaysSalesAndOrderCountsAfterTwoPaidOrders()
         {
-            if (!File.Exists(PathUtils.getDbFile()))
-            {
-                Directory.CreateDirectory(PathUtils.getContentsPath());
-                File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile());
-            }
-            new DBMigration().doMigration(out string message);
+            ShopScreen.FreshDb();
             GlobalValue.LoginData = new LoginData { device_no = "01" };
             GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
             var dao = new DaoBaseCRM();

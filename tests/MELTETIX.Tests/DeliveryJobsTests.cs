@@ -46,9 +46,7 @@ namespace MELTETIX.Tests
             _server = server;
             if (!_dbReady)
             {
-                Directory.CreateDirectory(PathUtils.getContentsPath());
-                File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile(), true);
-                Assert.Equal(0, new DBMigration().doMigration(out string message));
+                ShopScreen.FreshDb();
                 _dbReady = true;
             }
             _dao = new DaoBaseCRM();

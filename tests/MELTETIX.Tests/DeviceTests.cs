@@ -43,10 +43,7 @@ namespace MELTETIX.Tests
                 PtyShim.RunInChild(nameof(OrderPaperOnCapturePortComesOutAsOrder));
                 return;
             }
-            // As Program.Main: the template DB into the contents folder, then the migration.
-            Directory.CreateDirectory(PathUtils.getContentsPath());
-            File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile(), true);
-            Assert.True(new DBMigration().doMigration(out string message) == 0, message);
+            ShopScreen.FreshDb();
 
             var pages = new BlockingCollection<byte[]>();
             using (var pair = new PtyPair())

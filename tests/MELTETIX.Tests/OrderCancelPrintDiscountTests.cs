@@ -49,11 +49,7 @@ namespace MELTETIX.Tests
             _dialogWatch.Start();
             if (!_dbReady)
             {
-                string dbFile = PathUtils.getDbFile();
-                Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the tests replace " + dbFile);
-                Directory.CreateDirectory(PathUtils.getContentsPath());
-                File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
-                Assert.Equal(0, new DBMigration().doMigration(out string message));
+                ShopScreen.FreshDb();
                 _dbReady = true;
             }
             GlobalValue.LoginData = new LoginData { device_no = "01" };

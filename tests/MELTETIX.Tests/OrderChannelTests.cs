@@ -92,13 +92,7 @@ namespace MELTETIX.Tests
         /// </summary>
         private void start()
         {
-            Assert.True(PathUtils.getDbFile().StartsWith(Path.GetTempPath()), "HOME must be a temporary directory");
-            Directory.CreateDirectory(PathUtils.getContentsPath());
-            if (!File.Exists(PathUtils.getDbFile()))
-            {
-                File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile());
-            }
-            Assert.Equal(0, new DBMigration().doMigration(out string message));
+            ShopScreen.FreshDb();
             Assert.Equal(0, AppSetting.Provision(_server.BaseUrl));
             admin("account", new { subs_service = "PREMIUM", order_apps = new[] { "BAEMIN" }, use_rms_server = true, connect_nor_server = true });
             Settings.Data.DeviceId = "oc-test";

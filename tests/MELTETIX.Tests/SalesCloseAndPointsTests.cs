@@ -42,10 +42,7 @@ namespace MELTETIX.Tests
         {
             if (!_migrated)
             {
-                Assert.StartsWith(Path.GetTempPath(), PathUtils.getDbFile());
-                Directory.CreateDirectory(PathUtils.getContentsPath());
-                File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile(), true);
-                Assert.Equal(0, new DBMigration().doMigration(out _));
+                ShopScreen.FreshDb();
                 _migrated = true;
             }
             _dialogWatch.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => _onDialog(f));

@@ -32,11 +32,7 @@ namespace MELTETIX.Tests
 
         public ShopScreen(string salesDay)
         {
-            string dbFile = PathUtils.getDbFile();
-            Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the tests replace " + dbFile);
-            Directory.CreateDirectory(PathUtils.getContentsPath());
-            File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
-            Assert.Equal(0, new DBMigration().doMigration(out string message));
+            FreshDb();
             GlobalValue.LoginData = new LoginData { device_no = "01" };
             GlobalValue.SalesClose = new TSalesClose { sales_close_date = salesDay, sales_close_flag = "N" };
             GlobalValue.IsLocalLogin = true;
@@ -52,6 +48,19 @@ namespace MELTETIX.Tests
                 }
             };
             _dialogWatch.Start();
+        }
+
+        /// <summary>
+        /// The shop DB as Program.Main makes it: a fresh copy of the template, migrated. HOME is a temporary directory
+        /// (test.sh), so the DB replaced is the test run's own.
+        /// </summary>
+        public static void FreshDb()
+        {
+            string dbFile = PathUtils.getDbFile();
+            Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the tests replace " + dbFile);
+            Directory.CreateDirectory(PathUtils.getContentsPath());
+            File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
+            Assert.Equal(0, new DBMigration().doMigration(out string message));
         }
 
         public void Dispose()

@@ -37,9 +37,7 @@ namespace MELTETIX.Tests
         public TurtleToolRiderTests(StandInServerFixture server)
         {
             _server = server;
-            Directory.CreateDirectory(PathUtils.getContentsPath());
-            File.Copy(PathUtils.getTemplateDbFile(), PathUtils.getDbFile(), true);
-            Assert.Equal(0, new DBMigration().doMigration(out string message));
+            ShopScreen.FreshDb();
             _dao = new DaoBaseCRM();
             Assert.Equal(0, AppSetting.Provision(server.BaseUrl));
             GlobalValue.LoginAuthorization = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "mainPos", device_id = "test-device" }).response.authorization;
