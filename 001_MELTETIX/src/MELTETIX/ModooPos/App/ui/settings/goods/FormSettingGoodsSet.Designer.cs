@@ -67,6 +67,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.checkBoxGoodsTaxation = new System.Windows.Forms.CheckBox();
             this.labelGoodsOptionCategory = new System.Windows.Forms.Label();
             this.checkedListBoxGoodsOptionCategory = new System.Windows.Forms.CheckedListBox();
+            this.labelGoodsPrinter = new System.Windows.Forms.Label();
+            this.comboBoxGoodsPrinter = new System.Windows.Forms.ComboBox();
             this.buttonGoodsAdd = new MELTETIX.Library.UIControls.control.ColorButton();
             this.buttonGoodsDelete = new MELTETIX.Library.UIControls.control.ColorButton();
             this.buttonGoodsSave = new MELTETIX.Library.UIControls.control.ColorButton();
@@ -452,6 +454,23 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.checkedListBoxGoodsOptionCategory.Name = "checkedListBoxGoodsOptionCategory";
             this.checkedListBoxGoodsOptionCategory.Size = new System.Drawing.Size(206, 62);
             // 
+            // labelGoodsPrinter
+            // 
+            this.labelGoodsPrinter.Font = new System.Drawing.Font("NanumBarunGothic", 10F);
+            this.labelGoodsPrinter.Location = new System.Drawing.Point(798, 212);
+            this.labelGoodsPrinter.Name = "labelGoodsPrinter";
+            this.labelGoodsPrinter.Size = new System.Drawing.Size(50, 26);
+            this.labelGoodsPrinter.Text = "프린터";
+            this.labelGoodsPrinter.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBoxGoodsPrinter
+            // 
+            this.comboBoxGoodsPrinter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxGoodsPrinter.Font = new System.Drawing.Font("NanumBarunGothic", 10F);
+            this.comboBoxGoodsPrinter.Location = new System.Drawing.Point(850, 212);
+            this.comboBoxGoodsPrinter.Name = "comboBoxGoodsPrinter";
+            this.comboBoxGoodsPrinter.Size = new System.Drawing.Size(152, 26);
+            // 
             // buttonGoodsAdd
             // 
             this.buttonGoodsAdd.Font = new System.Drawing.Font("NanumBarunGothic", 10F);
@@ -775,6 +794,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             this.Controls.Add(this.buttonGoodsSave);
             this.Controls.Add(this.buttonGoodsDelete);
             this.Controls.Add(this.buttonGoodsAdd);
+            this.Controls.Add(this.comboBoxGoodsPrinter);
+            this.Controls.Add(this.labelGoodsPrinter);
             this.Controls.Add(this.checkedListBoxGoodsOptionCategory);
             this.Controls.Add(this.labelGoodsOptionCategory);
             this.Controls.Add(this.checkBoxGoodsTaxation);
@@ -857,6 +878,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private System.Windows.Forms.CheckBox checkBoxGoodsTaxation;
         private System.Windows.Forms.Label labelGoodsOptionCategory;
         private System.Windows.Forms.CheckedListBox checkedListBoxGoodsOptionCategory;
+        private System.Windows.Forms.Label labelGoodsPrinter;
+        private System.Windows.Forms.ComboBox comboBoxGoodsPrinter;
         private MELTETIX.Library.UIControls.control.ColorButton buttonGoodsAdd;
         private MELTETIX.Library.UIControls.control.ColorButton buttonGoodsDelete;
         private MELTETIX.Library.UIControls.control.ColorButton buttonGoodsSave;

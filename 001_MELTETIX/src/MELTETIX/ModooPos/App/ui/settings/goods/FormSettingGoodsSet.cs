@@ -6,6 +6,8 @@ using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.Printer;
+using QUADARIO.CydeNia.App.GoodsProperty;
 using MessageBox = MELTETIX.ModooPos.App.common.MessageBox;
 
 namespace MELTETIX.ModooPos.App.ui.settings.goods
@@ -120,13 +122,25 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             textBoxName.Focus();
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 이름 입력란의 이름. 비어 있으면 what 의 이름을 넣으라고 알리고 입력란으로 간다.
+        /// </summary>
+        private string getName(TextBox textBox, string what)
         {
-            string name = textBoxName.Text.Trim();
+            string name = textBox.Text.Trim();
             if (string.IsNullOrEmpty(name))
             {
-                MessageBox.Inform(this, "상품 세트 이름을 입력해주세요");
-                textBoxName.Focus();
+                MessageBox.Inform(this, what + " 이름을 입력해주세요");
+                textBox.Focus();
+            }
+            return name;
+        }
+
+        private void buttonSave_Click(object sender, EventArgs e)
+        {
+            string name = getName(textBoxName, "상품 세트");
+            if (string.IsNullOrEmpty(name))
+            {
                 return;
             }
             string description = textBoxDescription.Text.Trim();
@@ -244,21 +258,10 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             updateGoodsList(null);
         }
 
-        private string getCategoryName()
-        {
-            string name = textBoxCategoryName.Text.Trim();
-            if (string.IsNullOrEmpty(name))
-            {
-                MessageBox.Inform(this, "카테고리 이름을 입력해주세요");
-                textBoxCategoryName.Focus();
-            }
-            return name;
-        }
-
         private void buttonCategoryAdd_Click(object sender, EventArgs e)
         {
             TGoodsSet goodsSet = SelectedGoodsSet;
-            string name = getCategoryName();
+            string name = getName(textBoxCategoryName, "카테고리");
             if (!GoodsUtils.canEditGoodsSet(goodsSet) || string.IsNullOrEmpty(name))
             {
                 return;
@@ -278,7 +281,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void buttonCategorySave_Click(object sender, EventArgs e)
         {
             TGoodsCategory category = SelectedCategory;
-            string name = category == null ? null : getCategoryName();
+            string name = category == null ? null : getName(textBoxCategoryName, "카테고리");
             if (string.IsNullOrEmpty(name))
             {
                 return;
@@ -347,6 +350,8 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             checkBoxGoodsMarketPrice.Checked = goods != null && StringUtils.isUse(goods.goods_market_price_flag);
             int statusIndex = Array.FindIndex(_goodsStatuses, o => string.Compare(o.Key, goods?.goods_status) == 0);
             comboBoxGoodsStatus.SelectedIndex = statusIndex < 0 ? 0 : statusIndex;
+            // 새 상품은 전체 프린터. 빈 값은 어느 프린터에도 출력되지 않는다 (GoodsUtils.isNeedRemovePrintOrderGood).
+            updateGoodsPrinters(goods?.goods_pids == string.Empty ? CGoodPropDefine.NOT_ALL_PRINTER_DB : goods?.goods_pids ?? CGoodPropDefine.ALL_PRINTER_DB);
 
             string[] seqs = (goods?.goods_option_categories ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             checkedListBoxGoodsOptionCategory.Items.Clear();
@@ -360,31 +365,63 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             }
         }
 
+        /// <summary>
+        /// 상품 출력 프린터 (goods_pids) 목록 : 전체 프린터, 출력 안함, 프린터 번호. _goodsPrinters 는 목록의 각 줄에 저장할 값.
+        /// </summary>
+        private void updateGoodsPrinters(string goodsPids)
+        {
+            _goodsPrinters.Clear();
+            comboBoxGoodsPrinter.Items.Clear();
+            void add(string pids, string text)
+            {
+                _goodsPrinters.Add(pids);
+                comboBoxGoodsPrinter.Items.Add(text);
+            }
+            add(CGoodPropDefine.ALL_PRINTER_DB, "전체 프린터");
+            add(CGoodPropDefine.NOT_ALL_PRINTER_DB, "출력 안함");
+            for (int index = 0; index < (int)EPRINTER_INDEX.MAX_COUNT; index++)
+            {
+                add((index + 1).ToString(), string.Format("{0}. {1}", index + 1, Settings.getPrinterDataByIndex(index).PRINTER_DISPLAY_STRING));
+            }
+            if (!_goodsPrinters.Contains(goodsPids))
+            {
+                // 서버에서 받은 여러 프린터 ("1,3") 도 그대로 보여 주고 저장한다
+                add(goodsPids, "프린터 " + goodsPids);
+            }
+            comboBoxGoodsPrinter.SelectedIndex = _goodsPrinters.IndexOf(goodsPids);
+        }
+
         private void listViewGoods_SelectedIndexChanged(object sender, EventArgs e)
         {
             updateGoodsEditor();
         }
 
+        /// <summary>
+        /// 상품 또는 옵션 (what) 의 이름과 가격. 상품 가격은 0 이상으로 꼭 넣고, 옵션 가격은 비워 두면 0 이다.
+        /// </summary>
         /// <returns>입력이 맞지 않으면 false</returns>
-        private bool getGoodsInput(out string name, out int price)
+        private bool getNameAndPrice(TextBox nameBox, TextBox priceBox, string what, bool isGoods, out string name, out int price)
         {
-            name = textBoxGoodsName.Text.Trim();
+            name = nameBox.Text.Trim();
             price = 0;
             if (string.IsNullOrEmpty(name))
             {
-                MessageBox.Inform(this, "상품명을 입력해주세요");
-                textBoxGoodsName.Focus();
+                MessageBox.Inform(this, what + "명을 입력해주세요");
+                nameBox.Focus();
                 return false;
             }
-            if (!int.TryParse(textBoxGoodsPrice.Text.Trim().Replace(",", string.Empty), out price) || price < 0)
+            string priceText = priceBox.Text.Trim().Replace(",", string.Empty);
+            if ((isGoods || priceText.Length > 0) && (!int.TryParse(priceText, out price) || (isGoods && price < 0)))
             {
-                MessageBox.Inform(this, "상품 가격을 숫자로 입력해주세요");
-                textBoxGoodsPrice.Focus();
+                MessageBox.Inform(this, what + " 가격을 숫자로 입력해주세요");
+                priceBox.Focus();
                 return false;
             }
             return true;
         }
 
+        private readonly List<string> _goodsPrinters = new List<string>();
+        private string GoodsPrinterInput => _goodsPrinters[Math.Max(0, comboBoxGoodsPrinter.SelectedIndex)];
         private string GoodsStatusInput => _goodsStatuses[Math.Max(0, comboBoxGoodsStatus.SelectedIndex)].Key;
         private string GoodsOptionCategoriesInput => string.Join(",", checkedListBoxGoodsOptionCategory.CheckedItems.OfType<OptionCategoryItem>().Select(o => o.OptionCategory.goods_option_category_seq));
 
@@ -396,7 +433,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
                 MessageBox.Inform(this, "상품을 추가할 카테고리를 선택해주세요");
                 return;
             }
-            if (!getGoodsInput(out string name, out int price))
+            if (!getNameAndPrice(textBoxGoodsName, textBoxGoodsPrice, "상품", true, out string name, out int price))
             {
                 return;
             }
@@ -405,7 +442,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             if (string.IsNullOrEmpty(goodsId) || count < 0
                 || _dao.insertGoods(category.goods_category_id, goodsId, name, string.Empty, string.Empty, price, GoodsOptionCategoriesInput, count + 1,
                                     checkBoxGoodsMarketPrice.Checked ? "Y" : "N", checkBoxGoodsTaxation.Checked ? "Y" : "N", GoodsStatusInput,
-                                    null, null, null, "N", "N", textBoxGoodsBarcode.Text.Trim()) < 0)
+                                    null, null, null, "N", "N", textBoxGoodsBarcode.Text.Trim(), GoodsPrinterInput) < 0)
             {
                 ToastsManager.toastsError("상품을 추가 할 수 없습니다.", 10000);
                 return;
@@ -417,13 +454,13 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void buttonGoodsSave_Click(object sender, EventArgs e)
         {
             TGoods goods = SelectedGoods;
-            if (goods == null || !getGoodsInput(out string name, out int price))
+            if (goods == null || !getNameAndPrice(textBoxGoodsName, textBoxGoodsPrice, "상품", true, out string name, out int price))
             {
                 return;
             }
             if (_dao.updateGoods(goods.goods_id, name, goods_price: price, goods_option_categories: GoodsOptionCategoriesInput, goods_barcode: textBoxGoodsBarcode.Text.Trim(),
                                  goods_market_price_flag: checkBoxGoodsMarketPrice.Checked ? "Y" : "N", goods_taxation_flag: checkBoxGoodsTaxation.Checked ? "Y" : "N",
-                                 goods_status: GoodsStatusInput) == false)
+                                 goods_status: GoodsStatusInput, goods_pids: GoodsPrinterInput) == false)
             {
                 ToastsManager.toastsError("상품을 저장 할 수 없습니다.", 10000);
                 return;
@@ -486,26 +523,27 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             updateOptionList(null);
         }
 
+        /// <summary>
+        /// 입력한 최대 선택. Mono 의 NumericUpDown.Value 는 입력란이 포커스를 잃기 전에는 입력한 글자를 읽지 않으므로 글자를 읽는다.
+        /// </summary>
+        private int OptionCategoryMaxChoiceInput
+        {
+            get
+            {
+                NumericUpDown input = numericUpDownOptionCategoryMaxChoice;
+                return decimal.TryParse(input.Text, out decimal value) ? (int)Math.Max(input.Minimum, Math.Min(input.Maximum, value)) : (int)input.Value;
+            }
+        }
+
         private void listViewOptionCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
             updateOptionCategoryEditor();
         }
 
-        private string getOptionCategoryName()
-        {
-            string name = textBoxOptionCategoryName.Text.Trim();
-            if (string.IsNullOrEmpty(name))
-            {
-                MessageBox.Inform(this, "옵션 분류 이름을 입력해주세요");
-                textBoxOptionCategoryName.Focus();
-            }
-            return name;
-        }
-
         private void buttonOptionCategoryAdd_Click(object sender, EventArgs e)
         {
             TGoodsSet goodsSet = SelectedGoodsSet;
-            string name = getOptionCategoryName();
+            string name = getName(textBoxOptionCategoryName, "옵션 분류");
             if (!GoodsUtils.canEditGoodsSet(goodsSet) || string.IsNullOrEmpty(name))
             {
                 return;
@@ -514,7 +552,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             int displayOrder = _dao.getGoodsOptionCategoryNextDisplayOrder(goodsSet.goods_set_id);
             if (string.IsNullOrEmpty(optionCategoryId) || displayOrder < 0
                 || _dao.insertGoodsOptionCategory(goodsSet.goods_set_id, optionCategoryId, name, string.Empty, checkBoxOptionCategoryRequired.Checked ? "Y" : "N",
-                                                  (int)numericUpDownOptionCategoryMaxChoice.Value, displayOrder) < 0)
+                                                  OptionCategoryMaxChoiceInput, displayOrder) < 0)
             {
                 ToastsManager.toastsError("옵션 분류를 추가 할 수 없습니다.", 10000);
                 return;
@@ -526,13 +564,13 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void buttonOptionCategorySave_Click(object sender, EventArgs e)
         {
             TGoodsOptionCategory optionCategory = SelectedOptionCategory;
-            string name = optionCategory == null ? null : getOptionCategoryName();
+            string name = optionCategory == null ? null : getName(textBoxOptionCategoryName, "옵션 분류");
             if (string.IsNullOrEmpty(name))
             {
                 return;
             }
             if (_dao.updateGoodsOptionCategory(optionCategory.goods_option_category_id, name, goods_option_category_required: checkBoxOptionCategoryRequired.Checked ? "Y" : "N",
-                                               goods_option_category_max_choice: (int)numericUpDownOptionCategoryMaxChoice.Value) == false)
+                                               goods_option_category_max_choice: OptionCategoryMaxChoiceInput) == false)
             {
                 ToastsManager.toastsError("옵션 분류를 저장 할 수 없습니다.", 10000);
                 return;
@@ -583,27 +621,6 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
             updateOptionEditor();
         }
 
-        /// <returns>입력이 맞지 않으면 false</returns>
-        private bool getOptionInput(out string name, out int price)
-        {
-            name = textBoxOptionName.Text.Trim();
-            price = 0;
-            if (string.IsNullOrEmpty(name))
-            {
-                MessageBox.Inform(this, "옵션명을 입력해주세요");
-                textBoxOptionName.Focus();
-                return false;
-            }
-            string priceText = textBoxOptionPrice.Text.Trim().Replace(",", string.Empty);
-            if (priceText.Length > 0 && !int.TryParse(priceText, out price))
-            {
-                MessageBox.Inform(this, "옵션 가격을 숫자로 입력해주세요");
-                textBoxOptionPrice.Focus();
-                return false;
-            }
-            return true;
-        }
-
         private void buttonOptionAdd_Click(object sender, EventArgs e)
         {
             TGoodsOptionCategory optionCategory = SelectedOptionCategory;
@@ -612,7 +629,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
                 MessageBox.Inform(this, "옵션을 추가할 옵션 분류를 선택해주세요");
                 return;
             }
-            if (!getOptionInput(out string name, out int price))
+            if (!getNameAndPrice(textBoxOptionName, textBoxOptionPrice, "옵션", false, out string name, out int price))
             {
                 return;
             }
@@ -631,7 +648,7 @@ namespace MELTETIX.ModooPos.App.ui.settings.goods
         private void buttonOptionSave_Click(object sender, EventArgs e)
         {
             TGoodsOption option = SelectedOption;
-            if (option == null || !getOptionInput(out string name, out int price))
+            if (option == null || !getNameAndPrice(textBoxOptionName, textBoxOptionPrice, "옵션", false, out string name, out int price))
             {
                 return;
             }
