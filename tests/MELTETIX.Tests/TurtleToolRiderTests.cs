@@ -1,20 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
-using DeliveryAgency;
-using DeliveryAgency.Model;
-using DeliveryAgency.Util;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo;
-using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model;
-using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.deliveryAgency;
-using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.model.openapi.acct.request;
 using MELTETIX.ModooPos.App.openapi.acct;
 using MELTETIX.ModooPos.App.ui;
@@ -25,28 +18,29 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 18 (J8) through the TurtleTool-style agency: its mapper gives the V1 models, which the program asks for when the
-    /// agency's mode is "V1", and its status changes come as V1 notifications (RecvOrder).
+    /// Issue 18 (J8) through the TurtleTool-style agency as FormMain links it (initDeliveryAgency, on the paid plan only):
+    /// its mapper gives the V1 models, which the program asks for when the agency's mode is "V1", and its status changes
+    /// come as V1 notifications (RecvOrder).
     /// </summary>
     public sealed class TurtleToolRiderTests : IClassFixture<StandInServerFixture>, IDisposable
     {
         private const string Day = "20261215";
         private readonly StandInServerFixture _server;
         private readonly DaoBaseCRM _dao;
+        private readonly ShopScreen _screen = new ShopScreen(Day);
 
         public TurtleToolRiderTests(StandInServerFixture server)
         {
             _server = server;
-            ShopScreen.FreshDb();
             _dao = new DaoBaseCRM();
             Assert.Equal(0, AppSetting.Provision(server.BaseUrl));
             GlobalValue.LoginAuthorization = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "mainPos", device_id = "test-device" }).response.authorization;
-            GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
-            GlobalValue.LoginData = new LoginData { device_no = "01" };
         }
 
         public void Dispose()
         {
+            _screen.Dispose();
+            Settings.DefaultDeliveryAgencyUse = false;
             AppSetting.Set("ProvisionBaseUrl", null);
             GlobalValue.LoginAuthorization = null;
             GlobalValue.ProfileData = null;
@@ -54,12 +48,30 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
-        public void TurtleToolRiderIsQuotedAndCalledInItsV1Models_AndItsAssignmentIsPushedForThePosOrder()
+        public void TurtleToolRiderIsLinkedOnThePaidPlan_QuotedAndCalledInItsV1Models_AndItsAssignmentIsPushedForThePosOrder()
         {
-            ProfileData profile = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
-            GlobalValue.ProfileData = profile;
-            FormLogin.setUserCompanies(profile);
-            GlobalValue.DeliveryAgencyManager = new DeliveryAgencyManager(DeliveryAgencyCommon.findUserDeliveryCompany("STANDIN_TT"));
+            // The agency link saved on the settings screen, as FormMain finds it at the start.
+            Settings.DefaultDeliveryAgencyUse = true;
+            Settings.DefaultDeliveryAgencyCompany = "STANDIN_TT";
+            Settings.DefaultDeliveryAgencyID = "TTshop1";
+            Settings.DeliveryAgencySavedLoginID = StandInServerFixture.Account;
+            Func<int> link = () =>
+            {
+                GlobalValue.ProfileData = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
+                FormLogin.setUserCompanies(GlobalValue.ProfileData);
+                using (var main = new FormMain())
+                {
+                    return main.initDeliveryAgency();
+                }
+            };
+            Assert.Equal(-10, link());
+            using (WebClient web = new WebClient())
+            {
+                web.UploadString(_server.BaseUrl + "admin/account", "{\"subs_service\":\"PREMIUM\"}");
+            }
+            Settings.DefaultDeliveryAgencyUse = true;
+            Settings.DeliveryAgencySavedLoginID = StandInServerFixture.Account;
+            Assert.Equal(0, link());
 
             var order = new Order
             {
