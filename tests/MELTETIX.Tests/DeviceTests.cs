@@ -10,9 +10,15 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using AxKTPCBizLib;
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model.openapi.acct.data;
+using MELTETIX.ModooPos.App.model.openapi.acct.request;
+using MELTETIX.ModooPos.App.openapi.acct;
+using MELTETIX.ModooPos.App.ui;
+using MELTETIX.ModooPos.App.ui.main;
+using MELTETIX.ModooPos.App.ui.popup.payment;
 using MELTETIX.ModooPos.App.KTOpenApi;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo;
 using MELTETIX.Module.DeliveryAppOrderAnalysis.Model;
@@ -22,14 +28,14 @@ using QUADARIO.CID.CallStar;
 using QUADARIO.CID.SpeedBuReuMi;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.Payment;
-using QUADARIO.CydeNia.App.Payment.CardTerminals;
+using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
 
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// The serial devices on a pty pair (socat): the program opens one end as its COM port, the test writes to the
-    /// other. Mono opens a pty as a serial port only with the modem-control shim stubs/Vendor/pty/ptyshim.c
+    /// The serial devices on a pty pair (socat): the program opens one end as its COM port, the test writes to (or
+    /// reads from) the other. Mono opens a pty as a serial port only with the modem-control shim stubs/Vendor/pty/ptyshim.c
     /// preloaded, and a process cannot preload into itself, so each test runs again in a child mono that has it
     /// (and a HOME of its own, which holds the program's DB).
     /// </summary>
@@ -92,6 +98,37 @@ namespace MELTETIX.Tests
             }
         }
 
+        [Fact]
+        public void DrawerButtonKicksTheDrawerOnItsPort_EvenWhenPaymentsDoNotOpenIt()
+        {
+            if (!PtyShim.Loaded)
+            {
+                PtyShim.RunInChild(nameof(DrawerButtonKicksTheDrawerOnItsPort_EvenWhenPaymentsDoNotOpenIt));
+                return;
+            }
+            ShopScreen.FreshDb();
+            using (var pair = new PtyPair())
+            using (var device = new FileStream(pair.DeviceEnd, FileMode.Open, FileAccess.Read))
+            using (var list = new FormMainOrderList())
+            {
+                Settings.Data.ExchangeBox.EXCHANGE_BOX_USE_METHOD = true;
+                Settings.Data.ExchangeBox.EXCHANGE_BOX_AUTO_PAYMENT = false;
+                Settings.Data.ExchangeBox.EXCHANGE_BOX_PRINTER_PORT = pair.ProgramEnd;
+                Settings.Data.ExchangeBox.EXCHANGE_BOX_PRINTER_SPEED = "9600";
+                // 환전함 on the order list.
+                ShopScreen.Click(list, "btnMoneyChange_Click");
+                byte[] kick = new byte[6];
+                Task<int> read = Task.Run(() =>
+                {
+                    int n = 0;
+                    while (n < kick.Length) n += device.Read(kick, n, kick.Length - n);
+                    return n;
+                });
+                Assert.True(read.Wait(10000), "the drawer was not kicked");
+                Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x1B, 0x70, 0x00 }, kick);
+            }
+        }
+
         /// <summary>
         /// A Ddangyo store slip as its program prints it: ESC @, the lines, GS V 1.
         /// </summary>
@@ -148,81 +185,100 @@ namespace MELTETIX.Tests
 
     /// <summary>
     /// The terminals that answer through an ActiveX control's events: the program makes the control on its form's
-    /// thread and waits for the reply on a worker, so the test waits on a worker and lets the control's thread run.
+    /// thread and waits for the reply on a worker, while the form's modal loop (here the test thread's) lets it run.
     /// </summary>
-    public class ActiveXDeviceTests
+    public class ActiveXDeviceTests : IClassFixture<StandInServerFixture>, IDisposable
     {
+        private readonly StandInServerFixture _server;
+        private readonly ShopScreen _screen = new ShopScreen("20261215");
+        private readonly DaoBaseCRM _dao = new DaoBaseCRM();
+
+        public ActiveXDeviceTests(StandInServerFixture server)
+        {
+            _server = server;
+        }
+
+        public void Dispose()
+        {
+            _screen.Dispose();
+            CPaymentMgr.ReleaseDeviceModule();
+            Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = 0;
+            AppSetting.Set("ProvisionBaseUrl", null);
+            GlobalValue.LoginAuthorization = null;
+            GlobalValue.ProfileData = null;
+        }
+
+        /// <summary>The account's plan set by the stand-in's admin route, and the profile the program signs in with.</summary>
+        private void signIn(string plan)
+        {
+            using (var web = new System.Net.WebClient())
+            {
+                web.UploadString(_server.BaseUrl + "admin/account", "{\"subs_service\":\"" + plan + "\"}");
+            }
+            Assert.Equal(0, AppSetting.Provision(_server.BaseUrl));
+            GlobalValue.LoginAuthorization = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "mainPos", device_id = "test-device" }).response.authorization;
+            GlobalValue.ProfileData = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
+        }
+
         [Theory]
         [InlineData(EPAYMENT_DEVICE_COMPANY.KFTC, 0)]  // CAT terminal
         [InlineData(EPAYMENT_DEVICE_COMPANY.KIS, 1)]   // KIS-POS-AGENT
-        public void CardPaymentAndItsCancelRunThroughTheTerminal(EPAYMENT_DEVICE_COMPANY company, int model)
+        public void APackageOrderIsPaidByCardOnTheTerminalOnlyOnThePaidPlan(EPAYMENT_DEVICE_COMPANY company, int model)
         {
             Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = (int)company;
             Settings.Data.Payment.PAYMENT_DEVICE_NAME_SUB_INDEX = model;
-            CPaymentMgr.CreateDeviceModule();
-            string inMsg = "", outMsg = "", explain = "";
-            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, Pumped(() => CPaymentMgr.Approval_CreditCard(1, "11000", "00", "0", "1000", true, false, "", false, false, null, ref inMsg, ref outMsg)));
-            var result = new CApprovalResult();
-            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CardTerminalFactory.GetCardTerminal().ParseApprovalResultData(PAYMENT_TYPE.APPROVAL_CREDIT_CARD, outMsg, new CApprovalResultMgr(), ref explain, result));
-            string Field(string title) => result.m_strExplainList[result.m_strTitleList.IndexOf(title)];
-            Assert.Equal("11000", Field(CPaymentStatic.AMOUNT));
+            var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = "20261215", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_PACKAGE_FLAG = "P", AMOUNT = 11000, PAYMENT = 11000 };
+            Assert.True(_dao.SaveOrderInfor(ref order));
+            Assert.Equal(0, _dao.V2SaveOrderGoods(new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "족발", QUANTITY = 1, PRICE = 11000, AMOUNT = 11000, TOTAL_AMOUNT = 11000, DISPLAY_ORDER = 1 }));
+            order.OrderGoodsList = _dao.V2SelectOrderGoods(order);
+            var shown = new List<Form>();
+            // The payment window's 카드 is pressed once; the local payment choice is left.
+            _screen.Answer = box =>
+            {
+                if (!(box is FormPayment) && !(box is FormPaymentSelect)) return false;
+                if (!shown.Contains(box) && box is FormPayment) ShopScreen.Click(box, "buttonCard_Click");
+                else if (box is FormPaymentSelect) box.Close();
+                shown.Add(box);
+                return true;
+            };
 
-            var payment = new PaymentDetail { APPROVAL_AMOUNT = "11000", APPROVAL_TAX = "1000", DEAL_DATE = Field(CPaymentStatic.DEAL_DATE), APPROVAL_NO = Field(CPaymentStatic.APPROVAL_NO) };
-            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, Pumped(() => CPaymentMgr.Cancel_CreditCard(1, payment, true, false, "", false, null, ref inMsg, ref outMsg)));
-            CPaymentMgr.ReleaseDeviceModule();
+            signIn("FREE");
+            Assert.False(CPaymentMgr.CallPaymentUI_PackageOrder(order, _dao, null, false));
+            Assert.DoesNotContain(shown, box => box is FormPayment);
+
+            signIn("PREMIUM");
+            Assert.True(CPaymentMgr.CallPaymentUI_PackageOrder(order, _dao, null, false));
+            PaymentDetail paid = _dao.SelectPaymentDetailList_ExcludeCancel(order.ORDER_NO).Single();
+            Assert.Equal("11000", paid.APPROVAL_AMOUNT);
+            Assert.False(string.IsNullOrEmpty(paid.APPROVAL_NO));
         }
 
         [Fact]
-        public void KtCallManagerSignsInWithTheAccountAndTakesACall()
+        public void KtCallManagerSignsInWithTheAccount_AndARingingCallIsKeptInTheMainWindowsCallHistory()
         {
             string calls = Path.Combine(PtyShim.TempDir(), "cid-calls");
             File.WriteAllText(calls, "");
             Environment.SetEnvironmentVariable("CID_CALL_FILE", calls);
             Environment.SetEnvironmentVariable("CID_ACCOUNT", "kt1:secret");
-            var received = new BlockingCollection<string>();
-            using (var control = new AxKTPCBizX())
+            GlobalValue.ProfileData = new ProfileData { id = "shop1" };
+            using (var main = new FormMain())
             {
-                var manager = new KtCallManager(control, new CallRecorder(received));
-                Assert.False(KtCallManagerError.isSuccess(manager.login("shop1", KtCallManager.encryptUserInformation("shop1", "kt1", "wrong"))));
-                Assert.True(KtCallManagerError.isSuccess(manager.login("shop1", KtCallManager.encryptUserInformation("shop1", "kt1", "secret"))));
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                // The control that FormMain_Load hosts once the sign-in is done.
+                var control = new AxKTPCBizLib.AxKTPCBizX();
+                main.Controls.Add(control);
+                typeof(FormMain).GetField("_axKTPCBizX1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, control);
+                Assert.False(KtCallManagerError.isSuccess(main.initKTCallManager(KtCallManager.encryptUserInformation("shop1", "kt1", "wrong"))));
+                Assert.True(KtCallManagerError.isSuccess(main.initKTCallManager(KtCallManager.encryptUserInformation("shop1", "kt1", "secret"))));
 
                 File.AppendAllText(calls, "01012345678 0212345678\n");
-                string[] call = Pumped(() => received.TryTake(out string taken, 10000) ? taken : "no call").Split(' ');
-                // As FormMain.eventCid: a ringing call with a caller opens the caller's order.
-                Assert.Equal("01012345678", call[0]);
-                Assert.True(manager.isCallRingingStatus(call[1]));
-                manager.logout();
+                // The call is kept in the call history and the phone icon blinks for it.
+                Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<System.Windows.Forms.Timer>(main, "m_PhoneTimer") != null));
+                ShopScreen.Field<System.Windows.Forms.Timer>(main, "m_PhoneTimer").Stop();
+                Assert.Equal("01012345678", _dao.SelectRecentCallHistory(1, 14).Single().CUSTOMER_TEL_NUM);
+                main.closeKTCallManager();
             }
             Directory.Delete(Path.GetDirectoryName(calls), true);
-        }
-
-        private sealed class CallRecorder : KtCallManagerEvent
-        {
-            private readonly BlockingCollection<string> _calls;
-
-            public CallRecorder(BlockingCollection<string> calls)
-            {
-                _calls = calls;
-            }
-
-            public void eventCid(string sCaller, string sCallee, string sResult, string sMiSeqno, string sEventData)
-            {
-                _calls.Add(sCaller + " " + sResult);
-            }
-        }
-
-        /// <summary>
-        /// Runs request on a worker, as the program does, while this thread (the control's) handles its messages.
-        /// </summary>
-        private static T Pumped<T>(Func<T> request)
-        {
-            Task<T> task = Task.Run(request);
-            while (!task.IsCompleted)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return task.Result;
         }
     }
 
@@ -260,6 +316,7 @@ namespace MELTETIX.Tests
         private readonly string _dir = PtyShim.TempDir();
 
         public string ProgramEnd => Path.Combine(_dir, "program");
+        public string DeviceEnd => Path.Combine(_dir, "device");
 
         public PtyPair()
         {
@@ -272,7 +329,7 @@ namespace MELTETIX.Tests
 
         public void Write(byte[] bytes)
         {
-            using (var device = new FileStream(Path.Combine(_dir, "device"), FileMode.Open, FileAccess.Write))
+            using (var device = new FileStream(DeviceEnd, FileMode.Open, FileAccess.Write))
             {
                 device.Write(bytes, 0, bytes.Length);
             }

@@ -1,52 +1,72 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.model.openapi.acct.data;
+using MELTETIX.ModooPos.App.events;
+using MELTETIX.ModooPos.App.model.openapi.acct.request;
+using MELTETIX.ModooPos.App.openapi.acct;
+using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.popup;
 using Xunit;
 
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J24: the server's pop-up notices in the notice window; one marked "다시 보지 않기" is not shown again.
+    /// J24: the main window's minute tick fetches the server's pop-up notice on a worker and shows it on the window's own
+    /// thread; one marked "다시 보지 않기" is not shown again.
     /// </summary>
-    public sealed class PopupNoticeTests : IDisposable
+    public sealed class PopupNoticeTests : IClassFixture<StandInServerFixture>, IDisposable
     {
         private readonly ShopScreen _screen = new ShopScreen("20261104");
+
+        public PopupNoticeTests(StandInServerFixture server)
+        {
+            Assert.Equal(0, AppSetting.Provision(server.BaseUrl));
+            GlobalValue.LoginAuthorization = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "mainPos", device_id = "test-device" }).response.authorization;
+            GlobalValue.ProfileData = Auth.getProfile(GlobalValue.LoginAuthorization).response.data;
+        }
 
         public void Dispose()
         {
             _screen.Dispose();
             GlobalValue.PopupNotices = null;
+            GlobalValue.ProfileData = null;
+            GlobalValue.LoginAuthorization = null;
+            AppSetting.Set("ProvisionBaseUrl", null);
         }
 
         [Fact]
-        public void ANoticeMarkedNotToShowAgainIsLeftOutOfTheNextShowing()
+        public void TheMinuteTickShowsTheServersNoticeOnTheMainWindowsThread_AndOneMarkedNotToShowAgainIsLeftOut()
         {
-            var dao = new DaoBaseCRM();
-            GlobalValue.PopupNotices = new List<PopupItemData>
+            using (var main = new FormMain())
             {
-                new PopupItemData { board_id = 1, board_post_id = 11, title = "점검 안내", content = "새벽 점검", use_flag = "Y", popup_flag = "Y" },
-                new PopupItemData { board_id = 1, board_post_id = 12, title = "신규 기능", content = "배달 통계", use_flag = "Y", popup_flag = "Y" },
-                new PopupItemData { board_id = 1, board_post_id = 13, title = "내린 공지", use_flag = "Y", popup_flag = "N" },
-            };
+                // As Program.Main: the handle is made before the window runs, and its Load subscribes it to the events.
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var events = (EventHandler<MainFormArgs>)Delegate.CreateDelegate(typeof(EventHandler<MainFormArgs>), main, "onMainFormEvent");
+                MainFormEvents.OnMainFormEvents += events;
+                try
+                {
+                    GlobalValue.PopupNoticeDateTime = DateTime.MinValue;
+                    ShopScreen.Click(main, "timer1min_Tick");
+                    Assert.True(ShopScreen.WaitFor(() => Application.OpenForms.OfType<PopupNoticeManager>().Any()));
+                    PopupNoticeManager notice = Application.OpenForms.OfType<PopupNoticeManager>().Single();
+                    Assert.False(notice.InvokeRequired);
+                    Assert.Equal("스탠드인 서버 안내 1 / 1", ShopScreen.Field<Label>(notice, "labelNoticeTitle").Text + " " + ShopScreen.Field<Label>(notice, "labelPage").Text);
+                    ShopScreen.Field<CheckBox>(notice, "checkBoxDontShowAgain").Checked = true;
+                    ShopScreen.Click(notice, "buttonClose_Click");
+                    Assert.True(ShopScreen.WaitFor(() => !Application.OpenForms.OfType<PopupNoticeManager>().Any()));
 
-            PopupNoticeManager.showPopupNotice(dao);
-            PopupNoticeManager notice = Application.OpenForms.OfType<PopupNoticeManager>().Single();
-            Assert.Equal(new[] { "점검 안내", "1 / 2" }, new[] { ShopScreen.Field<Label>(notice, "labelNoticeTitle").Text, ShopScreen.Field<Label>(notice, "labelPage").Text });
-            ShopScreen.Click(notice, "buttonNext_Click");
-            Assert.Equal("신규 기능", ShopScreen.Field<Label>(notice, "labelNoticeTitle").Text);
-            ShopScreen.Field<CheckBox>(notice, "checkBoxDontShowAgain").Checked = true;
-            ShopScreen.Click(notice, "buttonClose_Click");
-            Assert.True(ShopScreen.WaitFor(() => !Application.OpenForms.OfType<PopupNoticeManager>().Any()));
-
-            PopupNoticeManager.showPopupNotice(dao);
-            notice = Application.OpenForms.OfType<PopupNoticeManager>().Single();
-            Assert.Equal(new[] { "점검 안내", "1 / 1" }, new[] { ShopScreen.Field<Label>(notice, "labelNoticeTitle").Text, ShopScreen.Field<Label>(notice, "labelPage").Text });
-            ShopScreen.Click(notice, "buttonClose_Click");
+                    // The same notices come again from a worker: the one marked is left out, so no window opens.
+                    Task again = Task.Run(() => MainFormEvents.PopupNotice(GlobalValue.PopupNotices));
+                    Assert.True(ShopScreen.WaitFor(() => again.IsCompleted));
+                    Assert.Empty(Application.OpenForms.OfType<PopupNoticeManager>());
+                }
+                finally
+                {
+                    MainFormEvents.OnMainFormEvents -= events;
+                }
+            }
         }
     }
 }

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
@@ -15,11 +14,12 @@ using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.prvision;
 using MELTETIX.ModooPos.App.SalesData;
-using MELTETIX.ModooPos.App.ui.popup.payment;
+using MELTETIX.ModooPos.App.events;
+using MELTETIX.ModooPos.App.ui.order;
+using MELTETIX.ModooPos.App.ui.popup.order;
 using MELTETIX.ModooPos.App.ui.sales.detail;
 using QUADARIO.CydeNia.App;
 using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
 using AppSettings = MELTETIX.ModooPos.App.Properties.Settings;
@@ -27,34 +27,31 @@ using AppSettings = MELTETIX.ModooPos.App.Properties.Settings;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Day close, sales history, cash drawer, points and the sales-data upload through the program's own code, on the
-    /// shop DB made from the template (HOME is a temporary directory, as test.sh sets it).
+    /// Day close, sales history, points earned and spent on the order screen, and the sales-data upload through the
+    /// program's own code, on the shop DB made from the template (HOME is a temporary directory, as test.sh sets it).
     /// </summary>
     public sealed class SalesCloseAndPointsTests : IDisposable
     {
-        private static bool _migrated;
         private readonly DaoBaseCRM _dao;
-        private readonly System.Windows.Forms.Timer _dialogWatch = new System.Windows.Forms.Timer { Interval = 100 };
-        // A message box or receipt dialog is closed; the wait dialog of a job closes itself.
-        private Action<Form> _onDialog = f => { if (!(f is QUADARIO.CydeNia.App.FormWaitJob)) f.Close(); };
+        private readonly ShopScreen _screen = new ShopScreen("20261201");
 
         public SalesCloseAndPointsTests()
         {
-            if (!_migrated)
+            // A message box or receipt dialog is closed; the wait dialog of a job closes itself.
+            _screen.Answer = f =>
             {
-                ShopScreen.FreshDb();
-                _migrated = true;
-            }
-            _dialogWatch.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => _onDialog(f));
-            _dialogWatch.Start();
-            GlobalValue.LoginData = new LoginData { device_no = "01" };
+                if (!(f is QUADARIO.CydeNia.App.FormWaitJob)) f.Close();
+                return true;
+            };
             Settings.Data.Print.SAMLES_CLOSE_PRINT_MODE = ESALES_CLOSE_PRINT_MODE.NOT_PRINT;
             _dao = new DaoBaseCRM();
         }
 
         public void Dispose()
         {
-            _dialogWatch.Dispose();
+            _screen.Dispose();
+            GlobalValue.OrderDisplayMenus = null;
+            AppSettings.Default.Reload();
         }
 
         private Order CashOrder(string day, int amount, string goodsName)
@@ -78,7 +75,7 @@ namespace MELTETIX.Tests
             }
 
             // 정산서 인쇄 before the close prints the day's figures so far.
-            var report = (SalesCloseItem)typeof(SalesClosePrint).GetField("_salesClose", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new SalesClosePrint(null, day));
+            var report = ShopScreen.Field<SalesCloseItem>(new SalesClosePrint(null, day), "_salesClose");
             Assert.Equal(new[] { 23000, 2 }, new[] { report.Data.sales_amount, report.Data.sales_cash_count });
 
             GlobalValue.SalesClose = _dao.getSalesCloseBySalesCloseDate(day);
@@ -95,67 +92,56 @@ namespace MELTETIX.Tests
             using (var form = new FormSalesDetailDayAll())
             {
                 form.GetType().GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
-                ((DateTimePicker)form.GetType().GetField("dateTimePickerOrderDate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = new DateTime(2026, 12, 2);
-                form.GetType().GetMethod("fillOrderList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                var list = (ListView)form.GetType().GetField("listViewOrder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ShopScreen.Field<DateTimePicker>(form, "dateTimePickerOrderDate").Value = new DateTime(2026, 12, 2);
+                ShopScreen.Call(form, "fillOrderList");
+                var list = ShopScreen.Field<ListView>(form, "listViewOrder");
                 Assert.Contains("비빔밥", list.Items.Cast<ListViewItem>().Single().SubItems[4].Text);
             }
         }
 
         [Fact]
-        public void DrawerButtonOpensWheneverTheDrawerIsInUse()
-        {
-            Settings.Data.ExchangeBox.EXCHANGE_BOX_USE_METHOD = true;
-            Settings.Data.ExchangeBox.EXCHANGE_BOX_AUTO_PAYMENT = false;
-            try
-            {
-                Assert.True(CExchangeBoxMgr.Check_ExchangeBoxProptery(EExchangeBoxOpen_PaymentType.FORCE));
-                Assert.False(CExchangeBoxMgr.Check_ExchangeBoxProptery(EExchangeBoxOpen_PaymentType.PAYMENT_CASH));
-            }
-            finally
-            {
-                Settings.Data.ExchangeBox.EXCHANGE_BOX_USE_METHOD = false;
-            }
-        }
-
-        [Fact]
-        public void ShopPaymentWithAPointsPhoneEarnsPointsThatTheNextOrderUses()
+        public void ACallersDeliveryOrderEarnsPoints_AndHisNextOrderSpendsThemOnTheDiscountDialog()
         {
             const string phone = "01077778888";
-            GlobalValue.SalesClose = new TSalesClose { sales_close_date = "20261203", sales_close_flag = "N" };
             AppSettings.Default.RD_USE_REWARD_SYSTEM = true;
-            AppSettings.Default.RD_REWARD_TARGET_S = true;
+            AppSettings.Default.RD_REWARD_TARGET_D = true;
             AppSettings.Default.RD_REWARD_RATIO = 10;
-            _onDialog = f =>
+            TOrderDisplayGoods goods = ShopScreen.SeedMenu("떡볶이", 15000, "");
+            // A call from the customer, as the main window opens the delivery tab for it; the order is taken in cash.
+            Action<Action<FormOrder>> order = before =>
             {
-                if (f is FormPaymentSelect select)
+                using (var tab = new FormOrderTabDelivery())
                 {
-                    ((TextBox)typeof(FormPaymentSelect).GetField("textBoxPointPhone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(select)).Text = phone;
-                    ((Button)typeof(FormPaymentSelect).GetField("buttonCash", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(select)).PerformClick();
-                }
-                else if (!(f is QUADARIO.CydeNia.App.FormWaitJob))
-                {
-                    f.Close();
+                    tab.SetCID(phone);
+                    tab.Show();
+                    FormOrder form = (FormOrder)tab.ActiveOrderForm;
+                    Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<bool>(form, "_isShown")));
+                    ShopScreen.Field<TextBox>(form, "tbDispAddress1").Text = "역삼동";
+                    ShopScreen.Field<TextBox>(form, "tbAddress1").Text = "서울특별시 강남구 역삼동";
+                    ShopScreen.Field<TextBox>(form, "tbAddress2").Text = "123-4";
+                    ShopScreen.Call(form, "orderMenuPanel_OnGoodsClick", form, new GoodsClickArgs { goods = goods, fireAdd = true });
+                    before(form);
+                    ShopScreen.Click(form, "buttonPaymentCash_Click");
+                    ShopScreen.Click(form, "buttonOrder_Click");
                 }
             };
-            try
-            {
-                var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "S"), SALES_DATE = "20261203", ORDER_TYPE = "S", ORDER_STATUS = "S", AMOUNT = 15000, PAYMENT = 15000 };
-                Assert.True(_dao.SaveOrderInfor(ref order));
-                Assert.True(CPaymentMgr.DoPaymentLocalComplete(_dao, order, null, false));
-                Assert.Equal(1500, MypointMgr.SUM_RewardPoint(_dao, phone));
+            order(form => { });
+            Assert.Equal(1500, MypointMgr.SUM_RewardPoint(_dao, phone));
 
-                // The next order of the customer uses 1,000 of them (FormOrder's save); points are usable up to the
-                // payment less its alcohol, and goods that are not alcohol count none.
-                Assert.Equal(0, OrderUtils.getAlcoholAmount(new List<V2OrderGoods> { new V2OrderGoods { AMOUNT = 15000, goods = new TGoods { goods_alcohol_flag = "N" } } }));
-                var next = new Order { ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), CUSTOMER_TEL_NUM = phone, MPAIDPOINT = 1000 };
-                Assert.True(new MypointMgr(_dao).UseMyPoint(next));
-                Assert.Equal(500, MypointMgr.SUM_RewardPoint(_dao, phone));
-            }
-            finally
+            // The next order: 할인 opens the discount dialog with his points, where 1,000 of them are used.
+            _screen.Answer = box =>
             {
-                AppSettings.Default.Reload();
-            }
+                if (!(box is FormInputDiscount)) return false;
+                ShopScreen.Field<TextBox>(box, "textBoxPoint").Text = "1000";
+                ShopScreen.Click(box, "buttonOk_Click");
+                return true;
+            };
+            order(form =>
+            {
+                Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<Customer>(form, "_customer") != null));
+                ShopScreen.Click(form, "buttonDiscount_Click");
+            });
+            Assert.Equal(500, MypointMgr.SUM_RewardPoint(_dao, phone));
         }
 
         [Fact]
