@@ -9,14 +9,12 @@ using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup.order;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace MELTETIX.Tests
 {
@@ -28,32 +26,12 @@ namespace MELTETIX.Tests
     public sealed class OrderCancelPrintDiscountTests : IDisposable
     {
         private const string Day = "20261215";
-        private static bool _dbReady;
         private readonly DaoBaseCRM _dao;
         private readonly string _printDir = Path.Combine(Path.GetTempPath(), "h18-print-" + Guid.NewGuid().ToString("N"));
-        private readonly Timer _dialogWatch = new Timer { Interval = 100 };
-        private readonly List<string> _dialogs = new List<string>();
+        private readonly ShopScreen _screen = new ShopScreen(Day);
 
         public OrderCancelPrintDiscountTests()
         {
-            // Each modal question is answered Yes (OK) and its text noted.
-            _dialogWatch.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    _dialogs.Add(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
-                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
-                    if (yes != null) yes.PerformClick(); else f.Close();
-                }
-            };
-            _dialogWatch.Start();
-            if (!_dbReady)
-            {
-                ShopScreen.FreshDb();
-                _dbReady = true;
-            }
-            GlobalValue.LoginData = new LoginData { device_no = "01" };
-            GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
             Environment.SetEnvironmentVariable("PRINTER_OUTPUT_DIR", _printDir);
             Settings.Data.Print.PRINTER_DATA_LIST[0].PRINTER_SELECT_NAME = "BIXOLON SRP-350";
             _dao = new DaoBaseCRM();
@@ -61,7 +39,7 @@ namespace MELTETIX.Tests
 
         public void Dispose()
         {
-            _dialogWatch.Dispose();
+            _screen.Dispose();
             GlobalValue.Goods = null;
             Settings.Data.Print.PRINTER_DATA_LIST[0].PRINTER_SELECT_NAME = CPrinterStatic.PRINTER_NONE;
             Environment.SetEnvironmentVariable("PRINTER_OUTPUT_DIR", null);
@@ -78,21 +56,6 @@ namespace MELTETIX.Tests
             var goods = new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "된장찌개", QUANTITY = 1, PRICE = 7000, AMOUNT = 7000, TOTAL_AMOUNT = 7000, DISPLAY_ORDER = 1 };
             Assert.Equal(0, _dao.V2SaveOrderGoods(goods));
             return order;
-        }
-
-        private static object call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        private static T field<T>(object target, string name)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(target);
-            }
-            throw new MissingFieldException(name);
         }
 
         /// <summary>Waits for the print threads and returns the text of each job file, oldest first.</summary>
@@ -118,10 +81,10 @@ namespace MELTETIX.Tests
 
             using (var detail = new FormOrderShopDetail(OrderUtils.getOrder(_dao, order.ORDER_NO)))
             {
-                call(detail, "buttonCancelOrder_Click", detail, EventArgs.Empty);
+                ShopScreen.Click(detail, "buttonCancelOrder_Click");
             }
 
-            Assert.Contains("결제 내역을 취소하시겠습니까?", _dialogs);
+            Assert.Contains("결제 내역을 취소하시겠습니까?", _screen.Dialogs);
             Assert.Empty(_dao.SelectPaymentDetailList_ExcludeCancel(order.ORDER_NO));
             Assert.True(OrderUtils.isCanceledOrder(OrderUtils.getOrder(_dao, order.ORDER_NO)));
         }
@@ -134,9 +97,9 @@ namespace MELTETIX.Tests
 
             using (var detail = new FormOrderShopDetail(OrderUtils.getOrder(_dao, order.ORDER_NO)))
             {
-                call(detail, "buttonPrintOrder_Click", detail, EventArgs.Empty);
+                ShopScreen.Click(detail, "buttonPrintOrder_Click");
                 Assert.Single(printed(1));
-                call(detail, "buttonPrintBill_Click", detail, EventArgs.Empty);
+                ShopScreen.Click(detail, "buttonPrintBill_Click");
             }
 
             string[] jobs = printed(2);
@@ -150,19 +113,20 @@ namespace MELTETIX.Tests
         [Fact]
         public void DiscountOfThreeThousandWonIsTakenAndPointsOnAlcoholAreRefused()
         {
-            // OrderUtils.getAlcoholAmount counts every goods line, so here the whole 15,000 won.
+            // All 15,000 won are alcohol here (the order screen passes OrderUtils.getAlcoholAmount: the goods and options
+            // flagged as alcohol), and points are not taken on alcohol.
             using (var discount = new FormInputDiscount(15000, 15000, 0, "W", 1000, 0))
             {
                 discount.onLoad(discount, EventArgs.Empty);
-                field<TextBox>(discount, "textBoxDiscount").Text = "3000";
-                call(discount, "buttonOk_Click", discount, EventArgs.Empty);
+                ShopScreen.Field<TextBox>(discount, "textBoxDiscount").Text = "3000";
+                ShopScreen.Click(discount, "buttonOk_Click");
                 Assert.Equal(new object[] { DialogResult.OK, "W", 3000, 0 }, new object[] { discount.DialogResult, discount.mDISCOUNT_TYPE, discount.mDiscout, discount.mUsePoint });
             }
             using (var discount = new FormInputDiscount(15000, 15000, 0, "W", 1000, 0))
             {
                 discount.onLoad(discount, EventArgs.Empty);
-                field<TextBox>(discount, "textBoxPoint").Text = "1000";
-                call(discount, "buttonOk_Click", discount, EventArgs.Empty);
+                ShopScreen.Field<TextBox>(discount, "textBoxPoint").Text = "1000";
+                ShopScreen.Click(discount, "buttonOk_Click");
                 Assert.NotEqual(DialogResult.OK, discount.DialogResult);
             }
         }
@@ -185,11 +149,11 @@ namespace MELTETIX.Tests
                 typeof(FormOrder).GetField("_cidPhoneNumber", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, first.CUSTOMER_TEL_NUM);
                 foreach (string box in new[] { "tbAddress1", "tbAddress2", "tbDispAddress1" })
                 {
-                    field<TextBox>(form, box).Text = "테헤란로 152";
+                    ShopScreen.Field<TextBox>(form, box).Text = "테헤란로 152";
                 }
                 form.SetModifyOrder(OrderUtils.getOrder(_dao, first.ORDER_NO));
-                Assert.True((bool)call(form, "SaveOrderInfoDelivery"));
-                again = _dao.SelectOrderByOrderID(field<Order>(form, "_order").ORDER_NO);
+                Assert.True((bool)ShopScreen.Call(form, "SaveOrderInfoDelivery"));
+                again = _dao.SelectOrderByOrderID(ShopScreen.Field<Order>(form, "_order").ORDER_NO);
             }
 
             Assert.NotEqual(first.ORDER_NO, again.ORDER_NO);

@@ -14,7 +14,6 @@ using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.model.openapi.acct.request;
 using MELTETIX.ModooPos.App.openapi.acct;
-using MELTETIX.ModooPos.App.prvision;
 using MELTETIX.ModooPos.App.ui;
 using Newtonsoft.Json.Linq;
 using QUADARIO.CydeNia.App.Model;
@@ -47,7 +46,7 @@ namespace MELTETIX.Tests
             _main.Invoke((Action)(() =>
             {
                 FormDashboard dashboard = new FormDashboard(_main);
-                typeof(FormDashboard).GetMethod("panelOpenCloseStatus_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dashboard, new object[] { null, EventArgs.Empty });
+                ShopScreen.Click(dashboard, "panelOpenCloseStatus_Click");
             }));
         }
 
@@ -69,22 +68,19 @@ namespace MELTETIX.Tests
             }
         }
 
-        private static object scalar(string sql)
+        /// <summary>The first column of the first row; @p0, @p1 ... take the values.</summary>
+        private static object scalar(string sql, params object[] values)
         {
             using (SQLiteConnection db = new SQLiteConnection("Data Source=" + PathUtils.getDbFile()))
+            using (SQLiteCommand command = new SQLiteCommand(sql, db))
             {
                 db.Open();
-                return new SQLiteCommand(sql, db).ExecuteScalar();
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                return command.ExecuteScalar();
             }
-        }
-
-        private static bool waitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-            {
-                Thread.Sleep(100);
-            }
-            return done();
         }
 
         /// <summary>
@@ -137,19 +133,19 @@ namespace MELTETIX.Tests
         [Fact]
         public void DashboardOpensTheChannels_AndAnOrderServerOrderIsPlacedAndUpdatedThroughFormMain()
         {
-            Assert.True(waitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
+            Assert.True(ShopScreen.WaitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
             JObject clients = admin("clients");
             Assert.Equal("main_pos main_pos", (string)clients["order"][0]["product_code"] + " " + (string)clients["rms"][0]["product_code"]);
 
             JObject placed = admin("order", new { table_id = "oc_t", items = new[] { new { goods_id = "oc_g", quantity = 2 } } });
             Assert.True((int)placed["results"][0]["ack"]["status"] == 200, placed.ToString());
             string orderNo = (string)placed["results"][0]["ack"]["orders"][0]["order_no"];
-            Assert.Equal(16000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO = '" + orderNo + "'")));
-            Assert.Equal(DateTime.Today, Convert.ToDateTime(scalar("select CREATE_DATE from V2_Order_Goods where ORDER_NO = '" + orderNo + "'")).Date);
+            Assert.Equal(16000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO = @p0", orderNo)));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(scalar("select CREATE_DATE from V2_Order_Goods where ORDER_NO = @p0", orderNo)).Date);
 
             JObject updated = admin("order", new { cmd = "update_order", order = new { order_no = orderNo, serving_status = "inComplete" } });
             Assert.Equal(200, (int)updated["results"][0]["ack"]["status"]);
-            Assert.Equal("inComplete", scalar("select SERVING_STATUS from `Order` where ORDER_NO = '" + orderNo + "'"));
+            Assert.Equal("inComplete", scalar("select SERVING_STATUS from `Order` where ORDER_NO = @p0", orderNo));
             JObject refused = admin("order", new { cmd = "update_order", order = new { order_no = orderNo, order_status = "inFoo" } });
             Assert.Equal(400, (int)refused["results"][0]["ack"]["status"]);
         }
@@ -157,14 +153,14 @@ namespace MELTETIX.Tests
         [Fact]
         public void RmsAndNorOrdersArriveThroughFormMain()
         {
-            Assert.True(waitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
+            Assert.True(ShopScreen.WaitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
             JObject rms = admin("rms-order", new { table_id = "oc_t2", items = new[] { new { goods_id = "oc_g", quantity = 1 } } });
             Assert.Equal(200, (int)rms["results"][0]["ack"]["status"]);
-            Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = '" + (string)rms["orders"][0]["order_id"] + "'")));
+            Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = @p0", (string)rms["orders"][0]["order_id"])));
 
             JObject nor = admin("nor-order", new { items = new[] { new { goods_id = "oc_g", quantity = 3 } }, order_type = "TAKEOUT", phone = "010-2222-3333" });
             Assert.Equal("placed", (string)nor["state"]);
-            Assert.Equal(24000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = '" + (string)nor["order"]["order_id"] + "'")));
+            Assert.Equal(24000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = @p0", (string)nor["order"]["order_id"])));
         }
 
         [Fact]
@@ -182,11 +178,11 @@ namespace MELTETIX.Tests
                 socket.deliveryAgencyNotificationHandlerV2 += _main.OnDeliveryAgencyNotificationV2;
                 socket.orderAppNotificationHandler += _main.OnOrderAppNotification;
                 socket.Connect("127.0.0.1", _server.NotifyPort, GlobalValue.LoginID);
-                Assert.True(waitFor(() => admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
+                Assert.True(ShopScreen.WaitFor(() => admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
 
                 JObject pushed = admin("app-order", new { timeout = 0, items = new[] { new { name = "김치찌개", quantity = 1, price = 8000 } }, phone = "010-5555-6666" });
                 string appOrderNo = (string)pushed["notification"]["data"]["customer"]["orderNumber"];
-                Assert.True(waitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = '" + appOrderNo + "'") == 1));
+                Assert.True(ShopScreen.WaitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", appOrderNo) == 1));
                 Assert.Equal("confirm", (string)admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
             }
         }
