@@ -7,11 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -45,17 +43,7 @@ namespace StandIn
         /// </summary>
         public int Start()
         {
-            TcpListener listener = new TcpListener(IPAddress.Parse(Program.Host), _port);
-            listener.Start();
-            _port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient tcp = listener.AcceptTcpClient();
-                    new Thread(() => serve(tcp)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
+            _port = Sockets.Listen(_port, serve);
             return _port;
         }
 
@@ -67,14 +55,10 @@ namespace StandIn
         private void serve(TcpClient tcp)
         {
             Client client = new Client { Tcp = tcp, Stream = tcp.GetStream(), Endpoint = tcp.Client.RemoteEndPoint.ToString() };
-            try
+            Sockets.Serve(_clients, client, tcp, () =>
             {
                 if (handshake(client.Stream))
                 {
-                    lock (_clients)
-                    {
-                        _clients.Add(client);
-                    }
                     log("connected {0}", client.Endpoint);
                     string text;
                     while ((text = readMessage(client)) != null)
@@ -82,16 +66,7 @@ namespace StandIn
                         receive(client, text);
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                log("{0}: {1}", client.Endpoint, ex.Message);
-            }
-            lock (_clients)
-            {
-                _clients.Remove(client);
-            }
-            tcp.Close();
+            }, ex => log("{0}: {1}", client.Endpoint, ex.Message));
             log("closed {0} ({1})", client.Endpoint, client.User);
         }
 

@@ -8,7 +8,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -50,16 +49,7 @@ namespace StandIn
 
         public void Start()
         {
-            TcpListener listener = new TcpListener(IPAddress.Parse(Program.Host), _port);
-            listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient tcp = listener.AcceptTcpClient();
-                    new Thread(() => serve(tcp)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
+            Sockets.Listen(_port, serve);
             // 보내기는 한 스레드에서 : 상태를 바꾸는 쪽(Program.Lock 안)은 넣기만 합니다.
             new Thread(() =>
             {
@@ -79,12 +69,8 @@ namespace StandIn
         {
             Client client = new Client { Tcp = tcp, Endpoint = tcp.Client.RemoteEndPoint.ToString() };
             client.Writer = new StreamWriter(tcp.GetStream(), new UTF8Encoding(false)) { NewLine = "\n", AutoFlush = true };
-            lock (_clients)
-            {
-                _clients.Add(client);
-            }
             log("{0} connected", client.Endpoint);
-            try
+            Sockets.Serve(_clients, client, tcp, () =>
             {
                 using (StreamReader reader = new StreamReader(tcp.GetStream(), Encoding.UTF8))
                 {
@@ -97,16 +83,7 @@ namespace StandIn
                         }
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                log("{0}: {1}", client.Endpoint, ex.Message);
-            }
-            lock (_clients)
-            {
-                _clients.Remove(client);
-            }
-            tcp.Close();
+            }, ex => log("{0}: {1}", client.Endpoint, ex.Message));
             log("{0} ({1}) closed", client.Endpoint, client.Id);
         }
 

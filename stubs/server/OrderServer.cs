@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -66,23 +65,13 @@ namespace StandIn
         /// </summary>
         public int Start()
         {
-            TcpListener listener = new TcpListener(IPAddress.Parse(Program.Host), _port);
-            listener.Start();
-            _port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(() =>
+            _port = Sockets.Listen(_port, tcp =>
             {
-                while (true)
-                {
-                    TcpClient tcp = listener.AcceptTcpClient();
-                    Client client = new Client { Tcp = tcp, Stream = tcp.GetStream(), Endpoint = tcp.Client.RemoteEndPoint.ToString() };
-                    lock (_clients)
-                    {
-                        _clients.Add(client);
-                    }
-                    log("connected {0}", client.Endpoint);
-                    new Thread(() => read(client)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
+                Client client = new Client { Tcp = tcp, Stream = tcp.GetStream(), Endpoint = tcp.Client.RemoteEndPoint.ToString() };
+                log("connected {0}", client.Endpoint);
+                Sockets.Serve(_clients, client, tcp, () => read(client), ex => log("read {0}: {1}", client.Endpoint, ex.Message));
+                log("disconnected {0} {1}/{2}", client.Endpoint, client.ProductCode, client.DeviceId);
+            });
             _heartbeat = new Timer(_ => heartbeat(), null, _heartbeatSeconds * 1000, _heartbeatSeconds * 1000);
             return _port;
         }
@@ -97,34 +86,21 @@ namespace StandIn
             byte[] buffer = new byte[8192];
             List<byte> pending = new List<byte>();
             byte[] eom = Encoding.UTF8.GetBytes(_eom);
-            try
+            int n;
+            while ((n = client.Stream.Read(buffer, 0, buffer.Length)) > 0)
             {
-                int n;
-                while ((n = client.Stream.Read(buffer, 0, buffer.Length)) > 0)
+                pending.AddRange(buffer.Take(n));
+                int index;
+                while ((index = indexOf(pending, eom)) >= 0)
                 {
-                    pending.AddRange(buffer.Take(n));
-                    int index;
-                    while ((index = indexOf(pending, eom)) >= 0)
+                    string json = Encoding.UTF8.GetString(pending.GetRange(0, index).ToArray()).Trim();
+                    pending.RemoveRange(0, index + eom.Length);
+                    if (json.Length > 0)
                     {
-                        string json = Encoding.UTF8.GetString(pending.GetRange(0, index).ToArray()).Trim();
-                        pending.RemoveRange(0, index + eom.Length);
-                        if (json.Length > 0)
-                        {
-                            receive(client, json);
-                        }
+                        receive(client, json);
                     }
                 }
             }
-            catch (Exception ex)
-            {
-                log("read {0}: {1}", client.Endpoint, ex.Message);
-            }
-            lock (_clients)
-            {
-                _clients.Remove(client);
-            }
-            client.Tcp.Close();
-            log("disconnected {0} {1}/{2}", client.Endpoint, client.ProductCode, client.DeviceId);
         }
 
         private static int indexOf(List<byte> data, byte[] marker)
