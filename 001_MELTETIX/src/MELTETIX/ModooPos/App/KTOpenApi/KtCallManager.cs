@@ -105,21 +105,7 @@ namespace MELTETIX.ModooPos.App.KTOpenApi
         /// </summary>
         public static bool isRegistedRegistry()
         {
-            try
-            {
-                using (AxKTPCBizX control = new AxKTPCBizX())
-                {
-                    ((ISupportInitialize)control).BeginInit();
-                    ((ISupportInitialize)control).EndInit();
-                    control.CreateControl();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                Log.Error(e);
-            }
-            return false;
+            return LgUManager.canCreateControl<AxKTPCBizX>();
         }
 
         /// <returns>0 : 등록됨, 음수 : 실패</returns>

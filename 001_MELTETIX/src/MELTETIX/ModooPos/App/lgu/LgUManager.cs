@@ -98,12 +98,20 @@ namespace MELTETIX.ModooPos.App.lgu
         /// </summary>
         public static bool isRegistedRegistry()
         {
+            return canCreateControl<AxLGUBaseOpenApi>();
+        }
+
+        /// <summary>
+        /// ActiveX 컨트롤 T 를 만들 수 있는지 (등록되어 있지 않으면 만들 때 예외)
+        /// </summary>
+        internal static bool canCreateControl<T>() where T : System.Windows.Forms.Control, ISupportInitialize, new()
+        {
             try
             {
-                using (AxLGUBaseOpenApi control = new AxLGUBaseOpenApi())
+                using (T control = new T())
                 {
-                    ((ISupportInitialize)control).BeginInit();
-                    ((ISupportInitialize)control).EndInit();
+                    control.BeginInit();
+                    control.EndInit();
                     control.CreateControl();
                 }
                 return true;

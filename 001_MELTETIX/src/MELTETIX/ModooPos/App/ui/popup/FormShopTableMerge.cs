@@ -27,17 +27,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
         {
             base.onLoad(sender, e);
 
-            List<Order> orders = ShopTableItem.selectShopOrders(_dao);
-            IList<TTable> tables = _dao.TTable_SelectAllData();
-            tables?.ToList().ForEach(table =>
-            {
-                Order order = orders.Find(o => string.Compare(o.CUSTOMER_TEL_NUM, table.table_id) == 0);
-                if (order != null)
-                {
-                    listBoxFrom.Items.Add(new ShopTableItem(table, order));
-                    listBoxTo.Items.Add(new ShopTableItem(table, order));
-                }
-            });
+            ShopTableItem.fillTables(_dao, listBoxFrom, listBoxTo, false);
         }
 
         private void buttonOk_Click(object sender, EventArgs e)

@@ -28,16 +28,7 @@ namespace MELTETIX.ModooPos.App.ui.popup
         {
             base.onLoad(sender, e);
 
-            List<Order> orders = ShopTableItem.selectShopOrders(_dao);
-            IList<TTable> tables = _dao.TTable_SelectAllData();
-            tables?.ToList().ForEach(table =>
-            {
-                Order order = orders.Find(o => string.Compare(o.CUSTOMER_TEL_NUM, table.table_id) == 0);
-                if (order != null)
-                    listBoxFrom.Items.Add(new ShopTableItem(table, order));
-                else
-                    listBoxTo.Items.Add(new ShopTableItem(table, null));
-            });
+            ShopTableItem.fillTables(_dao, listBoxFrom, listBoxTo, true);
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -117,6 +108,22 @@ namespace MELTETIX.ModooPos.App.ui.popup
             param.Add("STATUS2", "D");
             param.Add("SALES_DATE", GlobalValue.SalesDate);
             return dao.SelectMainShopOrderList(param)?.ToList() ?? new List<Order>();
+        }
+
+        /// <summary>
+        /// 주문 중인 테이블을 from 에, to 에는 주문 중인 테이블(합석) 또는 toEmpty 이면 빈 테이블(이동)을 넣는다.
+        /// </summary>
+        public static void fillTables(DaoBaseCRM dao, ListBox from, ListBox to, bool toEmpty)
+        {
+            List<Order> orders = selectShopOrders(dao);
+            dao.TTable_SelectAllData()?.ToList().ForEach(table =>
+            {
+                Order order = orders.Find(o => string.Compare(o.CUSTOMER_TEL_NUM, table.table_id) == 0);
+                if (order != null)
+                    from.Items.Add(new ShopTableItem(table, order));
+                if ((order == null) == toEmpty)
+                    to.Items.Add(new ShopTableItem(table, order));
+            });
         }
 
         public override string ToString()

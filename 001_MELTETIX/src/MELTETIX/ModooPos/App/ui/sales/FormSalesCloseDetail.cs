@@ -69,34 +69,11 @@ namespace MELTETIX.ModooPos.App.ui.sales
             labelSalesPeriod.Text = string.Format("영업 시간 : {0:yyyy-MM-dd HH:mm} ~ {1}", data.sales_begin_date,
                 data.sales_end_date.HasValue ? data.sales_end_date.Value.ToString("yyyy-MM-dd HH:mm") : string.Empty);
 
-            listViewSummary.BeginUpdate();
-            addSummary("총매출", data.sales_total_count, data.sales_total_amount);
-            addSummary("매출", data.sales_count, data.sales_amount);
-            addSummary("취소", data.sales_cancel_count, data.sales_cancel_amount);
-            addSummary("현금", data.sales_cash_count, data.sales_cash_amount);
-            addSummary("카드", data.sales_card_count, data.sales_card_amount);
-            addSummary("간편결제", data.sales_simple_count, data.sales_simple_amount);
-            addSummary("핀테크", data.sales_fintech_count, data.sales_fintech_amount);
-            addSummary("선결제", data.sales_prepaid_count, data.sales_prepaid_amount);
-            addSummary("미수", data.sales_unpaid_count, data.sales_unpaid_amount);
-            addSummary("할인", data.sales_discount_count, data.sales_discount_amount);
-            addSummary("포인트 적립", data.sales_point_earn_count, data.sales_point_earn_amount);
-            addSummary("포인트 사용", data.sales_point_use_count, data.sales_point_use_amount);
+            FormSalesDetail.fillSales(listViewSummary, listViewDetail, item);
+            FormSalesDetail.addSummary(listViewSummary, "포인트 적립", data.sales_point_earn_count, data.sales_point_earn_amount);
+            FormSalesDetail.addSummary(listViewSummary, "포인트 사용", data.sales_point_use_count, data.sales_point_use_amount);
             listViewSummary.Items.Add(new ListViewItem(new string[] { "시재(개점)", string.Empty, data.sales_vault_cash_open.ToString("N0") }));
             listViewSummary.Items.Add(new ListViewItem(new string[] { "시재(마감)", string.Empty, data.sales_vault_cash_close.ToString("N0") }));
-            listViewSummary.EndUpdate();
-
-            listViewDetail.BeginUpdate();
-            item.DetailData?.ForEach(o =>
-            {
-                listViewDetail.Items.Add(new ListViewItem(new string[] { SalesUtils.getOrderCategoryDisplayName(o.order_category), o.order_from, o.sales_count.ToString("N0"), o.sales_amount.ToString("N0") }));
-            });
-            listViewDetail.EndUpdate();
-        }
-
-        private void addSummary(string name, int count, int amount)
-        {
-            listViewSummary.Items.Add(new ListViewItem(new string[] { name, count.ToString("N0"), amount.ToString("N0") }));
         }
 
         private void buttonSalesClose_Click(object sender, EventArgs e)

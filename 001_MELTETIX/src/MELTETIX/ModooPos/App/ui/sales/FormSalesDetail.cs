@@ -49,30 +49,39 @@ namespace MELTETIX.ModooPos.App.ui.sales
             TSalesClose data = item.Data;
             labelSalesDate.Text = string.Format("영업일 {0} (영업 시작 {1:yyyy-MM-dd HH:mm})", StringUtils.getDisplayYYYYMMDD(GlobalValue.SalesDate), data.sales_begin_date);
 
-            listViewSummary.BeginUpdate();
-            addSummary("총매출", data.sales_total_count, data.sales_total_amount);
-            addSummary("매출", data.sales_count, data.sales_amount);
-            addSummary("취소", data.sales_cancel_count, data.sales_cancel_amount);
-            addSummary("현금", data.sales_cash_count, data.sales_cash_amount);
-            addSummary("카드", data.sales_card_count, data.sales_card_amount);
-            addSummary("간편결제", data.sales_simple_count, data.sales_simple_amount);
-            addSummary("핀테크", data.sales_fintech_count, data.sales_fintech_amount);
-            addSummary("선결제", data.sales_prepaid_count, data.sales_prepaid_amount);
-            addSummary("미수", data.sales_unpaid_count, data.sales_unpaid_amount);
-            addSummary("할인", data.sales_discount_count, data.sales_discount_amount);
-            listViewSummary.EndUpdate();
-
-            listViewDetail.BeginUpdate();
-            item.DetailData?.ForEach(o =>
-            {
-                listViewDetail.Items.Add(new ListViewItem(new string[] { SalesUtils.getOrderCategoryDisplayName(o.order_category), o.order_from, o.sales_count.ToString("N0"), o.sales_amount.ToString("N0") }));
-            });
-            listViewDetail.EndUpdate();
+            fillSales(listViewSummary, listViewDetail, item);
         }
 
-        private void addSummary(string name, int count, int amount)
+        /// <summary>
+        /// 매출 요약(총매출 ~ 할인)과 주문 구분별 매출을 목록에 채운다. 정산 상세(FormSalesCloseDetail)도 같이 쓴다.
+        /// </summary>
+        internal static void fillSales(ListView summary, ListView detail, SalesCloseItem item)
         {
-            listViewSummary.Items.Add(new ListViewItem(new string[] { name, count.ToString("N0"), amount.ToString("N0") }));
+            TSalesClose data = item.Data;
+            summary.BeginUpdate();
+            addSummary(summary, "총매출", data.sales_total_count, data.sales_total_amount);
+            addSummary(summary, "매출", data.sales_count, data.sales_amount);
+            addSummary(summary, "취소", data.sales_cancel_count, data.sales_cancel_amount);
+            addSummary(summary, "현금", data.sales_cash_count, data.sales_cash_amount);
+            addSummary(summary, "카드", data.sales_card_count, data.sales_card_amount);
+            addSummary(summary, "간편결제", data.sales_simple_count, data.sales_simple_amount);
+            addSummary(summary, "핀테크", data.sales_fintech_count, data.sales_fintech_amount);
+            addSummary(summary, "선결제", data.sales_prepaid_count, data.sales_prepaid_amount);
+            addSummary(summary, "미수", data.sales_unpaid_count, data.sales_unpaid_amount);
+            addSummary(summary, "할인", data.sales_discount_count, data.sales_discount_amount);
+            summary.EndUpdate();
+
+            detail.BeginUpdate();
+            item.DetailData?.ForEach(o =>
+            {
+                detail.Items.Add(new ListViewItem(new string[] { SalesUtils.getOrderCategoryDisplayName(o.order_category), o.order_from, o.sales_count.ToString("N0"), o.sales_amount.ToString("N0") }));
+            });
+            detail.EndUpdate();
+        }
+
+        internal static void addSummary(ListView summary, string name, int count, int amount)
+        {
+            summary.Items.Add(new ListViewItem(new string[] { name, count.ToString("N0"), amount.ToString("N0") }));
         }
 
         private void buttonOrderDetail_Click(object sender, EventArgs e)
