@@ -6,7 +6,8 @@
 # ends, also when it restarts itself (log out, restore).
 #
 #   STANDIN_ACCOUNT  account(s) the stand-in accepts, ID:PASSWORD[,ID:PASSWORD]  (default shop1:pass1)
-#   STANDIN_PORT     stand-in HTTP port (default 18080); STANDIN_ORDER_PORT order-server port (default 18081)
+#   STANDIN_PORT     stand-in HTTP port (default 18080); STANDIN_ORDER_PORT order-server port (default 9000,
+#                    the program's own order_server_port)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -15,7 +16,7 @@ APP_DIR=$ROOT/001_MELTETIX/bin/$CONFIGURATION/net48
 SERVER_EXE=$ROOT/stubs/server/bin/$CONFIGURATION/net48/StandInServer.exe
 export STANDIN_ACCOUNT=${STANDIN_ACCOUNT:-shop1:pass1}
 export STANDIN_PORT=${STANDIN_PORT:-18080}
-export STANDIN_ORDER_PORT=${STANDIN_ORDER_PORT:-18081}
+export STANDIN_ORDER_PORT=${STANDIN_ORDER_PORT:-9000}
 NOTIFY_PORT=${NOTIFY_PORT:-9090}
 
 for tool in mono dotnet; do

@@ -451,7 +451,7 @@ namespace StandIn
                 JObject request = new JObject
                 {
                     ["cmd"] = cmd,
-                    ["from_product_code"] = (string)body["from_product_code"] ?? (_name == "rms" ? "rms_server" : "order_tab"),
+                    ["from_product_code"] = (string)body["from_product_code"] ?? "order_tab",
                     ["from_device_id"] = (string)body["from_device_id"] ?? "standin-tab-01",
                     ["from_device_no"] = "01",
                     ["from_floor_id"] = (string)body["floor_id"] ?? string.Empty,

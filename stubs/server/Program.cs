@@ -79,7 +79,7 @@ namespace StandIn
     {
         public static string Host = "127.0.0.1";
         public static int HttpPort = 18080;
-        public static int OrderPort = 18081;
+        public static int OrderPort = 9000;
         public static int RmsPort = 0;
         public static int NorPort = 0;
         public static int NotifyPort = 0;
@@ -104,7 +104,7 @@ namespace StandIn
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: StandInServer.exe --port 18080 --order-port 18081 [--rms-port 18082] [--nor-port 18083] [--notify-port 9090] --account ID:PASSWORD [--account ...] [--state FILE] [--rider-step SECONDS] [--pos-dir DIR]");
+                Console.Error.WriteLine("usage: StandInServer.exe --port 18080 --order-port 9000 [--rms-port 18082] [--nor-port 18083] [--notify-port 9090] --account ID:PASSWORD [--account ...] [--state FILE] [--rider-step SECONDS] [--pos-dir DIR]");
                 return 2;
             }
             if (Accounts.Count == 0)

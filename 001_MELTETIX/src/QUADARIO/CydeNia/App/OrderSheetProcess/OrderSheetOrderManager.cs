@@ -425,11 +425,9 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess {
         private Int32 addMyBellV2Goods(String goods_name, Int32 goods_price, String goods_option_categories, out String goods_id) {
             goods_id = null;
             try {
+                // 외부 POS 에 등록한 상품도 아래에서 주문에 쓸 상품으로 저장해 그 goods_id 를 돌려줍니다.
                 if (MELTETIX.ModooPos.App.Program.gPosManager != null) {
-                    var result = MELTETIX.ModooPos.App.Program.gPosManager.registerGoods(goods_name, goods_price);
-                    if (result >= 0) {
-                        return result;
-                    }
+                    MELTETIX.ModooPos.App.Program.gPosManager.registerGoods(goods_name, goods_price);
                 }
 
                 // The shared "order_app" goods set is created on first use. A failure returns
@@ -902,8 +900,7 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess {
                         // Goods that come with options are linked to the company's option
                         // category. Goods without options get an empty link.
                         int result = addMyBellV2Goods(menu.name, menu.price, ((menu.subMenu?.Count ?? 0) > 0 ? _company.order_co_id : ""), out new_goods_id);
-                        // The new row is read back by the id created during the insert. When a POS
-                        // manager handled the registration, that id stays null.
+                        // The new row is read back by the id created during the insert.
                         goods = result < 0 ? null : getGoods(new_goods_id, _company.order_co_id);
                     }
                     if (goods == null) {

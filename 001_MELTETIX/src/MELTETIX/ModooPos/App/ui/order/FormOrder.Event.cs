@@ -699,6 +699,9 @@ namespace MELTETIX.ModooPos.App.ui.order
                     return;
                 }
 
+                // 주문 저장 때처럼 도로명/지번 주소를 함께 구합니다. (도로명으로 고른 주소는 아직 지번 주소가 비어 있어 배달료가 0원으로 조회됩니다)
+                getRoadAddr(true);
+
                 if (AddressUtils.isLotNumberAddress( _addressType ) )
                 {
                     _order.ZIPCODE = string.IsNullOrEmpty( _zipcode ) ? ( _inputFrm == null ? string.Empty : StringUtils.RemoveDash( _inputFrm.tbZipcode ) ) : _zipcode;
