@@ -699,7 +699,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                     return;
                 }
 
-                // 주문 저장 때처럼 도로명/지번 주소를 함께 구합니다. (도로명으로 고른 주소는 아직 지번 주소가 비어 있어 배달료가 0원으로 조회됩니다)
+                // 주문 저장 때처럼 도로명 주소와 지번 주소를 함께 구한 뒤 조회합니다. (도로명으로 고른 주소는 저장 전까지 지번 주소가 비어 있습니다)
                 getRoadAddr(true);
 
                 if (AddressUtils.isLotNumberAddress( _addressType ) )
