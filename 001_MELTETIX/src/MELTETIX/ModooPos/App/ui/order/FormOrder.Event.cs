@@ -699,6 +699,9 @@ namespace MELTETIX.ModooPos.App.ui.order
                     return;
                 }
 
+                // 주문 저장 때처럼 도로명 주소와 지번 주소를 함께 구한 뒤 조회합니다. (도로명으로 고른 주소는 저장 전까지 지번 주소가 비어 있습니다)
+                getRoadAddr(true);
+
                 if (AddressUtils.isLotNumberAddress( _addressType ) )
                 {
                     _order.ZIPCODE = string.IsNullOrEmpty( _zipcode ) ? ( _inputFrm == null ? string.Empty : StringUtils.RemoveDash( _inputFrm.tbZipcode ) ) : _zipcode;
