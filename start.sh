@@ -1,18 +1,21 @@
 #!/usr/bin/env bash
 # Starts the program under Mono: builds it if needed, starts the stand-in server (stubs/server) in the
 # background, points the program's provisioning (app setting ProvisionBaseUrl) at it, starts Xvfb when
-# there is no $DISPLAY, and runs MELTETIX.exe with MONO_IOMAP=all. Arguments are handed to the program
-# (e.g. --log writes the program's log under ~/ModooPos/log). Xvfb and the stand-in stay up until the program
-# ends, also when it restarts itself (log out, restore).
+# there is no $DISPLAY, and runs MELTETIX.exe with MONO_IOMAP=all and the pty shim (stubs/Vendor/pty, built here)
+# preloaded. Arguments are handed to the program (e.g. --log writes the program's log under ~/ModooPos/log). Xvfb,
+# the stand-in and the com0com stand-in's port pairs stay up until the program ends, also when it restarts itself
+# (log out, restore).
 #
 #   STANDIN_ACCOUNT  account(s) the stand-in accepts, ID:PASSWORD[,ID:PASSWORD]  (default shop1:pass1)
 #   STANDIN_PORT     stand-in HTTP port (default 18080); STANDIN_ORDER_PORT order-server port (default 18081)
+#   COM0COM_DIR, VSPC_DIR  where the com0com and FabulaTech stand-ins put their port ends (README: Devices)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
 CONFIGURATION=${CONFIGURATION:-Release}
 APP_DIR=$ROOT/001_MELTETIX/bin/$CONFIGURATION/net48
 SERVER_EXE=$ROOT/stubs/server/bin/$CONFIGURATION/net48/StandInServer.exe
+SETUPC=$APP_DIR/com0com/setupc.exe
 export STANDIN_ACCOUNT=${STANDIN_ACCOUNT:-shop1:pass1}
 export STANDIN_PORT=${STANDIN_PORT:-18080}
 export STANDIN_ORDER_PORT=${STANDIN_ORDER_PORT:-18081}
@@ -22,13 +25,26 @@ for tool in mono dotnet; do
     command -v "$tool" >/dev/null || { echo "start.sh: $tool is missing (see README: Install)" >&2; exit 1; }
 done
 
-if [ ! -f "$APP_DIR/MELTETIX.exe" ] || [ ! -f "$SERVER_EXE" ]; then
+if [ ! -f "$APP_DIR/MELTETIX.exe" ] || [ ! -f "$SERVER_EXE" ] || [ ! -f "$SETUPC" ]; then
     dotnet build "$ROOT/MELTETIX.sln" -c "$CONFIGURATION"
 fi
 
 PIDS=()
-cleanup() { for pid in "${PIDS[@]:-}"; do [ -n "$pid" ] && kill "$pid" 2>/dev/null || true; done; }
+cleanup()
+{
+    for pid in "${PIDS[@]:-}"; do [ -n "$pid" ] && kill "$pid" 2>/dev/null || true; done
+    [ -f "$SETUPC" ] && mono "$SETUPC" disable all || true
+}
 trap cleanup EXIT
+
+# the pty shim (stubs/Vendor/pty): Mono opens the ptys of the capture ports as serial ports only with it preloaded
+SHIM=$APP_DIR/ptyshim.so
+if [ ! -f "$SHIM" ] || [ "$ROOT/stubs/Vendor/pty/ptyshim.c" -nt "$SHIM" ]; then
+    gcc -shared -fPIC -o "$SHIM" "$ROOT/stubs/Vendor/pty/ptyshim.c" -ldl \
+        || { echo "start.sh: gcc could not build the pty shim (see README: Install)" >&2; exit 1; }
+fi
+# the com0com stand-in's installed port pairs come up with the program, as the driver's do at boot
+mono "$SETUPC" enable all || echo "start.sh: a com0com port pair did not come up (socat missing?)" >&2
 
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
@@ -66,8 +82,10 @@ fi
 cd "$APP_DIR"
 # The program restarts itself (Program.restartApplication after a restore, a log out ...): Application.Restart
 # starts a new "mono MELTETIX.exe" with the same arguments and environment, and the first one exits. The screen and
-# the stand-in server stay up while a copy started from here (marked by MELTETIX_START_SH) still runs.
+# the stand-in server stay up while a copy started from here (marked by MELTETIX_START_SH) still runs; the port
+# pairs' socat, started by the program, carries the mark too.
 status=0
-MELTETIX_START_SH=$$ MONO_IOMAP=all mono MELTETIX.exe "$@" || status=$?
-while grep -qsxz "MELTETIX_START_SH=$$" /proc/[0-9]*/environ; do sleep 1; done
+MELTETIX_START_SH=$$ MONO_IOMAP=all LD_PRELOAD="$SHIM${LD_PRELOAD:+:$LD_PRELOAD}" mono MELTETIX.exe "$@" || status=$?
+running() { for env in $(grep -lsxz "MELTETIX_START_SH=$$" /proc/[0-9]*/environ); do grep -qsz MELTETIX.exe "${env%/environ}/cmdline" && return 0; done; return 1; }
+while running; do sleep 1; done
 exit $status

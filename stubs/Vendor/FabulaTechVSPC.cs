@@ -3,11 +3,13 @@
 // another program writes to such a port). A virtual port here is a pty pair made by
 // socat in the folder named by the VSPC_DIR environment variable (default: <temp>/vspc):
 // "<dir>/<name>" is the end other programs open and write to, "<dir>/<name>.port" is the end this
-// program attaches to.
+// program attaches to. The ports made are kept in "<dir>/ports"; they run while the program runs and
+// come up again when the program makes its control at the next start.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace FabulaTech.VSPC
@@ -15,8 +17,58 @@ namespace FabulaTech.VSPC
     public class FTVSPCControl
     {
         static readonly object _lock = new object();
+        // The ports made (kept in "<dir>/ports", as the driver keeps them over a restart) and the socat of each that runs.
         static readonly List<string> _names = new List<string>();
         static readonly Dictionary<string, Process> _pairs = new Dictionary<string, Process>(StringComparer.OrdinalIgnoreCase);
+        static bool _loaded;
+
+        static FTVSPCControl()
+        {
+            // The ports run while the program runs; the next start of the control brings them up again.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                lock (_lock)
+                {
+                    foreach (string name in _pairs.Keys)
+                    {
+                        Stop(name);
+                    }
+                }
+            };
+        }
+
+        /// <summary>
+        /// Brings up the ports made before, as the driver does when Windows starts.
+        /// </summary>
+        public FTVSPCControl()
+        {
+            lock (_lock)
+            {
+                if (_loaded)
+                {
+                    return;
+                }
+                _loaded = true;
+                if (File.Exists(PortsFile))
+                {
+                    foreach (string name in File.ReadAllLines(PortsFile))
+                    {
+                        if (name.Length > 0 && !_names.Contains(name))
+                        {
+                            _names.Add(name);
+                            try
+                            {
+                                Start(name);
+                            }
+                            catch (IOException)
+                            {
+                                // Listed but not up, as a port whose device failed; RemovePort takes it away.
+                            }
+                        }
+                    }
+                }
+            }
+        }
 
         public string LicenseKey { get; set; }
 
@@ -32,6 +84,8 @@ namespace FabulaTech.VSPC
             }
         }
 
+        static string PortsFile => Path.Combine(Folder, "ports");
+
         /// <summary>
         /// Path of the end of a virtual port that FTVSPCPort attaches to.
         /// </summary>
@@ -41,7 +95,7 @@ namespace FabulaTech.VSPC
         }
 
         /// <summary>
-        /// Number of virtual ports made by this control.
+        /// Number of virtual ports made.
         /// </summary>
         public int EnumVirtual()
         {
@@ -67,34 +121,13 @@ namespace FabulaTech.VSPC
         {
             lock (_lock)
             {
-                if (_pairs.ContainsKey(name))
+                if (_names.Exists(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)))
                 {
                     throw new InvalidOperationException("Port already exists: " + name);
                 }
-                Directory.CreateDirectory(Folder);
-                string appEnd = Path.Combine(Folder, name);
-                string portEnd = PortEnd(name);
-                // Links left by an earlier run point at closed ptys.
-                File.Delete(appEnd);
-                File.Delete(portEnd);
-                ProcessStartInfo info = new ProcessStartInfo("socat",
-                    string.Format("pty,raw,echo=0,link=\"{0}\" pty,raw,echo=0,link=\"{1}\"", appEnd, portEnd))
-                {
-                    UseShellExecute = false,
-                    CreateNoWindow = true,
-                };
-                Process process = Process.Start(info);
-                // socat makes both links right after it starts.
-                for (int i = 0; i < 50 && !(File.Exists(appEnd) && File.Exists(portEnd)); i++)
-                {
-                    if (process.HasExited)
-                    {
-                        throw new IOException("socat failed to create port " + name);
-                    }
-                    Thread.Sleep(100);
-                }
-                _pairs[name] = process;
+                Start(name);
                 _names.Add(name);
+                File.WriteAllLines(PortsFile, _names);
             }
         }
 
@@ -102,21 +135,55 @@ namespace FabulaTech.VSPC
         {
             lock (_lock)
             {
-                Process process;
-                if (!_pairs.TryGetValue(name, out process))
+                if (_names.RemoveAll(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)) == 0)
                 {
                     throw new ArgumentException("No such port: " + name);
                 }
-                if (!process.HasExited)
-                {
-                    process.Kill();
-                    process.WaitForExit(3000);
-                }
-                File.Delete(Path.Combine(Folder, name));
-                File.Delete(PortEnd(name));
-                _pairs.Remove(name);
-                _names.RemoveAll(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+                Stop(name);
+                File.WriteAllLines(PortsFile, _names);
             }
+        }
+
+        /// <summary>
+        /// Starts the socat of a port and waits for both links.
+        /// </summary>
+        static void Start(string name)
+        {
+            Directory.CreateDirectory(Folder);
+            string appEnd = Path.Combine(Folder, name);
+            string portEnd = PortEnd(name);
+            // Links left by an earlier run point at closed ptys.
+            File.Delete(appEnd);
+            File.Delete(portEnd);
+            ProcessStartInfo info = new ProcessStartInfo("socat",
+                string.Format("pty,raw,echo=0,link=\"{0}\" pty,raw,echo=0,link=\"{1}\"", appEnd, portEnd))
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true,
+            };
+            Process process = Process.Start(info);
+            // socat makes both links right after it starts.
+            for (int i = 0; i < 50 && !(File.Exists(appEnd) && File.Exists(portEnd)); i++)
+            {
+                if (process.HasExited)
+                {
+                    throw new IOException("socat failed to create port " + name);
+                }
+                Thread.Sleep(100);
+            }
+            _pairs[name] = process;
+        }
+
+        static void Stop(string name)
+        {
+            Process process;
+            if (_pairs.TryGetValue(name, out process) && !process.HasExited)
+            {
+                process.Kill();
+                process.WaitForExit(3000);
+            }
+            File.Delete(Path.Combine(Folder, name));
+            File.Delete(PortEnd(name));
         }
     }
 
@@ -209,14 +276,40 @@ namespace FabulaTech.VSPC
             }
         }
 
+        [StructLayout(LayoutKind.Sequential)]
+        struct PollFd
+        {
+            public int fd;
+            public short events;
+            public short revents;
+        }
+
+        const short POLLIN = 1;
+
+        [DllImport("libc")]
+        static extern int poll([In, Out] PollFd[] fds, uint count, int timeout);
+
+        /// <summary>
+        /// Reads only when poll says the port has bytes, so a reader never sits inside read() after Detach: its
+        /// descriptor number goes to the next Attach, and a read left waiting there would take that port's bytes.
+        /// </summary>
         void Receive(FileStream stream)
         {
             byte[] chunk = new byte[4096];
             try
             {
-                int read;
-                while ((read = stream.Read(chunk, 0, chunk.Length)) > 0)
+                PollFd[] fds = { new PollFd { fd = (int)stream.SafeFileHandle.DangerousGetHandle(), events = POLLIN } };
+                while (_stream == stream)
                 {
+                    if (poll(fds, 1, 200) < 1)
+                    {
+                        continue;
+                    }
+                    int read = stream.Read(chunk, 0, chunk.Length);
+                    if (read < 1)
+                    {
+                        break;
+                    }
                     lock (_lock)
                     {
                         for (int i = 0; i < read; i++)
@@ -229,7 +322,7 @@ namespace FabulaTech.VSPC
             }
             catch (Exception)
             {
-                // Detach closed the stream under the reader.
+                // Detach closed the stream under the reader, or the port was removed.
             }
         }
     }

@@ -53,10 +53,11 @@ namespace QUADARIO.CydeNia.App
             try
             {
                 // Called from the job's worker thread, so the text change is marshalled back to
-                // the UI thread through Invoke.
+                // the UI thread through the label's Invoke. The job starts in Load, where Mono has not
+                // yet recorded the form's thread, so the form's Invoke would call back on the worker.
                 if (labelMessage.InvokeRequired)
                 {
-                    this.Invoke(new onUpdateMessage(updateMessage), new object[] { message });
+                    labelMessage.Invoke(new onUpdateMessage(updateMessage), new object[] { message });
                     return;
                 }
                 labelMessage.Text = message;

@@ -520,7 +520,8 @@ namespace MELTETIX.ModooPos.App.ui
         {
             try
             {
-                if (_ftvspcControl == null) return -1;
+                // 시작한 뒤에 "시리얼 포트" 방식을 FabulaTech 로 바꾼 경우 여기서 초기화한다.
+                if (_ftvspcControl == null && initializeFabulaTechPort() != 0) return -1;
 
                 if (remove)
                 {
@@ -592,6 +593,8 @@ namespace MELTETIX.ModooPos.App.ui
                 FabulaTechPortParm1? parma1 = e.param1 == null ? (FabulaTechPortParm1?)null : e.param1 as FabulaTechPortParm1?;
                 if (parma1.HasValue)
                 {
+                    // 처리함 : 결과는 반환값 (MainFormEvents 는 e.result 가 음수이면 그것을 돌려준다)
+                    e.result = 0;
                     if (FabulaTechPortParm1.Initialize == parma1.Value)
                     {
                         // 초기화

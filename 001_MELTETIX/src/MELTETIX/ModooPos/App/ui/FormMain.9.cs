@@ -733,6 +733,8 @@ namespace MELTETIX.ModooPos.App.ui {
                 OrderAppPortManageParm1? parm1 = e.param1 != null ? e.param1 as OrderAppPortManageParm1? : null;
                 OrderAppPortManageParm2? parm2 = e.param2 != null ? e.param2 as OrderAppPortManageParm2? : null;
                 if (parm1.HasValue == true && parm2.HasValue == true) {
+                    // 처리함 : 결과는 반환값 (MainFormEvents 는 e.result 가 음수이면 그것을 돌려준다)
+                    e.result = 0;
                     if ((int)OrderAppPortManageParm1.All == (int)parm1 && (int)OrderAppPortManageParm2.Initialize == (int)parm2) {
                         return initDeliveryAppOrderReceiver();
                     }

@@ -59,12 +59,12 @@ namespace MELTETIX.ModooPos.App.io.com0com
 
         /// <summary>
         /// setupc.exe 경로. 설치되어 있지 않으면 null.
+        /// Program Files 에 없으면 (Program Files 가 없는 Mono) 프로그램 폴더의 com0com 을 본다 (stubs/Vendor/com0com 대역).
         /// </summary>
         private static string getSetupcFile()
         {
-            foreach (Environment.SpecialFolder folder in new[] { Environment.SpecialFolder.ProgramFilesX86, Environment.SpecialFolder.ProgramFiles })
+            foreach (string programFiles in new[] { Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), AppDomain.CurrentDomain.BaseDirectory })
             {
-                string programFiles = Environment.GetFolderPath(folder);
                 if (string.IsNullOrEmpty(programFiles))
                 {
                     continue;
@@ -146,7 +146,8 @@ namespace MELTETIX.ModooPos.App.io.com0com
         }
 
         /// <summary>
-        /// 설치된 포트 쌍의 이름을 다시 읽는다. (setupc list 의 "CNCA번호 PortName=이름,..." 줄)
+        /// 설치된 포트 쌍의 이름을 다시 읽는다. (setupc list 의 "CNCA번호 PortName=이름,..." 줄,
+        /// COM# 으로 설치한 포트는 RealPortName 이 실제 이름)
         /// </summary>
         /// <returns>0 : 성공, -1 : 설치 안됨, -2 : 시간 초과, -3 : 포트 쌍 없음, -99 : 예외</returns>
         public int refreshTimeout(int timeoutMilliseconds)
@@ -171,8 +172,8 @@ namespace MELTETIX.ModooPos.App.io.com0com
 
         private static string findPortName(string list, string device)
         {
-            Match match = Regex.Match(list, @"^\s*" + device + @"\s+PortName=([^,\s]+)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-            return match.Success ? match.Groups[1].Value : null;
+            Match match = Regex.Match(list, @"^\s*" + device + @"\s+PortName=([^,\s]+)(?:\S*,RealPortName=([^,\s]+))?", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+            return !match.Success ? null : match.Groups[2].Success ? match.Groups[2].Value : match.Groups[1].Value;
         }
     }
 }

@@ -529,7 +529,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                         }
                     }
 
-                    Com0ComManager com0ComManager = new Com0ComManager(_com0ComDdangyo, Properties.Settings.Default.DELIVERY_APP_DDANGYO_USE_PHYSICAL_PORT, "COM_CPEATS");
+                    Com0ComManager com0ComManager = new Com0ComManager(_com0ComDdangyo, Properties.Settings.Default.DELIVERY_APP_DDANGYO_USE_PHYSICAL_PORT, "COM_DDANGYO");
                     if (_formMain != null)
                     {
                         _formMain.closeDeliveryAppOrderReceiver();
@@ -679,7 +679,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                     }
                 }
 
-                Com0ComManager com0ComManager = new Com0ComManager(_com0ComDdangyo, Properties.Settings.Default.DELIVERY_APP_DDANGYO_USE_PHYSICAL_PORT, "COM_CPEATS");
+                Com0ComManager com0ComManager = new Com0ComManager(_com0ComDdangyo, Properties.Settings.Default.DELIVERY_APP_DDANGYO_USE_PHYSICAL_PORT, "COM_DDANGYO");
                 if (_formMain != null)
                 {
                     _formMain.closeDeliveryAppOrderReceiver();

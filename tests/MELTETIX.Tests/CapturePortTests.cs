@@ -1,0 +1,55 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using MELTETIX.ModooPos.App.ui.settings;
+using Xunit;
+using UserSettings = MELTETIX.ModooPos.App.Properties.Settings;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// J18: 설정 → 주문 연동 → 배달의 민족 연결 (com0com) makes the capture port pair through com0com's setupc (its
+    /// stand-in stubs/Vendor/com0com, which the build puts beside the program), shows and saves its two ends, and what a
+    /// delivery app prints to the OUT end comes out of the IN end the program opens.
+    /// </summary>
+    public sealed class CapturePortTests : IDisposable
+    {
+        private readonly ShopScreen _screen = new ShopScreen("20261108");
+
+        public void Dispose()
+        {
+            _screen.Dispose();
+            // The pair's socat ends with the test, as start.sh ends it with the program.
+            string setupc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "com0com", "setupc.exe");
+            Process.Start(new ProcessStartInfo("mono", "\"" + setupc + "\" disable all") { UseShellExecute = false }).WaitForExit();
+            UserSettings.Default.Reset();
+        }
+
+        [Fact]
+        public void BaeminConnectMakesTheComPortPairAndSavesItsEnds()
+        {
+            // The wait dialog runs the job and closes itself.
+            _screen.Answer = box => box is QUADARIO.CydeNia.App.FormWaitJob;
+            using (FormManager manager = SettingsDataTests.OpenSettings("tabPageMgrOrderIn"))
+            {
+                ShopScreen.Click(manager, "buttonDeliveryAppBaeminPortInit_Click");
+                string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "com0com");
+                Assert.Equal(new[] { Path.Combine(dir, "COM_BAEMIN_IN"), Path.Combine(dir, "COM_BAEMIN_OUT") },
+                    new[] { UserSettings.Default.DELIVERY_APP_BAEMIN_IN, UserSettings.Default.DELIVERY_APP_BAEMIN_OUT });
+                Assert.Equal("\"배달의 민족 PC접수\" 프로그램 포트 : " + Path.Combine(dir, "COM_BAEMIN_OUT"), ShopScreen.Field<Label>(manager, "labelDeliveryAppBaeminPortInfo").Text);
+            }
+
+            using (var input = new FileStream(UserSettings.Default.DELIVERY_APP_BAEMIN_IN, FileMode.Open, FileAccess.Read))
+            using (var output = new FileStream(UserSettings.Default.DELIVERY_APP_BAEMIN_OUT, FileMode.Open, FileAccess.Write))
+            {
+                output.Write(Encoding.ASCII.GetBytes("paper"), 0, 5);
+                output.Flush();
+                byte[] received = new byte[5];
+                Assert.Equal(5, input.Read(received, 0, 5));
+                Assert.Equal("paper", Encoding.ASCII.GetString(received));
+            }
+        }
+    }
+}
