@@ -11,13 +11,14 @@ for proj in $(dotnet sln MELTETIX.sln list | tr '\\' / | grep '^tests/.*\.csproj
     dll=$(ls "$(dirname "$proj")"/bin/Release/net48/"$name".dll 2>/dev/null | head -n 1)
     [ -n "$dll" ] || { echo "no test assembly for $proj"; failed=$((failed + 1)); status=1; continue; }
     # The runner sits beside the test assembly, so the program's files copied there (SqlMap.config, sql/, db/) are its
-    # base directory; HOME is a new folder, so the program's data (My Documents) starts empty and stays out of the user's.
+    # base directory; HOME is a new folder, so the program's data (My Documents) starts empty and stays out of the user's,
+    # and so does Mono's file-backed machine registry (MONO_REGISTRY_PATH), which the KFTC registration writes.
     cp -u "$(dirname "$runner")"/xunit.* "$(dirname "$dll")"/
     # Test classes marked [Trait("process", "own")] run a window on a UI thread of their own (as Program.Main runs
     # FormMain); Mono's WinForms keeps one window list for every thread, so they run in a process of their own.
     for pass in "-notrait process=own" "-trait process=own"; do
         home=$(mktemp -d)
-        out=$(HOME="$home" MONO_IOMAP=all xvfb-run -a mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none $pass 2>&1); rc=$?
+        out=$(HOME="$home" MONO_REGISTRY_PATH="$home/registry" MONO_IOMAP=all xvfb-run -a mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none $pass 2>&1); rc=$?
         rm -rf "$home"
         echo "$out"
         line=$(echo "$out" | grep -E 'Total: [0-9]+' | tail -n 1)

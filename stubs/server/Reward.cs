@@ -687,7 +687,8 @@ namespace StandIn
         }
 
         /// <summary>
-        /// 점주 통계 : auth-api/login 은 시작할 때 받은 계정만, 그 밖의 올리기는 받은 토큰이 있어야 합니다. (retcode 1 성공, -1 인증 실패)
+        /// 점주 통계 : auth-api/login 은 시작할 때 받은 계정만 (비밀번호는 프로그램이 MyAccount.PWD 에 두는 DES 형태),
+        /// 그 밖의 올리기는 받은 토큰이 있어야 합니다. (retcode 1 성공, -1 인증 실패)
         /// </summary>
         public static Reply Stat(Call call)
         {
@@ -699,7 +700,7 @@ namespace StandIn
                 {
                     string id = (string)body["member_id"] ?? string.Empty;
                     string password;
-                    if (!Program.Accounts.TryGetValue(id, out password) || password != (string)body["member_password"])
+                    if (!Program.Accounts.TryGetValue(id, out password) || desForm(password) != (string)body["member_password"])
                     {
                         return Reply.Ok(new { retcode = -1, message = "아이디 또는 비밀번호가 올바르지 않습니다.", authorization = string.Empty });
                     }
@@ -716,6 +717,18 @@ namespace StandIn
                 Store.Data.stats.Add(new JObject { ["user_id"] = user, ["path"] = path, ["body"] = body, ["create_date"] = Program.Now() });
                 Store.Save();
                 return Reply.Ok(new { retcode = 1, message = string.Empty });
+            }
+        }
+
+        /// <summary>
+        /// 프로그램의 CryptoUtils.encrypt 와 같은 형태 : DES (키와 IV 가 같은 8 바이트), UTF-8, Base64
+        /// </summary>
+        private static string desForm(string password)
+        {
+            byte[] key = System.Text.Encoding.ASCII.GetBytes("KEY_HERE"), data = System.Text.Encoding.UTF8.GetBytes(password);
+            using (var des = new System.Security.Cryptography.DESCryptoServiceProvider { Key = key, IV = key })
+            {
+                return Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(data, 0, data.Length));
             }
         }
     }

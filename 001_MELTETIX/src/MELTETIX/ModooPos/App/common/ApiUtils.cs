@@ -115,6 +115,9 @@ namespace MELTETIX.ModooPos.App.common
                     error = getResultMessage(result.response);
                     return -2;
                 }
+                // 마지막 설정 동기화 일시 : 서버가 백업을 저장한 시각
+                Settings.Data.LastSyncDateTime = result.response.data?.update_date;
+                Settings.save(false);
                 return 0;
             }
             catch (Exception ex)

@@ -225,6 +225,8 @@ namespace MELTETIX.ModooPos.App.ui
             setUserCompanies(GlobalValue.ProfileData);
             // 근무중인 배달원 (배달원 호출, 접시 회수에 씁니다)
             GlobalValue.DeliveryMans = new db.DaoBaseCRM().getDeliveryManList("Y")?.ToList();
+            // 로그인한 계정 (점주 통계 서버 로그인, 비밀번호 확인에 씁니다)
+            new db.DaoBaseCRM().InsertData("CydeNia.SaveMyAccount", new System.Collections.Hashtable { { "ID", id }, { "PWD", CryptoUtils.encrypt(password) } });
 
             // 이전에 로그인했던 계정 (다른 계정이면 상품정보를 다시 받음)
             GlobalValue.PreviousLoginID = Settings.Data.Login.Id;

@@ -520,7 +520,7 @@ namespace QUADARIO.CydeNia.App.DataManage
 
                         MsgBox.Inform("클라우드 복구를 완료 했습니다.\n프로그램을 종료 합니다.\n모두의포스를 재 실행 시켜주세요.");
                         // Restarting is required so the app reopens the replaced database file.
-                        GlobalValue.FormMain.Close();
+                        Program.restartApplication();
                         return;
                     }
                 }

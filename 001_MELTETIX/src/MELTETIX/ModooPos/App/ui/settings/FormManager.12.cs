@@ -315,6 +315,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                     return;
                 }
 
+                labelSyncSettingDateTime.Text = Settings.Data.LastSyncDateTime;
                 ToastsManager.toastsInformation("클라우드에 설정 데이터 백업을 완료 하였습니다.", 5000);
             }
             catch (Exception ex)
