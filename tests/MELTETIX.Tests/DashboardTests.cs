@@ -27,10 +27,10 @@ namespace MELTETIX.Tests
             GlobalValue.LoginData = new LoginData { device_no = "01" };
             GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
             var dao = new DaoBaseCRM();
-            var table = new Order { ORDER_UUID = "u-dash-1", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 15000, PAYMENT = 15000 };
-            Assert.True(dao.SaveOrderInfor(ref table));
-            var togo = new Order { ORDER_UUID = "u-dash-2", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_TYPE_SUB = "T", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 8000, PAYMENT = 8000 };
-            Assert.True(dao.SaveOrderInfor(ref togo));
+            var table = new Order { ORDER_UUID = "u-dash-1", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 15000, PAYMENT = 15000, PAID = 15000 };
+            Assert.True(dao.SaveOrderInfor(ref table) && dao.UpdatePaymentInfoToOrder(table));
+            var togo = new Order { ORDER_UUID = "u-dash-2", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_TYPE_SUB = "T", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 8000, PAYMENT = 8000, PAID = 8000 };
+            Assert.True(dao.SaveOrderInfor(ref togo) && dao.UpdatePaymentInfoToOrder(togo));
 
             using (var dashboard = new FormDashboard())
             {

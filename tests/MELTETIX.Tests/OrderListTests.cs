@@ -28,7 +28,7 @@ namespace MELTETIX.Tests
         public void TheTabsCountTheDaysOrdersOfEachChannelAndListTheirOwn()
         {
             var dao = new DaoBaseCRM();
-            foreach (var (type, sub, status, tel) in new[] { ("S", "", "S", "t1"), ("S", "", "F", "t2"), ("S", "T", "S", "01011110001"), ("D", "", "S", "01022220001"), ("D", "", "S", "01022220002"), ("D", "", "C", "01022220003") })
+            foreach (var (type, sub, status, tel) in new[] { ("S", "", "S", "t1"), ("S", "", "F", "t2"), ("D", "T", "S", "01011110001"), ("D", "", "S", "01022220001"), ("D", "", "S", "01022220002"), ("D", "", "C", "01022220003") })
             {
                 var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(dao, type), SALES_DATE = Day, ORDER_TYPE = type, ORDER_TYPE_SUB = sub, ORDER_STATUS = status, PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = tel, AMOUNT = 10000, PAYMENT = 10000, ORDER_DATE = DateTime.Now };
                 Assert.True(dao.SaveOrderInfor(ref order));

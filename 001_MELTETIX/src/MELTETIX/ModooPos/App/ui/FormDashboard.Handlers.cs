@@ -129,6 +129,8 @@ namespace MELTETIX.ModooPos.App.ui
             {
                 GlobalValue.SalesClose = null;
             }
+            GlobalValue.DashboardOrder = _dao.getDashboardOrderCount(GlobalValue.SalesDate);
+            updateOrderCount();
             updateStoreStatus();
             updateSalesInformation();
             updateWaitingNumber();

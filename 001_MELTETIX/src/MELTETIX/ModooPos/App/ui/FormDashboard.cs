@@ -402,14 +402,15 @@ namespace MELTETIX.ModooPos.App.ui
 				OrderSummery summeryMix = _dao.SelectClosingSummery(GlobalValue.SalesDate, "M", "", "");
 				if(summeryMix != null)
 				{
-					summeryCash.PAYMENT += summeryMix.MPAIDCASH;
+					summeryCash.PAID += summeryMix.MPAIDCASH;
 					summeryCard.PAYMENT += summeryMix.MPAIDCARD;
 					summerySimple.PAYMENT += summeryMix.MPAIDSIMPLE;
 					summeryFintech.PAYMENT += summeryMix.MPAIDFINTECH;
 				}
 
 				labelSalesCard.Text = string.Format("{0:#,##0}", summeryCard.PAYMENT);
-                labelSalesCash.Text = string.Format("{0:#,##0}", summeryCash.PAYMENT);
+                // 현금은 받은 금액(PAID)만: 아직 결제하지 않은 현금 주문(RMS 주문 등)은 넣지 않는다.
+                labelSalesCash.Text = string.Format("{0:#,##0}", summeryCash.PAID);
                 labelSalesPrepaid.Text = string.Format("{0:#,##0}", summeryPrepaid.PAYMENT);
                 labelSalesSimple.Text = string.Format("{0:#,##0}", summerySimple.PAYMENT);
                 labelSalesFintech.Text = string.Format("{0:#,##0}", summeryFintech.PAYMENT);

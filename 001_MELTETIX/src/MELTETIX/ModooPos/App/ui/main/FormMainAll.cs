@@ -131,7 +131,9 @@ namespace MELTETIX.ModooPos.App.ui.main
             for (int i = start; i < end; i++)
             {
                 Order order = _orders[i];
-                string target = OrderUtils.isShopOrder(order) && !string.IsNullOrEmpty(order.TABLE_NAME)
+                // 매장 포장 주문의 CUSTOMER_TEL_NUM 은 만들어진 ID 이므로 매장 주문 목록처럼 "포장" 으로 보여 준다.
+                string target = OrderUtils.isShopOrder(order) && order.IsPackageOrder() ? "포장"
+                    : OrderUtils.isShopOrder(order) && !string.IsNullOrEmpty(order.TABLE_NAME)
                     ? string.Format("{0} {1}", order.FLOOR_NAME, order.TABLE_NAME).Trim()
                     : (OrderUtils.isDataProtectionOrder(order) ? "***-****-****" : StringUtils.toPhoneNumFormat(order.CUSTOMER_TEL_NUM));
 

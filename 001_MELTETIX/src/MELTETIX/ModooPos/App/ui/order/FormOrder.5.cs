@@ -496,6 +496,7 @@ namespace MELTETIX.ModooPos.App.ui.order {
             QUADARIO.CydeNia.App.V2.Model.V2OrderGoods orderGoods = order?.OrderGoodsList?.FirstOrDefault();
 
             fillOrderList(orderGoods, null, false);
+            updateOrderTotal(this._order);
         }
 
         private bool SaveOrderInfoDelivery() {

@@ -62,7 +62,12 @@ namespace MELTETIX.ModooPos.App.ui.popup.order
             {
                 int amount = goods.TOTAL_AMOUNT != 0 ? goods.TOTAL_AMOUNT : goods.PRICE * goods.QUANTITY;
                 sb.AppendLine(string.Format("{0} x {1}  {2:#,##0}", goods.NAME, goods.QUANTITY, amount));
-                if (!string.IsNullOrEmpty(goods.SUB_MENU_NOTE))
+                // 옵션(V2_Order_Goods_Option)이 있으면 옵션 줄을, 없으면 SUB_MENU_NOTE 를 보여 준다 (주문서 인쇄와 같음).
+                if (goods.HasOptionMenu)
+                {
+                    goods.options.ForEach(o => sb.AppendLine(string.Format("  + {0} x {1}  {2:#,##0}", o.NAME, o.QUANTITY, o.AMOUNT)));
+                }
+                else if (!string.IsNullOrEmpty(goods.SUB_MENU_NOTE))
                 {
                     sb.AppendLine("  " + goods.SUB_MENU_NOTE);
                 }

@@ -1,0 +1,136 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using MELTETIX.ModooPos.App.common;
+using MELTETIX.ModooPos.App.db;
+using MELTETIX.ModooPos.App.model.db;
+using MELTETIX.ModooPos.App.ui;
+using MELTETIX.ModooPos.App.ui.main;
+using MELTETIX.ModooPos.App.ui.order;
+using MELTETIX.ModooPos.App.ui.popup.order;
+using MELTETIX.ModooPos.App.ui.popup.payment;
+using QUADARIO.CydeNia.App.Model;
+using QUADARIO.CydeNia.App.V2.Model;
+using Xunit;
+
+namespace MELTETIX.Tests
+{
+    /// <summary>
+    /// Issue 27: the order detail's option lines, a takeout row of the order list, UNPAID of a paid order, the dashboard's
+    /// cash and counts around the close, and the totals of a re-order, through the forms' own handlers.
+    /// </summary>
+    public sealed class OrderListAndTotalsTests : IDisposable
+    {
+        private const string Day = "20261110";
+        private readonly ShopScreen _screen = new ShopScreen(Day);
+        private readonly DaoBaseCRM _dao = new DaoBaseCRM();
+
+        public void Dispose()
+        {
+            _screen.Dispose();
+        }
+
+        /// <summary>A cash order of the day (a shop order unless a phone number is given), paid or not, with one goods.</summary>
+        private Order save(string sub, string tel, int amount, bool paid, V2OrderGoodsOption option = null)
+        {
+            var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "S"), SALES_DATE = Day, ORDER_TYPE = tel.StartsWith("010") ? "D" : "S", ORDER_TYPE_SUB = sub,
+                ORDER_STATUS = paid ? "F" : "S", PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = tel, AMOUNT = amount, PAYMENT = amount, PAID = paid ? amount : 0, ORDER_DATE = DateTime.Now };
+            // A paid order's payment is written as the payment paths write it.
+            Assert.True(_dao.SaveOrderInfor(ref order) && (!paid || _dao.UpdatePaymentInfoToOrder(order)));
+            var goods = new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "Burger", QUANTITY = 1, PRICE = amount, AMOUNT = amount, TOTAL_AMOUNT = amount, DISPLAY_ORDER = 1 };
+            if (option != null)
+            {
+                option.ORDER_NO = order.ORDER_NO;
+                goods.options = new[] { option }.ToList();
+            }
+            Assert.Equal(0, _dao.V2SaveOrderGoods(goods));
+            return order;
+        }
+
+        [Fact]
+        public void OrderDetailShowsTheOptionLinesOfAGoods()
+        {
+            Order order = save("T", "0d6c2485e8074a54", 9000, true, new V2OrderGoodsOption { ORDER_ITEM_ID = "i1", GOODS_ID = "g1", GOODS_OPTION_ID = "o1", NAME = "Cheese", QUANTITY = 1, PRICE = 1000, AMOUNT = 1000, DISPLAY_ORDER = 1 });
+            using (var detail = new FormOrderShopDetail(order))
+            {
+                detail.Show();
+                Assert.Contains("Burger x 1  9,000\r\n  + Cheese x 1  1,000", ShopScreen.Field<TextBox>(detail, "textBoxOrder").Text.Replace(Environment.NewLine, "\r\n"));
+            }
+        }
+
+        [Fact]
+        public void ATakeoutRowShowsTakeoutNotTheIdItHolds()
+        {
+            save("T", "0d6c2485e8074a54", 9000, false);
+            GlobalValue.IsLogin = GlobalValue.IsShown = true;
+            using (var list = new FormMainOrderList(null, _dao))
+            {
+                list.Show();
+                ShopScreen.Click(list, "ChangeModeTogo_ClickDashboard");
+                ListView rows = ShopScreen.Field<ListView>(ShopScreen.Field<FormMainTogo>(list, "_formMainTogo"), "listViewOrder");
+                Assert.Equal("포장", rows.Items.Cast<ListViewItem>().Single().SubItems[3].Text);
+            }
+        }
+
+        [Fact]
+        public void AnOrderPaidInCashOnItsDetailHasNothingUnpaid()
+        {
+            Order order = save("", "t1", 6000, false);
+            bool asked = false;
+            _screen.Answer = box =>
+            {
+                if (!(box is FormPayment)) return false;
+                // 현금, after the watcher's turn, so that it answers the question 현금 asks.
+                if (!asked) box.BeginInvoke((Action)(() => ShopScreen.Click(box, "buttonCash_Click")));
+                return asked = true;
+            };
+            using (var detail = new FormOrderShopDetail(order))
+            {
+                detail.Show();
+                ShopScreen.Click(detail, "buttonPayment_Click");
+            }
+            Order paid = OrderUtils.getOrder(_dao, order.ORDER_NO);
+            Assert.Equal(new[] { 6000, 0 }, new[] { paid.PAID, paid.UNPAID });
+        }
+
+        [Fact]
+        public void DashboardCashIsThePaidCashAndItsCountsFollowTheClose()
+        {
+            Assert.True(_dao.insertSalesClose(Day, 0) >= 0);
+            save("", "t1", 23000, false);
+            save("", "t2", 15000, false);
+            save("", "t3", 8000, true);
+            using (var dashboard = new FormDashboard())
+            {
+                dashboard.Show();
+                Assert.Equal(new[] { "8,000", "3" }, new[] { "labelSalesCash", "labelOrderShopCount" }.Select(l => ShopScreen.Field<Label>(dashboard, l).Text));
+
+                // The close as its 정산 runs it (FormSalesCloseDetail), then the dashboard's 영업 종료 handler.
+                Assert.Equal(0, SalesUtils.doSalesClose(null, _dao, Day, true, "S", out string error));
+                ShopScreen.Click(dashboard, "buttonStoreClose_Click");
+                Assert.Equal(new[] { "0", "0" }, new[] { "labelSalesCash", "labelOrderShopCount" }.Select(l => ShopScreen.Field<Label>(dashboard, l).Text));
+            }
+        }
+
+        [Fact]
+        public void AReorderFromTheCustomersHistoryShowsItsTotalsAtOnce()
+        {
+            save("", "01012345678", 8000, false);
+            _screen.Answer = box =>
+            {
+                if (!(box is FormOrderHistory)) return false;
+                ShopScreen.Click(box, "buttonSelect_Click");
+                return true;
+            };
+            using (var tab = new FormOrderTabDelivery())
+            {
+                tab.SetCID("01012345678");
+                tab.Show();
+                FormOrder order = (FormOrder)tab.ActiveOrderForm;
+                Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<bool>(order, "_isShown")));
+                ShopScreen.Click(order, "buttonOrderHistory_Click");
+                Assert.Equal(new[] { "8,000", "8,000" }, new[] { "labelSummaryTotalAmount", "labelSummaryPayment" }.Select(l => ShopScreen.Field<Label>(order, l).Text));
+            }
+        }
+    }
+}
