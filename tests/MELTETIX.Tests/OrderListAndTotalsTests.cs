@@ -115,7 +115,8 @@ namespace MELTETIX.Tests
         [Fact]
         public void AReorderFromTheCustomersHistoryShowsItsTotalsAtOnce()
         {
-            save("", "01012345678", 8000, false);
+            // a paid order of his history: the re-order is a new order, with nothing received yet
+            save("", "01012345678", 8000, true);
             _screen.Answer = box =>
             {
                 if (!(box is FormOrderHistory)) return false;
@@ -129,7 +130,7 @@ namespace MELTETIX.Tests
                 FormOrder order = (FormOrder)tab.ActiveOrderForm;
                 Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<bool>(order, "_isShown")));
                 ShopScreen.Click(order, "buttonOrderHistory_Click");
-                Assert.Equal(new[] { "8,000", "8,000" }, new[] { "labelSummaryTotalAmount", "labelSummaryPayment" }.Select(l => ShopScreen.Field<Label>(order, l).Text));
+                Assert.Equal(new[] { "8,000", "0", "8,000" }, new[] { "labelSummaryTotalAmount", "labelSummaryAmountDue", "labelSummaryPayment" }.Select(l => ShopScreen.Field<Label>(order, l).Text));
             }
         }
     }

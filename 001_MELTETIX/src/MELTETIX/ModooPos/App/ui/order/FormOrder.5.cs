@@ -476,6 +476,10 @@ namespace MELTETIX.ModooPos.App.ui.order {
             }
 
             this._order = order;
+            // 새 주문으로 불러온 이력 주문은 받은 금액 없이 시작한다 (저장하면 새 주문번호의 미결제 주문)
+            if(!this._isChangeOrder) {
+                this._order.PAID = this._order.MPAIDCASH = this._order.MPAIDCARD = this._order.MPAIDPOINT = this._order.MPAIDFINTECH = this._order.MPAIDSIMPLE = 0;
+            }
             this._orderFrom = QUADARIO.CydeNia.App.Model.OrderFrom.getFrom(this._order.ORDER_FROM);
             _orderTypeSub = getORDER_TYPE_SUBToOrderType(_order.ORDER_TYPE_SUB);
 
