@@ -281,6 +281,9 @@ namespace MELTETIX.ModooPos.App
                 formLogin = new FormLogin();
                 if (formLogin.ShowDialog() == DialogResult.OK)
                 {
+                    // 로그인 창은 여기서 닫는다. 닫지 않으면 Mono 가 종료자 스레드에서 닫으면서, 로그인 오류 알림처럼 이 창이
+                    // 띄웠던 창을 떼어 내느라 이미 정리된 글꼴로 배치하다 프로그램이 죽는다.
+                    formLogin.Dispose();
 
                     // 로그인 됨. 메인 폼으로 진행!
                     GlobalValue.FormMain = new FormMain();
