@@ -36,6 +36,9 @@ namespace MELTETIX.Tests
             AppSetting.Set("ProvisionBaseUrl", null);
             GlobalValue.ProfileData = null;
             GlobalValue.IsLogin = false;
+            // the managers a sign-in makes (DoLogIn) end with the program; later tests run without them
+            Program.g_SalesDataMgr = null;
+            Program.g_AutoSalesCloseMgr = null;
         }
 
         private JObject admin(string path, object body = null)
