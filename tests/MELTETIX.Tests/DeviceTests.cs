@@ -225,6 +225,9 @@ namespace MELTETIX.Tests
         [InlineData(EPAYMENT_DEVICE_COMPANY.KIS, 1)]   // KIS-POS-AGENT
         public void APackageOrderIsPaidByCardOnTheTerminalOnlyOnThePaidPlan(EPAYMENT_DEVICE_COMPANY company, int model)
         {
+            // The program's UI thread runs with Windows Forms' context (Application.Run), so the terminal's replies are
+            // posted to the payment window's loop; xunit's own context would hand them to a pool thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = (int)company;
             Settings.Data.Payment.PAYMENT_DEVICE_NAME_SUB_INDEX = model;
             var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = "20261215", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_PACKAGE_FLAG = "P", AMOUNT = 11000, PAYMENT = 11000 };
