@@ -41,14 +41,6 @@ namespace MELTETIX.Tests
             Program.g_AutoSalesCloseMgr = null;
         }
 
-        private JObject admin(string path, object body = null)
-        {
-            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                return JObject.Parse(body == null ? web.DownloadString(_server.BaseUrl + "admin/" + path) : web.UploadString(_server.BaseUrl + "admin/" + path, JObject.FromObject(body).ToString()));
-            }
-        }
-
         /// <summary>Signed in on the sign-in screen, as a user signs in.</summary>
         private void signIn()
         {
@@ -65,13 +57,13 @@ namespace MELTETIX.Tests
         [Fact]
         public void AfterSignInOnThePaidPlanTheOwnerStatsManagerSignsInToTheStatsServer()
         {
-            admin("account", new { subs_service = "PREMIUM" });
+            _server.Admin("account", new { subs_service = "PREMIUM" });
             signIn();
             using (var main = new FormMain())
             {
                 Assert.True((bool)ShopScreen.Call(main, "DoLogIn"));
                 Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<string>(Program.g_OwnerStatsMgr, "m_ServerToken") != ""));
-                Assert.Equal(StandInServerFixture.Account, (string)admin("state")["tokens"][ShopScreen.Field<string>(Program.g_OwnerStatsMgr, "m_ServerToken")]);
+                Assert.Equal(StandInServerFixture.Account, (string)_server.Admin("state")["tokens"][ShopScreen.Field<string>(Program.g_OwnerStatsMgr, "m_ServerToken")]);
             }
         }
 
@@ -113,7 +105,7 @@ namespace MELTETIX.Tests
             {
                 Assert.Equal("", ShopScreen.Field<Label>(manager, "labelSyncSettingDateTime").Text);
                 ShopScreen.Click(manager, "buttonSettingBackup_Click");
-                string kept = (string)admin("state")["shops"][StandInServerFixture.Account]["setting_backups"][GlobalValue.ProductCode]["update_date"];
+                string kept = (string)_server.Admin("state")["shops"][StandInServerFixture.Account]["setting_backups"][GlobalValue.ProductCode]["update_date"];
                 Assert.Equal(kept, ShopScreen.Field<Label>(manager, "labelSyncSettingDateTime").Text);
             }
             Assert.Contains("클라우드에 설정 데이터 백업을 완료 하였습니다.", ShopScreen.Toasts());

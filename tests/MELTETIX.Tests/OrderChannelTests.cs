@@ -60,14 +60,6 @@ namespace MELTETIX.Tests
             MainFormEvents.NorWebSocketServerManage(NorWebSocketServerManageParm1.Close);
         }
 
-        private JObject admin(string path, object body = null)
-        {
-            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                return JObject.Parse(body == null ? web.DownloadString(_server.BaseUrl + "admin/" + path) : web.UploadString(_server.BaseUrl + "admin/" + path, JObject.FromObject(body).ToString()));
-            }
-        }
-
         /// <summary>The first column of the first row; @p0, @p1 ... take the values.</summary>
         private static object scalar(string sql, params object[] values)
         {
@@ -90,7 +82,7 @@ namespace MELTETIX.Tests
         {
             ShopScreen.FreshDb();
             Assert.Equal(0, AppSetting.Provision(_server.BaseUrl));
-            admin("account", new { subs_service = "PREMIUM", order_apps = new[] { "BAEMIN" }, use_rms_server = true, connect_nor_server = true });
+            _server.Admin("account", new { subs_service = "PREMIUM", order_apps = new[] { "BAEMIN" }, use_rms_server = true, connect_nor_server = true });
             Settings.Data.DeviceId = "oc-test";
             var login = Auth.login(new LoginRequest { id = StandInServerFixture.Account, pw = StandInServerFixture.Password, product_code = "main_pos", device_id = "oc-test" }).response;
             GlobalValue.LoginAuthorization = login.authorization;
@@ -133,32 +125,32 @@ namespace MELTETIX.Tests
         [Fact]
         public void DashboardOpensTheChannels_AndAnOrderServerOrderIsPlacedAndUpdatedThroughFormMain()
         {
-            Assert.True(ShopScreen.WaitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
-            JObject clients = admin("clients");
+            Assert.True(ShopScreen.WaitFor(() => _server.Admin("clients")["nor"].Count() == 1), _server.Admin("clients").ToString());
+            JObject clients = _server.Admin("clients");
             Assert.Equal("main_pos main_pos", (string)clients["order"][0]["product_code"] + " " + (string)clients["rms"][0]["product_code"]);
 
-            JObject placed = admin("order", new { table_id = "oc_t", items = new[] { new { goods_id = "oc_g", quantity = 2 } } });
+            JObject placed = _server.Admin("order", new { table_id = "oc_t", items = new[] { new { goods_id = "oc_g", quantity = 2 } } });
             Assert.True((int)placed["results"][0]["ack"]["status"] == 200, placed.ToString());
             string orderNo = (string)placed["results"][0]["ack"]["orders"][0]["order_no"];
             Assert.Equal(16000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO = @p0", orderNo)));
             Assert.Equal(DateTime.Today, Convert.ToDateTime(scalar("select CREATE_DATE from V2_Order_Goods where ORDER_NO = @p0", orderNo)).Date);
 
-            JObject updated = admin("order", new { cmd = "update_order", order = new { order_no = orderNo, serving_status = "inComplete" } });
+            JObject updated = _server.Admin("order", new { cmd = "update_order", order = new { order_no = orderNo, serving_status = "inComplete" } });
             Assert.Equal(200, (int)updated["results"][0]["ack"]["status"]);
             Assert.Equal("inComplete", scalar("select SERVING_STATUS from `Order` where ORDER_NO = @p0", orderNo));
-            JObject refused = admin("order", new { cmd = "update_order", order = new { order_no = orderNo, order_status = "inFoo" } });
+            JObject refused = _server.Admin("order", new { cmd = "update_order", order = new { order_no = orderNo, order_status = "inFoo" } });
             Assert.Equal(400, (int)refused["results"][0]["ack"]["status"]);
         }
 
         [Fact]
         public void RmsAndNorOrdersArriveThroughFormMain()
         {
-            Assert.True(ShopScreen.WaitFor(() => admin("clients")["nor"].Count() == 1), admin("clients").ToString());
-            JObject rms = admin("rms-order", new { table_id = "oc_t2", items = new[] { new { goods_id = "oc_g", quantity = 1 } } });
+            Assert.True(ShopScreen.WaitFor(() => _server.Admin("clients")["nor"].Count() == 1), _server.Admin("clients").ToString());
+            JObject rms = _server.Admin("rms-order", new { table_id = "oc_t2", items = new[] { new { goods_id = "oc_g", quantity = 1 } } });
             Assert.Equal(200, (int)rms["results"][0]["ack"]["status"]);
             Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = @p0", (string)rms["orders"][0]["order_id"])));
 
-            JObject nor = admin("nor-order", new { items = new[] { new { goods_id = "oc_g", quantity = 3 } }, order_type = "TAKEOUT", phone = "010-2222-3333" });
+            JObject nor = _server.Admin("nor-order", new { items = new[] { new { goods_id = "oc_g", quantity = 3 } }, order_type = "TAKEOUT", phone = "010-2222-3333" });
             Assert.Equal("placed", (string)nor["state"]);
             Assert.Equal(24000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = @p0", (string)nor["order"]["order_id"])));
         }
@@ -178,12 +170,12 @@ namespace MELTETIX.Tests
                 socket.deliveryAgencyNotificationHandlerV2 += _main.OnDeliveryAgencyNotificationV2;
                 socket.orderAppNotificationHandler += _main.OnOrderAppNotification;
                 socket.Connect("127.0.0.1", _server.NotifyPort, GlobalValue.LoginID);
-                Assert.True(ShopScreen.WaitFor(() => admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
+                Assert.True(ShopScreen.WaitFor(() => _server.Admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
 
-                JObject pushed = admin("app-order", new { timeout = 0, items = new[] { new { name = "김치찌개", quantity = 1, price = 8000 } }, phone = "010-5555-6666" });
+                JObject pushed = _server.Admin("app-order", new { timeout = 0, items = new[] { new { name = "김치찌개", quantity = 1, price = 8000 } }, phone = "010-5555-6666" });
                 string appOrderNo = (string)pushed["notification"]["data"]["customer"]["orderNumber"];
                 Assert.True(ShopScreen.WaitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", appOrderNo) == 1));
-                Assert.Equal("confirm", (string)admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
+                Assert.Equal("confirm", (string)_server.Admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
             }
         }
 
@@ -216,7 +208,7 @@ namespace MELTETIX.Tests
                 PosManager pos = new PosManager(_main);
                 Assert.Equal(0, pos.initialize());
                 Assert.True(pos.registerGoods("갈비탕", 12000) >= 0);
-                Assert.Equal("갈비탕 000001", string.Join(" ", admin("pos")["goods"].Select(o => (string)o["goodsNm"] + " " + (string)o["goodsCd"])));
+                Assert.Equal("갈비탕 000001", string.Join(" ", _server.Admin("pos")["goods"].Select(o => (string)o["goodsNm"] + " " + (string)o["goodsCd"])));
 
                 Order order = new Order { ORDER_NO = "20261215010042", ORDER_TYPE = "D", AMOUNT = 12000, PAYMENT = 12000, PAID = 12000, PAYMENT_METHOD = "S", ORDER_DATE = DateTime.Now,
                     OrderGoodsList = new[] { new V2OrderGoods { NAME = "갈비탕", RELATION_CODE = "000001", PRICE = 12000, QUANTITY = 1, AMOUNT = 12000 } }.ToList() };

@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 
 namespace MELTETIX.Tests
 {
@@ -70,6 +72,15 @@ namespace MELTETIX.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
+        }
+
+        /// <summary>The stand-in's admin route: GET without a body, else POST of the body as JSON.</summary>
+        public JObject Admin(string path, object body = null)
+        {
+            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                return JObject.Parse(body == null ? web.DownloadString(BaseUrl + "admin/" + path) : web.UploadString(BaseUrl + "admin/" + path, JObject.FromObject(body).ToString()));
+            }
         }
 
         public void Dispose()
