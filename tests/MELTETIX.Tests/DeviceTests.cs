@@ -226,8 +226,9 @@ namespace MELTETIX.Tests
         public void APackageOrderIsPaidByCardOnTheTerminalOnlyOnThePaidPlan(EPAYMENT_DEVICE_COMPANY company, int model)
         {
             // The program's UI thread runs with Windows Forms' context (Application.Run), so the terminal's replies are
-            // posted to the payment window's loop; xunit's own context would hand them to a pool thread.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // posted to the payment window's loop; xunit's own context would hand them to a pool thread, and Mono's
+            // WindowsFormsSynchronizationContext posts to the thread that first made it, which may be another test's.
+            SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = (int)company;
             Settings.Data.Payment.PAYMENT_DEVICE_NAME_SUB_INDEX = model;
             var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = "20261215", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_PACKAGE_FLAG = "P", AMOUNT = 11000, PAYMENT = 11000 };
@@ -313,6 +314,21 @@ namespace MELTETIX.Tests
     /// <summary>
     /// A socat pty pair: the program opens ProgramEnd as its serial port, Write sends to it from the other end.
     /// </summary>
+    /// <summary>Posts to the thread that made it, through a control of its own (the loop of a window on that thread runs it).</summary>
+    internal sealed class ThisThreadContext : SynchronizationContext
+    {
+        private readonly Control _control = new Control();
+
+        public ThisThreadContext()
+        {
+            _ = _control.Handle;
+        }
+
+        public override void Post(SendOrPostCallback callback, object state) => _control.BeginInvoke(callback, state);
+
+        public override void Send(SendOrPostCallback callback, object state) => _control.Invoke(callback, state);
+    }
+
     internal sealed class PtyPair : IDisposable
     {
         private readonly Process _socat;
