@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -121,7 +122,11 @@ namespace MELTETIX.Tests
                 ShopScreen.Field<ComboBox>(manager, "m_PaymentPortCbx").SelectedIndex = 0;
                 ShopScreen.Click(manager, "m_SavePaymentSettingBtn_Click");
             }
-            Assert.True(ShopScreen.WaitFor(() => CPaymentMgr.CheckRegistOCX(EPAYMENT_DEVICE_COMPANY.KFTC)));
+            // Mono keeps a registry key as it first reads it, and the stand-in makes the key's folder before its value
+            // file: the key is read once that file is whole.
+            string values = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "LocalMachine/software/classes/typelib/{8463b5fa-6105-4555-bf03-94348d68e439}/1.0/0/win32/values.xml");
+            Assert.True(ShopScreen.WaitFor(() => File.Exists(values) && File.ReadAllText(values).Contains("</values>")));
+            Assert.True(CPaymentMgr.CheckRegistOCX(EPAYMENT_DEVICE_COMPANY.KFTC));
             Assert.Equal(new[] { "결제기 설정을 저장 했습니다." }, _screen.Dialogs);
         }
     }

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using MELTETIX.ModooPos.App;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
-using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.ui;
 using QUADARIO.CydeNia.App.Model;
 using Xunit;
@@ -23,21 +21,21 @@ namespace MELTETIX.Tests
         [Fact]
         public void DashboardShowsTheDaysSalesAndOrderCountsAfterTwoPaidOrders()
         {
-            ShopScreen.FreshDb();
-            GlobalValue.LoginData = new LoginData { device_no = "01" };
-            GlobalValue.SalesClose = new TSalesClose { sales_close_date = Day, sales_close_flag = "N" };
-            var dao = new DaoBaseCRM();
-            var table = new Order { ORDER_UUID = "u-dash-1", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 15000, PAYMENT = 15000, PAID = 15000 };
-            Assert.True(dao.SaveOrderInfor(ref table) && dao.UpdatePaymentInfoToOrder(table));
-            var togo = new Order { ORDER_UUID = "u-dash-2", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_TYPE_SUB = "T", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 8000, PAYMENT = 8000, PAID = 8000 };
-            Assert.True(dao.SaveOrderInfor(ref togo) && dao.UpdatePaymentInfoToOrder(togo));
-
-            using (var dashboard = new FormDashboard())
+            using (new ShopScreen(Day))
             {
-                dashboard.Show();
-                Assert.Equal(new[] { "23,000", "0", "1", "1", "0" },
-                    new[] { text(dashboard, "labelSalesCash"), text(dashboard, "labelSalesCard"), text(dashboard, "labelOrderShopCount"), text(dashboard, "labelOrderTogoCount"), text(dashboard, "labelOrderDeliveryCount") });
-                Assert.Equal("영업 종료", ((Control)dashboard.GetType().GetField("buttonStoreClose", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dashboard)).Text);
+                var dao = new DaoBaseCRM();
+                var table = new Order { ORDER_UUID = "u-dash-1", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 15000, PAYMENT = 15000, PAID = 15000 };
+                Assert.True(dao.SaveOrderInfor(ref table) && dao.UpdatePaymentInfoToOrder(table));
+                var togo = new Order { ORDER_UUID = "u-dash-2", ORDER_NO = OrderUtils.generateOrderNo(dao, "S"), SALES_DATE = Day, ORDER_TYPE = "S", ORDER_TYPE_SUB = "T", ORDER_STATUS = "F", PAYMENT_METHOD = "S", AMOUNT = 8000, PAYMENT = 8000, PAID = 8000 };
+                Assert.True(dao.SaveOrderInfor(ref togo) && dao.UpdatePaymentInfoToOrder(togo));
+
+                using (var dashboard = new FormDashboard())
+                {
+                    dashboard.Show();
+                    Assert.Equal(new[] { "23,000", "0", "1", "1", "0" },
+                        new[] { text(dashboard, "labelSalesCash"), text(dashboard, "labelSalesCard"), text(dashboard, "labelOrderShopCount"), text(dashboard, "labelOrderTogoCount"), text(dashboard, "labelOrderDeliveryCount") });
+                    Assert.Equal("영업 종료", ((Control)dashboard.GetType().GetField("buttonStoreClose", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dashboard)).Text);
+                }
             }
         }
 

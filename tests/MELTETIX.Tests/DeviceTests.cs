@@ -231,17 +231,20 @@ namespace MELTETIX.Tests
             SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = (int)company;
             Settings.Data.Payment.PAYMENT_DEVICE_NAME_SUB_INDEX = model;
+            // The terminal's port, whatever port an earlier test saved (this machine lists /dev/ttyS0, which is port 0: none).
+            Settings.Data.Payment.PAYMENT_DEVICE_COM_PORT = "COM1";
             var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = "20261215", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_PACKAGE_FLAG = "P", AMOUNT = 11000, PAYMENT = 11000 };
             Assert.True(_dao.SaveOrderInfor(ref order));
             Assert.Equal(0, _dao.V2SaveOrderGoods(new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "족발", QUANTITY = 1, PRICE = 11000, AMOUNT = 11000, TOTAL_AMOUNT = 11000, DISPLAY_ORDER = 1 }));
             order.OrderGoodsList = _dao.V2SelectOrderGoods(order);
             var shown = new List<Form>();
-            // The payment window's 카드 is pressed once; the local payment choice is left.
+            // The payment window's 카드 is pressed once; the local payment choice, and a payment window still open after
+            // its 카드, are left.
             _screen.Answer = box =>
             {
                 if (!(box is FormPayment) && !(box is FormPaymentSelect)) return false;
                 if (!shown.Contains(box) && box is FormPayment) ShopScreen.Click(box, "buttonCard_Click");
-                else if (box is FormPaymentSelect) box.Close();
+                else box.Close();
                 shown.Add(box);
                 return true;
             };

@@ -30,8 +30,19 @@ namespace MELTETIX.Tests
         /// the window's caller.</summary>
         public Func<Form, bool> Answer;
 
+        /// <summary>A window of the test's thread that stands for FormMain as the toasts' owner.</summary>
+        [ThreadStatic] private static Form _toastsOwner;
+
         public ShopScreen(string salesDay)
         {
+            // The program's toasts from other threads go to FormMain's thread (ToastsManager's bounds form); without one,
+            // a toast was made on a pool thread, and Xlib called from two threads crashed Mono.
+            if (_toastsOwner == null)
+            {
+                _toastsOwner = new Form();
+                _ = _toastsOwner.Handle;
+            }
+            ToastsManager.setBouns(_toastsOwner);
             FreshDb();
             GlobalValue.LoginData = new LoginData { device_no = "01" };
             GlobalValue.SalesClose = new TSalesClose { sales_close_date = salesDay, sales_close_flag = "N" };
@@ -59,7 +70,12 @@ namespace MELTETIX.Tests
             string dbFile = PathUtils.getDbFile();
             Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the tests replace " + dbFile);
             Directory.CreateDirectory(PathUtils.getContentsPath());
-            File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
+            // A print thread that an earlier test began reads the DB under the print lock: the DB is not replaced under
+            // it (it read a malformed DB and waited on an error box for ever).
+            lock (Program.g_PrinterThreadlock)
+            {
+                File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
+            }
             Assert.Equal(0, new DBMigration().doMigration(out string message));
         }
 

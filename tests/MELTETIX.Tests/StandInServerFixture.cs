@@ -95,6 +95,9 @@ namespace MELTETIX.Tests
             catch (InvalidOperationException)
             {
             }
+            // Its output is read until its end before the pipes close: a pool thread still reading then read on the
+            // pipe's descriptor number after a later file took it, and that file (the template DB) came out short.
+            _process.WaitForExit();
             _process.Dispose();
         }
     }

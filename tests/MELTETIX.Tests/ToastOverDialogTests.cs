@@ -23,19 +23,20 @@ namespace MELTETIX.Tests
             {
                 main.Show();
                 ToastsManager.setBouns(main);
-                var before = Application.OpenForms.OfType<FormToasts>().ToList();
+                // Toasts of other tests' jobs are not this test's.
+                Func<bool> open = () => Application.OpenForms.OfType<FormToasts>().Any(t => ShopScreen.Field<Label>(t, "labelMessage").Text == "대화 상자 아래 알림");
                 ToastsManager.toastsInformation("대화 상자 아래 알림", 200);
                 dialogTimer.Tick += (sender, e) => { dialogTimer.Stop(); dialog.Close(); };
                 dialogTimer.Start();
                 dialog.ShowDialog(main);
 
                 DateTime until = DateTime.Now.AddSeconds(3);
-                while (DateTime.Now < until && Application.OpenForms.OfType<FormToasts>().Except(before).Any())
+                while (DateTime.Now < until && open())
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
-                Assert.Empty(Application.OpenForms.OfType<FormToasts>().Except(before));
+                Assert.False(open());
             }
         }
     }

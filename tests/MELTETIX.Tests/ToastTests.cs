@@ -18,17 +18,17 @@ namespace MELTETIX.Tests
             {
                 main.Show();
                 ToastsManager.setBouns(main);
-                // Toasts that other tests left open are not this test's.
-                var before = Application.OpenForms.OfType<FormToasts>().ToList();
+                // Toasts that other tests left open, or that their jobs still show, are not this test's.
+                Func<bool> open = () => Application.OpenForms.OfType<FormToasts>().Any(t => ShopScreen.Field<Label>(t, "labelMessage").Text == "알림 시간 확인");
                 Task shown = Task.Run(() => ToastsManager.toastsInformation("알림 시간 확인", 300));
                 DateTime until = DateTime.Now.AddSeconds(5);
-                while (DateTime.Now < until && !(shown.IsCompleted && !Application.OpenForms.OfType<FormToasts>().Except(before).Any()))
+                while (DateTime.Now < until && !(shown.IsCompleted && !open()))
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
                 Assert.True(shown.IsCompleted);
-                Assert.Empty(Application.OpenForms.OfType<FormToasts>().Except(before));
+                Assert.False(open());
             }
         }
     }
