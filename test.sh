@@ -15,12 +15,19 @@ for proj in $(dotnet sln MELTETIX.sln list | tr '\\' / | grep '^tests/.*\.csproj
     # and so does Mono's file-backed machine registry (MONO_REGISTRY_PATH), which the KFTC registration writes.
     cp -u "$(dirname "$runner")"/xunit.* "$(dirname "$dll")"/
     # Test classes marked [Trait("process", "own")] run a window on a UI thread of their own (as Program.Main runs
-    # FormMain); Mono's WinForms keeps one window list for every thread, so they run in a process of their own. A pass
-    # that hangs is stopped after 20 minutes, and counts as failed. Mono did not always end after the summary while
-    # such a window thread was busy: a minute after the summary, the pass's processes are stopped and the summary counts.
+    # FormMain); Mono's WinForms keeps one window list for every thread, so they run in a process of their own. Each
+    # pass has an Xvfb of its own, as start.sh starts it (xvfb-run -a now and then gave a display that could not be
+    # opened). A pass that hangs is stopped after 20 minutes, and counts as failed. Mono did not always end after the
+    # summary while such a window thread was busy: a minute after the summary, the pass's processes are stopped and
+    # the summary counts.
     for pass in "-notrait process=own" "-trait process=own"; do
         home=$(mktemp -d)
-        HOME="$home" MONO_REGISTRY_PATH="$home/registry" MONO_IOMAP=all setsid xvfb-run -a timeout -k 10 1200 mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none $pass > "$home/out" 2>&1 &
+        display=99
+        while [ -e "/tmp/.X$display-lock" ]; do display=$((display + 1)); done
+        Xvfb ":$display" -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+        xvfb=$!
+        for _ in $(seq 50); do [ -e "/tmp/.X11-unix/X$display" ] && break; sleep 0.1; done
+        DISPLAY=":$display" HOME="$home" MONO_REGISTRY_PATH="$home/registry" MONO_IOMAP=all setsid timeout -k 10 1200 mono "$(dirname "$dll")/xunit.console.exe" "$dll" -noappdomain -parallel none $pass > "$home/out" 2>&1 &
         pid=$!
         until ! kill -0 $pid 2>/dev/null || grep -qs 'Total: [0-9]' "$home/out"; do sleep 1; done
         for _ in $(seq 60); do kill -0 $pid 2>/dev/null || break; sleep 1; done
@@ -29,6 +36,7 @@ for proj in $(dotnet sln MELTETIX.sln list | tr '\\' / | grep '^tests/.*\.csproj
         else
             wait $pid; rc=$?
         fi
+        kill $xvfb; wait $xvfb
         out=$(cat "$home/out")
         rm -rf "$home"
         echo "$out"
