@@ -314,9 +314,6 @@ namespace MELTETIX.Tests
         }
     }
 
-    /// <summary>
-    /// A socat pty pair: the program opens ProgramEnd as its serial port, Write sends to it from the other end.
-    /// </summary>
     /// <summary>Posts to the thread that made it, through a control of its own (the loop of a window on that thread runs it).</summary>
     internal sealed class ThisThreadContext : SynchronizationContext
     {
@@ -332,6 +329,9 @@ namespace MELTETIX.Tests
         public override void Send(SendOrPostCallback callback, object state) => _control.Invoke(callback, state);
     }
 
+    /// <summary>
+    /// A socat pty pair: the program opens ProgramEnd as its serial port, Write sends to it from the other end.
+    /// </summary>
     internal sealed class PtyPair : IDisposable
     {
         private readonly Process _socat;

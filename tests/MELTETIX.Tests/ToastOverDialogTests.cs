@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.ui.common;
 using Xunit;
 
 namespace MELTETIX.Tests
@@ -23,20 +22,19 @@ namespace MELTETIX.Tests
             {
                 main.Show();
                 ToastsManager.setBouns(main);
-                // Toasts of other tests' jobs are not this test's.
-                Func<bool> open = () => Application.OpenForms.OfType<FormToasts>().Any(t => ShopScreen.Field<Label>(t, "labelMessage").Text == "대화 상자 아래 알림");
                 ToastsManager.toastsInformation("대화 상자 아래 알림", 200);
                 dialogTimer.Tick += (sender, e) => { dialogTimer.Stop(); dialog.Close(); };
                 dialogTimer.Start();
                 dialog.ShowDialog(main);
 
+                // Toasts of other tests' jobs are not this test's.
                 DateTime until = DateTime.Now.AddSeconds(3);
-                while (DateTime.Now < until && open())
+                while (DateTime.Now < until && ShopScreen.Toasts().Contains("대화 상자 아래 알림"))
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
-                Assert.False(open());
+                Assert.DoesNotContain("대화 상자 아래 알림", ShopScreen.Toasts());
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
-using MELTETIX.ModooPos.App.ui.common;
 using Xunit;
 
 namespace MELTETIX.Tests
@@ -18,17 +17,16 @@ namespace MELTETIX.Tests
             {
                 main.Show();
                 ToastsManager.setBouns(main);
-                // Toasts that other tests left open, or that their jobs still show, are not this test's.
-                Func<bool> open = () => Application.OpenForms.OfType<FormToasts>().Any(t => ShopScreen.Field<Label>(t, "labelMessage").Text == "알림 시간 확인");
                 Task shown = Task.Run(() => ToastsManager.toastsInformation("알림 시간 확인", 300));
+                // Toasts that other tests left open, or that their jobs still show, are not this test's.
                 DateTime until = DateTime.Now.AddSeconds(5);
-                while (DateTime.Now < until && !(shown.IsCompleted && !open()))
+                while (DateTime.Now < until && !(shown.IsCompleted && !ShopScreen.Toasts().Contains("알림 시간 확인")))
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
                 Assert.True(shown.IsCompleted);
-                Assert.False(open());
+                Assert.DoesNotContain("알림 시간 확인", ShopScreen.Toasts());
             }
         }
     }
