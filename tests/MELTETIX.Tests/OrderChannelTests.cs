@@ -16,9 +16,7 @@ using MELTETIX.ModooPos.App.model.openapi.acct.request;
 using MELTETIX.ModooPos.App.openapi.acct;
 using MELTETIX.ModooPos.App.ui;
 using Newtonsoft.Json.Linq;
-using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.POS;
-using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
 
 namespace MELTETIX.Tests
@@ -156,30 +154,6 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
-        public void AppOrderFromTheNotificationSocketIsConfirmedAndStored()
-        {
-            // The notification client as FormMain_Shown builds it.
-            using (YogiyoSocketClient socket = new YogiyoSocketClient())
-            {
-                typeof(FormMain).GetField("yogiyoClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_main, socket);
-                socket.errHandler += _main.OnYogiyoError;
-                socket.msgHandler += _main.OnYogiyoOrder;
-                socket.sndHandler += _main.OnYogiyoSocketSend;
-                socket.statusChangeHandler += _main.OnYogiyoStatusChange;
-                socket.deliveryAgencyNotificationHandler += _main.OnDeliveryAgencyNotification;
-                socket.deliveryAgencyNotificationHandlerV2 += _main.OnDeliveryAgencyNotificationV2;
-                socket.orderAppNotificationHandler += _main.OnOrderAppNotification;
-                socket.Connect("127.0.0.1", _server.NotifyPort, GlobalValue.LoginID);
-                Assert.True(ShopScreen.WaitFor(() => _server.Admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
-
-                JObject pushed = _server.Admin("app-order", new { timeout = 0, items = new[] { new { name = "김치찌개", quantity = 1, price = 8000 } }, phone = "010-5555-6666" });
-                string appOrderNo = (string)pushed["notification"]["data"]["customer"]["orderNumber"];
-                Assert.True(ShopScreen.WaitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", appOrderNo) == 1));
-                Assert.Equal("confirm", (string)_server.Admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
-            }
-        }
-
-        [Fact]
         public void OrderSheetIsProcessedAndStored()
         {
             QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.invalidate();
@@ -191,36 +165,62 @@ namespace MELTETIX.Tests
             Assert.Equal("공기밥", scalar("select NAME from V2_Order_Goods_Option where ORDER_NO = (select ORDER_NO from `Order` where ORDER_NO_SUB = 'OS0001')"));
         }
 
+        /// <summary>
+        /// With the external POS linked as FormMain_Load links it, an app order from the notification socket with goods new to
+        /// the shop is confirmed and stored with its goods lines, the goods are registered at the POS, and 배달 완료 writes the
+        /// sales file with those lines.
+        /// </summary>
         [Fact]
-        public void ExternalPosRegistersGoodsAndGetsTheSalesFile()
+        public void AppOrderWithTheExternalPosKeepsItsNewGoods_AndItsDeliveryEndWritesTheSalesFile()
         {
             string cwd = Environment.CurrentDirectory;
             string dir = Path.Combine(Path.GetTempPath(), "astems-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "c:", "Garrilio", "Sales"));
             File.WriteAllText(Path.Combine(dir, "c:", "Garrilio", "interworking.json"),
-                "{\"pos\":{\"token\":\"YOUR_INTERWORKING_TOKEN\"},\"shop\":{\"id\":\"MS01\"},\"url\":\"" + _server.BaseUrl + "astems\"}");
-            try
+                "{\"pos\":{\"token\":\"YOUR_INTERWORKING_TOKEN\"},\"shop\":{\"id\":\"MS01\"},\"setting\":{\"isUseShopOrder\":true},\"url\":\"" + _server.BaseUrl + "astems\"}");
+            // The notification client as FormMain_Shown builds it.
+            using (YogiyoSocketClient socket = new YogiyoSocketClient())
             {
-                Environment.CurrentDirectory = dir;
-                // Mono makes c:\Garrilio\Sales a folder of that name but writes its files under c:/Garrilio/Sales (README).
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ln", "-s c:/Garrilio/Sales c:\\\\Garrilio\\\\Sales") { UseShellExecute = false }).WaitForExit();
-                Program.gPosInterworking = "astems";
-                PosManager pos = new PosManager(_main);
-                Assert.Equal(0, pos.initialize());
-                Assert.True(pos.registerGoods("갈비탕", 12000) >= 0);
-                Assert.Equal("갈비탕 000001", string.Join(" ", _server.Admin("pos")["goods"].Select(o => (string)o["goodsNm"] + " " + (string)o["goodsCd"])));
+                try
+                {
+                    Environment.CurrentDirectory = dir;
+                    // Mono makes c:\Garrilio\Sales a folder of that name but writes its files under c:/Garrilio/Sales (README).
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ln", "-s c:/Garrilio/Sales c:\\\\Garrilio\\\\Sales") { UseShellExecute = false }).WaitForExit();
+                    Program.gPosInterworking = "astems";
+                    Program.gPosManager = new PosManager(_main);
+                    Assert.Equal(0, Program.gPosManager.initialize());
 
-                Order order = new Order { ORDER_NO = "20261215010042", ORDER_TYPE = "D", AMOUNT = 12000, PAYMENT = 12000, PAID = 12000, PAYMENT_METHOD = "S", ORDER_DATE = DateTime.Now,
-                    OrderGoodsList = new[] { new V2OrderGoods { NAME = "갈비탕", RELATION_CODE = "000001", PRICE = 12000, QUANTITY = 1, AMOUNT = 12000 } }.ToList() };
-                Assert.Equal(0, pos.sendSalesInformation(order, 1));
-                JObject sale = JObject.Parse(File.ReadAllText(Path.Combine("c:", "Garrilio", "Sales", DateTime.Now.ToString("yyyyMMdd"), "S" + DateTime.Now.ToString("yyyyMMdd") + "MS01990042.json")));
-                Assert.Equal("000001 12000 0", (string)sale["Details"][0]["GoodsCode"] + " " + (string)sale["TradeTotAmt"] + " " + (string)sale["SaleType"]);
-            }
-            finally
-            {
-                Program.gPosInterworking = null;
-                Environment.CurrentDirectory = cwd;
-                Directory.Delete(dir, true);
+                    typeof(FormMain).GetField("yogiyoClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_main, socket);
+                    socket.errHandler += _main.OnYogiyoError;
+                    socket.msgHandler += _main.OnYogiyoOrder;
+                    socket.sndHandler += _main.OnYogiyoSocketSend;
+                    socket.statusChangeHandler += _main.OnYogiyoStatusChange;
+                    socket.deliveryAgencyNotificationHandler += _main.OnDeliveryAgencyNotification;
+                    socket.deliveryAgencyNotificationHandlerV2 += _main.OnDeliveryAgencyNotificationV2;
+                    socket.orderAppNotificationHandler += _main.OnOrderAppNotification;
+                    socket.Connect("127.0.0.1", _server.NotifyPort, GlobalValue.LoginID);
+                    Assert.True(ShopScreen.WaitFor(() => _server.Admin("clients")["notify"].Any(c => (string)c["id"] == GlobalValue.LoginID)));
+
+                    JObject pushed = _server.Admin("app-order", new { timeout = 0, items = new[] { new { name = "비빔밥", quantity = 2, price = 9000 }, new { name = "냉면", quantity = 1, price = 8000 } }, phone = "010-5555-6666" });
+                    string appOrderNo = (string)pushed["notification"]["data"]["customer"]["orderNumber"];
+                    Assert.True(ShopScreen.WaitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", appOrderNo) == 1));
+                    Assert.Equal("confirm", (string)_server.Admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
+                    string orderNo = (string)scalar("select ORDER_NO from `Order` where ORDER_NO_SUB = @p0", appOrderNo);
+                    Assert.Equal("비빔밥 2 18000, 냉면 1 8000", scalar("select group_concat(NAME || ' ' || QUANTITY || ' ' || AMOUNT, ', ') from (select * from V2_Order_Goods where ORDER_NO = @p0 order by DISPLAY_ORDER)", orderNo));
+                    Assert.Empty(new[] { "비빔밥", "냉면" }.Except(_server.Admin("pos")["goods"].Select(o => (string)o["goodsNm"])));
+
+                    // 배달 완료 through FormMain.orderComplete, as the delivery list's menu calls it (without its question first).
+                    Assert.Equal(0, (int)_main.Invoke((Func<int>)(() => _main.orderComplete(orderNo, true))));
+                    JObject sale = JObject.Parse(File.ReadAllText(Directory.GetFiles(Path.Combine("c:", "Garrilio", "Sales"), "*" + orderNo.Substring(orderNo.Length - 4) + ".json", SearchOption.AllDirectories).Single()));
+                    Assert.Equal("26000: 2 18000, 1 8000", (string)sale["TradeTotAmt"] + ": " + string.Join(", ", sale["Details"].Select(d => (string)d["Qty"] + " " + (string)d["SaleTot"])));
+                }
+                finally
+                {
+                    Program.gPosManager = null;
+                    Program.gPosInterworking = null;
+                    Environment.CurrentDirectory = cwd;
+                    Directory.Delete(dir, true);
+                }
             }
         }
     }

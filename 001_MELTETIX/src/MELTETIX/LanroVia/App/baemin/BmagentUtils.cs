@@ -551,15 +551,10 @@ namespace MELTETIX.ModooPos.App.baemin
         {
             try
             {
-                // When a POS manager is present, it is tried first. Any result of 0 or more is
-                // returned as-is and the local database is not touched.
+                // When a POS manager is present, the goods is registered at the POS too.
                 if (Program.gPosManager != null)
                 {
-                    int ret = Program.gPosManager.registerGoods(goods_name, goods_price, null);
-                    if (ret >= 0)
-                    {
-                        return ret;
-                    }
+                    Program.gPosManager.registerGoods(goods_name, goods_price, null);
                 }
 
                 // insertGoodsSet

@@ -149,15 +149,10 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
         {
             try
             {
-                // The POS manager gets the first chance to register the item. Any non-negative
-                // result is returned as is, and nothing is written locally.
+                // With a POS manager the item is registered at the POS too, and stored below.
                 if (Program.gPosManager != null)
                 {
-                    var ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
-                    if (ret >= 0)
-                    {
-                        return ret;
-                    }
+                    Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                 }
                 var GOODS_CODE = nextMyBellGoodsCode();
                 var ORDER_IDX = nextMyBellGoodsOrderIdx();
@@ -223,11 +218,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
             {
                 if (Program.gPosManager != null)
                 {
-                    var ret = Program.gPosManager.registerGoods(goods_name, goods_price, null);
-                    if (ret >= 0)
-                    {
-                        return ret;
-                    }
+                    Program.gPosManager.registerGoods(goods_name, goods_price, null);
                 }
 
                 {

@@ -146,8 +146,8 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
 
         /// <summary>
         /// Returns 0 or more on success and a negative code on failure: -1 means no new code, -10
-        /// means the insert failed, -99 means an exception. When the POS manager registers the
-        /// goods, its own non-negative result is returned and no local insert happens.
+        /// means the insert failed, -99 means an exception. The POS manager, when present, registers
+        /// the goods at the POS too.
         /// </summary>
         int addMyBellGoods(string GOODS_NAME, int GOODS_AMOUNT)
         {
@@ -155,11 +155,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
             {
                 if (Program.gPosManager != null)
                 {
-                    int result_pos = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
-                    if (result_pos >= 0)
-                    {
-                        return result_pos;
-                    }
+                    Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                 }                
                 // The order index is fetched before the code is checked, so it is read even when
                 // no code is produced.
@@ -230,8 +226,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
         /// <summary>
         /// Returns the insert result, or a negative code: -1000 + n when creating the goods set
         /// failed with n, -2000 + n when creating the category failed (n = -1 gives -1001 or
-        /// -2001), and -99 on an exception. goods_id is set only when the local insert succeeds;
-        /// when the POS manager handles the goods it stays null.
+        /// -2001), and -99 on an exception. goods_id is set only when the local insert succeeds.
         /// </summary>
         int addMyBellV2Goods(string goods_name, int goods_price, string goods_option_categories, out string goods_id)        
         {
@@ -240,11 +235,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
             {
                 if (Program.gPosManager != null)
                 {
-                    int result_pos = Program.gPosManager.registerGoods(goods_name, goods_price, null);
-                    if (result_pos >= 0)
-                    {
-                        return result_pos;
-                    }
+                    Program.gPosManager.registerGoods(goods_name, goods_price, null);
                 }
 
                 // The shared "order_app" goods set and this platform's category are created on
@@ -704,8 +695,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
                     {
                         string goods_id_new = null;
                         int rs = addMyBellV2Goods(_menu.name, _menu.price, (_menu.subMenu?.Count ?? 0) > 0 ? GOODS_OPTION_CATEGORY_ID : "", out goods_id_new);
-                        // A new goods_id is only set when the local insert ran. If the POS manager
-                        // registered the goods instead, the lookup gets a null id.
+                        // A new goods_id is only set when the local insert ran.
                         goods = rs < 0 ? null : getGoods(goods_id_new, GOODS_CATEGORY_ID);
                     }
 

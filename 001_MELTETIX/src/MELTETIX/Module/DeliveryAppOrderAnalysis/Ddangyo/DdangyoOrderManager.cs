@@ -162,11 +162,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo
             {
                 if (Program.gPosManager != null)
                 {
-                    int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
-                    if (ret >= 0)
-                    {
-                        return ret;
-                    }
+                    Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                 }
 
                 string GOODS_CODE = nextMyBellGoodsCode();
@@ -238,11 +234,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo
             {
                 if (Program.gPosManager != null)
                 {
-                    int ret = Program.gPosManager.registerGoods(goods_name, goods_price, null);
-                    if (ret >= 0)
-                    {
-                        return ret;
-                    }
+                    Program.gPosManager.registerGoods(goods_name, goods_price, null);
                 }
 
                 // The set must exist before the category that references it, so this step comes
@@ -609,8 +601,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo
                         if (ok >= 0)
                         {
                             // The good is read back by name and price because the insert result
-                            // carries no code. If the POS manager registered it somewhere else,
-                            // this can still come back null and end the order.
+                            // carries no code.
                             goods = findMyBellGoods(menu.name, menu.price);
                         }
                     }

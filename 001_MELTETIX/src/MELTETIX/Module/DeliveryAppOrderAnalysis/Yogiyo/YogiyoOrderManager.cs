@@ -152,15 +152,11 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
         {
             try
             {
-                // When a POS manager is running it registers the goods itself; a negative result
-                // falls through to the local insert below.
+                // When a POS manager is running it registers the goods at the POS too, before the
+                // local insert below.
                 if (Program.gPosManager != null)
                 {
-                    int result = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
-                    if (result >= 0)
-                    {
-                        return result;
-                    }
+                    Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                 }
 
                 string GOODS_CODE = this.nextMyBellGoodsCode();
@@ -232,15 +228,9 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
 
             try
             {
-                // This early return leaves goods_id null, so the caller's getGoods lookup runs
-                // with a null id.
                 if (Program.gPosManager != null)
                 {
-                    int result = Program.gPosManager.registerGoods(goods_name, goods_price, null);
-                    if (result >= 0)
-                    {
-                        return result;
-                    }
+                    Program.gPosManager.registerGoods(goods_name, goods_price, null);
                 }
 
                 // The "order_app" goods set and the yogiyo category are created on first use, so

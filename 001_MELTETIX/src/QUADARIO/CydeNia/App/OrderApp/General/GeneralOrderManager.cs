@@ -174,21 +174,16 @@ namespace QUADARIO.CydeNia.App.OrderApp.General
 
         /// <summary>
         /// Returns 0 or higher on success, -1 when no new code could be made, -10 when the insert
-        /// fails and -99 on an exception. The external POS result is returned only when it is 0 or
-        /// higher. A negative result falls through to local registration.
+        /// fails and -99 on an exception. With an external POS the goods is registered there too.
         /// </summary>
         private int addMyBellGoods(string GOODS_NAME, int GOODS_AMOUNT)
         {
             try
             {
-                // 외부연동이라면, 전용 함수에 따른다.
+                // 외부연동이라면, 외부 POS 에도 상품을 등록한다.
                 if (MELTETIX.ModooPos.App.Program.gPosManager != null)
                 {
-                    int iRes = MELTETIX.ModooPos.App.Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
-                    if (iRes >= 0)
-                    {
-                        return iRes;
-                    }
+                    MELTETIX.ModooPos.App.Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                 }
 
                 string GOODS_CODE = nextMyBellGoodsCode();
@@ -256,21 +251,16 @@ namespace QUADARIO.CydeNia.App.OrderApp.General
         /// Negative results show which step failed. A set failure returns -1000 plus its code, and
         /// a category failure returns -2000 plus its code. An exception returns -99. Otherwise the
         /// goods insert result is returned. goods_id is set only when the insert itself succeeds.
-        /// It stays null when the external POS path handled the item.
         /// </summary>
         private int addMyBellV2Goods(string goods_name, int goods_price, string goods_option_categories, out string goods_id)
         {
             goods_id = null;
             try
             {
-                // 외부연동이라면, 전용 함수에 따른다.
+                // 외부연동이라면, 외부 POS 에도 상품을 등록한다.
                 if (MELTETIX.ModooPos.App.Program.gPosManager != null)
                 {
-                    int iRes = MELTETIX.ModooPos.App.Program.gPosManager.registerGoods(goods_name, goods_price, null);
-                    if (iRes >= 0)
-                    {
-                        return iRes;
-                    }
+                    MELTETIX.ModooPos.App.Program.gPosManager.registerGoods(goods_name, goods_price, null);
                 }
 
                 // The shared "order_app" goods set and this manager's category must exist before a
