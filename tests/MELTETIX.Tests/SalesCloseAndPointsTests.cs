@@ -14,6 +14,7 @@ using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.prvision;
 using MELTETIX.ModooPos.App.SalesData;
+using MELTETIX.ModooPos.App.ui.sales;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup.order;
@@ -82,6 +83,15 @@ namespace MELTETIX.Tests
             Assert.Equal(0, SalesUtils.doSalesClose(null, _dao, day, true, "S", out string error));
             TSalesClose close = _dao.getSalesCloseBySalesCloseDate(day);
             Assert.Equal(new[] { 50000, 73000 }, new[] { close.sales_vault_cash_open, close.sales_vault_cash_close });
+
+            // The closed day's detail (매출 정산 내역 → the day) shows the time it was closed, as its report does.
+            close.sales_end_date = new DateTime(2026, 12, 1, 12, 24, 58);
+            Assert.True(_dao.updateSalesClose(close));
+            using (var detail = new FormSalesCloseDetail(day, false, false))
+            {
+                detail.onLoad(detail, EventArgs.Empty);
+                Assert.EndsWith("~ 2026-12-01 12:24", ShopScreen.Field<Label>(detail, "labelSalesPeriod").Text);
+            }
         }
 
         [Fact]

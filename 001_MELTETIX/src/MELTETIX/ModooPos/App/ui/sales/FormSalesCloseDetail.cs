@@ -66,8 +66,10 @@ namespace MELTETIX.ModooPos.App.ui.sales
             }
 
             TSalesClose data = item.Data;
-            labelSalesPeriod.Text = string.Format("영업 시간 : {0:yyyy-MM-dd HH:mm} ~ {1}", data.sales_begin_date,
-                data.sales_end_date.HasValue ? data.sales_end_date.Value.ToString("yyyy-MM-dd HH:mm") : string.Empty);
+            // 정산된 영업일은 저장된 정산의 영업 시간을 보인다 (정산서 인쇄와 같이).
+            TSalesClose closed = _dao.getSalesClosedItemBySalesCloseDate(_salesCloseDate)?.Data ?? data;
+            labelSalesPeriod.Text = string.Format("영업 시간 : {0:yyyy-MM-dd HH:mm} ~ {1}", closed.sales_begin_date,
+                closed.sales_end_date.HasValue ? closed.sales_end_date.Value.ToString("yyyy-MM-dd HH:mm") : string.Empty);
 
             FormSalesDetail.fillSales(listViewSummary, listViewDetail, item);
             FormSalesDetail.addSummary(listViewSummary, "포인트 적립", data.sales_point_earn_count, data.sales_point_earn_amount);
