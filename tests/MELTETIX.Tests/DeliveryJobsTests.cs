@@ -103,7 +103,8 @@ namespace MELTETIX.Tests
             }
 
             List<Order> orders = _dao.SelectMainShopOrderList(new Hashtable { { "SALES_DATE", Day }, { "STATUS1", "S" } }).Where(o => o.ORDER_UUID == "u-m1" || o.ORDER_UUID == "u-m2").ToList();
-            Assert.Equal("m3", orders.Single(o => o.ORDER_UUID == "u-m1").CUSTOMER_TEL_NUM);
+            Order moved = orders.Single(o => o.ORDER_UUID == "u-m1");
+            Assert.Equal("m3 2층 m3", moved.CUSTOMER_TEL_NUM + " " + moved.CUSTOMER_ADDRESS_1 + " " + moved.CUSTOMER_ADDRESS_2);
             Assert.All(orders, o => Assert.Equal(new[] { "m2", "m3" }, OrderUtils.parseTableActions(o.TABLE_ACTIONS).merge_tables.OrderBy(t => t)));
         }
     }

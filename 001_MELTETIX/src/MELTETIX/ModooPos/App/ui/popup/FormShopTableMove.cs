@@ -44,7 +44,9 @@ namespace MELTETIX.ModooPos.App.ui.popup
             var param = new Hashtable()
             {
                 { "ORDER_NO", from.Order.ORDER_NO },
-                { "CUSTOMER_TEL_NUM", to.Table.table_id }
+                { "CUSTOMER_TEL_NUM", to.Table.table_id },
+                { "CUSTOMER_ADDRESS_1", QUADARIO.CydeNia.App.PackageOrder.CPackageOrderMgr.GetFloorName(to.Table, _dao) },
+                { "CUSTOMER_ADDRESS_2", to.Table.table_name }
             };
             if (_dao.UpdateData("Order.UpdateOrderItem", param) == false)
             {
