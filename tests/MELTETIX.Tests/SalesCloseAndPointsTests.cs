@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -14,6 +15,7 @@ using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.prvision;
 using MELTETIX.ModooPos.App.SalesData;
+using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.sales;
 using MELTETIX.ModooPos.App.events;
 using MELTETIX.ModooPos.App.ui.order;
@@ -106,6 +108,40 @@ namespace MELTETIX.Tests
                 ShopScreen.Call(form, "fillOrderList");
                 var list = ShopScreen.Field<ListView>(form, "listViewOrder");
                 Assert.Contains("비빔밥", list.Items.Cast<ListViewItem>().Single().SubItems[4].Text);
+            }
+
+            // 매출내역 → 매출 현황, then 월별 정산 내역, in the main window: each list's header row shows its column names
+            // (the first column's name is read on the screen: dark text on the header, not the list's white). The main
+            // window is shown as it is once signed in: its Shown (the sign-in and the managers it starts) is left out.
+            using (var main = new FormMain())
+            {
+                GlobalValue.FormMain = main;
+                main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FormMain_Shown");
+                main.Show();
+                try
+                {
+                    Func<ListView, bool> headerShown = list => ShopScreen.WaitFor(() =>
+                    {
+                        Rectangle r = list.RectangleToScreen(new Rectangle(4, 4, list.Columns[0].Width - 8, list.Font.Height - 4));
+                        using (var shot = new Bitmap(r.Width, r.Height))
+                        {
+                            using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+                            return Enumerable.Range(0, r.Width * r.Height).Count(i => shot.GetPixel(i % r.Width, i / r.Width).GetBrightness() < 0.4f) > 20;
+                        }
+                    });
+                    ShopScreen.Click(ShopScreen.Field<Form>(main, "_subMain"), "btnDeliveryManStat_Click");
+                    var sales = main.GetChildPanelForm().Controls.OfType<FormSalesDetail>().Single();
+                    Assert.True(headerShown(ShopScreen.Field<ListView>(sales, "listViewSummary")) && headerShown(ShopScreen.Field<ListView>(sales, "listViewDetail")));
+                    ShopScreen.Click(sales, "buttonSalesCloseMonth_Click");
+                    var month = main.GetChildPanelForm().Controls.OfType<FormSalesCloseMonth>().Single();
+                    Assert.True(headerShown(ShopScreen.Field<ListView>(month, "listViewSalesClose")));
+                }
+                finally
+                {
+                    // The main window's Load took the program's events; they end with it.
+                    MainFormEvents.OnMainFormEvents -= main.onMainFormEvent;
+                    GlobalValue.FormMain = null;
+                }
             }
         }
 

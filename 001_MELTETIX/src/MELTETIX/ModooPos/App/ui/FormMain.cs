@@ -473,17 +473,18 @@ namespace MELTETIX.ModooPos.App.ui
             this.panelChildFrm.Controls.Clear();
             this.panelChildFrm.Controls.AddRange(crl);
 
-            // The panel stays hidden while the form is shown and positioned, so it first appears
-            // at its final place.
+            // The panel stays hidden while the form is positioned, so it first appears at its
+            // final place; the form is shown once the panel is (a list laid out in a hidden panel
+            // under Mono keeps its item area over its header row).
             this.panelChildFrm.Visible = false;
 
             mpActiveChildFrm = frm;
-            frm.Show();
             this.FrameReposition();
 
             this.moveActiveChildFrm();
 
             this.panelChildFrm.Visible = true;
+            frm.Show();
 
             refreshLogoButton();
         }
