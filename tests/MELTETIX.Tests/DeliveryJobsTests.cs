@@ -11,6 +11,8 @@ using MELTETIX.ModooPos.App.model.openapi.acct.request;
 using MELTETIX.ModooPos.App.openapi.acct;
 using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.popup;
+using QUADARIO.CydeNia.App;
+using QUADARIO.CydeNia.App.GUIControl;
 using QUADARIO.CydeNia.App.Model;
 using Xunit;
 
@@ -50,26 +52,51 @@ namespace MELTETIX.Tests
         [Fact]
         public void WorkingDeliveryMenAreLoadedAtSignIn_AndARecoveredPlateKeepsItsCollector()
         {
-            string no = _dao.SelectData("Manager.SelectMaxEmployeeNo", null)[0]["SEQ"].ToString();
-            Assert.True(_dao.InsertDeliveryMan(new DeliveryMan { EMPLOYEE_NO = no, EMPLOYEE_NAME = "회수기사", EMPLOYEE_WORK = "Y", EMPLOYEE_TYPE = "E" }));
-            GlobalValue.DeliveryMans = null;
-            using (FormLogin login = new FormLogin())
+            using (var screen = new ShopScreen(Day))
             {
-                ShopScreen.Call(login, "onLoginSucceeded", StandInServerFixture.Account, StandInServerFixture.Password, true);
+                string no = _dao.SelectData("Manager.SelectMaxEmployeeNo", null)[0]["SEQ"].ToString();
+                Assert.True(_dao.InsertDeliveryMan(new DeliveryMan { EMPLOYEE_NO = no, EMPLOYEE_NAME = "회수기사", EMPLOYEE_WORK = "Y", EMPLOYEE_TYPE = "E" }));
+                GlobalValue.DeliveryMans = null;
+                using (FormLogin login = new FormLogin())
+                {
+                    ShopScreen.Call(login, "onLoginSucceeded", StandInServerFixture.Account, StandInServerFixture.Password, true);
+                }
+                Assert.Contains(GlobalValue.DeliveryMans, d => d.EMPLOYEE_NO == no);
+
+                var order = new Order { ORDER_UUID = "u-plate", ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D", ORDER_STATUS = "F", RECOVERY_STATUS = "R", DELIVERY_MAN = no, ORDER_DATE = DateTime.Now };
+                Assert.True(_dao.SaveOrderInfor(ref order));
+                Func<string, List<string>> listed = filter => _dao.SelectRecoveryPlateList(new Hashtable { { filter, filter }, { "ORDERCOLUMN", "ADDRESS" }, { "SORTMETHOD", "ASC" } }).Select(o => o.ORDER_NO).ToList();
+                Assert.Contains(order.ORDER_NO, listed("FILTER1"));
+                Assert.DoesNotContain(order.ORDER_NO, listed("FILTER2"));
+
+                // 그릇 회수: the order is checked and 출발 with the collector (no sheet printed), then on the started tab
+                // checked again and 완료, which names no collector.
+                using (var form = new FormRecoveryPlate())
+                {
+                    screen.Answer = box =>
+                    {
+                        if (box is FormRecoveryPlateMan man)
+                        {
+                            Func<Control, IEnumerable<Control>> all = null;
+                            all = c => c.Controls.Cast<Control>().SelectMany(x => all(x).Prepend(x));
+                            ShopScreen.Call(man, "imgBtnDelMan_Click", all(man).OfType<ImageButton>().Single(b => b.Text == "회수기사"), EventArgs.Empty);
+                            return true;
+                        }
+                        Button noPrint = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                        noPrint?.PerformClick();
+                        return noPrint != null;
+                    };
+                    form.Show();
+                    Action check = () => ShopScreen.Field<ListView>(form, "listViewRecoveryPlate").Items.Cast<ListViewItem>().Single(i => ((Order)i.Tag).ORDER_NO == order.ORDER_NO).Checked = true;
+                    check();
+                    ShopScreen.Click(form, "btnStartRecovery_Click");
+                    ShopScreen.Click(form, "imageRadioBtnStarted_Click");
+                    check();
+                    ShopScreen.Click(form, "btnFinishRecovery_Click");
+                }
+                Order done = _dao.SelectRecoveryPlateList(new Hashtable { { "FILTER3", "FILTER3" } }).Single(o => o.ORDER_NO == order.ORDER_NO);
+                Assert.Equal("D " + no + " 회수기사", done.RECOVERY_STATUS + " " + done.RECOVERY_MAN + " " + done.RECOVERY_MAN_NAME);
             }
-            Assert.Contains(GlobalValue.DeliveryMans, d => d.EMPLOYEE_NO == no);
-
-            var order = new Order { ORDER_UUID = "u-plate", ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D", ORDER_STATUS = "F", RECOVERY_STATUS = "R", DELIVERY_MAN = no };
-            Assert.True(_dao.SaveOrderInfor(ref order));
-            Func<string, List<string>> listed = filter => _dao.SelectRecoveryPlateList(new Hashtable { { filter, filter }, { "ORDERCOLUMN", "ADDRESS" }, { "SORTMETHOD", "ASC" } }).Select(o => o.ORDER_NO).ToList();
-            Assert.Contains(order.ORDER_NO, listed("FILTER1"));
-            Assert.DoesNotContain(order.ORDER_NO, listed("FILTER2"));
-
-            // FormRecoveryPlate: start with a collector, then finish without naming one.
-            Assert.True(_dao.UpdateData("RecoveryPlate.UpdateRecoveryStatus", new Hashtable { { "ORDER_NO", order.ORDER_NO }, { "RECOVERY_STATUS", "P" }, { "RECOVERY_MAN", no } }));
-            Assert.True(_dao.UpdateData("RecoveryPlate.UpdateRecoveryStatus", new Hashtable { { "ORDER_NO", order.ORDER_NO }, { "RECOVERY_STATUS", "D" } }));
-            Order done = _dao.SelectRecoveryPlateList(new Hashtable { { "FILTER3", "FILTER3" } }).Single(o => o.ORDER_NO == order.ORDER_NO);
-            Assert.Equal("D " + no + " 회수기사", done.RECOVERY_STATUS + " " + done.RECOVERY_MAN + " " + done.RECOVERY_MAN_NAME);
         }
 
         [Fact]
