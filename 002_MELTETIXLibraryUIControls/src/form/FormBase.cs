@@ -118,18 +118,6 @@ namespace MELTETIX.Library.UIControls.form
             this.Close();
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            base.OnFormClosed(e);
-
-            // Mono 의 MessageBox 는 닫힌 뒤에도 이 창의 OwnedForms 에 남는다. 닫고 버려진 창과 그 알림 창은 종료자 스레드에서
-            // 정리되는데, 그때 소유 관계를 풀면서 이 창을 배치하다 이미 정리된 글꼴로 프로그램이 죽는다. 닫을 때 UI 스레드에서 푼다.
-            foreach (Form ownedForm in this.OwnedForms)
-            {
-                ownedForm.Owner = null;
-            }
-        }
-
         /// <summary>
         /// 사용 중인 모든 리소스를 정리합니다.
         /// </summary>

@@ -14,9 +14,28 @@ namespace MELTETIX.ModooPos.App.common
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
-            return (owner == null)
-                ? System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon, defaultButton)
-                : System.Windows.Forms.MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+            if (owner == null)
+            {
+                return System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon, defaultButton);
+            }
+
+            Form ownerForm = owner as Form;
+            Form[] ownedBefore = ownerForm?.OwnedForms;
+            DialogResult result = System.Windows.Forms.MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+
+            // Mono 의 메시지 창은 닫힌 뒤에도 owner 의 OwnedForms 에 남는다. 닫고 버려진 창과 그 메시지 창은 종료자 스레드에서
+            // 정리되는데, 그때 소유 관계를 풀면서 owner 를 배치하다 이미 정리된 글꼴로 프로그램이 죽는다. 닫힌 뒤 UI 스레드에서 푼다.
+            if (ownerForm != null)
+            {
+                foreach (Form box in ownerForm.OwnedForms)
+                {
+                    if (Array.IndexOf(ownedBefore, box) < 0)
+                    {
+                        box.Owner = null;
+                    }
+                }
+            }
+            return result;
         }
 
         public static DialogResult ShowOk(IWin32Window owner, string text, MessageBoxIcon icon)
