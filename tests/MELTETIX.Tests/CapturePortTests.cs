@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.ui.settings;
 using Xunit;
@@ -11,8 +10,8 @@ namespace MELTETIX.Tests
 {
     /// <summary>
     /// J18: 설정 → 주문 연동 → 배달의 민족 연결 (com0com) makes the capture port pair through com0com's setupc (its
-    /// stand-in stubs/Vendor/com0com, which the build puts beside the program), shows and saves its two ends, and what a
-    /// delivery app prints to the OUT end comes out of the IN end the program opens.
+    /// stand-in stubs/Vendor/com0com, which the build puts beside the program), shows the OUT end to give the delivery
+    /// app and saves both ends. Reading a paper from the IN end is SerialDeviceTests' (DeviceTests.cs).
     /// </summary>
     public sealed class CapturePortTests : IDisposable
     {
@@ -39,16 +38,6 @@ namespace MELTETIX.Tests
                 Assert.Equal(new[] { Path.Combine(dir, "COM_BAEMIN_IN"), Path.Combine(dir, "COM_BAEMIN_OUT") },
                     new[] { UserSettings.Default.DELIVERY_APP_BAEMIN_IN, UserSettings.Default.DELIVERY_APP_BAEMIN_OUT });
                 Assert.Equal("\"배달의 민족 PC접수\" 프로그램 포트 : " + Path.Combine(dir, "COM_BAEMIN_OUT"), ShopScreen.Field<Label>(manager, "labelDeliveryAppBaeminPortInfo").Text);
-            }
-
-            using (var input = new FileStream(UserSettings.Default.DELIVERY_APP_BAEMIN_IN, FileMode.Open, FileAccess.Read))
-            using (var output = new FileStream(UserSettings.Default.DELIVERY_APP_BAEMIN_OUT, FileMode.Open, FileAccess.Write))
-            {
-                output.Write(Encoding.ASCII.GetBytes("paper"), 0, 5);
-                output.Flush();
-                byte[] received = new byte[5];
-                Assert.Equal(5, input.Read(received, 0, 5));
-                Assert.Equal("paper", Encoding.ASCII.GetString(received));
             }
         }
     }
