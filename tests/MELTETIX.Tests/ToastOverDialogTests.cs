@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
 using Xunit;
@@ -23,18 +21,13 @@ namespace MELTETIX.Tests
                 main.Show();
                 ToastsManager.setBouns(main);
                 ToastsManager.toastsInformation("대화 상자 아래 알림", 200);
+                // Toasts of other tests' jobs are not this test's.
+                Assert.Contains("대화 상자 아래 알림", ShopScreen.Toasts());
                 dialogTimer.Tick += (sender, e) => { dialogTimer.Stop(); dialog.Close(); };
                 dialogTimer.Start();
                 dialog.ShowDialog(main);
 
-                // Toasts of other tests' jobs are not this test's.
-                DateTime until = DateTime.Now.AddSeconds(3);
-                while (DateTime.Now < until && ShopScreen.Toasts().Contains("대화 상자 아래 알림"))
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                Assert.DoesNotContain("대화 상자 아래 알림", ShopScreen.Toasts());
+                Assert.True(ShopScreen.WaitFor(() => !ShopScreen.Toasts().Contains("대화 상자 아래 알림")), "the toast stayed");
             }
         }
     }

@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
@@ -17,16 +15,10 @@ namespace MELTETIX.Tests
             {
                 main.Show();
                 ToastsManager.setBouns(main);
-                Task shown = Task.Run(() => ToastsManager.toastsInformation("알림 시간 확인", 300));
+                Task asked = Task.Run(() => ToastsManager.toastsInformation("알림 시간 확인", 300));
                 // Toasts that other tests left open, or that their jobs still show, are not this test's.
-                DateTime until = DateTime.Now.AddSeconds(5);
-                while (DateTime.Now < until && !(shown.IsCompleted && !ShopScreen.Toasts().Contains("알림 시간 확인")))
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                Assert.True(shown.IsCompleted);
-                Assert.DoesNotContain("알림 시간 확인", ShopScreen.Toasts());
+                Assert.True(ShopScreen.WaitFor(() => ShopScreen.Toasts().Contains("알림 시간 확인")), "the toast was not shown");
+                Assert.True(ShopScreen.WaitFor(() => asked.IsCompleted && !ShopScreen.Toasts().Contains("알림 시간 확인")), "the toast stayed");
             }
         }
     }
