@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
 using MELTETIX.ModooPos.App.model.db;
-using MELTETIX.ModooPos.App.ui;
 using MELTETIX.ModooPos.App.ui.main;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup.order;
@@ -16,8 +15,8 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 27: the order detail's option lines, a takeout row of the order list, UNPAID of a paid order, the dashboard's
-    /// cash and counts around the close, and the totals of a re-order, through the forms' own handlers.
+    /// Issue 27: the order detail's option lines, a takeout row of the order list, UNPAID of a paid order and the totals
+    /// of a re-order, through the forms' own handlers (the dashboard's cash and counts around the close are DashboardTests').
     /// </summary>
     public sealed class OrderListAndTotalsTests : IDisposable
     {
@@ -91,25 +90,6 @@ namespace MELTETIX.Tests
             }
             Order paid = OrderUtils.getOrder(_dao, order.ORDER_NO);
             Assert.Equal(new[] { 6000, 0 }, new[] { paid.PAID, paid.UNPAID });
-        }
-
-        [Fact]
-        public void DashboardCashIsThePaidCashAndItsCountsFollowTheClose()
-        {
-            Assert.True(_dao.insertSalesClose(Day, 0) >= 0);
-            save("", "t1", 23000, false);
-            save("", "t2", 15000, false);
-            save("", "t3", 8000, true);
-            using (var dashboard = new FormDashboard())
-            {
-                dashboard.Show();
-                Assert.Equal(new[] { "8,000", "3" }, new[] { "labelSalesCash", "labelOrderShopCount" }.Select(l => ShopScreen.Field<Label>(dashboard, l).Text));
-
-                // The close as its 정산 runs it (FormSalesCloseDetail), then the dashboard's 영업 종료 handler.
-                Assert.Equal(0, SalesUtils.doSalesClose(null, _dao, Day, true, "S", out string error));
-                ShopScreen.Click(dashboard, "buttonStoreClose_Click");
-                Assert.Equal(new[] { "0", "0" }, new[] { "labelSalesCash", "labelOrderShopCount" }.Select(l => ShopScreen.Field<Label>(dashboard, l).Text));
-            }
         }
 
         [Fact]
