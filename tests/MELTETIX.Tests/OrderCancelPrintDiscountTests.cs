@@ -12,6 +12,7 @@ using MELTETIX.ModooPos.App.model.db;
 using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup.order;
+using MELTETIX.ModooPos.App.ui.settings.goods;
 using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
@@ -45,16 +46,22 @@ namespace MELTETIX.Tests
             Environment.SetEnvironmentVariable("PRINTER_OUTPUT_DIR", null);
         }
 
-        private Order saveShopOrder(string status, string paymentMethod)
+        /// <summary>A shop order of the day with one of each goods (된장찌개 at 7,000 won when none are given).</summary>
+        private Order saveShopOrder(string status, string paymentMethod, params TGoods[] goods)
         {
+            goods = goods.Length > 0 ? goods : new[] { new TGoods { goods_id = "g1", goods_name = "된장찌개", goods_price = 7000 } };
+            int amount = goods.Sum(g => g.goods_price);
             var order = new Order
             {
                 ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "S"), SALES_DATE = Day,
-                ORDER_TYPE = "S", ORDER_STATUS = status, PAYMENT_METHOD = paymentMethod, CUSTOMER_TEL_NUM = "T1", AMOUNT = 7000, PAYMENT = 7000,
+                ORDER_TYPE = "S", ORDER_STATUS = status, PAYMENT_METHOD = paymentMethod, CUSTOMER_TEL_NUM = "T1", AMOUNT = amount, PAYMENT = amount,
             };
             Assert.True(_dao.SaveOrderInfor(ref order));
-            var goods = new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "된장찌개", QUANTITY = 1, PRICE = 7000, AMOUNT = 7000, TOTAL_AMOUNT = 7000, DISPLAY_ORDER = 1 };
-            Assert.Equal(0, _dao.V2SaveOrderGoods(goods));
+            for (int line = 1; line <= goods.Length; line++)
+            {
+                TGoods g = goods[line - 1];
+                Assert.Equal(0, _dao.V2SaveOrderGoods(new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i" + line, GOODS_ID = g.goods_id, NAME = g.goods_name, QUANTITY = 1, PRICE = g.goods_price, AMOUNT = g.goods_price, TOTAL_AMOUNT = g.goods_price, DISPLAY_ORDER = line }));
+            }
             return order;
         }
 
@@ -89,11 +96,21 @@ namespace MELTETIX.Tests
             Assert.True(OrderUtils.isCanceledOrder(OrderUtils.getOrder(_dao, order.ORDER_NO)));
         }
 
+        /// <summary>
+        /// Issues 17, 27: the kitchen sheet holds the goods whose printer 상품 등록 set to printer 1, not those set to 출력 안함;
+        /// the bill holds them all.
+        /// </summary>
         [Fact]
-        public void DetailPrintsTheKitchenOrderAndTheBillWithTheirGoods()
+        public void DetailPrintsTheKitchenOrderWithTheGoodsOfItsPrinterAndTheBillWithAllGoods()
         {
-            Order order = saveShopOrder("S", "S");
-            GlobalValue.Goods = new List<TGoods> { new TGoods { goods_id = "g1", goods_name = "된장찌개", goods_pids = "Y" } };
+            using (var goodsSet = new FormSettingGoodsSet(_dao))
+            {
+                goodsSet.Show();
+                GoodsSetTests.RegisterGoods(goodsSet);
+            }
+            // the goods as FormMain loads them (DoLogIn; 홈 on the settings screen, through doRefreshGoods)
+            GoodsUtils.refreshGlobalGoods(_dao);
+            Order order = saveShopOrder("S", "S", GlobalValue.Goods.ToArray());
 
             using (var detail = new FormOrderShopDetail(OrderUtils.getOrder(_dao, order.ORDER_NO)))
             {
@@ -105,9 +122,11 @@ namespace MELTETIX.Tests
             string[] jobs = printed(2);
             Assert.Equal(2, jobs.Length);
             Assert.StartsWith("[주방 주문서-매장]", jobs[0]);
-            Assert.Contains("된장찌개", jobs[0]);
+            Assert.Contains("라면", jobs[0]);
+            Assert.DoesNotContain("콜라", jobs[0]);
             Assert.StartsWith("[고객 주문서]", jobs[1]);
-            Assert.Contains("된장찌개", jobs[1]);
+            Assert.Contains("라면", jobs[1]);
+            Assert.Contains("콜라", jobs[1]);
         }
 
         [Fact]
