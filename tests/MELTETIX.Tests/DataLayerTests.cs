@@ -46,7 +46,11 @@ namespace MELTETIX.Tests
                 string dbFile = PathUtils.getDbFile();
                 Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the tests replace " + dbFile);
                 Directory.CreateDirectory(PathUtils.getContentsPath());
-                File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
+                // As ShopScreen.FreshDb: not under a print thread that an earlier test began.
+                lock (Program.g_PrinterThreadlock)
+                {
+                    File.Copy(PathUtils.getTemplateDbFile(), dbFile, true);
+                }
                 _firstMigration = new DBMigration().doMigration(out _firstMessage);
             }
             GlobalValue.LoginData = new LoginData { device_no = "01" };

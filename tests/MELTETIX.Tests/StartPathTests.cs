@@ -41,16 +41,20 @@ namespace MELTETIX.Tests
             string dbFile = PathUtils.getDbFile();
             Assert.True(dbFile.StartsWith(Path.GetTempPath()), "HOME must be a temporary directory: the test deletes " + dbFile);
             Directory.CreateDirectory(PathUtils.getContentsPath());
-            File.Delete(dbFile);
-            File.Delete(PathUtils.getSettingsFile());
-            GlobalValue.IsLogin = false;
-            GlobalValue.LoginAuthorization = null;
+            // Not under a print thread that an earlier test began (as ShopScreen.FreshDb).
+            lock (Program.g_PrinterThreadlock)
+            {
+                File.Delete(dbFile);
+                File.Delete(PathUtils.getSettingsFile());
+                GlobalValue.IsLogin = false;
+                GlobalValue.LoginAuthorization = null;
 
-            AppSetting.Set("ProvisionBaseUrl", _server.BaseUrl);
-            Assert.Equal(0, ProvisionManager.provisioning());
-            Settings.load();
-            File.Copy(PathUtils.getTemplateDbFile(), dbFile);
-            Assert.Equal(0, new DBMigration().doMigration(out string message));
+                AppSetting.Set("ProvisionBaseUrl", _server.BaseUrl);
+                Assert.Equal(0, ProvisionManager.provisioning());
+                Settings.load();
+                File.Copy(PathUtils.getTemplateDbFile(), dbFile);
+                Assert.Equal(0, new DBMigration().doMigration(out string message));
+            }
             Images.initialize();
             Assert.Equal(11, Images.ImageListOrder.Images.Count);
 
