@@ -206,7 +206,10 @@ namespace MELTETIX.Tests
                     Assert.True(ShopScreen.WaitFor(() => (long)scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", appOrderNo) == 1));
                     Assert.Equal("confirm", (string)_server.Admin("state")["relay"].First(o => ((string)o["key"]).EndsWith(appOrderNo))["state"]);
                     string orderNo = (string)scalar("select ORDER_NO from `Order` where ORDER_NO_SUB = @p0", appOrderNo);
-                    Assert.Equal("비빔밥 2 18000, 냉면 1 8000", scalar("select group_concat(NAME || ' ' || QUANTITY || ' ' || AMOUNT, ', ') from (select * from V2_Order_Goods where ORDER_NO = @p0 order by DISPLAY_ORDER)", orderNo));
+                    // The order's row is stored before its goods lines.
+                    Func<object> lines = () => scalar("select group_concat(NAME || ' ' || QUANTITY || ' ' || AMOUNT, ', ') from (select * from V2_Order_Goods where ORDER_NO = @p0 order by DISPLAY_ORDER)", orderNo);
+                    ShopScreen.WaitFor(() => "비빔밥 2 18000, 냉면 1 8000".Equals(lines()));
+                    Assert.Equal("비빔밥 2 18000, 냉면 1 8000", lines());
                     Assert.Empty(new[] { "비빔밥", "냉면" }.Except(_server.Admin("pos")["goods"].Select(o => (string)o["goodsNm"])));
 
                     // 배달 완료 through FormMain.orderComplete, as the delivery list's menu calls it (without its question first).
