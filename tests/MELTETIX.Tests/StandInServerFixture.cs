@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -16,6 +17,9 @@ namespace MELTETIX.Tests
     {
         public const string Account = "shop1";
         public const string Password = "pass1";
+
+        /// <summary>The free ports found for a fixture, held until all are found so that no two are the same.</summary>
+        private static readonly List<TcpListener> _found = new List<TcpListener>();
 
         public int HttpPort { get; } = FreePort();
         public int OrderPort { get; } = FreePort();
@@ -38,6 +42,8 @@ namespace MELTETIX.Tests
                 RedirectStandardError = true,
             };
             psi.EnvironmentVariables["KICC_DAEMON_PORT"] = KiccPort.ToString();
+            _found.ForEach(listener => listener.Stop());
+            _found.Clear();
             _process = Process.Start(psi);
             _process.OutputDataReceived += (s, e) => { };
             _process.ErrorDataReceived += (s, e) => { };
@@ -69,9 +75,8 @@ namespace MELTETIX.Tests
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            _found.Add(listener);
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
         /// <summary>The stand-in's admin route: GET without a body, else POST of the body as JSON.</summary>
