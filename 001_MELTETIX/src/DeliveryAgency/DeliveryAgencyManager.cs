@@ -113,6 +113,8 @@ namespace DeliveryAgency
                 // Boards is cleared first so a failed load leaves no board list from the
                 // previously selected company.
                 Boards = null;
+                ListCookingTime = null;
+                DeliveryAPIMapper = null;
                 if (deliveryCompany != null)
                 {
                     // Type.GetType resolves a name outside this assembly or mscorlib only when
