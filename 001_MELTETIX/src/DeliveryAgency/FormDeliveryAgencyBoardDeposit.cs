@@ -138,9 +138,9 @@ namespace DeliveryAgency
                         else
                         {
                             // buttonLookup_Click builds mPageInfo from the total count first, so
-                            // this reset to the page's row count changes the total that
-                            // GetTotalPages works from after every fill.
-                            mPageInfo.mItemCnt = response.deposit.Count;
+                            // this keeps the total that GetTotalPages works from at that count
+                            // after every fill.
+                            mPageInfo.mItemCnt = totalCount;
                         }
                         
                         // BeginUpdate/EndUpdate keep the list from repainting once per added row.
@@ -241,7 +241,7 @@ namespace DeliveryAgency
                 mCount = getCount(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate);
                 mPageInfo = new PageInfo(mCount, PAGE_PER_COUNT);
 
-                mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, 1, PAGE_PER_COUNT);
+                mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, 0, PAGE_PER_COUNT);
                 fillData(mResponse, mCount, PAGE_PER_COUNT);
 
                 fillData(mResponse);
@@ -267,7 +267,8 @@ namespace DeliveryAgency
             Cursor.Current = Cursors.WaitCursor;
 
             // The value passed as the page argument is an item offset, not a page number: page 3
-            // at ten per page gives (3 - 1) * 10 = 20. The first lookup passes 1 instead.
+            // at ten per page gives (3 - 1) * 10 = 20. The first lookup passes 0, the first
+            // page's offset.
             int page = (mPageInfo.mCurPage - 1) * mPageInfo.mItemPerPage;
 
             mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, page, PAGE_PER_COUNT);
