@@ -400,8 +400,8 @@ namespace DeliveryAgency.Util
         {
             try
             {
-                // AVAILABLE_COOKING_TIMES, DELIVERY_RIDER_STATUS and DELIVERY_NOTICE are not set
-                // here, so they keep the type's defaults.
+                // AVAILABLE_COOKING_TIMES, DELIVERY_RIDER_STATUS and DELIVERY_NOTICE follow the
+                // same right-over-left rule as the other fields.
                 DeliveryAgencyCallV2 deliveryAgencyCallV2 = new DeliveryAgencyCallV2
                 {
                     ORDER_NO = right.ORDER_NO ?? left.ORDER_NO,
@@ -415,6 +415,9 @@ namespace DeliveryAgency.Util
                     COOKING_TIME = right.COOKING_TIME ?? left.COOKING_TIME,
                     MEMO = right.MEMO ?? left.MEMO,
                     STATUS = right.STATUS ?? left.STATUS,
+                    AVAILABLE_COOKING_TIMES = right.AVAILABLE_COOKING_TIMES ?? left.AVAILABLE_COOKING_TIMES,
+                    DELIVERY_RIDER_STATUS = right.DELIVERY_RIDER_STATUS ?? left.DELIVERY_RIDER_STATUS,
+                    DELIVERY_NOTICE = right.DELIVERY_NOTICE ?? left.DELIVERY_NOTICE,
                     DELIVERY_MAN_ID = right.DELIVERY_MAN_ID ?? left.DELIVERY_MAN_ID,
                     DELIVERY_MAN_NAME = right.DELIVERY_MAN_NAME ?? left.DELIVERY_MAN_NAME,
                     DELIVERY_MAN_PHONE = right.DELIVERY_MAN_PHONE ?? left.DELIVERY_MAN_PHONE,
