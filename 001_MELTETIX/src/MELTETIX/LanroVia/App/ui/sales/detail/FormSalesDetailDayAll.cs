@@ -275,8 +275,8 @@ namespace MELTETIX.LanroVia.App.ui.sales.detail
                 }
                 else if (m_eOrderState == ORDER_STATE_FILTER.완료)
                 {
-                    // "Completed" leaves out only rows in the sold state.
-                    if (obj.STATE == OrderState.SELL.ToString())
+                    // "Completed" keeps only rows in the sold state.
+                    if (obj.STATE != OrderState.SELL.ToString())
                     {
                         continue;
                     }
@@ -356,7 +356,7 @@ namespace MELTETIX.LanroVia.App.ui.sales.detail
                 listViewOrder.Columns[6].Width = 0;
                 listViewOrder.Columns[7].Width = 0;
 
-                panelShopOrderDataScroll.Visible = false;
+                panelShopOrderDataScroll.Visible = true;
                 panelShopOrderDataHeader.Width = 695;
             }
         }
