@@ -3341,9 +3341,10 @@ namespace MELTETIX.ModooPos.App
                 // on (goods_category_id, goods_id), so an up-to-date table gives 2 and is left
                 // alone. A table keyed on a single column gives 1 and is rebuilt.
                 int iPkCount = getPKCount(sqlite, "t_goods");
-                if (iPkCount < 2)
+                if (iPkCount < 2 && isTableExist(sqlite, "t_goods"))
                 {
                     using (var command = new SQLiteCommand(sqlite))
+                    using (var transaction = sqlite.BeginTransaction())
                     {
                         // The column list is read from t_goods before the rename and each name is
                         // wrapped in backticks, e.g. "`goods_category_id`, `goods_id`,
@@ -3363,14 +3364,15 @@ namespace MELTETIX.ModooPos.App
                         command.CommandText = getQeryTgoodsCreateTable();
                         command.ExecuteNonQuery();
                         // Rows that clash on the new composite key make this INSERT throw. The
-                        // statements already run stay applied: t_goods is then the new empty table
-                        // and the rows are still in t_goods_backup. The catch returns -99.
+                        // transaction is then rolled back, so t_goods keeps its old layout and
+                        // rows. The catch returns -99.
                         command.CommandText = "INSERT INTO t_goods(" + columns + ")SELECT * FROM t_goods_backup;";
                         command.ExecuteNonQuery();
                         // Each ExecuteNonQuery throws on error and skips the rest, so the backup
                         // is dropped only after the copy has succeeded.
                         command.CommandText = "DROP TABLE t_goods_backup;";
                         command.ExecuteNonQuery();
+                        transaction.Commit();
 
                         //optimize
                         command.CommandText = "PRAGMA optimize;";
@@ -3515,6 +3517,12 @@ namespace MELTETIX.ModooPos.App
                                     ALTER TABLE `Payment` RENAME TO `Payment_old`;
                                     ALTER TABLE `Payment_V2` RENAME TO `Payment`;
                                     PRAGMA optimize;";
+                    List<string> oldColumns = getColumnNames(sqlite, "Payment", "`", "`");
+                    foreach (string column in new[] { "ISSUER_CODE", "ISSUER_NAME", "ACQUIRER_CODE", "ACQUIRER_NAME", "DEVICE_NO", "DEVICE_VAN_CODE", "APPROVAL_PRODUCT_CODE", "APPROVAL_DEVICE_ID", "APPROVAL_DEVICE_NO", "CANCEL_PRODUCT_CODE", "CANCEL_DEVICE_ID", "CANCEL_DEVICE_NO", "HANDWRITING" })
+                    {
+                        // A column the old table lacks is left out of the copy and takes its default.
+                        if (!oldColumns.Contains("`" + column + "`")) strSql = strSql.Replace(", `" + column + "`", "");
+                    }
                     // The whole script runs in one call. Step by step, it drops any Payment_V2
                     // already present, creates the new layout, copies the rows with PAYMENT_NO
                     // aliased to PAYMENT_ID, then renames the tables so the new one takes the name
