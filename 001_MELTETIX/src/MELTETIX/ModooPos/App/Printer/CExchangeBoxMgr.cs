@@ -187,11 +187,11 @@ namespace MELTETIX.ModooPos.App.Printer
             // fall to card.
             EExchangeBoxOpen_PaymentType eType = EExchangeBoxOpen_PaymentType.UNKNOWN;
 
-            if (strType == "DCCARD" || strType == "DICARD" || strType == "LCASH")
+            if (strType == "DCCARD" || strType == "DICARD" || strType == "LCARD")
             {
                 eType = EExchangeBoxOpen_PaymentType.PAYMENT_CARD;
             }
-            else if (strType == "DCASH" || strType == "DLCASH" || strType == "LCARD")
+            else if (strType == "DCASH" || strType == "DLCASH" || strType == "LCASH")
             {
                 eType = EExchangeBoxOpen_PaymentType.PAYMENT_CASH;
             }
