@@ -156,15 +156,15 @@ namespace MELTETIX.ModooPos.App.Printer
 
                     sPaycoPayAmount += o.sales_carrier_pay_amount;
                     sPaycoPayCount += o.sales_carrier_pay_count;
-                    // Idx is never incremented, so the two summary lines print once for every
-                    // device, each time with the running total so far. Three devices print three
-                    // pairs of lines.
-                    if (Idx == 1)
+                    // Idx counts devices, so the summary lines print once, after the last device,
+                    // with the full totals.
+                    if (Idx == deviceDetailList.Count)
                     {
                         T_DrawText(EPRINT_ALIGN.CENTER, "-----------------------------------------", EPRINT_REGION.ETC_DEFAULT_TEXT);
                         T_DrawText(EPRINT_ALIGN.LEFT, string.Format("통신사결제 : {0,15}원, {1,8}건", sCarrierPayAmount.ToString("###,0"), sCarrierPayCount.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
                         T_DrawText(EPRINT_ALIGN.LEFT, string.Format("페이코결제  : {0,15}원, {1,8}건", sPaycoPayAmount.ToString("###,0"), sPaycoPayCount.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
                     }
+                    Idx++;
                 }
             }
 
