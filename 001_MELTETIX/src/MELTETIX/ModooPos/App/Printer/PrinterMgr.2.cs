@@ -111,10 +111,10 @@ namespace MELTETIX.ModooPos.App.Printer
             /////////////////////////////////////////
             // 결제타입별
             this.T_DrawText(EPRINT_ALIGN.CENTER, "--------------- 결제  내역 ---------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
-            // The payment total leaves out PAYMENT_FINTECH, so when a fintech line prints, the
-            // lines listed below add up to more than this total. The int sum has no overflow
+            // The payment total includes PAYMENT_FINTECH, so it equals the sum of the lines
+            // listed below. The int sum has no overflow
             // check.
-            int iTotal = SCE.PAYMENT_CASH + SCE.PAYMENT_CARD + SCE.PAYMENT_PRE + SCE.PAYMENT_UNPAID;
+            int iTotal = SCE.PAYMENT_CASH + SCE.PAYMENT_CARD + SCE.PAYMENT_FINTECH + SCE.PAYMENT_PRE + SCE.PAYMENT_UNPAID;
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("결제 합계 : {0}원", iTotal.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0}원", SCE.PAYMENT_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
@@ -135,8 +135,8 @@ namespace MELTETIX.ModooPos.App.Printer
             this.T_DrawText(EPRINT_ALIGN.CENTER, "--------------- 배달  매출 ---------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 배달수 : {0}건", SCE.DELIVERY_COUNT), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
-            // Same four-part sum for delivery: DELIVERY_FINTECH is shown below but not added in.
-            iTotal = SCE.DELIVERY_CASH + SCE.DELIVERY_CARD + SCE.DELIVERY_PRE + SCE.DELIVERY_UNPAID;
+            // Same sum for delivery, DELIVERY_FINTECH included.
+            iTotal = SCE.DELIVERY_CASH + SCE.DELIVERY_CARD + SCE.DELIVERY_FINTECH + SCE.DELIVERY_PRE + SCE.DELIVERY_UNPAID;
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0}원", iTotal.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0}원", SCE.DELIVERY_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
@@ -155,8 +155,8 @@ namespace MELTETIX.ModooPos.App.Printer
             this.T_DrawText(EPRINT_ALIGN.CENTER, "--------------- 매장  매출 ---------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 주문수 : {0}건", SCE.SHOP_COUNT), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
-            // Same four-part sum for store sales: SHOP_FINTECH is not added in.
-            iTotal = SCE.SHOP_CASH + SCE.SHOP_CARD + SCE.SHOP_PRE + SCE.SHOP_UNPAID;
+            // Same sum for store sales, SHOP_FINTECH included.
+            iTotal = SCE.SHOP_CASH + SCE.SHOP_CARD + SCE.SHOP_FINTECH + SCE.SHOP_PRE + SCE.SHOP_UNPAID;
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0}원", iTotal.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
             this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0}원", SCE.SHOP_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
@@ -192,16 +192,16 @@ namespace MELTETIX.ModooPos.App.Printer
             // A null report prints nothing. The totals below need a non-null object.
             if (salesCloseEx == null) return;
 
-            // Sum of cash, card, prepaid and unpaid only. The fintech amount is printed on its own
-            // line but is not part of this total.
+            // Sum of cash, card, prepaid and unpaid. The fintech amount is added to it below for
+            // the printed payment total.
             int unpaidPaymentByType = salesCloseEx.PAYMENT_CASH + salesCloseEx.PAYMENT_CARD + salesCloseEx.PAYMENT_PRE + salesCloseEx.PAYMENT_UNPAID;
-            int shopTotal = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
-            int deliveryTotal = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
+            int shopTotal = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_FINTECH + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
+            int deliveryTotal = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_FINTECH + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
             int totalSales = salesCloseEx.TOTAL_SALES;
 
-            // Adding 0 leaves the value unchanged. The printed payment total is the same four-way
-            // sum as above, so fintech payments are not included in it.
-            int paymentByType = unpaidPaymentByType + 0;
+            // The printed payment total is the four-way sum above plus the fintech amount, so it
+            // matches the payment lines listed on the receipt.
+            int paymentByType = unpaidPaymentByType + salesCloseEx.PAYMENT_FINTECH;
 
             /////////////////////////////////////////////////////
             // TITLE
@@ -346,7 +346,7 @@ namespace MELTETIX.ModooPos.App.Printer
         {
             if (salesCloseEx == null) return;
 
-            int shopTotal = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
+            int shopTotal = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_FINTECH + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
 
             PrintSalesClose_Total2Header(salesCloseEx, "[ 매장 정산 보고서 ]");
 
@@ -372,7 +372,7 @@ namespace MELTETIX.ModooPos.App.Printer
         {
             if (salesCloseEx == null) return;
 
-            int deliveryTotal = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
+            int deliveryTotal = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_FINTECH + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
 
             PrintSalesClose_Total2Header(salesCloseEx, "[ 배달 정산 보고서 ]");
 
