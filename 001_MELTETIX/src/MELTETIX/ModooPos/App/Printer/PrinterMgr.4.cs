@@ -171,7 +171,7 @@ namespace MELTETIX.ModooPos.App.Printer
                 if (strText.Length > 0)
                 {
                     nPositionY = nPositionY + nTextHeight;
-                    nTextHeight = BXLAPI.PrintDeviceFont(iPositionX, nPositionY, strFontType, 0, $"{sEmptySpace}{strText}", bFontBold);
+                    nTextHeight = BXLAPI.PrintDeviceFont(iPositionX, nPositionY, strFontType, 0, verflag ? strText : $"{sEmptySpace}{strText}", bFontBold);
                 }
             }
             else
