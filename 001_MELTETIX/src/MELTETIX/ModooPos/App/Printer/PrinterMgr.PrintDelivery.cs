@@ -854,8 +854,8 @@ namespace MELTETIX.ModooPos.App.Printer
         /// <summary>
         /// Prints a day-close slip for each delivery person with sales, each cut separately, and
         /// then the total report. It returns false only when SCE is null. Other failures are shown
-        /// and rethrown. The result of T_StartPrint is not checked, so printing continues even when
-        /// the start failed.
+        /// and rethrown. When T_StartPrint fails, nothing more is printed or ended and false is
+        /// returned.
         /// </summary>
         public bool PrintSalesClose(SalesCloseEx SCE, List<SalesCloseDeliverMan> SCDMList)
         {
@@ -865,7 +865,10 @@ namespace MELTETIX.ModooPos.App.Printer
             }
             try
             {
-                T_StartPrint();
+                if (!T_StartPrint())
+                {
+                    return false;
+                }
 
                 //배달원 매출 프린트
                 if (SCDMList != null)
@@ -888,7 +891,10 @@ namespace MELTETIX.ModooPos.App.Printer
                     // documents. The comment above attributes the need for this to a printer bug,
                     // so the split should be kept.
                     T_EndPrint();
-                    T_StartPrint();
+                    if (!T_StartPrint())
+                    {
+                        return false;
+                    }
                 }
 
                 //매출프린트
@@ -916,7 +922,10 @@ namespace MELTETIX.ModooPos.App.Printer
             }
             try
             {
-                T_StartPrint();
+                if (!T_StartPrint())
+                {
+                    return false;
+                }
 
                 //배달원 매출 프린트
                 if (SCDMList != null)
@@ -934,7 +943,10 @@ namespace MELTETIX.ModooPos.App.Printer
                 if (mConnectedPrinter == PRINTER_TYPE.BIXOLON)
                 {
                     T_EndPrint();
-                    T_StartPrint();
+                    if (!T_StartPrint())
+                    {
+                        return false;
+                    }
                 }
 
                 //매출프린트
@@ -962,7 +974,10 @@ namespace MELTETIX.ModooPos.App.Printer
             }
             try
             {
-                T_StartPrint();
+                if (!T_StartPrint())
+                {
+                    return false;
+                }
 
                 //배달원 매출 프린트
                 if (SCDMList != null)
@@ -980,7 +995,10 @@ namespace MELTETIX.ModooPos.App.Printer
                 if (mConnectedPrinter == PRINTER_TYPE.BIXOLON)
                 {
                     T_EndPrint();
-                    T_StartPrint();
+                    if (!T_StartPrint())
+                    {
+                        return false;
+                    }
                 }
 
                 //매출프린트
@@ -1008,7 +1026,10 @@ namespace MELTETIX.ModooPos.App.Printer
             }
             try
             {
-                T_StartPrint();
+                if (!T_StartPrint())
+                {
+                    return false;
+                }
 
                 //배달원 매출 프린트
                 if (SCDMList != null)
@@ -1026,7 +1047,10 @@ namespace MELTETIX.ModooPos.App.Printer
                 if (mConnectedPrinter == PRINTER_TYPE.BIXOLON)
                 {
                     T_EndPrint();
-                    T_StartPrint();
+                    if (!T_StartPrint())
+                    {
+                        return false;
+                    }
                 }
 
                 //매출프린트
