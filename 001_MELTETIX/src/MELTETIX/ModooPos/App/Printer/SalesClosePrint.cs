@@ -94,9 +94,13 @@ namespace MELTETIX.ModooPos.App.Printer
             try
             {
                 //정산서 인쇄
-                print();
-                // print() reports its own failure by toast. Its result is not checked, so this
-                // method still goes on to report completion.
+                if (print() != 0)
+                {
+                    error = "정산서 인쇄 중 오류가 발생했습니다.";
+                    return BaseConst.ERROR_RES_CODE;
+                }
+                // print() reports its own failure by toast. A failure ends this method with an
+                // error code before completion is reported.
                 formWaitJob?.updateMessage($"정산서 인쇄 중입니다.\r\n잠시만 기다리십시오.");
 
                 //인쇄가 될때까지 대기하도록 막음
