@@ -27,7 +27,8 @@ namespace MELTETIX.ModooPos.App.Printer
                     // The pause lets pending output drain before the old port is closed. Closing a
                     // port discards unsent bytes.
                     Thread.Sleep(500);
-                    m_serialPort.DiscardInBuffer();
+                    if (m_serialPort.IsOpen)
+                        m_serialPort.DiscardInBuffer();
                     m_serialPort.Close();
                     m_serialPort.Dispose();
                     m_serialPort = null;
