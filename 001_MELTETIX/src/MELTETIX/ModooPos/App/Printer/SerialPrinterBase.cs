@@ -384,6 +384,7 @@ namespace MELTETIX.ModooPos.App.Printer
                 _writeByte(ESC);
                 _writeByte(0x2D);
                 _writeByte(0x00);
+                underlineHeight = 0;
             }
             _writeByte(ESC);
             _writeByte(0x21);
@@ -426,9 +427,11 @@ namespace MELTETIX.ModooPos.App.Printer
                 list.Add(GS);//barcode type
                 list.Add(0x6b);
                 list.Add(0x49);//code 128
-                // The length is a single byte, so text longer than 255 bytes wraps the count. The
-                // text "12345" gives 5.
-                list.Add((byte)arry.Length);
+                // The length is a single byte and includes the two-byte code set prefix, so text
+                // longer than 253 bytes wraps the count. The text "12345" gives 7.
+                list.Add((byte)(arry.Length + 2));
+                list.Add(0x7B); // code set B
+                list.Add(0x42);
                 list.AddRange(arry);
                 list.Add(0x00);
                 list.Add(0x00);
