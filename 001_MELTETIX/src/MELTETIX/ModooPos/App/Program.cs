@@ -758,6 +758,7 @@ namespace MELTETIX.ModooPos.App
         {
             if (_mutex != null)
             {
+                _mutex.Close();
                 _mutex = null;
             }
             Application.Restart();
