@@ -1046,12 +1046,13 @@ namespace MELTETIX.ModooPos.App.SalesData
                 }
 
                 // Starts the maker directly, skipping the 300-second gap and the count query.
-                m_thSalesData_MakeFile = new Thread(Thread_MakeSalesDataFile);
-                m_thSalesData_MakeFile.Start();
+                Thread makeThread = new Thread(Thread_MakeSalesDataFile);
+                m_thSalesData_MakeFile = makeThread;
+                makeThread.Start();
 
                 // Without a positive timeout, the call does not wait for the maker and goes
                 // straight on to read the folder.
-                if ((valueInt > 0) && (m_thSalesData_MakeFile.Join(valueInt * 1000) == false))
+                if ((valueInt > 0) && (makeThread.Join(valueInt * 1000) == false))
                 {
                     error = "판매정보 데이터를 생성 할 수 없습니다.\r\n생성 시간 시간 초과";
                     return -40;
@@ -1068,10 +1069,11 @@ namespace MELTETIX.ModooPos.App.SalesData
                 {
                     formWaitJob.updateMessage("판매정보 데이터를 전송 중 입니다.");
 
-                    m_thSendSalesData = new Thread(Thread_SendSalesData);
-                    m_thSendSalesData.Start();
+                    Thread sendThread = new Thread(Thread_SendSalesData);
+                    m_thSendSalesData = sendThread;
+                    sendThread.Start();
 
-                    if ((valueInt > 0) && (m_thSendSalesData.Join(valueInt * 1000) == false))
+                    if ((valueInt > 0) && (sendThread.Join(valueInt * 1000) == false))
                     {
                         error = "판매정보 데이터를 전송 할 수 없습니다.\r\n전송 시간 시간 초과";
                         return -100;
