@@ -257,8 +257,8 @@ namespace MELTETIX.ModooPos.App.baemin
 
         /// <summary>
         /// Polls the agent status up to 10 times, one second apart, after a first one-second wait.
-        /// It returns 1 when the agent is not in use, -99 on an exception, and otherwise 10,
-        /// whether or not the agent was found running.
+        /// It returns 1 when the agent is not in use, -99 on an exception, 0 once the agent is
+        /// found running, and 10 when it is never found running.
         /// </summary>
         public static int executeCheck(ui.popup.FormWaitJob formWaitJob)
         {
@@ -282,7 +282,7 @@ namespace MELTETIX.ModooPos.App.baemin
 
                     if (BmagentApi.isSuccess(status) && status.response?.agentStatus?.running == true)
                     {
-                        break;
+                        return 0;
                     }
 
                     System.Threading.Thread.Sleep(1000);
