@@ -740,7 +740,7 @@ namespace MELTETIX.ModooPos.App.common
                     , display_order = goodsItemData.display_order
                     , goods_alcohol_flag = goodsItemData.goods_alcohol_flag
                     , goods_best_flag = goodsItemData.goods_best_flag
-                    , goods_category_id = goodsItemData.goods_category_id
+                    , goods_category_id = goods_category_id
                     , goods_check_adult_flag = goodsItemData.goods_check_adult_flag
                     , goods_class_group_id = goodsItemData.goods_class_group_id
                     , goods_day_limit = goodsItemData.goods_day_limit
@@ -753,7 +753,7 @@ namespace MELTETIX.ModooPos.App.common
                     , goods_market_price_flag = goodsItemData.goods_market_price_flag
                     , goods_name = goodsItemData.goods_name
                     , goods_new_flag = goodsItemData.goods_new_flag
-                    , goods_option_categories = goodsItemData.goods_option_categories
+                    , goods_option_categories = goods_option_categories
                     , goods_price = goodsItemData.goods_price
                     , goods_print_setting = goodsItemData.goods_print_setting
                     , goods_recommend_flag = goodsItemData.goods_recommend_flag
@@ -1316,10 +1316,12 @@ namespace MELTETIX.ModooPos.App.common
                 String sortGoodsSetType = StringUtils.isYes(GlobalValue.ProfileData?.goods_display_order_brand_first, false) ? "G" : "U";
                 goodsSets.Sort((left, right) =>
                 {
-                    if (String.Compare(left.goods_set_type, sortGoodsSetType) != 0)
+                    bool leftFirst = String.Compare(left.goods_set_type, sortGoodsSetType) == 0;
+                    bool rightFirst = String.Compare(right.goods_set_type, sortGoodsSetType) == 0;
+                    if (leftFirst == rightFirst)
                         return 0;
 
-                    return 1;
+                    return leftFirst ? -1 : 1;
                 });
                 List<TGoodsCategory> goodsCategories = new List<TGoodsCategory>();
 
@@ -2540,8 +2542,8 @@ namespace MELTETIX.ModooPos.App.common
                 // A null goodsList throws here and lands in the catch. The item is then returned
                 // with an empty option list.
                 TGoods goods = goodsList.Where(o => string.Compare(orderGoodsHistory.GOODS_ID, o.goods_id) == 0).FirstOrDefault();
-                // Goods not found or goods_pids null: the item is returned with an empty option
-                // list, not with its original options.
+                // Goods not found or goods_pids null: the item is returned with its original
+                // options.
                 if (goods?.goods_pids != null)
                 {
                     //출력 해야할 목록에 현재 출력 출력기기의 번호가 있는지 확인
@@ -2630,6 +2632,7 @@ namespace MELTETIX.ModooPos.App.common
                     }
                     return orderGoodsHistory;
                 }
+                filtedOrderGoodsOptionHistories = orderGoodsOptionHistories ?? filtedOrderGoodsOptionHistories;
             }
             catch (Exception ex)
             {
