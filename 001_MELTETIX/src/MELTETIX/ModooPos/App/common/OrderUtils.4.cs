@@ -281,13 +281,12 @@ namespace MELTETIX.ModooPos.App.common
                 // This copy is saved in the paused status S.
                 order.ORDER_STATUS = model.Common.ORDER_STATUS_S; // 일시 정지 상태로 복사한다.
 
-                // The goods are reloaded from the database only when the copied list is empty. A
-                // null list makes the comparison false, so neither this reload nor the empty check
-                // runs, and the later loop would fail.
-                if( order.OrderGoodsList?.Count < 1 )
+                // The goods are reloaded from the database only when the copied list is null or
+                // empty.
+                if( !( order.OrderGoodsList?.Count > 0 ) )
                     order.OrderGoodsList = dao.V2SelectOrderGoods( orderOrignal.ORDER_NO )?.ToList( );
 
-                if( order.OrderGoodsList?.Count < 1 )
+                if( !( order.OrderGoodsList?.Count > 0 ) )
                 {
                     ToastsManager.toastsError( "복사할 주문의 주문 상품을 확인할 수 없습니다.", 10000 );
                     return null;
@@ -368,10 +367,10 @@ namespace MELTETIX.ModooPos.App.common
                 order.ORDER_NO = generateOrderNo( dao, order.ORDER_TYPE );
                 order.ORDER_ACTION_MODE = orderActionMode;
 
-                if( order.OrderGoodsList?.Count < 1 )
+                if( !( order.OrderGoodsList?.Count > 0 ) )
                     order.OrderGoodsList = dao.V2SelectOrderGoods( orderOrignal.ORDER_NO )?.ToList( );
 
-                if( order.OrderGoodsList?.Count < 1 )
+                if( !( order.OrderGoodsList?.Count > 0 ) )
                 {
                     ToastsManager.toastsError( "복사할 주문의 주문 상품을 확인할 수 없습니다.", 10000 );
                     return null;
@@ -800,6 +799,10 @@ namespace MELTETIX.ModooPos.App.common
                             Log.Error( msg );
                             return -3;
                         }
+
+                        ToastsManager.toastsInformation( "주문이 취소 되었습니다.", 5000 );
+                        form.Close( );
+                        return 1;
                     }
                 }
 
