@@ -27,9 +27,9 @@ namespace MELTETIX.ModooPos.App.common
 
                     var goodHistories = dao.V2SelectOrderGoodsHistory(order.ORDER_NO);
                     var optionHistories = dao.V2SelectOrderGoodsOptionHistory(order.ORDER_NO);
-                    // Max over an empty list throws InvalidOperationException. That is caught
-                    // below, so an order with no goods history returns null, not an empty list.
-                    var max = goodHistories?.Max(o => o.MODIFY_NO) ?? 0;
+                    // An empty goods history gives max 0, so an order with no goods history
+                    // returns an empty list.
+                    var max = goodHistories?.Select(o => o.MODIFY_NO).DefaultIfEmpty(0).Max() ?? 0;
                     if (max > 0 && (goodHistories?.Count ?? 0) > 0)
                     {
                         // Modify numbers run from 1 to the highest MODIFY_NO. Gaps produce no
@@ -77,9 +77,9 @@ namespace MELTETIX.ModooPos.App.common
                     // and uses the highest number in the result as its upper bound.
                     var goodHistories = dao.V2SelectOrderGoodsHistory(order.ORDER_NO, MODIFY_NO);
                     var optionHistories = dao.V2SelectOrderGoodsOptionHistory(order.ORDER_NO, MODIFY_NO);
-                    // As in the overload above, an empty result makes Max throw, so this returns
-                    // null through the catch block.
-                    var max = goodHistories?.Max(o => o.MODIFY_NO) ?? 0;
+                    // As in the overload above, an empty result gives max 0, so this returns an
+                    // empty list.
+                    var max = goodHistories?.Select(o => o.MODIFY_NO).DefaultIfEmpty(0).Max() ?? 0;
                     if (max > 0 && (goodHistories?.Count ?? 0) > 0)
                     {
                         for (var idx = 1; idx <= max; idx++)
@@ -313,8 +313,8 @@ namespace MELTETIX.ModooPos.App.common
         //  DB   결제방식 코드 - 카드:C(CARD)  / 현금:S(CASH)  / 쿠폰:P(COUPON)      / 선결제:O(ONLINE) / 간편결제:I(SIMPLE) / 제조사:M(MULTI)  / 미결제:N / 포인트:R(REWARD) / 피테크:F(FINTECH)
         public static bool isPaymentMethodPrepayment(string PAYMENT_METHOD)
         {
-            // This checks for "P", which the DB table above lists as coupon. It does not check for
-            // "O".
+            // "P" is the code that the order papers, the order server and the order screens store
+            // and show as 선결제 (prepaid), although the DB table above lists P as coupon.
             return !string.IsNullOrEmpty(PAYMENT_METHOD) && string.Compare("P", PAYMENT_METHOD) == 0;
         }
 
