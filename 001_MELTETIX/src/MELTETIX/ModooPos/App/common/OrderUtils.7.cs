@@ -908,6 +908,7 @@ namespace MELTETIX.ModooPos.App.common
 			}
 
 
+			TTable lockedTable = null;
 			//순수 매장주문
 			if (isPureShopOrder(order) == true)
 			{
@@ -976,6 +977,7 @@ namespace MELTETIX.ModooPos.App.common
 						ToastsManager.toastsInformation(failMsg, 5 * StringUtils.SECONDS);
 						return;
 					}
+					lockedTable = targetTable;
 				}
 			}
 
@@ -987,6 +989,7 @@ namespace MELTETIX.ModooPos.App.common
 				if (resultCode < 0)
 				{
 					ToastsManager.toastsError(replaceFailMsg);
+					if (lockedTable != null) GlobalValue.FormMain.unlockTalbe(lockedTable, GlobalValue.ProductCode, GlobalValue.DEVICE_ID, out _);
 					return;
 				}
 				// The order is reloaded after the overwrite so the processing check and the edit
@@ -998,6 +1001,7 @@ namespace MELTETIX.ModooPos.App.common
             if (isInProcessingOrder(order) == false)
             {
                 ToastsManager.toastsInformation("완료/취소된 주문은 수정 할 수 없습니다.", 5 * StringUtils.SECONDS);
+                if (lockedTable != null) GlobalValue.FormMain.unlockTalbe(lockedTable, GlobalValue.ProductCode, GlobalValue.DEVICE_ID, out _);
                 return;
             }
 			#endregion 주문수정 기능/수정기능 그룹별 처리
