@@ -654,7 +654,7 @@ namespace MELTETIX.ModooPos.App.common
                     // 이미 마감이 되었다면? => 마감 된거 같습니다. 다시 마감을 진행 할까요?
                     if (dao.isAlreadySalesClose(sales_close_date))
                     {
-                        if(isProcessSilent)
+                        if(isProcessSilent == false)
                         {
                             var dateText = string.Format("이미 {0}은 마감되었습니다.\r\n다시 마감을 진행할까요?", StringUtils.getDisplayYYYYMMDD(sales_close_date));
                             if (MessageBox.AskYesNo(form, dateText) == DialogResult.No)
@@ -927,7 +927,7 @@ namespace MELTETIX.ModooPos.App.common
                     // 이미 마감이 되었다면? => 마감 된거 같습니다. 다시 마감을 진행 할까요?
                     if (dao.isAlreadySalesClose(sales_close_date))
                     {
-                        if (isProcessSilent)
+                        if (isProcessSilent == false)
                         {
                             var dateText = string.Format("이미 {0}은 마감되었습니다.\r\n다시 마감을 진행할까요?", StringUtils.getDisplayYYYYMMDD(sales_close_date));
                             if (MessageBox.AskYesNo(form, dateText) == DialogResult.No)
