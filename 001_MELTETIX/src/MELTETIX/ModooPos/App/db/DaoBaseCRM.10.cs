@@ -281,7 +281,7 @@ namespace MELTETIX.ModooPos.App.db
                 // Goods are deleted before their category so no goods row is left pointing at a
                 // removed category; if the goods delete fails, the category is left untouched and
                 // -1 is returned.
-                if (V2DeleteGoods(hashtable) < 0)
+                if (V2RestGoodsByCategoryId(CATEGORY_ID) < 0)
                 {
                     return -1;
                 }
