@@ -347,8 +347,12 @@ namespace MELTETIX.ModooPos.App.db
                 // child rows before the parent row; returning -1 here leaves the category row in
                 // place.
                 int iResult = resetGoodsByGoodsCategoryId(goods_category_id);
-                // resetGoodsByGoodsCategoryId returns 1 for a null or empty id, which is not
-                // negative, so the method goes on to delete categories with no id filter.
+                // resetGoodsByGoodsCategoryId returns 1 for a null or empty id; that value is
+                // passed back as it is, and no category is deleted.
+                if (iResult > 0)
+                {
+                    return iResult; //파라미터가 필요합니다.
+                }
                 if (iResult < 0)
                 {
                     return -1; //상품 삭제에 실패했습니다.
