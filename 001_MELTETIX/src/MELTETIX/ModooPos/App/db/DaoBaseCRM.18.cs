@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using QUADARIO.CydeNia.App.Model;
 
 namespace MELTETIX.ModooPos.App.db
@@ -86,11 +87,11 @@ namespace MELTETIX.ModooPos.App.db
                             // entry whose goods_seq belongs to another category gets a null goods
                             // item.
                             TGoods tGoods = tGoodsList == null ? null : tGoodsList.Where(g => g.goods_seq == tDisplayMenuGoods.goods_seq).FirstOrDefault();
-                            // Option categories are matched by substring test on
-                            // goods_option_categories, so a seq such as 1 also matches a stored
+                            // Option categories are matched against whole numbers in
+                            // goods_option_categories, so a seq such as 1 does not match a stored
                             // value containing 12 or 21. No option list is attached when the goods
                             // or its option field is empty.
-                            var tGoodsOptionCategoryList = string.IsNullOrEmpty(tGoods?.goods_option_categories) || v2GoodsOptionCategorys == null ? null : v2GoodsOptionCategorys.Where(o => tGoods.goods_option_categories.Contains(o.goods_option_category_seq.ToString())).ToList(); // Goods category 세션
+                            var tGoodsOptionCategoryList = string.IsNullOrEmpty(tGoods?.goods_option_categories) || v2GoodsOptionCategorys == null ? null : v2GoodsOptionCategorys.Where(o => Regex.Split(tGoods.goods_option_categories, @"\D+").Contains(o.goods_option_category_seq.ToString())).ToList(); // Goods category 세션
                             TOrderDisplayGoods orderGoods2 = new TOrderDisplayGoods(orderGoods, tGoods, tGoodsOptionCategoryList);
                             orderGoodsList.Add(orderGoods2);
                         }
