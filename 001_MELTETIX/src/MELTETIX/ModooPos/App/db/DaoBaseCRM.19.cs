@@ -581,9 +581,8 @@ namespace MELTETIX.ModooPos.App.db {
         }
         public bool updateTableActions(string ORDER_NO, Order order) {
             // An empty or null TABLE_ACTIONS is stored as null. Any other value is already a
-            // string and is JSON-serialized again, so it is stored as a quoted JSON string
-            // literal.
-            return updateTableActions( ORDER_NO, string.IsNullOrEmpty(order?.TABLE_ACTIONS)?null:JsonUtils.getJsonString<string>( order.TABLE_ACTIONS ) );
+            // JSON string and is stored as it is.
+            return updateTableActions( ORDER_NO, string.IsNullOrEmpty(order?.TABLE_ACTIONS)?null:order.TABLE_ACTIONS );
         }
 
         #endregion TableAction
@@ -777,15 +776,17 @@ namespace MELTETIX.ModooPos.App.db {
                 // Runs the order row first and then each child list, with goods before their
                 // histories and options, and payments before splits. Keep this order if child rows
                 // depend on the rows inserted before them.
-                bulkInsert(new List <Order> { placeOrderRaw.order} , "OrderPos.InsertOrderBulk");
-                bulkInsert(placeOrderRaw.orderGoods , "OrderPos.InsertV2_Order_GoodsBulk");
-                bulkInsert(placeOrderRaw.orderGoodsHistories , "OrderPos.InsertV2_Order_Goods_HistoryBulk");
-                bulkInsert(placeOrderRaw.orderGoodsOptions , "OrderPos.InsertV2_Order_Goods_OptionBulk");
-                bulkInsert(placeOrderRaw.orderGoodsOptionHistories , "OrderPos.InsertV2_Order_Goods_Option_HistoryBulk");
-                bulkInsert(placeOrderRaw.payments , "OrderPos.InsertPaymentBulk");
-                bulkInsert(placeOrderRaw.paymentSplits , "OrderPos.InsertPaymentSplitBulk");
-                bulkInsert(placeOrderRaw.issueCashReceipts , "OrderPos.InsertIssueCashReceiptBulk");
-                bulkInsert(placeOrderRaw.rewards, "OrderPos.InsertTRewardBulk");
+                if (bulkInsert(new List <Order> { placeOrderRaw.order} , "OrderPos.InsertOrderBulk") < 0
+                    || bulkInsert(placeOrderRaw.orderGoods , "OrderPos.InsertV2_Order_GoodsBulk") < 0
+                    || bulkInsert(placeOrderRaw.orderGoodsHistories , "OrderPos.InsertV2_Order_Goods_HistoryBulk") < 0
+                    || bulkInsert(placeOrderRaw.orderGoodsOptions , "OrderPos.InsertV2_Order_Goods_OptionBulk") < 0
+                    || bulkInsert(placeOrderRaw.orderGoodsOptionHistories , "OrderPos.InsertV2_Order_Goods_Option_HistoryBulk") < 0
+                    || bulkInsert(placeOrderRaw.payments , "OrderPos.InsertPaymentBulk") < 0
+                    || bulkInsert(placeOrderRaw.paymentSplits , "OrderPos.InsertPaymentSplitBulk") < 0
+                    || bulkInsert(placeOrderRaw.issueCashReceipts , "OrderPos.InsertIssueCashReceiptBulk") < 0
+                    || bulkInsert(placeOrderRaw.rewards, "OrderPos.InsertTRewardBulk") < 0) {
+                    return -99;
+                }
 
                 return 0;
             } catch (Exception e) {
