@@ -947,11 +947,17 @@ namespace MELTETIX.ModooPos.App.db
                     Log.Error("주문의 정보보호 업데이트 오류");
                 }
 
-                // Null arguments leave their columns untouched, so address_dong, order_uuid,
-                // order_from and the coordinates keep their old values. ORDER_NO_SUB is passed in
-                // the order_id slot. The mask string is not empty, so address_detail is always
-                // written.
-                bool orderAddress_result = updateTOrderAddress(order.ORDER_NO,null, order.ORDER_NO_SUB, null,"*******", null, "*******", "*******", "*******", null, null);
+                // Null arguments leave their columns untouched, so order_uuid and order_from keep
+                // their old values. ORDER_NO_SUB is passed in the order_id slot. The mask string is
+                // not empty, so address_detail is always written. Phone and geocoded address are
+                // masked by a second update.
+                bool orderAddress_result = updateTOrderAddress(order.ORDER_NO,null, order.ORDER_NO_SUB, null,"*******", "*******", "*******", "*******", "*******", 0d, 0d);
+                orderAddress_result &= update("TOrderAddress.Update", new System.Collections.Hashtable()
+                {
+                    { "order_no", order.ORDER_NO },
+                    { "phone", "***-****-****" },
+                    { "geocode_address", "*******" }
+                });
                 if (!orderAddress_result)
                 {
                     Log.Error("주문의 주소 정보보호 업데이트 오류");
