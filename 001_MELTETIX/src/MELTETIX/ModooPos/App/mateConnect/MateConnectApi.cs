@@ -662,15 +662,14 @@ namespace MELTETIX.ModooPos.App.mateConnect
                 string resultString = _toString(recvResult);
                 Log.Info(resultString);
 
-                // The reply is deserialized and logged, but the returned response is null, so
-                // callers cannot read it.
+                // The reply is deserialized, logged and returned to the caller.
                 ResponseMateAdtSend response = JsonConvert.DeserializeObject<ResponseMateAdtSend>(resultString);
                 return new ApiResult<ResponseMateAdtSend>
                 {
                     retcode = 0,
                     message = apiResultMessage,
                     apiResult = apiResult,
-                    response = null
+                    response = response
                 };
             }
             catch (System.Exception e)
@@ -966,7 +965,7 @@ namespace MELTETIX.ModooPos.App.mateConnect
                     reqDate = reqDate
                 };
 
-                // The serialized string is kept because its length is used below.
+                // The serialized string is kept in its own variable.
                 string request = _toJson(jsonRequest);
                 byte[] jsonRequestBytes = _toBytes(request);
 
@@ -976,10 +975,8 @@ namespace MELTETIX.ModooPos.App.mateConnect
                 byte[] recvResult = new byte[jsonBuffer];
 
                 int recvLen = 0;
-                // This call passes request.Length, which is a character count, while the other
-                // JSON calls pass a byte count, half the bytes actually sent. For example, 30
-                // characters are passed as 30 while 60 bytes are sent.
-                int apiResult = Magent.MATE_ORD_LIST(jsonRequestBytes, request?.Length ?? 0, errorMsg, recvResult, out recvLen);
+                // Like the other JSON calls, this call passes the byte count of the data sent.
+                int apiResult = Magent.MATE_ORD_LIST(jsonRequestBytes, jsonRequestBytes?.Length ?? 0, errorMsg, recvResult, out recvLen);
                 int bufferLen = recvLen * _jsonCharSetSize;
                 if (jsonBuffer < bufferLen)
                     return mateOrdList(reqDate, bufferLen);
