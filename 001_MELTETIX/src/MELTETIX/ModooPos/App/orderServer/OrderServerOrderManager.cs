@@ -493,10 +493,9 @@ namespace MELTETIX.ModooPos.App.orderServer
                 }
 
                 DeliveryAppOrderPaper.OrderTypeSub orderTypeSub = OrderServerOrderManager.getOrderTypeSub(placeOrder);
-                // The phone is filled only for togo orders without a customer phone, and then
-                // holds the orderer's name; every other order gets an empty phone even when a
-                // number was sent.
-                var phone = String.IsNullOrEmpty(placeOrder.customer_phone) && orderTypeSub == DeliveryAppOrderPaper.OrderTypeSub.Togo ? placeOrder.name : string.Empty;
+                // A togo order without a customer phone uses the orderer's name as the phone;
+                // every other order uses the customer phone as sent.
+                var phone = String.IsNullOrEmpty(placeOrder.customer_phone) && orderTypeSub == DeliveryAppOrderPaper.OrderTypeSub.Togo ? placeOrder.name : placeOrder.customer_phone;
                 var togoNumber = getOrderNumberSub(placeOrder);
                 
                 return new DeliveryAppOrderPaper()
