@@ -22,6 +22,7 @@ namespace MELTETIX.ModooPos.App.posSync
         /// the next execute() can start another.
         /// </summary>
         Task _task;
+        private readonly object _taskLock = new object();
         Thread _thread;
 
         #region 필드 
@@ -177,34 +178,38 @@ namespace MELTETIX.ModooPos.App.posSync
                 // progress, so this call starts nothing.
                 if (!_open) return -10;
 
-                if (_task != null) return 1;
-
-                _task = Task.Run(() =>
+                lock (_taskLock)
                 {
-                    try
+                    if (_task != null) return 1;
+
+                    _task = Task.Run(() =>
                     {
-                        var datas = _triggerManager.get();
-                        if (datas?.Count > 0)
+                        try
                         {
-                            // Each trigger is deleted right after its own execute call, in list
-                            // order. If get or delete throws, the remaining triggers stay stored
-                            // for a later run.
-                            datas.ForEach(t =>
+                            var datas = _triggerManager.get();
+                            if (datas?.Count > 0)
                             {
-                                execute(t);
-                                _triggerManager.delete(t.seq);
-                            });
+                                // Each trigger is deleted right after its own execute call
+                                // succeeds, in list order; the run stops at the first failure. If
+                                // get or delete throws, the remaining triggers stay stored for a
+                                // later run.
+                                foreach (var t in datas)
+                                {
+                                    if (execute(t) != 0) break;
+                                    _triggerManager.delete(t.seq);
+                                }
+                            }
                         }
-                    }
-                    catch (Exception e)
-                    {
-                        Log.Error(e);
-                    }
-                    finally
-                    {
-                        _task = null;
-                    }
-                });
+                        catch (Exception e)
+                        {
+                            Log.Error(e);
+                        }
+                        finally
+                        {
+                            lock (_taskLock) _task = null;
+                        }
+                    });
+                }
                 return 0;
             }
             catch (Exception e)
