@@ -255,6 +255,7 @@ namespace MELTETIX.ModooPos.App.sockets
                 // 메인포스 자동 접속
                 Response response = registerClient(GlobalValue.SalesDate ?? string.Empty);
                 IsLogin = Response.isSuccess(response);
+                _lastCheckAliveTime = DateTime.Now;
             }
 
             if (EventConnected != null)
@@ -279,6 +280,7 @@ namespace MELTETIX.ModooPos.App.sockets
         {
             try
             {
+                _lastCheckAliveTime = DateTime.Now;
                 if (string.Compare(request.cmd, "heartbeat") == 0)
                 {
                     if (EventHeartbeat != null)
@@ -495,8 +497,8 @@ namespace MELTETIX.ModooPos.App.sockets
 
         /// <summary>
         /// Connected means a socket and connection data exist, login succeeded, and the last alive
-        /// check is under 60 s old. _lastCheckAliveTime is set only when the object is created, so
-        /// this turns false about 60 s after construction.
+        /// check is under 60 s old. _lastCheckAliveTime is refreshed on login and on every message
+        /// received from the server.
         /// </summary>
         public bool isConnected()
         {
