@@ -17,10 +17,9 @@ namespace MELTETIX.ModooPos.App.sound
                 // gives 32765.
                 int iVolume = (65535 / 10) * volume;
 
-                // The value lands in the low word, which is the left channel. The high word holds
-                // the right channel and gets only the bits of iVolume above 16, which are 0 for
-                // inputs from 0 to 10.
-                uint vol = (uint)((iVolume & 0x0000ffff) | iVolume);
+                // The value lands in the low word, which is the left channel, and is copied into
+                // the high word, which holds the right channel.
+                uint vol = (uint)((iVolume & 0x0000ffff) | (iVolume << 16));
 
                 waveOutSetVolume(IntPtr.Zero, vol);
             }
