@@ -240,9 +240,9 @@ namespace MELTETIX.ModooPos.App.ui
                                 ? data.create_date.Substring(0, 10)
                                 : data.create_date;
                             component.value.ReadStatus = data.read_cnt;
-                            // The cards are filled from the mopo notice board, but each card's
-                            // BoardID is set to the group notice board id.
-                            component.value.BoardID = GlobalValue.ProfileData.board.group_notice_board_id;
+                            // The cards are filled from the mopo notice board, and each card's
+                            // BoardID is set to the mopo notice board id.
+                            component.value.BoardID = GlobalValue.ProfileData.board.mopo_notice_board_id;
                             component.value.PostID = data.board_post_id;
                             component.value.Tag = data;
                             component.value.Enabled = true;
