@@ -210,6 +210,7 @@ namespace MELTETIX.ModooPos.App.ui
                     }
                     if (_dao.SaveOrderInfor(ref order, false))
                     {
+                        if (order.OrderGoodsList != null)
                         foreach (QUADARIO.CydeNia.App.V2.Model.V2OrderGoods orderGoods in order.OrderGoodsList)
                         {
                             if (orderGoods != null)
@@ -222,6 +223,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 }
                             }
                         }
+                        if (order.OrderGoodsList != null)
                         foreach (QUADARIO.CydeNia.App.V2.Model.V2OrderGoods orderGoods in order.OrderGoodsList)
                         {
                             if (order != null)
@@ -233,6 +235,11 @@ namespace MELTETIX.ModooPos.App.ui
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        MELTETIX.ModooPos.App.common.MessageBox.Error(this, "앱주문 정보를 저장 할 수 없습니다.\r\n" + appOrder.name + "의 주문을 확인 하십시오.");
+                        return;
                     }
                     if (_subMain != null)
                     {
@@ -268,8 +275,10 @@ namespace MELTETIX.ModooPos.App.ui
 
                 return;
             }
-            catch(Exception)
+            catch(Exception e)
             {
+                Log.Error(e);
+                MELTETIX.ModooPos.App.common.MessageBox.Error(this, "앱주문을 정상적으로 처리 할 수 없습니다.\r\n" + appOrder.name + "의 주문을 확인 하십시오.");
                 return;
             }
             finally
