@@ -320,9 +320,8 @@ namespace MELTETIX.ModooPos.App.ui
                         }
 
                         // For a changed order the existing detail rows are deleted and then
-                        // rewritten in full from the rebuilt order. If the header save fails, this
-                        // block is skipped and the request still goes on to the print and reply
-                        // steps below.
+                        // rewritten in full from the rebuilt order. If the header save fails, the
+                        // request is refused with a 300.
                         if (_dao.SaveOrderInfor(ref order, isChangeOrder))
                         {
                             if (isChangeOrder)
@@ -410,6 +409,13 @@ namespace MELTETIX.ModooPos.App.ui
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            message = "주문을 생성할 수 없습니다.";
+                            App.common.ToastsManager.toastsError(message, 10000);
+
+                            return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         SoundManager.playSoundOrder(order, Settings.UsePlaySoundPlaceOrder);
@@ -529,6 +535,13 @@ namespace MELTETIX.ModooPos.App.ui
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            message = "주문을 생성할 수 없습니다.";
+                            App.common.ToastsManager.toastsError(message, 10000);
+
+                            return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         SoundManager.playSoundOrder(order, Settings.UsePlaySoundPlaceOrder);
