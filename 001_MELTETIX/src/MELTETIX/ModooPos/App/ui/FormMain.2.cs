@@ -358,7 +358,15 @@ namespace MELTETIX.ModooPos.App.ui
                 String profile_socket = ProvisionManager.Provision.socket;
                 // The provisioned socket host is resolved to its first address. If nothing
                 // resolves, no socket client is created and startup continues.
-                System.Net.IPAddress address = Dns.GetHostAddresses(profile_socket).FirstOrDefault();
+                System.Net.IPAddress address = null;
+                try
+                {
+                    address = Dns.GetHostAddresses(profile_socket).FirstOrDefault();
+                }
+                catch (Exception)
+                {
+                    address = null;
+                }
                 if (address != null)
                 {
                     String socketHost = address.ToString().Trim();
