@@ -189,8 +189,8 @@ namespace MELTETIX.ModooPos.App.ui
                         if (Settings.Data.operation_management.use_sort_order_goods) { OrderUtils.sortOrderGoods(ref order); }
                         if (Settings.Data.operation_management.use_sort_order_goods_option) { OrderUtils.sortOrderGoodsOption(ref order); }
 
-                        // If this save fails the item and history writes are skipped, but payments
-                        // are still stored and the method goes on to print and confirm.
+                        // If this save fails the order is refused with status 300 and nothing
+                        // further is stored, printed or confirmed.
                         if (_dao.SaveOrderInfor(ref order, isChangeOrder))
                         {
                             // isChangeOrder is always false on the prepayment path, so this reset
@@ -241,6 +241,13 @@ namespace MELTETIX.ModooPos.App.ui
                                     return Response.createResponsePlaceOrder(request, null, 300, message);
                                 }
                             }
+                        }
+                        else
+                        {
+                            message = "주문 정보를 저장 할 수 없습니다.";
+                            ToastsManager.toastsError(message);
+
+                            return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         if ((payments?.Count ?? 0) > 0)
@@ -427,6 +434,13 @@ namespace MELTETIX.ModooPos.App.ui
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            message = "주문 정보를 저장 할 수 없습니다.";
+                            ToastsManager.toastsError(message);
+
+                            return Response.createResponsePlaceOrder(request, null, 300, message);
                         }
 
                         if ((payments?.Count ?? 0) > 0)
