@@ -77,9 +77,6 @@ namespace MELTETIX.ModooPos.App.ui
                     return -1;
                 }
 
-                //주문 연동 정보 삭제 함
-                _dao.deleteTRelaidOrder(GlobalValue.SalesDate, request.order.order_id, request.from_product_code);
-
                 // 연동 취소 주문을 보냄.
                 var result = Internal.postAgentCommunicationCancelOrder(request, reason);
                 // Outer check is the transport result, inner check is the relay's own answer; -20
@@ -97,6 +94,9 @@ namespace MELTETIX.ModooPos.App.ui
                     ToastsManager.toastsError("연동 주문을 접수 취소 API 응답을 확인 할 수 없습니다.", 10000);
                     return -20;
                 }
+
+                //주문 연동 정보 삭제 함
+                _dao.deleteTRelaidOrder(GlobalValue.SalesDate, request.order.order_id, request.from_product_code);
 
                 //연동 주문을 취소된 메시지를 보여 준다.
                 ToastsManager.toastsInformation("연동 주문을 접수 취소 되었습니다.\r\n주문ID : " + request.order.order_id + "\r\n주문제품 : " + request.from_product_code, 5000);
@@ -223,6 +223,7 @@ namespace MELTETIX.ModooPos.App.ui
                 if (Response.isSuccess(response) == false)
                 {
                     ToastsManager.toastsError("주문 중계 서버 웹소켓을 등록 할 수 없습니다.\r\n" + response?.message, 10000);
+                    closeNorWebSocketServer();
                     return -1;
                 }
 
