@@ -396,7 +396,7 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
                 };
 
                 // An order with no goods is only flagged and is still saved. The loops below then
-                // assume the list is not null.
+                // skip a missing list.
                 if (saveOrder.OrderGoodsList == null || saveOrder.OrderGoodsList.Count < 1)
                 {
                     ToastsManager.toastsError(string.Format("MATE CONNECT 주문 상품을 확인 할 수 없습니다."), 10000);
@@ -406,6 +406,7 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
                 {
                     // Goods take the order number from saveOrder after SaveOrderInfor, because the
                     // ref call may have replaced the order object.
+                    if (saveOrder.OrderGoodsList != null)
                     foreach (var goods in saveOrder.OrderGoodsList)
                     {
                         if (goods != null)
@@ -421,6 +422,7 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
 
                     // History rows are written only after every goods row has been attempted, and
                     // a failed goods save still gets a history row.
+                    if (saveOrder.OrderGoodsList != null)
                     foreach (var goods in saveOrder.OrderGoodsList)
                     {
                         if (saveOrder != null)
@@ -432,6 +434,14 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
                             }
                         }
                     }
+                }
+                else
+                {
+                    var msgSave = string.Format(@"MATE CONNECT 주문을 저장할 수 없습니다.
+주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
+                    ToastsManager.toastsError(msgSave, 10000);
+                    Log.Error(msgSave);
+                    return;
                 }
 
                 _subMain?.ISM_Show_OrderDelivery();
@@ -466,8 +476,9 @@ MATE CONNECT 주문번호 : {0}", mateOrdInfoData.ftkOrderNo);
 
                 SoundManager.playSoundOrder(saveOrder, Settings.UsePlaySoundPlaceOrder, false);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Log.Error(e);
             }
         }
 
