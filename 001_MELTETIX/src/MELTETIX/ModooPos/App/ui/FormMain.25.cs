@@ -192,14 +192,13 @@ namespace MELTETIX.ModooPos.App.ui
                             {
                                 string memo, memo2;
                                 // The stored JSON is parsed only when LINKED_ORDER_INFO is
-                                // non-empty and linkedOrderInfo is null. Otherwise
-                                // linkedOrderInfoOld stays null, and the next line dereferences
-                                // it.
-                                var linkedOrderInfoOld = !(string.IsNullOrEmpty(orderExist.LINKED_ORDER_INFO)) && orderExist.linkedOrderInfo == null ? MELTETIX.ModooPos.App.common.JsonUtils.getJsonObject<LinkedOrderInfo>(orderExist.LINKED_ORDER_INFO) : null;
+                                // non-empty. Otherwise linkedOrderInfoOld stays null, and the
+                                // goods and amount are rebuilt.
+                                var linkedOrderInfoOld = !(string.IsNullOrEmpty(orderExist.LINKED_ORDER_INFO)) ? MELTETIX.ModooPos.App.common.JsonUtils.getJsonObject<LinkedOrderInfo>(orderExist.LINKED_ORDER_INFO) : null;
                                 // The rebuild only happens when the cancelled sum differs from the
                                 // one already stored. Re-sending the same partial cancel leaves
                                 // goods and history untouched.
-                                if (bmOrder.ItemInfo.partialCanceledAmountSum != linkedOrderInfoOld.partialCanceledAmountSum)
+                                if (linkedOrderInfoOld == null || bmOrder.ItemInfo.partialCanceledAmountSum != linkedOrderInfoOld.partialCanceledAmountSum)
                                 {
                                     var linkedOrderInfo = MELTETIX.ModooPos.App.baemin.BmagentUtils.getLinkedOrderInfo(bmOrder, out memo, out memo2);
 
@@ -462,7 +461,7 @@ namespace MELTETIX.ModooPos.App.ui
                 var discount = bmOrder.ItemInfo.sellerOrderAmountDiscountAmount + bmOrder.ItemInfo.benefitAmount;
 
                 var memoStore = string.Format("가게요청 : {0}\r\n친환경 : {1}", bmOrder.memo?.shop, bmOrder.memo?.echo);
-                var memoRider = string.Format("배달요청 : {0}{1}", bmOrder.memo?.delivery, string.IsNullOrEmpty(bmOrder.memo?.arrivalInstruction) ? string.Empty : "\r\n찾아오는길 : " + bmOrder.memo.arrivalInstruction,
+                var memoRider = string.Format("배달요청 : {0}{1}{2}", bmOrder.memo?.delivery, string.IsNullOrEmpty(bmOrder.memo?.arrivalInstruction) ? string.Empty : "\r\n찾아오는길 : " + bmOrder.memo.arrivalInstruction,
                     string.IsNullOrEmpty(bmOrder.memo?.entrancePassword) ? string.Empty : "\r\n공동현관 비밀번호 : " + bmOrder.memo.entrancePassword);
                 var orderMemo = memoStore + "\r\n" + memoRider;
 
