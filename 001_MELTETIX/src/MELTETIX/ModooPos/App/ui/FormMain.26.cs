@@ -577,14 +577,15 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         using (var sm = new SQLiteMgr())
                         {
-                            // A negative n means trigger_create.sql failed. Even so, the success
-                            // toast and the Start event below still follow, because only the error
-                            // toast depends on n.
+                            // A negative n means trigger_create.sql failed. The error toast is
+                            // shown and the code is returned, so no success toast or Start event
+                            // follows.
                             int n = sm.executeFile(PathUtils.getSqlFile("trigger_create.sql"));
                             sm.CloseDB();
                             if (n < 0)
                             {
                                 ToastsManager.toastsError($"DB에서 Pos 데이터 동기화 기능를 생성 할 수 없습니다.", 10000);
+                                return n;
                             }
                         }
                         ToastsManager.toastsInformation($"DB에서 Pos 데이터 동기화 기능을 생성 되었습니다.");
