@@ -431,7 +431,7 @@ namespace MELTETIX.ModooPos.App.ui
 					// are overridden; anywhere inside the client area the default result stays.
 					// The cursor point arrives in screen coordinates packed in LParam and is
 					// converted to client coordinates before comparing.
-					System.Drawing.Point cp = this.PointToClient(new System.Drawing.Point(m.LParam.ToInt32()));
+					System.Drawing.Point cp = this.PointToClient(new System.Drawing.Point(unchecked((int)m.LParam.ToInt64())));
 					// Each edge is a strip _formSizeBorder pixels wide. With a border of 5 on a
 					// 800 by 600 client, X 0 to 4 is the left edge and X 795 to 799 the right
 					// edge; corners win over edges.
