@@ -82,7 +82,7 @@ namespace MELTETIX.ModooPos.App.ui
                     // The prepaid company code is filled only for payment method "P"
                     // (case-insensitive); every other method leaves it empty.
                     String PREPAIDCMPCODE = string.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP002" : string.Empty;
-                    // Throws when the slip has no phone; the empty catch at the end swallows it
+                    // Throws when the slip has no phone; the catch at the end reports it
                     // and nothing is stored.
                     string orderTelNum = customeringOrderPaper.phone.Replace("-", string.Empty);
 
@@ -184,6 +184,7 @@ namespace MELTETIX.ModooPos.App.ui
                     // goods row is the value after the save.
                     if (this._dao.SaveOrderInfor(ref order))
                     {
+                        if (order.OrderGoodsList != null)
                         foreach (var dt in order.OrderGoodsList)
                         {
                             // A failed goods row only raises a toast; the rest of the goods and
@@ -199,6 +200,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                         // The history loop checks the order rather than each row, so a null goods
                         // row reaches V2InsertOrderGoodsHistory unfiltered.
+                        if (order.OrderGoodsList != null)
                         foreach (var dt in order.OrderGoodsList)
                         {
                             if (order != null)
@@ -274,6 +276,7 @@ namespace MELTETIX.ModooPos.App.ui
             }
             catch (Exception ex)
             {
+                MessageBox.Error(this, "배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n요기요 주문을 확인 하십시오.");
             }
         }
 
