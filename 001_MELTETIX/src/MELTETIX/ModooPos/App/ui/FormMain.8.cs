@@ -189,7 +189,7 @@ namespace MELTETIX.ModooPos.App.ui
                     // the order by ref.
                     if (_dao.SaveOrderInfor(ref orderMybell, false))
                     {
-                        foreach (V2OrderGoods goods in orderMybell.OrderGoodsList)
+                        foreach (V2OrderGoods goods in orderMybell.OrderGoodsList ?? new List<V2OrderGoods>())
                         {
                             if (goods != null)
                             {
@@ -204,7 +204,7 @@ namespace MELTETIX.ModooPos.App.ui
 
                         // History rows are written in a second pass so every goods row is stored
                         // before any history row.
-                        foreach (V2OrderGoods goods in orderMybell.OrderGoodsList)
+                        foreach (V2OrderGoods goods in orderMybell.OrderGoodsList ?? new List<V2OrderGoods>())
                         {
                             if (orderMybell != null)
                             {
@@ -215,6 +215,11 @@ namespace MELTETIX.ModooPos.App.ui
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Error("땡겨요 주문을 저장 할 수 없습니다.\r\n땡겨요 주문을 확인 하십시오.");
+                        return;
                     }
 
                     if (_subMain != null)
@@ -258,9 +263,10 @@ namespace MELTETIX.ModooPos.App.ui
                     DeliveryUtils.callDeliveryAgencyCallAfterOrder(this, _subMain, _dao, orderMybell, orderDdangyo);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                //nothing, supress Exception
+                // Any failure while registering is shown to the user.
+                MessageBox.Error("땡겨요 주문을 정상적으로 처리 할 수 없습니다.\r\n땡겨요 주문을 확인 하십시오.\r\n" + ex.Message);
             }
         }
         /// <summary>
