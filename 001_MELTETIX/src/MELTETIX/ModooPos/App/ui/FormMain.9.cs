@@ -551,6 +551,7 @@ namespace MELTETIX.ModooPos.App.ui {
                     if (iCompanyDataOrders == null)
                     {
                         iCompanyDataOrders = new QUADARIO.CydeNia.App.OrderSheetProcess.OrderSheetOrder(company, receivedPage, QUADARIO.CydeNia.App.OrderSheetProcess.OrderSheetOrder.DefaultTimeout);
+                        _orderSheetLastOrders.Orders.Add(iCompanyDataOrders);
                     }
                     else
                     {
