@@ -542,8 +542,11 @@ namespace MELTETIX.ModooPos.App.ui
                             noticeDeliveryAgencyDeposit(deposit);
                         }
 
-                        // This writes a control directly from the worker thread, outside Invoke.
-                        this.labelDeliveryAgencyBankInformation.Text = string.Empty;
+                        // The label is cleared on the UI thread through Invoke.
+                        if (this.InvokeRequired)
+                            this.Invoke(new MethodInvoker(() => { this.labelDeliveryAgencyBankInformation.Text = string.Empty; }));
+                        else
+                            this.labelDeliveryAgencyBankInformation.Text = string.Empty;
                         DeliveryAgencyFinanceV2 financeInformation;
                         ApiResult rstDeliveryAgencyFinance =
                             GlobalValue.DeliveryAgencyManager
