@@ -95,7 +95,7 @@ namespace MELTETIX.ModooPos.App.ui.control
 
         [Category("AppearanceText1")]
         [Description("button text height ratio")]
-        [DefaultValue(100)]
+        [DefaultValue(70)]
         [Browsable(true)]
         public virtual int TextHeightRatio
         {
