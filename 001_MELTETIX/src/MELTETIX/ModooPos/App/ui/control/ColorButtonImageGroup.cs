@@ -204,7 +204,7 @@ namespace MELTETIX.ModooPos.App.ui.control
 
         [Category("ColorButtonImage Attribute")]
         [Description("button image aligment color")]
-        [DefaultValue(ColorButtonImage.ImageAligmentMode.Left)]
+        [DefaultValue(ColorButtonImage.ImageAligmentMode.Top)]
         [Browsable(true)]
         public virtual ColorButtonImage.ImageAligmentMode ImageAligment
         {
