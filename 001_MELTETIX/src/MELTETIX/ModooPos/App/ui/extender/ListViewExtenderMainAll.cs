@@ -1247,7 +1247,7 @@ namespace MELTETIX.ModooPos.App.ui.extender
             {
                 var column = GetColumn(e.ColumnIndex);
                 // The per-type methods are reached only when no column handler is registered for
-                // this index. A registered handler makes this method draw nothing.
+                // this index. A registered handler draws the cell itself.
                 if (column == null)
                 {
                     var orderListViewItem = e.Item.Tag as OrderListViewItem;
@@ -1266,6 +1266,10 @@ namespace MELTETIX.ModooPos.App.ui.extender
                             drawSubItemDelivery(e);
                         }
                     }
+                }
+                else
+                {
+                    column.Draw(e);
                 }
             }
             catch (Exception) { }
