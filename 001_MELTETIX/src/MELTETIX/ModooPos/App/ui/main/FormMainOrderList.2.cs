@@ -44,9 +44,17 @@ namespace MELTETIX.ModooPos.App.ui.main
                     if (!String.IsNullOrEmpty(t.OrderIconFilePathName))
                     {
                         // Image.FromFile throws on a missing or unreadable file rather than
-                        // returning null, so one bad path aborts the rest of the loop and the
-                        // redraw below.
-                        Image tIconImage = Image.FromFile(t.OrderIconFilePathName);
+                        // returning null, so such a platform is skipped and the rest of the loop
+                        // and the redraw below still run.
+                        Image tIconImage = null;
+                        try
+                        {
+                            tIconImage = Image.FromFile(t.OrderIconFilePathName);
+                        }
+                        catch (Exception)
+                        {
+                            tIconImage = null;
+                        }
 
                         if (tIconImage != null)
                         {
@@ -272,13 +280,13 @@ namespace MELTETIX.ModooPos.App.ui.main
         /// </summary>
         public void invalidateDashboardCountEnhance()
         {
-            // Unlike the lines below, these pass sections without a null check on DashboardOrder,
-            // so a null dashboard depends on that helper's handling.
-            buttonOrderModeAll.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder.All);
-            buttonOrderModeTable.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder.Table);
-            buttonOrderModeDelivery.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder.Delivery);
-            buttonOrderModeTogo.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder.Togo);
-            buttonOrderModeKiosk.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder.Kiosk);
+            // These pass a null section when DashboardOrder is null, and that helper handles a
+            // null section.
+            buttonOrderModeAll.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder?.All);
+            buttonOrderModeTable.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder?.Table);
+            buttonOrderModeDelivery.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder?.Delivery);
+            buttonOrderModeTogo.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder?.Togo);
+            buttonOrderModeKiosk.Text2 = OrderUtils.getDiplayTextDashboardOrderCount1(GlobalValue.DashboardOrder?.Kiosk);
 
             imageTextButtonDeliveryOrderAll.Text = "전체 : " + (GlobalValue.DashboardOrder?.Delivery?.All.ToString("#,##0") ?? "0");
             imageTextButtonDeliveryOrderInProgress.Text = "진행중 : " + (GlobalValue.DashboardOrder?.Delivery?.InProcess.ToString("#,##0") ?? "0");
