@@ -225,9 +225,9 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
                  OrderUtils.isCanceledOrder(o.ORDER_STATUS)
             )?.ToList();
 
-            // Single-method totals count only completed orders, whereas discount, unpaid and
-            // split-payment lists are taken from every order, including canceled and in-progress
-            // ones.
+            // Single-method and split-payment totals count only completed orders, whereas
+            // discount and unpaid lists are taken from every order, including canceled and
+            // in-progress ones.
             var ordersPaymentCash = _ordersCompleted?.Where(o => OrderUtils.isPaymentMethodCash(o.PAYMENT_METHOD))?.ToList();
             var ordersPaymentCard = _ordersCompleted?.Where(o => OrderUtils.isPaymentMethodCard(o.PAYMENT_METHOD))?.ToList();
             var ordersPaymentSimple = _ordersCompleted?.Where(o => OrderUtils.isPaymentMethodSimple(o.PAYMENT_METHOD))?.ToList();
@@ -235,7 +235,7 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
             var ordersPaymentPrepaid = _ordersCompleted?.Where(o => OrderUtils.isPaymentMethodPrepayment(o.PAYMENT_METHOD))?.ToList();
             var ordersPaymentDiscount = _ordersAll?.Where(o => OrderUtils.isPaymentDiscount(o))?.ToList();
             var ordersPaymentUnpaid = _ordersAll?.Where(o => OrderUtils.isPaymentMethodUnpaid(o.PAYMENT_METHOD))?.ToList();
-            var ordersPaymentMulti = _ordersAll?.Where(o => OrderUtils.isPaymentMethodMulti(o.PAYMENT_METHOD))?.ToList();
+            var ordersPaymentMulti = _ordersCompleted?.Where(o => OrderUtils.isPaymentMethodMulti(o.PAYMENT_METHOD))?.ToList();
 
             // 주문 목록 세팅
             _orders = _ordersAll;
@@ -271,9 +271,9 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
             labelPaymentCardTitle.Text = string.Format("카드({0:#,##0}건)", ordersPaymentCard?.Count ?? 0);
             labelPaymentCardAmount.Text = amountCard.ToString("#,##0원");
 
-            // Easy-payment and coupon amounts both add MPAIDFINTECH, so the same split-payment
-            // portion appears in both totals.
-            var amountSimple = (ordersPaymentSimple?.Sum(o => o.PAYMENT) ?? 0) + (ordersPaymentMulti?.Sum(o => o.MPAIDFINTECH) ?? 0);
+            // Split payments add their easy-payment part (MPAIDSIMPLE) here and their coupon part
+            // (MPAIDFINTECH) to the coupon amount, so each part is counted once.
+            var amountSimple = (ordersPaymentSimple?.Sum(o => o.PAYMENT) ?? 0) + (ordersPaymentMulti?.Sum(o => o.MPAIDSIMPLE) ?? 0);
             labelPaymentSimpleTitle.Text = string.Format("간편결제({0:#,##0}건)", ordersPaymentSimple?.Count ?? 0);
             labelPaymentSimpleAmount.Text = amountSimple.ToString("#,##0원");
 
