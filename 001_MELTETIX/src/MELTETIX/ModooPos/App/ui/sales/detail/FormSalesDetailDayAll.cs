@@ -319,7 +319,7 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
                 }
                 else if (String.Compare(order.ORDER_TYPE, "K") == 0)
                 {
-                    return 14;
+                    return 15;
                 }
 
             }
