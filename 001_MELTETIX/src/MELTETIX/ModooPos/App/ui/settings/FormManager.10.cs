@@ -174,6 +174,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
             }
             catch (Exception exception)
             {
+                ToastsManager.toastsError("배달대행사 연동 중 오류 발생 하였습니다.(" + exception.Message + ")", 10000);
             }
         }
 
@@ -743,6 +744,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
             }
             catch (Exception exception)
             {
+                MELTETIX.ModooPos.App.common.ToastsManager.toastsError("\"배달특급\" 연동 중 오류 발생 하였습니다.(" + exception.Message + ")", 10000);
             }
         }
 
