@@ -135,18 +135,22 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 }
             }
 
-            // Index 0 and 1 build their embedded forms here directly; other indexes rely on
-            // setting SelectedIndex to fire the tab-changed handler, which does not fire when the
-            // index is already current.
-            if (_initActiveTabIndex < 1)
+            // Index 0 and 1 build their embedded forms here directly while their tabs are still
+            // there; otherwise setting SelectedIndex fires the tab-changed handler, which does not
+            // fire when the index is already current, so then the handler is called directly.
+            if (_initActiveTabIndex < 1 && tabPageMgr.TabPages.Contains(tabPageGoodsSet))
             {
                 //상품등록 초기화
                 initGoodsSet();
             }
-            else if (_initActiveTabIndex == 1)
+            else if (_initActiveTabIndex == 1 && tabPageMgr.TabPages.Contains(tabPageDisplayMenu))
             {
                 //상품진열 초기화
                 initDisplayMenu();
+            }
+            else if (tabPageMgr.SelectedIndex == Math.Max(_initActiveTabIndex, 0))
+            {
+                tabControlManager_SelectedIndexChanged(tabPageMgr, EventArgs.Empty);
             }
             else
             {
@@ -851,6 +855,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
 
                 //아무것도 바뀌지 않았는가?                
 
+                if (listViewDeliveryMan.SelectedItems.Count < 1) return;
                 int IndexSelectedItem = listViewDeliveryMan.SelectedItems[0].Index;
 
                 //변경 내역이 하나도 없다면
