@@ -384,18 +384,32 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 Directory.CreateDirectory(sBackupPath);
             }
 
-            // A missing database file is only reported here; execution continues and File.Copy
-            // below then throws FileNotFoundException.
+            // A missing database file is reported here and the backup stops.
             if (!File.Exists(sDbFile))
             {
                 common.ToastsManager.toastsInformation("백업대상 파일이 없습니다!", 5000);
+                Cursor.Current = Cursors.Default;
+                isThisInvoked = false;
+                return;
             }
 
             sMode = "B";
             Settings.Default.LOCAL_BACKUP_PATH = sBackupPath;
             savePropertiesSettings();
             pbDataBackup.Value = 10;
-            File.Copy(sDbFile, sDestDataPath);
+            try
+            {
+                File.Copy(sDbFile, sDestDataPath);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                common.ToastsManager.toastsError("백업에 실패하였습니다!\n" + ex.Message, 10000);
+                pbDataBackup.Value = 0;
+                isThisInvoked = false;
+                Cursor.Current = Cursors.Default;
+                return;
+            }
             pbDataBackup.Value = 70;
             long lSrc = new FileInfo(sDbFile).Length;
             long lDest = new FileInfo(sDestDataPath).Length;
@@ -469,15 +483,15 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 string targetPath = PathUtils.GetContentsPath();    // 복원 진행할 db경로
                 string orgFile = PathUtils.getDbFile();
                 string orgFileOri = PathUtils.getDbFile() + ".ori";
-                // FileInfo.Length throws FileNotFoundException when no database file exists; this
-                // runs outside the try block, so that exception leaves the handler.
-                long lSrc = new FileInfo(orgFile).Length;
+                // The current size is read only when a database file exists; otherwise it is 0.
+                long lSrc = File.Exists(orgFile) ? new FileInfo(orgFile).Length : 0;
                 string sDestDataPath = tbRestorePath.Text.Trim();
 
                 pbDataRestore.Value = 10;
 
                 if (File.Exists(orgFile))
                 {
+                    bool movedOri = false;
                     try
                     {
                         pbDataRestore.Value = 20;
@@ -486,6 +500,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                         // File.Move throws if an ".ori" file is already present, which lands in
                         // the catch below with nothing changed.
                         File.Move(orgFile, orgFileOri);
+                        movedOri = true;
 
                         if (File.Exists(orgFileOri))
                         {
@@ -528,9 +543,9 @@ namespace MELTETIX.ModooPos.App.ui.settings
                             }
                             else
                             {
-                                // On a size mismatch the partially copied orgFile is still in
-                                // place when the ".ori" file is moved back, so this Move throws
-                                // and the catch below reports the failure.
+                                // On a size mismatch the partially copied orgFile is removed
+                                // before the ".ori" file is moved back.
+                                File.Delete(orgFile);
                                 File.Move(orgFileOri, orgFile);
                                 common.ToastsManager.toastsError("복원에 실패하였습니다!\n 다시 시도해 주세요.", 10000);
                             }
@@ -538,6 +553,11 @@ namespace MELTETIX.ModooPos.App.ui.settings
                     }
                     catch (Exception ex)
                     {
+                        if (movedOri && File.Exists(orgFileOri))
+                        {
+                            if (File.Exists(orgFile)) File.Delete(orgFile);
+                            File.Move(orgFileOri, orgFile);
+                        }
                         common.ToastsManager.toastsError("복원에 실패하였습니다!\n" + ex.Message, 10000);
                     }
                 }
