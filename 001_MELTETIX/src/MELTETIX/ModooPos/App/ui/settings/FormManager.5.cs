@@ -85,7 +85,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
                 labelCIDConnectInfo.Text = string.Format("CID 장치({0})가 {1}에 연결 되었습니다.", QUADARIO.CID.CIDManager.getDeviceDisplayName(cid_model), cid_port);
             }
 
-            bool bKTCallManagerConnected = _formMain.isConnectedKTCallManager();
+            bool bKTCallManagerConnected = _formMain != null && _formMain.isConnectedKTCallManager();
             string sKTCallManagerAccount = null;
             if (!string.IsNullOrEmpty(MELTETIX.ModooPos.App.Properties.Settings.Default.CID_KT_CALL_MANAGER))
             {
@@ -96,7 +96,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
             buttonKTCallManagerFindPasswd.Enabled = CommonUtil.isPaidVersion();
             labelKTCallManagerConnectState.Text = (bKTCallManagerConnected == true && string.IsNullOrEmpty(sKTCallManagerAccount) == false) ? "KT OPEN API가 \"" + sKTCallManagerAccount + "\"로 연결 되었습니다." : "KT OPEN API 연결을 선택 하십시오.";
 
-            bool bLGUOpenApiConnected = _formMain.isConnectedLGUOpenApi();
+            bool bLGUOpenApiConnected = _formMain != null && _formMain.isConnectedLGUOpenApi();
             string sLGUOpenApiAccount = null;
             if (!string.IsNullOrEmpty(MELTETIX.ModooPos.App.Properties.Settings.Default.CID_LGU_OPENAPI))
             {
@@ -389,6 +389,7 @@ namespace MELTETIX.ModooPos.App.ui.settings
             }
             catch (Exception ex)
             {
+                ToastsManager.toastsError("장치를 설정할 수 없습니다.(" + ex.Message + ")", 10000);
             }
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
