@@ -75,6 +75,11 @@ namespace MELTETIX.ModooPos.App.webSocket
                 }
                 // A ClientWebSocket instance can only connect once, so reconnecting after a close
                 // or failure needs a new client.
+                if (_clientWebSocket.State != WebSocketState.None && _clientWebSocket.State != WebSocketState.Connecting)
+                {
+                    _clientWebSocket.Dispose();
+                    _clientWebSocket = new ClientWebSocket();
+                }
                 await _clientWebSocket.ConnectAsync(_uri, default);
                 if (_clientWebSocket.State == WebSocketState.Open)
                 {
@@ -198,15 +203,17 @@ namespace MELTETIX.ModooPos.App.webSocket
         {
             byte[] buffer = new byte[1024 * 4];
             StringBuilder message = new StringBuilder();
+            Decoder decoder = Encoding.UTF8.GetDecoder();
             WebSocketReceiveResult result;
             do
             {
                 ArraySegment<byte> segment = new ArraySegment<byte>(buffer);
                 result = await webSocket.ReceiveAsync(segment, default);
-                // Each frame is decoded on its own, so a multi-byte UTF-8 character split across
-                // two frames does not decode correctly.
-                string text = Encoding.UTF8.GetString(buffer, 0, result.Count);
-                message.Append(text);
+                // One decoder is kept across frames, so a multi-byte UTF-8 character split across
+                // two frames is decoded correctly.
+                char[] chars = new char[decoder.GetCharCount(buffer, 0, result.Count)];
+                int charCount = decoder.GetChars(buffer, 0, result.Count, chars, 0);
+                message.Append(chars, 0, charCount);
             }
             while (!result.EndOfMessage);
             return message.ToString();
@@ -325,12 +332,15 @@ namespace MELTETIX.ModooPos.App.webSocket
         {
             try
             {
-                if (_response.Count < 1)
+                lock (_response)
                 {
-                    return null;
+                    if (_response.Count < 1)
+                    {
+                        return null;
+                    }
+                    var rs = _response.Where(o => string.Compare(message_id, o.message_id) == 0 && string.Compare(cmd, o.cmd) == 0).FirstOrDefault();
+                    return rs;
                 }
-                var rs = _response.Where(o => string.Compare(message_id, o.message_id) == 0 && string.Compare(cmd, o.cmd) == 0).FirstOrDefault();
-                return rs;
             }
             catch (Exception)
             {
@@ -378,14 +388,17 @@ namespace MELTETIX.ModooPos.App.webSocket
         {
             try
             {
-                var rs = findResponse(response);
-                if (rs != null )
+                lock (_response)
                 {
-                    return 1;
+                    var rs = findResponse(response);
+                    if (rs != null )
+                    {
+                        return 1;
+                    }
+                    Log.Debug($"NorWebSocketClient : pushResponse : {response.cmd}");
+                    _response.Add(response);
+                    return 0;
                 }
-                Log.Debug($"NorWebSocketClient : pushResponse : {response.cmd}");
-                _response.Add(response);
-                return 0;
             }
             catch (Exception) {
                 return -99;
@@ -399,14 +412,17 @@ namespace MELTETIX.ModooPos.App.webSocket
         {
             try
             {
-                var rs = findResponse(cmd, message_id);
-                if (rs != null)
+                lock (_response)
                 {
-                    if ( _response.Remove(rs))
+                    var rs = findResponse(cmd, message_id);
+                    if (rs != null)
                     {
-                        return rs;
+                        if ( _response.Remove(rs))
+                        {
+                            return rs;
+                        }
+                        return null;
                     }
-                    return null;
                 }
             }
             catch (Exception)
