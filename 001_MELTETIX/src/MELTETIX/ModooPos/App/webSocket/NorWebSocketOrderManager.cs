@@ -2030,8 +2030,8 @@ namespace MELTETIX.ModooPos.App.webSocket
                 // stored as JSON without null fields.
                 LinkedOrderInfo linkedOrderInfo = ((!string.IsNullOrEmpty(placeOrder.shop?.partner_user_id)) || (!string.IsNullOrEmpty(placeOrder.delivery?.phone_no))) ? new LinkedOrderInfo
                 {
-                    partner_id = placeOrder.shop.partner_id,
-                    store_id = placeOrder.shop.partner_user_id,
+                    partner_id = placeOrder.shop?.partner_id,
+                    store_id = placeOrder.shop?.partner_user_id,
                     delivery_phone = placeOrder.delivery?.phone_no
                 } : null;
 
