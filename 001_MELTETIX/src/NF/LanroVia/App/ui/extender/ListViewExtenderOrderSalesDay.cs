@@ -1106,6 +1106,10 @@ namespace MELTETIX.ModooPos.App.ui.extender
                         }
                     }
                 }
+                else
+                {
+                    column.Draw(e);
+                }
             }
             catch (Exception ex)
             {
