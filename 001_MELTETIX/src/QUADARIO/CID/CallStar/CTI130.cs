@@ -202,15 +202,26 @@ namespace QUADARIO.CID.CallStar
                     // read char.
                     // process command sync. char.
 
-                    mBuffer.Append(mSerialPort.ReadExisting());
-                    string str = mBuffer.ToString();
-                    // Text is gathered across events until the newest text ends in ETX; only then
-                    // is the whole message parsed and the buffer reset. An ETX that arrives in the
-                    // middle of a chunk does not end a message.
-                    if (str.Substring(str.Length - 1).ToCharArray()[0] == (char)0x03)
+                    lock (mBuffer)
                     {
-                        ProcessBuffer(str);
-                        mBuffer = new StringBuilder();
+                        mBuffer.Append(mSerialPort.ReadExisting());
+                        string str = mBuffer.ToString();
+                        // Text is gathered across events; every message ending in ETX is taken out
+                        // of the buffer and parsed, and any incomplete tail is kept for later data.
+                        int end;
+                        while ((end = str.IndexOf((char)0x03)) != -1)
+                        {
+                            mBuffer.Remove(0, end + 1);
+                            try
+                            {
+                                ProcessBuffer(str.Substring(0, end + 1));
+                            }
+                            catch (System.Exception ex)
+                            {
+                                Console.WriteLine(ex.ToString());
+                            }
+                            str = mBuffer.ToString();
+                        }
                     }
                 }
             }
@@ -227,9 +238,8 @@ namespace QUADARIO.CID.CallStar
                 // 버퍼접근 전에 받은 버퍼를 조회하여 이상한 데이터가 오류로 표시되지 않도록 함
                 if (mSerialPort.BytesToRead > 0)
                 {
-                    // Bypasses mBuffer, so any partial message already gathered there stays and is
-                    // joined to later data.
-                    ProcessBuffer(mSerialPort.ReadExisting());
+                    // Goes through mBuffer, so a partial message is joined to later data.
+                    serialPortDataReceived(sender, null);
                 }
             }
             catch (System.Exception ex)
@@ -245,7 +255,7 @@ namespace QUADARIO.CID.CallStar
                 // 버퍼접근 전에 받은 버퍼를 조회하여 이상한 데이터가 오류로 표시되지 않도록 함
                 if (mSerialPort.BytesToRead > 0)
                 {
-                    ProcessBuffer(mSerialPort.ReadExisting());
+                    serialPortDataReceived(sender, null);
                 }
             }
             catch (System.Exception ex)
