@@ -62,7 +62,7 @@ namespace QUADARIO.CID.SpeedBuReuMi
                             byte[] recv = new byte[pPort.BytesToRead];
                             // The whole reply is expected in one read; a reply split across polls
                             // is judged only on its first part and may give -3.
-                            pPort.Read(recv, 0, pPort.BytesToRead);
+                            pPort.Read(recv, 0, recv.Length);
 
                             // deviceValidate 규칙
                             // 1) bytes[0] = 0x02
@@ -236,7 +236,7 @@ namespace QUADARIO.CID.SpeedBuReuMi
                 if (mSerialPort.BytesToRead > 0)
                 {
                     byte[] recvBuffer = new byte[mSerialPort.BytesToRead];
-                    mSerialPort.Read(recvBuffer, 0, mSerialPort.BytesToRead);
+                    mSerialPort.Read(recvBuffer, 0, recvBuffer.Length);
                     _processBuffer(recvBuffer);
                 }
             }
@@ -254,7 +254,7 @@ namespace QUADARIO.CID.SpeedBuReuMi
                 if (mSerialPort.BytesToRead > 0)
                 {
                     byte[] recvBuffer = new byte[mSerialPort.BytesToRead];
-                    mSerialPort.Read(recvBuffer, 0, mSerialPort.BytesToRead);
+                    mSerialPort.Read(recvBuffer, 0, recvBuffer.Length);
                     _processBuffer(recvBuffer);
                 }
             }
@@ -272,7 +272,7 @@ namespace QUADARIO.CID.SpeedBuReuMi
                 if (mSerialPort.BytesToRead > 0)
                 {
                     byte[] recvBuffer = new byte[mSerialPort.BytesToRead];
-                    mSerialPort.Read(recvBuffer, 0, mSerialPort.BytesToRead);
+                    mSerialPort.Read(recvBuffer, 0, recvBuffer.Length);
                     _processBuffer(recvBuffer);
                 }
             }
