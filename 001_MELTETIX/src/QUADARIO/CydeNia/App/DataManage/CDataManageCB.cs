@@ -1065,8 +1065,9 @@ namespace QUADARIO.CydeNia.App.DataManage
                 //-----------------
                 if (null == reqObj)
                 {
-                    // Leaves without SetBackupEnd, so the state stays REQ_APPROVAL and later
-                    // starts are blocked.
+                    // Ends the backup so the state returns to NONE and later starts are not
+                    // blocked.
+                    SetBackupEnd();
                     return;
                 }
 
@@ -1110,8 +1111,9 @@ namespace QUADARIO.CydeNia.App.DataManage
                                 throw new CDMException(reqObj.msg, false);
                             }
                         }
-                        // Leaves the state at REQ_APPROVAL without SetBackupEnd, so later backups
-                        // stay blocked until something else resets it.
+                        // Ends the backup so the state returns to NONE and later backups are not
+                        // blocked.
+                        SetBackupEnd();
                         break;
                     case ESERVER_RES.CB_RES_COMMON_ERROR:
                     case ESERVER_RES.CB_RES_ERR_NOT_JSON_FORMAT:
