@@ -490,11 +490,25 @@ namespace QUADARIO.CydeNia.App.DataManage
                         // The live database is moved aside first so it can be put back if
                         // migration fails; both moves need the same volume to stay renames.
                         File.Move(orignDBPath, tempOriginRenameFilePath);//루트의 원본을 백업
-                        File.Move(tempDecompressFilePath, orignDBPath);//압축해제한 것을 원본으로 복사
 
                         string strResult;
-                        DBMigration dbMigration = new DBMigration();
-                        int iResMiGration = dbMigration.doMigration(out strResult);
+                        int iResMiGration;
+                        try
+                        {
+                            File.Move(tempDecompressFilePath, orignDBPath);//압축해제한 것을 원본으로 복사
+
+                            DBMigration dbMigration = new DBMigration();
+                            iResMiGration = dbMigration.doMigration(out strResult);
+                        }
+                        catch (Exception)
+                        {
+                            if (File.Exists(orignDBPath))
+                            {
+                                File.Delete(orignDBPath);
+                            }
+                            File.Move(tempOriginRenameFilePath, orignDBPath);//이전 원본을 복구
+                            throw;
+                        }
 
                         // Negative result means migration failed: the restored file is dropped and
                         // the old database moved back before the error is shown.
