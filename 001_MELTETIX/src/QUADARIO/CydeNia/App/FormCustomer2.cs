@@ -257,6 +257,9 @@ namespace QUADARIO.CydeNia.App
             cmbFilter.SelectedIndex = 0;
             cmbSearchType.SelectedIndex = 0;
 
+            if (mCustomerPI != null)
+                mCustomerPI.mCurPage = 1;
+            tbPage.Text = "1";
             FillCustomList();
         }
 
@@ -601,7 +604,7 @@ namespace QUADARIO.CydeNia.App
         {
             AddNewCustomer();
 
-            FillCustomList();
+            FillCustomList(this.mCustomerPI.mCurPage, this.cmbFilter.SelectedIndex, this.cmbSearchType.SelectedIndex, tbSearch.Text, mSortedColName, mSortorder);
         }
 
         /// <summary>
