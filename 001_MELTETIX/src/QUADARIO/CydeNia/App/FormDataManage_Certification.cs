@@ -63,11 +63,11 @@ namespace QUADARIO.CydeNia.App
                 {
                     case DataManage.ESERVER_RES.CB_RES_RESTORE_START_SUCCESS:
                         {
-                            // Parsed with ToInt32, so a size above about 2 GB throws and ends in
-                            // the catch as a failed request.
-                            long lgFileSize = Convert.ToInt32(objResponse.data["file_size"].ToString());
+                            // Parsed with ToInt64, so a size above about 2 GB is kept whole;
+                            // a value that cannot be parsed ends in the catch as a failed request.
+                            long lgFileSize = Convert.ToInt64(objResponse.data["file_size"].ToString());
                             //복원 파일 크기 저장
-                            m_DataMgrCR.m_CloudRestoreInfo.m_lgOriginFileSize = Convert.ToInt32(objResponse.data["origin_file_size"].ToString());
+                            m_DataMgrCR.m_CloudRestoreInfo.m_lgOriginFileSize = Convert.ToInt64(objResponse.data["origin_file_size"].ToString());
 
                             //드라이브 여유 공간 확인
                             string strErrMsg = QUADARIO.CydeNia.App.DataManage.CDataManageCommonStatic.CheckDriveSpaceWithFileLen(lgFileSize, this.m_DataMgrCR.m_CloudRestoreInfo.m_lgOriginFileSize);
