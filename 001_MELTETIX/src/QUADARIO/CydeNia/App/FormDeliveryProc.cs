@@ -876,20 +876,22 @@ namespace QUADARIO.CydeNia.App
 
             // The status becomes "F" together with the PAID, UNPAID and PAYMENT_METHOD set above.
             bool bRes = mDao.DeliveryFinished(ht);
-            // Sales data goes to the POS manager whenever one exists, whatever DeliveryFinished
-            // returned.
-            if(Program.gPosManager != null)
+            // When the database update succeeded, the order takes the saved payment method and
+            // status, and then its sales data goes to the POS manager when one exists.
+            if (bRes)
+            {
+                order.PAYMENT_METHOD = payMethod;
+                order.ORDER_STATUS = "F";
+            }
+            if(bRes && Program.gPosManager != null)
             {
                 Program.gPosManager.sendSalesInformation(order, POS_SALES_TYPE.DELIVERY_RESERVED);
             }
 
 
-            // The in-memory order and the point check are updated only when the database update
-            // succeeded.
+            // The point check runs only when the database update succeeded.
             if (bRes)
             {
-                order.PAYMENT_METHOD = payMethod;
-                order.ORDER_STATUS = "F";
                 MypointMgr mMypointMgr = new MypointMgr(mDao);
                 mMypointMgr.RecheckPointPayMethod(order);
             }
@@ -1089,7 +1091,7 @@ namespace QUADARIO.CydeNia.App
                         break;
                     case "N":
                         imgradioBtnUnpaidOn();
-                        tbPaid.Text = "0";
+                        tbPaid.Text = listViewDelSalesClose.Items[iIdx].SubItems[9].Text;
                         break;
 
 
