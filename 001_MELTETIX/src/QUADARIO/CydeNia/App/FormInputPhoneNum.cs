@@ -61,7 +61,7 @@ namespace QUADARIO.CydeNia.App
             this.InitializeComponent();
             this.mPhoneNum = string.Empty;
             this.sPayAmount = sAmount; /* ,표기 없이 전달 받음 */
-            this.m_bShowAbsenceDlg = true;
+            this.m_bShowAbsenceDlg = bShowAbsenceDlg;
         }
         /// <summary>
         /// Form load
