@@ -434,8 +434,8 @@ namespace QUADARIO.CydeNia.App
                 // comboBoxColumn feeds floor_cols and comboBoxRow feeds floor_rows. The local
                 // names are swapped relative to that, so keep them matched to the columns the
                 // values are stored in.
-                int nTableRowCnt = int.Parse(this.comboBoxColumn.SelectedItem.ToString());
-                int nTableColCnt = int.Parse(this.comboBoxRow.SelectedItem.ToString());
+                int nTableRowCnt = int.Parse(Convert.ToString(this.comboBoxColumn.SelectedItem));
+                int nTableColCnt = int.Parse(Convert.ToString(this.comboBoxRow.SelectedItem));
                 int nTotalTableCnt = nTableRowCnt * nTableColCnt;
 
                 //Info 갱신 필요정보 가로, 세로, 이름이 하나라도 변경 되지 않을시 수정 하지 않고 메시지 출력 하고 종료
@@ -628,12 +628,12 @@ namespace QUADARIO.CydeNia.App
                     }
                     // 기존 등록 테이블 여부 확인
                     TTable tDbShopTable = this.mDao.TTable_SelectDataById(tShopTable.table_id);
-                    // If no row exists with this table_id, a new row is inserted. The device link
-                    // is left empty in that case, so the device chosen in the dialog is not kept.
+                    // If no row exists with this table_id, a new row is inserted. The device chosen
+                    // in the dialog is stored on that new row.
                     if (tDbShopTable == null)
                     {
                         TTable updateShopTable = new TTable();
-                        updateShopTable.CreateData(tShopTable.floor_id, tShopTable.table_name, ETableStatus.Available.ToString(), tShopTable.display_order, "", "");
+                        updateShopTable.CreateData(tShopTable.floor_id, tShopTable.table_name, ETableStatus.Available.ToString(), tShopTable.display_order, "", tShopTable.device_id);
                         // 신규 등록
                         bResult = this.mDao.TTable_InsertData(updateShopTable);
                     }
