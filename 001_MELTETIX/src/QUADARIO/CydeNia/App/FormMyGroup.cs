@@ -229,7 +229,12 @@ namespace QUADARIO.CydeNia.App
             }
             // The previous form is removed so that reselecting a tab does not stack a second
             // embedded form on top of the first.
+            List<Control> lstOldControls = curTab.Controls.Cast<Control>().ToList();
             curTab.Controls.Clear();
+            foreach (Control oldControl in lstOldControls)
+            {
+                oldControl.Dispose();
+            }
             curTab.Controls.Add(frm);
             frm.Show();
             Cursor.Current = Cursors.Default;
