@@ -777,7 +777,7 @@ namespace QUADARIO.CydeNia.App
 
             // The courier is found by the name on the button. If two couriers share a name, the
             // first in the list is always chosen.
-            DeliveryMan selDliMan = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME == btn.Text);
+            DeliveryMan selDliMan = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME != null && T.EMPLOYEE_NAME.TrimEnd() == btn.Text);
             if (selDliMan == null)
                 return;
 
@@ -913,7 +913,7 @@ namespace QUADARIO.CydeNia.App
             //▒  데이터 받은것 리스트에 저장
             m_listOrder = iL as List<Order>;
 
-            if (iL != null || iL.Count > 0)
+            if (iL != null)
             {
                 //▒  배달원 선택시 배달중 갯수 / 배달완료 갯수 표시
                 if (!String.IsNullOrEmpty(sDeliveryManID))
@@ -1258,7 +1258,7 @@ namespace QUADARIO.CydeNia.App
         /// </summary>
         private void SetOrderShopPI(IList<Order> lData)
         {
-            if (lData != null || lData.Count > 0)
+            if (lData != null)
             {
                 if (mOrderShopPI == null)
                 {
@@ -1592,12 +1592,13 @@ namespace QUADARIO.CydeNia.App
                 this.buttonFilterOrderKiosk.Selected = false;
             }
 
-            // ALL only switches panels and does not query.
+            // ALL lists every order of the day in the shared list.
             if (orderType == ORDER_TYPE.ALL)
             {
                 panelOrderShopData.Visible = true;
                 m_panelSearchApprovalNum.Visible = true;
                 buttonFilterOrderAll.Selected = true;
+                FillOrderShopList(ORDER_TYPE.ALL);
             }
             else if (orderType == ORDER_TYPE.SHOP)
             {
