@@ -252,9 +252,8 @@ namespace QUADARIO.CydeNia.App
                 if (m_chkListRecoveryPlate != null)
                 {
                     var lExist = m_chkListRecoveryPlate.Find((T) => T.ORDER_NO == oItem.ORDER_NO);
-                    // Setting Checked here fires ItemChecked, which adds the order to the checked
-                    // list again. The list can then hold the same order twice, and the selection
-                    // count shows it.
+                    // Setting Checked here fires ItemChecked, which skips orders already in the
+                    // checked list.
                     if (lExist != null) lstItem.Checked = true;
                 }
                 listViewRecoveryPlate.Items.Add(lstItem);
@@ -374,9 +373,10 @@ namespace QUADARIO.CydeNia.App
                 if (lstItem.Checked)
                 {
                     if (m_chkListRecoveryPlate == null) m_chkListRecoveryPlate = new List<Order>();
-                    // The order is added without checking whether it is already in the list.
+                    // The order is added only if no entry with the same ORDER_NO is in the list.
                     // Unchecking removes one entry found by ORDER_NO.
-                    m_chkListRecoveryPlate.Add(orderItem);
+                    if (!m_chkListRecoveryPlate.Exists((T) => T.ORDER_NO == orderItem.ORDER_NO))
+                        m_chkListRecoveryPlate.Add(orderItem);
                 }
                 else
                 {
@@ -1066,9 +1066,9 @@ namespace QUADARIO.CydeNia.App
             if (imgBtnDM == null || string.IsNullOrEmpty(imgBtnDM.Name)) return;
             if (mLstDeliveryMan == null || mLstDeliveryMan.Count < 1) return;
             // The courier is matched by the button's text, but buttons show names with trailing
-            // spaces trimmed. A name stored with trailing spaces never matches. When two couriers
-            // share a name, the first one is taken.
-            var X = mLstDeliveryMan.Find((T) => T.EMPLOYEE_NAME == imgBtnDM.Text);
+            // spaces trimmed, so stored names are trimmed the same way before comparing. When two
+            // couriers share a name, the first one is taken.
+            var X = mLstDeliveryMan.Find((T) => T.EMPLOYEE_NAME != null && T.EMPLOYEE_NAME.TrimEnd() == imgBtnDM.Text);
             if (X == null) return;
 
             mSelectedDM = X;
@@ -1172,6 +1172,9 @@ namespace QUADARIO.CydeNia.App
         {
             //이전 값 초기화
             if (mLstDeliveryPlace != null) mLstDeliveryPlace.Clear();
+            mDeliveryPlacePI = null;
+            ClearDeliveryBtnText();
+            labelDeliPage.Text = string.Empty;
 
             IList<DeliveryArea> lstDeliveryplace = mDao.SelectDeliveryPlace(mAddressType);
             if (lstDeliveryplace != null && lstDeliveryplace.Count > 0)
@@ -1237,7 +1240,7 @@ namespace QUADARIO.CydeNia.App
             // selectedDA is null when a blank button is clicked, or when a title does not match
             // once trimmed. SetDeliveryAddress then does nothing, but the search below still runs
             // with the current address text.
-            DeliveryArea selectedDA = mLstDeliveryPlace.Find((T) => T.DELIVERY_AREA_TITLE == imgBtnDeliveryArea.Text);
+            DeliveryArea selectedDA = mLstDeliveryPlace.Find((T) => T.DELIVERY_AREA_TITLE != null && T.DELIVERY_AREA_TITLE.TrimEnd() == imgBtnDeliveryArea.Text);
             SetDeliveryAddress(selectedDA);
             // A search started from an area button leaves out tbAddress2. Only the search button
             // includes it.
