@@ -94,9 +94,8 @@ namespace QUADARIO.CydeNia.App
 
         private void btnSel_Click(object sender, EventArgs e)
         {
-            // SelectedItems[0] throws when nothing is selected, before the index check below can
-            // run.
-            int selIndex = listViewDeliveryMan.SelectedItems[0].Index;
+            // With nothing selected the index is -1, so the check below shows the message.
+            int selIndex = listViewDeliveryMan.SelectedItems.Count > 0 ? listViewDeliveryMan.SelectedItems[0].Index : -1;
             if (selIndex < 0)
             {
                 MsgBox.Error("배달원을 지정해주세요!", false);
@@ -410,9 +409,9 @@ namespace QUADARIO.CydeNia.App
                 return;
 
             // The pressed button carries only a trimmed name, so the rider is found again by name
-            // in the full list. This matches only if EMPLOYEE_NAME has no trailing spaces, and
+            // in the full list. EMPLOYEE_NAME is trimmed before comparing, and
             // with duplicate names the first in the list wins.
-            DeliveryMan query = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME == curVanBtn.Text);
+            DeliveryMan query = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME.TrimEnd() == curVanBtn.Text);
             if (query == null)
                 return;
 
