@@ -294,6 +294,9 @@ namespace QUADARIO.CydeNia.App
             m_listViewCustomer.Items.Clear();
             m_lblTotalCnt.Text = "총 0개";
             m_lblPage.Text = "0 / 0";
+            m_CustomerList = null;
+            m_PageInfo.mItemCnt = 0;
+            m_PageInfo.mCurPage = 1;
 
             if (m_imtbPhoneNo.Text == "" )
             {
