@@ -126,7 +126,7 @@ namespace QUADARIO.CydeNia.App
                     true
                 );
                 // A null result gets its own error toast before the result is read, so a missing
-                // reply never throws into the empty catch below.
+                // reply never throws into the catch below.
                 if (appOrder == null)
                 {
                     MELTETIX.ModooPos.App.common.ToastsManager.toastsError("위메프오 호출 결과를 확인 할 수 없습니다.", 10000);
@@ -146,7 +146,7 @@ namespace QUADARIO.CydeNia.App
             }
             catch (Exception ex)
             {
-                // ignored
+                MELTETIX.ModooPos.App.common.ToastsManager.toastsError(string.Format("위메프오 호출 중 오류가 발생 하였습니다.\r\n{0}", ex.Message), 10000);
             }
         }
 
@@ -186,7 +186,7 @@ namespace QUADARIO.CydeNia.App
             }
             catch (Exception ex)
             {
-                // ignored
+                MELTETIX.ModooPos.App.common.ToastsManager.toastsError(string.Format("위메프오 호출 중 오류가 발생 하였습니다.\r\n{0}", ex.Message), 10000);
             }
         }
 
