@@ -77,7 +77,12 @@ namespace QUADARIO.CydeNia.App
                     int nPaid = int.Parse(this.gridUnpaid["cPaid", i].Value.ToString().Replace(",", string.Empty));
                     int nUnpaid = int.Parse(this.gridUnpaid["cUnpaid", i].Value.ToString().Replace(",", string.Empty));
                     Hashtable htChange = new Hashtable();
-                    int nAfterPay = int.Parse(this.gridUnpaid["cAfterPay", i].Value.ToString().Replace(",", string.Empty));
+                    int nAfterPay;
+                    if (!int.TryParse(this.gridUnpaid["cAfterPay", i].Value.ToString().Replace(",", string.Empty), out nAfterPay))
+                    {
+                        nRowCount += 1;
+                        continue;
+                    }
                     htChange.Add("ORDER_NO", this.gridUnpaid["cOrderNo", i].Value);
                     // With an unpaid amount of 10,000 and an extra payment of 4,000, UNPAID
                     // becomes 6,000 and the method is "N". An extra payment of 10,000 or more
@@ -96,7 +101,7 @@ namespace QUADARIO.CydeNia.App
 
                     if (mDaoPaid.UpdateData("Customer.UpdateUnpaidStatus", htChange) == false)
                     {
-                        // This counts failed updates only. Successful rows stay saved, and the
+                        // This counts rows that were not saved. Successful rows stay saved, and the
                         // form closes whether or not any row failed.
                         nRowCount += 1;
                     }
