@@ -102,6 +102,7 @@ namespace QUADARIO.CydeNia.App.GUIControl
         /// </summary>
         public void clearOrderItem()
         {
+            while (this.panelBody.Controls.Count > 0) this.panelBody.Controls[0].Dispose();
             this.panelBody.Controls.Clear();
             updateOrderItemCardArrange();
             updateVerticalScrollBarSize();
@@ -241,6 +242,7 @@ namespace QUADARIO.CydeNia.App.GUIControl
                 if (newCard == null) return 1;
 
                 this.panelBody.Controls.Remove(newCard);
+                newCard.Dispose();
 
                 updateOrderItemCardArrange();
                 updateVerticalScrollBarSize();
