@@ -110,7 +110,7 @@ namespace QUADARIO.CydeNia.App.GUIControl
                                 {
                                     // This value is used as the X coordinate of the subtext below,
                                     // which is centred vertically the same way as the caption.
-                                    float fTextPosY = pointf.Y + sizef.Width + 4;
+                                    float fTextPosY = pointf.X + sizef.Width + 4;
                                     if (null == m_SubFont)
                                         m_SubFont = new Font(this.Font.Name, 12.0f, FontStyle.Regular);
 
