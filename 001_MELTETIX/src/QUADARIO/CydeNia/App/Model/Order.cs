@@ -332,7 +332,7 @@ namespace QUADARIO.CydeNia.App.Model
         ~Order()
         {
             // Runs on the finalizer thread. It only drops this order's own goods list reference.
-            Dispose();
+            this.OrderGoodsList = null;
         }
         #endregion
 
