@@ -247,7 +247,7 @@ namespace QUADARIO.CydeNia.App.Model
             {
                 foreach (var obj in this.mLstOrderDetail)
                 {
-                    floTotalAmt += obj.AMOUNT;
+                    floTotalAmt += (long)obj.AMOUNT * obj.QTY;
                     floDiscountTotalAmt += obj.DISCOUNTEDPRICE;
                 }
             }
