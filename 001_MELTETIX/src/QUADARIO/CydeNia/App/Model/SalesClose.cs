@@ -115,7 +115,7 @@ namespace QUADARIO.CydeNia.App.Model
         {
             DateTime time;
 
-            DateTime.TryParseExact(dateString, dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
+            DateTime.TryParseExact(dateString.Trim(), dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
 
             return time;
         }
