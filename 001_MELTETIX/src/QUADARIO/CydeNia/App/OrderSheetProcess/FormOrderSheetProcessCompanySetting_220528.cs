@@ -171,9 +171,11 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
 
                 if (_data.Use == false)
                 {
-                    // Turning off closes only this app's receiver, while turning on closes All
-                    // receivers further down before changing ports.
-                    MainFormEvents.OrderAppReceiverManage(OrderAppPortManageParm1.Baemin, OrderAppPortManageParm2.Close);
+                    // Turning off closes All receivers and opens again those still in use, so
+                    // this app's receiver stays closed; turning on closes All receivers further
+                    // down before changing ports.
+                    MainFormEvents.OrderAppReceiverManage(OrderAppPortManageParm1.All, OrderAppPortManageParm2.Close);
+                    MainFormEvents.OrderAppReceiverManage(OrderAppPortManageParm1.All, OrderAppPortManageParm2.Initialize);
                 }
                 else
                 {
