@@ -722,15 +722,18 @@ namespace QUADARIO.CydeNia.App.OrderSheetProcess
                 }
 
                 // Reads the number of queued bytes, then reads that many in one call. The loop
-                // length uses this count, not ReadArray's return value.
+                // length uses ReadArray's return value, not this count.
                 uint readBufferSize = _ftvspcCPort.InQueueBytes;
 
-                // ReadArray takes the buffer by ref, so it may replace the array; lreadBuffer is
-                // read only after this call.
-                int readCountSize = (int)_ftvspcCPort.ReadArray(ref lreadBuffer, readBufferSize);
-                // Counts the carried control byte together with the newly queued bytes; an empty
-                // queue with no carried byte skips the loop.
-                int totalReadCountSize = (int)readBufferSize + siStartPoint;
+                // ReadArray takes the buffer by ref, so it may replace the array; rxBuffer is
+                // read only after this call and copied in after any carried byte.
+                byte[] rxBuffer = new byte[readBufferSize];
+                int readCountSize = (int)_ftvspcCPort.ReadArray(ref rxBuffer, readBufferSize);
+                if (lreadBuffer.Length < readCountSize + siStartPoint) { System.Array.Resize(ref lreadBuffer, readCountSize + siStartPoint); }
+                System.Array.Copy(rxBuffer, 0, lreadBuffer, siStartPoint, readCountSize);
+                // Counts the carried control byte together with the newly read bytes; an empty
+                // read with no carried byte skips the loop.
+                int totalReadCountSize = readCountSize + siStartPoint;
 
                 try
                 {
