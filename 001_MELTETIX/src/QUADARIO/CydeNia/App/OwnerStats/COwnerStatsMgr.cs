@@ -1199,8 +1199,7 @@ namespace QUADARIO.CydeNia.App.OwnerStats
         }
 
         /// <summary>
-        /// Built over one closed period. The main-POS and order device channels are counted up to
-        /// now instead of endTime.
+        /// Built over one closed period. All channels are counted from startTime to endTime.
         /// </summary>
         private void SaveFile_OrderFrom__Modify_ReSalesClose(DaoBaseCRM thDao, SalesClose sc, DateTime startTime, DateTime endTime)
         {
@@ -1218,10 +1217,10 @@ namespace QUADARIO.CydeNia.App.OwnerStats
                 OrderChannelSummary sumDdangyo = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, "DDANGYO");
                 OrderChannelSummary sumTel = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, "TEL");
                 OrderChannelSummary sumEtcD = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, "DETC");
-                OrderChannelSummary sumMainPOS = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, DateTime.Now, GlobalValue.ProductCode);
-                OrderChannelSummary sumOrderPOS = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, DateTime.Now, "order_pos");
-                OrderChannelSummary sumOrderTab = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, DateTime.Now, "order_tab");
-                OrderChannelSummary sumOrderKiosk = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, DateTime.Now, "order_kiosk");
+                OrderChannelSummary sumMainPOS = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, GlobalValue.ProductCode);
+                OrderChannelSummary sumOrderPOS = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, "order_pos");
+                OrderChannelSummary sumOrderTab = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, "order_tab");
+                OrderChannelSummary sumOrderKiosk = thDao.SalesStatusEx_SelectPaymentSum(item, startTime, endTime, "order_kiosk");
 
                 SxOrderFromEx SxData = new SxOrderFromEx();
 
