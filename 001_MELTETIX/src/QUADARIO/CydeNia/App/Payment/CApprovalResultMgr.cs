@@ -119,9 +119,14 @@ namespace QUADARIO.CydeNia.App.Payment
             {
                 Array.Clear(m_ubyBuffer, 0, m_ubyBuffer.Length);
 
-                // Separator types take everything left from the current position, then shorten
-                // iOffset to the field length found below.
+                // Separator types take everything left from the current position, up to the work
+                // buffer size, then shorten iOffset to the field length found below.
                 iOffset = m_ubyResultString.Length - m_iPos;
+
+                if (iOffset > m_ubyBuffer.Length)
+                {
+                    iOffset = m_ubyBuffer.Length;
+                }
 
                 if (iOffset < 0)
                 {
@@ -182,8 +187,8 @@ namespace QUADARIO.CydeNia.App.Payment
                     {
                         int iIndex = 0;
 
-                        // Scans up to the remaining length for the separator byte; the field is
-                        // the bytes before it.
+                        // Scans the bytes copied above for the separator byte; the field is the
+                        // bytes before it.
                         for (int i = 0; i < iOffset; i++)
                         {
                             if (CNice.m_FS == m_ubyBuffer[i])
