@@ -104,8 +104,8 @@ namespace QUADARIO.CydeNia.App.Payment
         /// </summary>
         protected static int SetData(string key, string value)
         {
-            byte[] bKey = CKCP_C3100.ToByteArray(key);
-            byte[] bValue = CKCP_C3100.ToByteArrayKor(value);
+            byte[] bKey = CKCP_C3100.ToByteArray(key + "\0");
+            byte[] bValue = CKCP_C3100.ToByteArrayKor(value + "\0");
             int iRes = KcpCatSetDataW(bKey, bValue);
             if (iRes == -1) return -10000;
             if (iRes == -2) return -10002;
@@ -115,14 +115,14 @@ namespace QUADARIO.CydeNia.App.Payment
         }
 
         /// <summary>
-        /// Reads one reply field into a fixed 2048-byte buffer, decoded with the system default
+        /// Reads one reply field into a fixed 12K buffer, decoded with the system default
         /// code page and with NUL padding removed. The library's -1 and -2 become -10000 and
         /// -10002, and any other negative becomes 0. Only those two codes make GetDataEx return "".
         /// </summary>
         protected static int GetData(string key, ref string strRet)
         {
-            byte[] bKey = CKCP_C3100.ToByteArray(key);
-            byte[] bValue = new byte[2048];
+            byte[] bKey = CKCP_C3100.ToByteArray(key + "\0");
+            byte[] bValue = new byte[12 * 1024];
             int iRes = KcpCatGetDataW(bKey, bValue);
 
             if (iRes == -1) return -10000;
