@@ -204,7 +204,7 @@ namespace QUADARIO.CydeNia.App.Payment
         /// <summary>
         /// Opens the port and starts an asynchronous status check. Returning true means only that
         /// the check was sent; the result is shown later by a callback, which also re-enables
-        /// Parent. On an early false return Parent is not touched.
+        /// Parent. On an early false return Parent is left enabled.
         /// </summary>
         public static bool CheckDeviceStatus(int iPort, Form Parent)
         {
@@ -222,13 +222,16 @@ namespace QUADARIO.CydeNia.App.Payment
 
             m_ResData.m_bCheckStatus = true;
             m_ResData.m_Parent = Parent;
-            // The parent form stays disabled until a callback answers; no timer here restores it.
+            // The parent form stays disabled until a callback answers or the check is refused
+            // below; no timer here restores it.
             m_ResData.m_Parent.Enabled = false;
 
             string strStatus = m_ocxKFTC.CheckComState("06");
 
             if (strStatus != "SUCCESS")
             {
+                m_ocxKFTC.CloseComPort();
+                m_ResData.m_Parent.Enabled = true;
                 return false;
             }
 
@@ -394,6 +397,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 if (m_ocxKFTC.TransactCreditApp("", month.ToString(), iAmount.ToString(), strTax) != "SUCCESS")
                 {
                     string strError = m_ocxKFTC.GetLastErrorCode();
+                    m_ocxKFTC.CloseComPort();
 
                     return ConvertErrorCode(strError);
                 }
@@ -403,6 +407,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 MessageBox.Error(ex);
 
                 string strError = m_ocxKFTC.GetLastErrorCode();
+                m_ocxKFTC.CloseComPort();
 
                 return ConvertErrorCode(strError);
             }
