@@ -457,7 +457,7 @@ namespace QUADARIO.CydeNia.App.Payment
                     return ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
                 }
             }
-            return ECOMMON_PAYMENT_RETURN.SUCCESS;
+            return ECOMMON_PAYMENT_RETURN.TERMINAL_READ_ERROR;
         }//end of Request_ProcessInfo
         //--------------------------------------------------------
 
