@@ -355,6 +355,8 @@ namespace QUADARIO.CydeNia.App.Payment
             // failure message.
             if (m_ResData.m_KIS_Approval_Unit_ReturnVal != 0)
             {//리턴값이 0이 아니면(단말기가 연결 안되었거나, kis_nagt가 구동중이지 않을 때)
+                m_ResData.m_Parent.Enabled = true;
+                Release();
                 return false;
             }
 
