@@ -2228,7 +2228,7 @@ namespace QUADARIO.CydeNia.App.Payment
                     // picks it up on the following auth call.
                     if(isCallingInterface)
                     {
-                        byte[] tBTI = Encoding.Default.GetBytes(sCallingInterface.PadRight(512 - sCallingInterface.Length, ' '));
+                        byte[] tBTI = Encoding.Default.GetBytes(sCallingInterface.PadRight(512, ' '));
                         byte[] output = new byte[512];
 
                         var nRES = KovanAuthPlusSet(tBTI, output);
@@ -2511,7 +2511,7 @@ namespace QUADARIO.CydeNia.App.Payment
                         byte[] tBTI = new byte[512];
                         byte[] output = new byte[512];
 
-                        tBTI = Encoding.Default.GetBytes(sBarcode.PadRight(512 - sBarcode.Length, ' '));
+                        tBTI = Encoding.Default.GetBytes(sBarcode.PadRight(512, ' '));
                         var nRES = KovanAuthPlusSet(tBTI, output);
                     }
 
