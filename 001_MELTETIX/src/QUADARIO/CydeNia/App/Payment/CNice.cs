@@ -855,15 +855,15 @@ namespace QUADARIO.CydeNia.App.Payment
         }
 
         /// <summary>
-        /// Builds a prepaid card cancel. It is sent with request code A1, so the reply is parsed
-        /// with the A1 layout.
+        /// Builds a prepaid card cancel. It is sent with request code A2, so the reply is parsed
+        /// with the A2 layout.
         /// </summary>
         static public ECOMMON_PAYMENT_RETURN  Cancel_ICCard(int iComPort, PaymentDetail PD,bool bOutput_Display, bool bMulti_Dealer, 
                                                         string strTerminal_No, bool bOutput_Statement,ref string strInMsg, ref string strOutMsg)
         {
             StringBuilder strSend = new StringBuilder();
 
-            strSend = CPaymentMgr.insertLeftJustify(strSend, "A1", 2);
+            strSend = CPaymentMgr.insertLeftJustify(strSend, "A2", 2);
             strSend = CPaymentMgr.insertLeftJustify(strSend,m_FS.ToString(), 1);	// 특수문자
 
             strSend = CPaymentMgr.insertLeftJustify(strSend, PD.APPROVAL_MONTH.ToString(), 2);
