@@ -396,11 +396,16 @@ namespace QUADARIO.CydeNia.App.Payment
                 // The caller must make sure the list is not empty, because an empty result throws
                 // here.
                 PaymentDetail PD = paymentDetailList[0];
-                // With more than one detail, each bucket holds the last detail's amount of that
-                // type, not a sum. The same goes for MPAIDPOINT.
+                // With more than one detail, each bucket holds the sum of that type's amounts.
+                // The same goes for MPAIDPOINT.
                 if (paymentDetailList.Count() > 1)
                 {
                     pOrder.PAYMENT_METHOD = "M";
+                    pOrder.MPAIDCARD = 0;
+                    pOrder.MPAIDCASH = 0;
+                    pOrder.MPAIDSIMPLE = 0;
+                    pOrder.MPAIDFINTECH = 0;
+                    pOrder.MPAIDPOINT = 0;
                     foreach (PaymentDetail PDItem in paymentDetailList)
                     {
                         int iPaidAmount = 0;
@@ -408,25 +413,25 @@ namespace QUADARIO.CydeNia.App.Payment
                         ParseText2Int(PDItem.APPROVAL_AMOUNT.Trim(' '), ref iPaidAmount);
                         if (PDItem.APPROVAL_TYPE == (int)EPAYMENT_TYPE.CARD || PDItem.APPROVAL_TYPE == (int)EPAYMENT_TYPE.MANUAL_CARD)
                         {
-                            pOrder.MPAIDCARD = iPaidAmount;
+                            pOrder.MPAIDCARD += iPaidAmount;
                         }
                         else if (PDItem.APPROVAL_TYPE == (int)EPAYMENT_TYPE.CASH || PDItem.APPROVAL_TYPE == (int)EPAYMENT_TYPE.MANUAL_CASH)
                         {
-                            pOrder.MPAIDCASH = iPaidAmount;
+                            pOrder.MPAIDCASH += iPaidAmount;
                         }
                         else if (PDItem.APPROVAL_TYPE == (int)EPAYMENT_TYPE.SIMPLE)
                         {
-                            pOrder.MPAIDSIMPLE = iPaidAmount;
+                            pOrder.MPAIDSIMPLE += iPaidAmount;
                         }
                         else if (PDItem.APPROVAL_TYPE == (int)EPAYMENT_TYPE.FINTECH)
                         {
-                            pOrder.MPAIDFINTECH = iPaidAmount;
+                            pOrder.MPAIDFINTECH += iPaidAmount;
                         }
 
                         var reward = RewardUseList?.Find(o => string.Compare(PDItem.PAYMENT_ID, o.payment_id) == 0);
                         if (reward != null)
                         {
-                            pOrder.MPAIDPOINT = reward.point;
+                            pOrder.MPAIDPOINT += reward.point;
                         }
                     }
                 }
