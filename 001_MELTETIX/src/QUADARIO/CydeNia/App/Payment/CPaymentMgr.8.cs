@@ -676,10 +676,9 @@ namespace QUADARIO.CydeNia.App.Payment
                                 ParentForm.Close();
                             }
 
-                            // Only a declined confirmation (10) stops here; other results,
-                            // failures included, still update the status to inComplete and send
-                            // the completion.
-                            if (iResult == 10)
+                            // Any result other than success (0) stops here; only a completed
+                            // delivery updates the status to inComplete and sends the completion.
+                            if (iResult != 0)
                             {
                                 return;
                             }
