@@ -193,7 +193,7 @@ namespace QUADARIO.CydeNia.App.Payment
         KOVAN_ERROR_7001 = -5227,                // 잘못된 LRC
         KOVAN_ERROR_7002 = -5228,                // 네트워크 응답 Null
         KOVAN_ERROR_7003 = -5229,                // 응답 Time Out
-        KOVAN_ERROR_8001 = -5220,                // 미등록 가맹정보
+        KOVAN_ERROR_8001 = -5230,                // 미등록 가맹정보
         KOVAN_ERROR_8002 = -5231,                // Ready Request
         KOVAN_ERROR_8003 = -5232,                // Busy
         KOVAN_ERROR_8004 = -5233,                // 미지원 단말기
