@@ -304,12 +304,12 @@ namespace QUADARIO.CydeNia.App.Utils
                 if (sAddr1.IndexOf("구 ") > 0)
                 {
                     //구,마지막에 붙는 도로명주소 제거
-                    value = sAddr1.Substring(sAddr1.LastIndexOf("구 ") + 2).Trim() + " " + sAddr2.Trim();
+                    value = sAddr1.Substring(sAddr1.LastIndexOf("구 ") + 2).Trim() + " " + (sAddr2 ?? string.Empty).Trim();
                 }
                 else if (sAddr1.IndexOf(" ") > 0)
                 {
                     //사업장 도로명주소
-                    value = sAddr1.Substring(sAddr1.LastIndexOf(" ")).Trim() + " " + sAddr2.Trim();
+                    value = sAddr1.Substring(sAddr1.LastIndexOf(" ")).Trim() + " " + (sAddr2 ?? string.Empty).Trim();
                 }
             }
 
@@ -584,7 +584,9 @@ namespace QUADARIO.CydeNia.App.Utils
                     var byteHigh = byteText[byteLength - 2];
 
                     //자를 문자열에서 글자 조각 체크
-                    return Encoding.Default.GetString(byteText, 0, byteLength - ((byteLow <= 127 || byteHigh > 127) ? 0 : 1));
+                    var cut = 0;
+                    while (cut < byteLength) cut += byteText[cut] > 127 ? 2 : 1;
+                    return Encoding_EUCKR.GetString(byteText, 0, cut > byteLength ? byteLength - 1 : cut);
                 }
 
 
