@@ -510,25 +510,30 @@ namespace QUADARIO.CydeNia.App.V2.Model
             {
                 List<V2OrderGoodsOption> option = new List<V2OrderGoodsOption>();
 
-                if (v2OrderGoodsOptionList == null || this.options == null)
+                if (v2OrderGoodsOptionList == null)
                 {
                     return null;
+                }
+
+                this.options?.ForEach(m => m.CheckedChange = false);
+                foreach (var modifyOption in v2OrderGoodsOptionList)
+                {
+                    modifyOption.CheckedChange = false;
                 }
 
                 // First pass pairs each original option with the first entry that has the same
                 // ORDER_NO, ORDER_ITEM_ID, GOODS_ID and GOODS_OPTION_ID. It marks both as checked.
                 // When quantities differ it adds a clone of the new option whose QUANTITY holds
                 // the difference. For example, 2 before and 5 after gives +3.
-                foreach (var orgOption in this.options)
+                foreach (var orgOption in this.options ?? new List<V2OrderGoodsOption>())
                 {
                     foreach (var modifyOption in v2OrderGoodsOptionList)
                     {
                         var isSameOrder = orgOption.isSameOrder(modifyOption);
                         if (isSameOrder == true)
                         {
-                            // CheckedChange is only ever set to true in this method and never
-                            // cleared. Both lists should start with false flags, or options will
-                            // be treated as already matched.
+                            // CheckedChange is cleared on both lists at the start of this method,
+                            // so flags from earlier calls do not affect matching.
                             orgOption.CheckedChange = true;
                             modifyOption.CheckedChange = true;
 
@@ -557,7 +562,7 @@ namespace QUADARIO.CydeNia.App.V2.Model
 
                 // Original options with no match were removed, so each is emitted with its
                 // quantity negated. For example, 2 becomes -2.
-                foreach (var orgOption in this.options)
+                foreach (var orgOption in this.options ?? new List<V2OrderGoodsOption>())
                 {
                     if (orgOption.CheckedChange == false)
                     {
@@ -583,7 +588,7 @@ namespace QUADARIO.CydeNia.App.V2.Model
                 }
 
                 // Returns null rather than an empty list when nothing changed. This is also the
-                // result when either list is null or anything throws.
+                // result when the new list is null or anything throws.
                 return option.Count > 0 ? option : null;
             }
             catch (Exception e) { }
