@@ -60,6 +60,8 @@ namespace MELTETIX.Library.UIControls.control
 		/// </summary>
 		protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
+
             // Manage only digit
             if (char.IsDigit(e.KeyChar) ||
                 e.KeyChar == Convert.ToChar(Keys.Back))
@@ -173,6 +175,8 @@ namespace MELTETIX.Library.UIControls.control
             }
 
             // The cast drops any fractional part.
+            if (Math.Truncate(dValue) > int.MaxValue || Math.Truncate(dValue) < int.MinValue)
+                return false;
             iOutNum = (int)dValue;
 
             return true;
