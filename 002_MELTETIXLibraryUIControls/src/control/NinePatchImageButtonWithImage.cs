@@ -309,6 +309,16 @@ namespace MELTETIX.Library.UIControls.control
             OnClick(EventArgs.Empty);
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null && m_DialogResult != DialogResult.None)
+            {
+                form.DialogResult = m_DialogResult;
+            }
+            base.OnClick(e);
+        }
+
         [Category("Appearance"), Description("Image to show when the button is hovered over.")]
         public NinePatchImage HoverImage
         {
@@ -598,8 +608,8 @@ namespace MELTETIX.Library.UIControls.control
         {
             base.Focus();
             // Runs the release path first so the state starts from released before the pressed
-            // image is applied. MouseUp handlers also run here, with null event args, as they do
-            // for every OnMouseUp(null) call in this class.
+            // image is applied. MouseUp and MouseDown handlers are not raised for the OnMouseUp(null)
+            // and OnMouseDown(null) calls in this class.
             OnMouseUp(null);
             this.down = true;
             if (this.Enabled == true)
@@ -620,7 +630,10 @@ namespace MELTETIX.Library.UIControls.control
             {
                 this.Image = setCurrentNinePathImage(this.m_NormalImage);
             }
-            base.OnMouseDown(e);
+            if (e != null)
+            {
+                base.OnMouseDown(e);
+            }
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -653,7 +666,10 @@ namespace MELTETIX.Library.UIControls.control
             {
                 this.Image = setCurrentNinePathImage(this.m_NormalImage);
             }
-            base.OnMouseUp(e);
+            if (e != null)
+            {
+                base.OnMouseUp(e);
+            }
         }
 
 
@@ -673,17 +689,18 @@ namespace MELTETIX.Library.UIControls.control
                     {
                         this.OnMouseUp(null);
                         PerformClick();
+                        return true;
                     }
                     else if ((int)msg.WParam == (int)Keys.Escape || (int)msg.WParam == (int)Keys.Tab)
                     {
                         // Cancelling clears the held flag and restores the image, with no Click.
                         this.holdingSpace = false;
                         this.OnMouseUp(null);
+                        return true;
                     }
                 }
-                // Every key-up and key-down is reported as processed here. Those messages never
-                // reach base preprocessing.
-                return true;
+                // Key messages not handled above go on to base preprocessing.
+                return base.PreProcessMessage(ref msg);
             }
             else if (msg.Msg == WM_KEYDOWN)
             {
@@ -691,13 +708,15 @@ namespace MELTETIX.Library.UIControls.control
                 {
                     this.holdingSpace = true;
                     this.OnMouseDown(null);
+                    return true;
                 }
                 else if ((int)msg.WParam == (int)Keys.Return)
                 {
                     // Return clicks immediately on key-down, with no pressed image shown.
                     PerformClick();
+                    return true;
                 }
-                return true;
+                return base.PreProcessMessage(ref msg);
             }
             return base.PreProcessMessage(ref msg);
         }
@@ -962,7 +981,7 @@ namespace MELTETIX.Library.UIControls.control
                                 {
                                     point = new PointF(this.Width / 2 - size.Width / 2, y);
                                 }
-                                pe.Graphics.DrawString(m_strSubText, m_SubFont, b0, point.X + mDrawTextMargin.X, point.Y + mDrawTextMargin.Y, tf);
+                                pe.Graphics.DrawString(m_strSubText, m_SubFont, b0, point.X + size.Width / 2 + mDrawTextMargin.X, point.Y + size.Height / 2 + mDrawTextMargin.Y, tf);
                             }
                         }
                         break;
