@@ -244,12 +244,12 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
                                     Match match = Regex.Match(line, mParttenLine);
                                     if (match == null || !match.Success)
                                     {
-                                        // Until both paper type and payment are known, every
+                                        // Until the paper type is known, every
                                         // non-separator line is tested only against the two
                                         // paper-type patterns, so fields printed above that header
-                                        // are not read. Once both are set, paper-type lines are no
+                                        // are not read. Once it is set, paper-type lines are no
                                         // longer checked.
-                                        if (orderPaperType == DeliveryAppOrderPaper.OrderPaperType.Unknown || payment == DeliveryAppOrderPaper.Payment.Unknown)
+                                        if (orderPaperType == DeliveryAppOrderPaper.OrderPaperType.Unknown)
                                         {
                                             // The store pattern is tried before the customer
                                             // pattern; each requires the line to end with its own
