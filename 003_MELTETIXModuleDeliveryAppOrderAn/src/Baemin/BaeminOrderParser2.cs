@@ -468,21 +468,21 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
                                                             else
                                                             {
                                                                 // 주문서 결제 확인
-                                                                Match mPaymentType1 = Regex.Match(line, mPartternPaymentType1);
+                                                                Match mPaymentType1 = Regex.Match(lineNextLook, mPartternPaymentType1);
                                                                 if (mPaymentType1 != null && mPaymentType1.Success == true)
                                                                 {
                                                                     payment = DeliveryAppOrderPaper.Payment.AdvancePayment;
                                                                 }
                                                                 else
                                                                 {
-                                                                    Match mPaymentType2 = Regex.Match(line, mPartternPaymentType2);
+                                                                    Match mPaymentType2 = Regex.Match(lineNextLook, mPartternPaymentType2);
                                                                     if (mPaymentType2 != null && mPaymentType2.Success == true)
                                                                     {
                                                                         payment = DeliveryAppOrderPaper.Payment.CreditCard;
                                                                     }
                                                                     else
                                                                     {
-                                                                        Match mPaymentType3 = Regex.Match(line, mPartternPaymentType3);
+                                                                        Match mPaymentType3 = Regex.Match(lineNextLook, mPartternPaymentType3);
                                                                         if (mPaymentType3 != null && mPaymentType3.Success == true)
                                                                         {
                                                                             payment = DeliveryAppOrderPaper.Payment.Cash;
@@ -580,7 +580,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
                                         var nextLineLookSeprate = findNextLineSeprate(orderLines, i);
                                         var nextLineLookRequest = findNextLineParttern(orderLines, i, mPartternRequest);
                                         if (nextLineLookSeprate > 0 || nextLineLookRequest > 0)
-                                            nextLineLookContact = (nextLineLookSeprate > nextLineLookRequest) ? nextLineLookRequest : nextLineLookSeprate;
+                                            nextLineLookContact = (nextLineLookRequest > 0 && (nextLineLookSeprate <= 0 || nextLineLookSeprate > nextLineLookRequest)) ? nextLineLookRequest : nextLineLookSeprate;
                                     }
 
                                     if (nextLineLookContact > 0)
