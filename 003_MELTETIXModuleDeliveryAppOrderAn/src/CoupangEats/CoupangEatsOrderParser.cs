@@ -464,7 +464,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
                                             // Option lines belong to the most recent item. The
                                             // list is created on first use.
                                             Match set = Regex.Match(line, mParttenMenuSub);
-                                            if (set != null && set.Success)
+                                            if (set != null && set.Success && prevMenu != null)
                                             {
                                                 if (prevMenu.subMenu == null) {
                                                     prevMenu.subMenu = new List<DeliveryAppSubMenu>();
