@@ -225,15 +225,15 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
         #endregion
         #region 라인의 개행문자 처리
         /// <summary>
-        /// Returns the index of the next dashed line, searched from index + 1. Returns -1 when none
-        /// follows and -99 only if the search throws. Callers pass i + 1, so the line right after i
-        /// is never tested.
+        /// Returns the index of the next dashed line, searched from index. Returns -1 when none
+        /// follows and -99 only if the search throws. Callers pass i + 1, so the search starts at
+        /// the line right after i.
         /// </summary>
         private static int findNextLineSeprator(string[] orderLines, int index)
         {
             try
             {
-                return Array.FindIndex(orderLines, index + 1, new Predicate<string>(delegate (string t) {
+                return Array.FindIndex(orderLines, index, new Predicate<string>(delegate (string t) {
                     return (new Regex(mParttenLine)).Match(t).Success;
                 }));
             }
