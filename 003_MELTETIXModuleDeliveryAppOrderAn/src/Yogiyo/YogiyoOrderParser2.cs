@@ -45,7 +45,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
         /// </summary>
         private static readonly string mPatternSubMenu3 = "^\\s{0,}-\\s{1,}.{1,}\\s{0,}:?\\s{0,}[\\S{1,}\\s{1,}]{1,}[+-]?[\\d,]{1,}\\s{1,}[+-]?[\\d,]{1,}$";
         private static readonly string mPatternSubPrefix = "^\\s{0,}-\\s{1,}";
-        private static readonly string mPatternAmount = "^s{0,}합계s{0,}:\\s{0,}";
+        private static readonly string mPatternAmount = "^\\s{0,}합계\\s{0,}:\\s{0,}";
         /// <summary>
         /// Matches a trailing number preceded by whitespace, such as '  16,000' at the end of 'X  2
         /// 16,000'. Lines are end-trimmed first, so a match ends in a digit, sign, comma or dot.
@@ -640,7 +640,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
                                                 // instead.
                                                 var matchPattenSubMenu1 = Regex.Match(line, mPatternSubMenu1);
                                                 var matchPattenSubMenu2 = Regex.Match(line, mPatternSubMenu2);
-                                                if (matchPattenSubMenu1 != null && matchPattenSubMenu1.Success)
+                                                if (matchPattenSubMenu1 != null && matchPattenSubMenu1.Success && orderMenuItem != null)
                                                 {
                                                     if (orderMenuItem.subMenu == null)
                                                     {
@@ -1148,7 +1148,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
                                                 var matchPattenSubMenu1 = Regex.Match(line, mPatternSubMenu1);
                                                 var matchPattenSubMenu2 = Regex.Match(line, mPatternSubMenu2);
                                                 var matchPattenSubMenu3 = Regex.Match(line, mPatternSubMenu3);
-                                                if (matchPattenSubMenu1 != null && matchPattenSubMenu1.Success)
+                                                if (matchPattenSubMenu1 != null && matchPattenSubMenu1.Success && orderMenuItem != null)
                                                 {
                                                     if (orderMenuItem.subMenu == null)
                                                     {
