@@ -371,7 +371,7 @@ namespace QUADARIO.CydeNia.App.Payment
             { "7002", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_7002 },
             { "7003", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_7003 },
 
-            { "8001", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_5012 },
+            { "8001", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_8001 },
             { "8002", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_8002 },
             { "8003", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_8003 },
             { "8004", ECOMMON_PAYMENT_RETURN.KOVAN_ERROR_8004 },
@@ -594,8 +594,7 @@ namespace QUADARIO.CydeNia.App.Payment
 
         #region ERROR CODE PAYMENT RETURN
         /// <summary>
-        /// Reverse lookup. Two codes map to KOVAN_ERROR_5012, so for that value the result is
-        /// whichever of those keys enumerates first. It returns null when nothing matches.
+        /// Reverse lookup: the code mapped to the value, or null when nothing matches.
         /// </summary>
         public static string convertPaymentResultToErrcode(ECOMMON_PAYMENT_RETURN paymentReturn)
         {
@@ -626,8 +625,7 @@ namespace QUADARIO.CydeNia.App.Payment
         {
             try
             {
-                // Same first-match scan as above, so for KOVAN_ERROR_5012 the message comes from
-                // whichever of its keys enumerates first.
+                // Same first-match scan as above.
                 foreach (var var in ERROR_CODE_PAYMENT_RETURN)
                 {
                     if (var.Value == paymentReturn)
