@@ -442,6 +442,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 if (m_ocxKFTC.TransactCreditCan("", month.ToString(), PD.APPROVAL_AMOUNT, PD.APPROVAL_NO, strDate) != "SUCCESS")
                 {
                     string strError = m_ocxKFTC.GetLastErrorCode();
+                    m_ocxKFTC.CloseComPort();
                     return ConvertErrorCode(strError);
                 }
             }
@@ -449,6 +450,7 @@ namespace QUADARIO.CydeNia.App.Payment
             {
                 MsgBox.ShowException(ex, false);
                 string strError = m_ocxKFTC.GetLastErrorCode();
+                m_ocxKFTC.CloseComPort();
 
                 return ConvertErrorCode(strError);
             }
@@ -493,6 +495,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 if (m_ocxKFTC.TransactCashApp("", strSepertation, iAmount.ToString(), strTax) != "SUCCESS")
                 {
                     string strError = m_ocxKFTC.GetLastErrorCode();
+                    m_ocxKFTC.CloseComPort();
 
                     return ConvertErrorCode(strError);
                 }
@@ -502,6 +505,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 MsgBox.ShowException(ex, false);
 
                 string strError = m_ocxKFTC.GetLastErrorCode();
+                m_ocxKFTC.CloseComPort();
 
                 return ConvertErrorCode(strError);
             }
@@ -544,6 +548,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 if (m_ocxKFTC.TransactCashCan("", strSepertation, PD.APPROVAL_AMOUNT, PD.APPROVAL_NO, strDate) != "SUCCESS")
                 {
                     string strError = m_ocxKFTC.GetLastErrorCode();
+                    m_ocxKFTC.CloseComPort();
 
                     return ConvertErrorCode(strError);
                 }
@@ -553,6 +558,7 @@ namespace QUADARIO.CydeNia.App.Payment
                 MsgBox.ShowException(ex, false);
 
                 string strError = m_ocxKFTC.GetLastErrorCode();
+                m_ocxKFTC.CloseComPort();
 
                 return ConvertErrorCode(strError);
             }
