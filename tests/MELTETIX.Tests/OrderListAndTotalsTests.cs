@@ -9,6 +9,7 @@ using MELTETIX.ModooPos.App.ui.order;
 using MELTETIX.ModooPos.App.ui.popup.order;
 using MELTETIX.ModooPos.App.ui.popup.payment;
 using QUADARIO.CydeNia.App.Model;
+using QUADARIO.CydeNia.App.Payment;
 using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
 
@@ -90,6 +91,21 @@ namespace MELTETIX.Tests
             }
             Order paid = OrderUtils.getOrder(_dao, order.ORDER_NO);
             Assert.Equal(new[] { 6000, 0 }, new[] { paid.PAID, paid.UNPAID });
+        }
+
+        [Fact]
+        public void AnOrderPaidWithTwoCardApprovalsHasBothInItsCardTotal()
+        {
+            Order order = save("", "t1", 10000, false);
+            string paymentId = null;
+            foreach (string amount in new[] { "6000", "4000" })
+            {
+                var card = new PaymentDetail { ORDER_NO = order.ORDER_NO, ORDER_UUID = order.ORDER_UUID, DEAL_DATE = Day + "120000", APPROVAL_TYPE = (int)EPAYMENT_TYPE.CARD, APPROVAL_AMOUNT = amount, DEVICE_NO = "01" };
+                Assert.True(_dao.InsertPaymentDetailOutPaymentId(card, out paymentId));
+            }
+            // as the payment window completes a payment that is not split
+            Assert.True(CPaymentMgr.DoPaymentComplete(_dao, order, paymentId, null, null, false));
+            Assert.Equal(10000, OrderUtils.getOrder(_dao, order.ORDER_NO).MPAIDCARD);
         }
 
         [Fact]
