@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -70,6 +71,41 @@ namespace MELTETIX.Tests
         {
             Assert.True(_firstMigration == 0, _firstMessage);
             Assert.Equal(0, new DBMigration().doMigration(out string message));
+        }
+
+        [Fact]
+        public void AnOlderDbWithoutTheGoodsTableAndWithPaymentNoMigratesAndKeepsItsPayments()
+        {
+            // An older shop DB: no t_goods yet, and Payment still keyed by PAYMENT_NO, before the card terminal columns.
+            string file = Path.Combine(Path.GetTempPath(), "older-" + Guid.NewGuid().ToString("N") + ".db");
+            File.Copy(PathUtils.getTemplateDbFile(), file);
+            try
+            {
+                using (SQLiteConnection db = new SQLiteConnection("Data Source=" + file))
+                {
+                    db.Open();
+                    new SQLiteCommand("DROP TABLE `t_goods`; DROP TABLE `Payment`; CREATE TABLE `Payment` (`PAYMENT_NO` VARCHAR(32) NOT NULL, `ORDER_NO` CHAR(14), "
+                        + "`PAYMENT_CHANGE_NO` INTEGER, `DEAL_DATE` VARCHAR(16), `APPROVAL_TYPE` INTEGER, `APPROVAL_CHANGE_TYPE` INTEGER, `APPROVAL_NO` VARCHAR(12), "
+                        + "`APPROVAL_AMOUNT` VARCHAR(12), `APPROVAL_COMPANY_NAME` VARCHAR(16), `APPROVAL_MONTH` INTEGER, `APPROVAL_CARD_NO` VARCHAR(23), "
+                        + "`APPROVAL_CASH_DEAL_SEPARATION` CHAR(1), `APPROVAL_TAX` VARCHAR(12), `CREATE_DATE` Datetime, `UPDATE_DATE` Datetime, "
+                        + "`APPROVAL_NONE_TAX_AMOUNT` INTEGER, `APPROVAL_RAW_DATA` BLOB, `APPROVAL_CANCEL_RAW_DATA` BLOB, `FINTECH_TYPE` VARCHAR(16), `FINTECH_TYPE_SUB` VARCHAR(16)); "
+                        + "INSERT INTO `Payment` (`PAYMENT_NO`, `ORDER_NO`, `APPROVAL_TYPE`, `APPROVAL_AMOUNT`) VALUES ('P1', '" + Day + "S0001', 1, '7000');", db).ExecuteNonQuery();
+                }
+
+                Assert.Equal(0, new DBMigration(file).doMigration(out string message));
+
+                using (SQLiteConnection db = new SQLiteConnection("Data Source=" + file))
+                {
+                    db.Open();
+                    Assert.Equal(1L, new SQLiteCommand("select count(*) from sqlite_master where type = 'table' and name = 't_goods'", db).ExecuteScalar());
+                    Assert.Equal("P1 7000 N", new SQLiteCommand("select PAYMENT_ID || ' ' || APPROVAL_AMOUNT || ' ' || HANDWRITING from Payment", db).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                SQLiteConnection.ClearAllPools();
+                File.Delete(file);
+            }
         }
 
         [Fact]
