@@ -163,6 +163,8 @@ namespace MELTETIX.Tests
             _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page);
             Assert.Equal(17000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = 'OS0001'")));
             Assert.Equal("공기밥", scalar("select NAME from V2_Order_Goods_Option where ORDER_NO = (select ORDER_NO from `Order` where ORDER_NO_SUB = 'OS0001')"));
+            // 결제 : 선결제 is stored as a paid, prepaid order.
+            Assert.Equal("P prepay inComplete", scalar("select PAYMENT_METHOD || ' ' || ORDER_PAY_TYPE || ' ' || PAYMENT_STATUS from `Order` where ORDER_NO_SUB = 'OS0001'"));
         }
 
         /// <summary>
