@@ -126,6 +126,16 @@ namespace MELTETIX.Library.UIControls.control
             this.OnClick(EventArgs.Empty);
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null && m_DialogResult != DialogResult.None)
+            {
+                form.DialogResult = m_DialogResult;
+            }
+            base.OnClick(e);
+        }
+
       
         public string SubText { get; set; } = string.Empty;
 
@@ -382,9 +392,9 @@ namespace MELTETIX.Library.UIControls.control
             // Taking focus sends later keyboard messages through PreProcessMessage here.
             this.Focus();
 
-            // This resets the down state and the image before the press starts. It also raises
-            // MouseUp with null event args, and the keyboard path raises MouseDown and MouseUp
-            // with null too, so subscribers must accept a null argument.
+            // This resets the down state and the image before the press starts. MouseUp and
+            // MouseDown handlers are not raised for the OnMouseUp(null) and OnMouseDown(null)
+            // calls in this class.
             OnMouseUp(null);
 
             down = true;
@@ -392,7 +402,8 @@ namespace MELTETIX.Library.UIControls.control
             if (m_DownImage != null)
                 this.Image = setCurrentNinePathImage(m_DownImage);
 
-            base.OnMouseDown(e);
+            if (e != null)
+                base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -409,14 +420,14 @@ namespace MELTETIX.Library.UIControls.control
             {
                 this.Image = setCurrentNinePathImage(m_NormalImage);
             }
-            base.OnMouseUp(e);
+            if (e != null)
+                base.OnMouseUp(e);
         }
 
         protected const Int32 WM_KEYDOWN = 0x100;
         protected const Int32 WM_KEYUP = 0x101;
         /// <summary>
-        /// Every key down and key up is reported as handled, not only Space and Enter, so other
-        /// keys never reach the base processing while this control has focus.
+        /// Space and Enter are handled here; other keys go on to the base processing.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -430,15 +441,17 @@ namespace MELTETIX.Library.UIControls.control
                     {
                         OnMouseUp(null);
                         PerformClick();
+                        return true;
                     }
                     else if ((Int32)msg.WParam == (Int32)Keys.Escape || ((Int32)msg.WParam == (Int32)Keys.Tab))
                     {
                         holdingSpace = false;
                         OnMouseUp(null);
+                        return true;
                     }
                 }
 
-                return true;
+                return base.PreProcessMessage(ref msg);
             }
             else if (msg.Msg == WM_KEYDOWN)
             {
@@ -447,13 +460,15 @@ namespace MELTETIX.Library.UIControls.control
                 {
                     holdingSpace = true;
                     OnMouseDown(null);
+                    return true;
                 }
                 else if ((Int32)msg.WParam == (Int32)Keys.Enter)
                 {
                     PerformClick();
+                    return true;
                 }
 
-                return true;
+                return base.PreProcessMessage(ref msg);
             }
             else
             {
