@@ -89,6 +89,31 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Tests
         }
 
         [Fact]
+        public void HeaderPaymentWithTrailingTextFallsBackToItsKind()
+        {
+            var order = BaeminOrderParser2.parser(Paper.Ansi("배달 주문 전표", "결제방식 후불 카드 (단말기)", Rule), out _);
+
+            Assert.Equal(DeliveryAppOrderPaper.Payment.CreditCard, order.payment);
+        }
+
+        [Fact]
+        public void AddressWithoutContactOrRequestEndsAtTheSeparator()
+        {
+            var order = BaeminOrderParser2.parser(Paper.Ansi(
+                "배달 주문 전표",
+                "결제방식 결제완료",
+                Rule,
+                "배달주소:",
+                "서울시 강남구 역삼동 1-1",
+                "서울시 강남구 테헤란로 1",
+                Rule,
+                "합계  18,500"), out _);
+
+            Assert.Equal("서울시 강남구 역삼동 1-1", order.landLotBasedAddress);
+            Assert.Equal("서울시 강남구 테헤란로 1", order.roadNameAddress);
+        }
+
+        [Fact]
         public void NoSubTypeAndNoPhoneMeansBaemin1()
         {
             var order = BaeminOrderParser2.parser(Paper.Ansi("배달 주문서", "결제방식 결제완료", Rule), out _);

@@ -51,6 +51,22 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Tests
             Assert.Same(page, order.rawData);
         }
 
+        [Fact]
+        public void SlipWithUnknownPaymentIsStillRead()
+        {
+            var order = BaeminOrderParser.parser(Paper.Ansi(
+                "사전결제 여부: X 쿠폰 [고객용]",
+                "주문번호 : B1AB00CDEF12",
+                "메뉴 수량 금액",
+                MenuRow,
+                "합계 : 18,000"), out _);
+
+            Assert.Equal(DeliveryAppOrderPaper.Payment.Unknown, order.payment);
+            Assert.Equal("B1AB00CDEF12", order.orderNumber);
+            Assert.Equal("후라이드치킨", Assert.Single(order.listMenu).name);
+            Assert.Equal(18000, order.amount);
+        }
+
         [Theory]
         [InlineData("사전결제 여부: O [고객용]", DeliveryAppOrderPaper.Payment.AdvancePayment)]
         [InlineData("사전결제 여부: X 만나서 결제 카드 [매장용]", DeliveryAppOrderPaper.Payment.CreditCard)]

@@ -81,6 +81,24 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Tests
         }
 
         [Fact]
+        public void OptionAfterTheDottedLineKeepsTheOrder()
+        {
+            var order = CoupangEatsOrderParser.parser(Paper.Utf8(
+                "coupang eats [매장용]",
+                "",
+                "1A2B3C",
+                Rule,
+                "메뉴 수량 금액",
+                "후라이드치킨 1 18,000",
+                "....",
+                "+ 양념소스 500",
+                Rule), out _);
+
+            Assert.Equal("1A2B3C", order.orderNumber);
+            Assert.Null(Assert.Single(order.listMenu).subMenu);
+        }
+
+        [Fact]
         public void TestSlipGivesNull()
         {
             Assert.Null(CoupangEatsOrderParser.parser(Paper.Utf8("coupang eats [테스트]", "테스트 출력"), out bool testPrint));

@@ -79,14 +79,37 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Tests
         }
 
         [Fact]
-        public void OptionBeforeAnyMenuRowGivesNull()
+        public void OptionBeforeAnyMenuRowIsSkipped()
         {
-            Assert.Null(YogiyoOrderParser2.parser(Paper.Utf8(
+            var order = YogiyoOrderParser2.parser(Paper.Utf8(
                 "메뉴명 수량 금액",
                 Rule,
                 "  - 양념소스 1",
-                Rule), out bool testPrint));
+                MenuRow,
+                Rule,
+                "  합계 : 18,000"), out bool testPrint);
+
             Assert.False(testPrint);
+            var menu = Assert.Single(order.listMenu);
+            Assert.Equal(("후라이드치킨", 1, 18000, 18000), (menu.name, menu.quantity, menu.amount, menu.price));
+            Assert.Null(menu.subMenu);
+            Assert.Equal(18000, order.amount);
+        }
+
+        [Fact]
+        public void CopyWithOptionBeforeAnyMenuRowKeepsTheOrder()
+        {
+            var order = YogiyoOrderParser2.parserNew(Paper.Utf8(
+                "[고객용]",
+                "주문번호: 1234567890",
+                "메뉴명 수량 금액",
+                Rule,
+                "  - 양념소스 1",
+                MenuRow,
+                Rule), out _);
+
+            Assert.Equal("1234567890", order.orderNumber);
+            Assert.Equal("후라이드치킨", Assert.Single(order.listMenu).name);
         }
 
         [Fact]
