@@ -151,6 +151,12 @@ namespace MELTETIX.Tests
             JObject nor = _server.Admin("nor-order", new { items = new[] { new { goods_id = "oc_g", quantity = 3 } }, order_type = "TAKEOUT", phone = "010-2222-3333" });
             Assert.Equal("placed", (string)nor["state"]);
             Assert.Equal(24000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = @p0", (string)nor["order"]["order_id"])));
+
+            // A request long enough to reach the program in several websocket reads keeps its Korean text whole.
+            string request = string.Concat(Enumerable.Repeat("문앞에두고벨눌러주세요", 400));
+            JObject longNor = _server.Admin("nor-order", new { items = new[] { new { goods_id = "oc_g", quantity = 1 } }, order_type = "TAKEOUT", request });
+            Assert.Equal("placed", (string)longNor["state"]);
+            Assert.Equal(request, scalar("select ORDER_MEMO_STORE from `Order` where ORDER_NO_SUB = @p0", (string)longNor["order"]["order_id"]));
         }
 
         [Fact]
