@@ -209,5 +209,24 @@ namespace MELTETIX.Tests
             Assert.Equal(3, jobs.Length);
             Assert.Contains(jobs, job => job.Contains(Day.Substring(0, 4)));
         }
+
+        [Fact]
+        public void TheCloseReportsTotalsCountTheEasyPaymentLinesListedAboveThem()
+        {
+            // 정산 보고서 of a day with 10,000 won in cash and 5,000 won by easy payment, both in the shop.
+            var report = new SalesCloseEx
+            {
+                LAST_SALES_CLOSE_DATE = Day, PREV_CREATE_DATE = "2026-12-15 09:00:00", LAST_CREATE_DATE = "2026-12-15 22:00:00",
+                TOTAL_COUNT = 2, TOTAL_SALES = 15000, PAYMENT_CASH = 10000, PAYMENT_FINTECH = 5000, SHOP_COUNT = 2, SHOP_CASH = 10000, SHOP_FINTECH = 5000,
+            };
+            var printer = new PrinterMgr(EPRINTER_INDEX.INDEX_0);
+            Assert.True(printer.ConnectPrinter("BIXOLON SRP-350"));
+            Assert.True(printer.PrintSalesClose2(report, new List<SalesCloseDeliverMan>()));
+            printer.DeInitPrinter();
+
+            string summary = printed(2).Single(job => job.Contains("결제 합계"));
+            Assert.Contains(string.Format("결제 합계 : {0,15}원", "15,000"), summary);
+            Assert.Contains(string.Format("매     장 : {0,15}원, {1,8}건", "15,000", "2"), summary);
+        }
     }
 }

@@ -146,6 +146,28 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
+        public void SalesHistoryCountsEachPartOfASplitPaymentOnce_AndNoneOfACanceledOne()
+        {
+            // 매출내역 of a day with one split payment (3,000 cash, 4,000 easy payment, 2,000 coupon) and one canceled
+            // split payment of 5,000 in cash.
+            const string day = "20261203";
+            GlobalValue.SalesClose = new TSalesClose { sales_close_date = day, sales_close_flag = "N" };
+            foreach (var (status, cash, simple, coupon) in new[] { ("F", 3000, 4000, 2000), ("C", 5000, 0, 0) })
+            {
+                int amount = cash + simple + coupon;
+                var order = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "S"), SALES_DATE = day, ORDER_TYPE = "S", ORDER_STATUS = status, PAYMENT_METHOD = "M", AMOUNT = amount, PAYMENT = amount, PAID = amount, MPAIDCASH = cash, MPAIDSIMPLE = simple, MPAIDFINTECH = coupon };
+                Assert.True(_dao.SaveOrderInfor(ref order) && _dao.UpdatePaymentInfoToOrder(order));
+            }
+            using (var form = new FormSalesDetailDayAll())
+            {
+                form.GetType().GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                ShopScreen.Field<DateTimePicker>(form, "dateTimePickerOrderDate").Value = new DateTime(2026, 12, 3);
+                ShopScreen.Call(form, "fillOrderList");
+                Assert.Equal(new[] { "3,000원", "4,000원", "2,000원" }, new[] { "labelPaymentCashAmount", "labelPaymentSimpleAmount", "labelPaymentFintechAmount" }.Select(name => ShopScreen.Field<Label>(form, name).Text));
+            }
+        }
+
+        [Fact]
         public void ACallersDeliveryOrderEarnsPoints_AndHisNextOrderSpendsThemOnTheDiscountDialog()
         {
             const string phone = "01077778888";
