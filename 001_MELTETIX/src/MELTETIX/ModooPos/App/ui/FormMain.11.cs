@@ -260,6 +260,12 @@ namespace MELTETIX.ModooPos.App.ui
                                 }
                             }
                         }
+                        else
+                        {
+                            message = "주문을 생성할 수 없습니다.";
+                            ToastsManager.toastsError(message, 10000);
+                            return Response.createResponsePlaceOrder(request, null, 300, message);
+                        }
                     }
 
                     SoundManager.playSoundOrder(order, Settings.UsePlaySoundPlaceOrder);
@@ -485,6 +491,12 @@ namespace MELTETIX.ModooPos.App.ui
                                     }
                                 }
                             }
+                            else
+                            {
+                                message = "주문을 생성할 수 없습니다.";
+                                ToastsManager.toastsError(message, 10000);
+                                return Response.createResponsePlaceOrder(request, null, 300, message);
+                            }
 
                             if ((paymentConverts?.Count ?? 0) > 0)
                             {
@@ -662,6 +674,12 @@ namespace MELTETIX.ModooPos.App.ui
                                         }
                                     }
                                 }
+                            }
+                            else
+                            {
+                                message = "주문을 생성할 수 없습니다.";
+                                ToastsManager.toastsError(message, 10000);
+                                return Response.createResponsePlaceOrder(request, null, 300, message);
                             }
 
                             if ((paymentConverts?.Count ?? 0) > 0)

@@ -516,7 +516,7 @@ namespace MELTETIX.ModooPos.App.ui
                 };
 
                 // An order with no goods is toasted but still saved. The goods loops below then
-                // iterate an empty list.
+                // skip a missing list.
                 if (order.OrderGoodsList == null || order.OrderGoodsList.Count < 1)
                 {
                     string sMessage = string.Format(
@@ -531,6 +531,7 @@ namespace MELTETIX.ModooPos.App.ui
                 // use true.
                 if (this._dao.SaveOrderInfor(ref order, false))
                 {
+                    if (order.OrderGoodsList != null)
                     foreach (var orderGoods in order.OrderGoodsList)
                     {
                         if (orderGoods != null)
@@ -550,6 +551,7 @@ namespace MELTETIX.ModooPos.App.ui
                         }
                     }
 
+                    if (order.OrderGoodsList != null)
                     foreach (var orderGoods in order.OrderGoodsList)
                     {
                         if (orderGoods != null)
@@ -578,9 +580,14 @@ namespace MELTETIX.ModooPos.App.ui
                         MELTETIX.ModooPos.App.common.ToastsManager.toastsError(sMessage, 10000);
                     }
                 }
+                else
+                {
+                    string sMessage = string.Format("배민주문접수PC Lite 주문을 저장 할 수 없습니다.\r\n주문번호 : {0}", bmOrder.orderNo);
+                    MELTETIX.ModooPos.App.common.ToastsManager.toastsError(sMessage, 10000);
+                    Log.Error(sMessage);
+                    return -30;
+                }
 
-                // The view refresh, the popup and the history save below run even when the header
-                // save failed.
                 this._subMain?.ISM_Show_OrderDelivery();
 
                 if (QUADARIO.CydeNia.App.Utils.SettingPopUp.isEnabledPopUpOrderApp())

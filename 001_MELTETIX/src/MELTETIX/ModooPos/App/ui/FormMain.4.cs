@@ -237,6 +237,7 @@ namespace MELTETIX.ModooPos.App.ui
                         // Each item is saved with the ORDER_NO of the saved order, because saving
                         // the order can change the order object passed by ref. A failed item shows
                         // a toast but does not stop the rest.
+                        if (deliveryBaeminOrder.OrderGoodsList != null)
                         foreach (var dt in deliveryBaeminOrder.OrderGoodsList)
                             if (dt != null)
                             {
@@ -245,6 +246,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (goodsResult < 0)
                                     MELTETIX.ModooPos.App.common.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", dt.DISPLAY_ORDER, dt.NAME, goodsResult), 10000);
                             }
+                        if (deliveryBaeminOrder.OrderGoodsList != null)
                         foreach (var hp in deliveryBaeminOrder.OrderGoodsList)
                             if (deliveryBaeminOrder != null)
                             {
@@ -252,6 +254,11 @@ namespace MELTETIX.ModooPos.App.ui
                                 if (goodsResult < 0)
                                     MELTETIX.ModooPos.App.common.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", hp.DISPLAY_ORDER, hp.NAME, goodsResult), 10000);
                             }
+                    }
+                    else
+                    {
+                        MELTETIX.ModooPos.App.common.MessageBox.Error(this, "배달의 민족 주문을 저장 할 수 없습니다.\r\n배달의 민족 주문을 확인 하십시오.");
+                        return;
                     }
 
                     // 현황판 갱신 처리
@@ -319,7 +326,7 @@ namespace MELTETIX.ModooPos.App.ui
             }
             catch (Exception exBaemin)
             {
-
+                MELTETIX.ModooPos.App.common.MessageBox.Error(this, "배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n배달의 민족 주문을 확인 하십시오.");
             }
         }
 

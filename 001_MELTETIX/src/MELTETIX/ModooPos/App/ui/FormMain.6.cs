@@ -213,9 +213,12 @@ namespace MELTETIX.ModooPos.App.ui
                             }
                         }
                     }
+                    else
+                    {
+                        MessageBox.Error(this, "요기요 주문을 저장 할 수 없습니다.\r\n요기요 주문을 확인 하십시오.");
+                        return;
+                    }
 
-                    // The delivery list refresh, window raise and history insert below run even
-                    // when SaveOrderInfor returned false.
                     if (this._subMain != null)
                     {
                         this._subMain.ISM_Show_OrderDelivery();

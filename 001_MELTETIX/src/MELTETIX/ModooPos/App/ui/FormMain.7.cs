@@ -189,6 +189,7 @@ namespace MELTETIX.ModooPos.App.ui
                     // order number from the saved order first.
                     if (_dao.SaveOrderInfor(ref orderMybell, false))
                     {
+                        if (orderMybell.OrderGoodsList != null)
                         foreach (var gd in orderMybell.OrderGoodsList)
                         {
                             if (gd != null)
@@ -203,6 +204,7 @@ namespace MELTETIX.ModooPos.App.ui
                         }
                         // Goods history rows are written only after every goods row has been
                         // attempted.
+                        if (orderMybell.OrderGoodsList != null)
                         foreach (var gd in orderMybell.OrderGoodsList)
                         {
                             if (orderMybell != null)
@@ -214,6 +216,11 @@ namespace MELTETIX.ModooPos.App.ui
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        App.common.MessageBox.Error(this, "배달특급 주문을 저장 할 수 없습니다.\r\n배달특급 주문을 확인 하십시오.");
+                        return;
                     }
                     if (_subMain != null) _subMain.ISM_Show_OrderDelivery();
                     if (SettingPopUp.isEnabledPopUpOrderApp()) windowBringToTop();
@@ -253,7 +260,7 @@ namespace MELTETIX.ModooPos.App.ui
             }
             catch (Exception)
             {
-                // ignored
+                App.common.MessageBox.Error(this, "배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n배달특급 주문을 확인 하십시오.");
             }
         }
 

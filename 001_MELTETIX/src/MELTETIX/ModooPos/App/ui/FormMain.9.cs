@@ -374,6 +374,7 @@ namespace MELTETIX.ModooPos.App.ui {
                     // is saved.
                     if (_dao.SaveOrderInfor(ref order, false) == true)
                     {
+                        if (order.OrderGoodsList != null)
                         foreach (V2OrderGoods item in order.OrderGoodsList)
                         {
                             if (item != null)
@@ -387,6 +388,7 @@ namespace MELTETIX.ModooPos.App.ui {
                             }
                         }
 
+                        if (order.OrderGoodsList != null)
                         foreach (V2OrderGoods item in order.OrderGoodsList)
                         {
                             if (order != null)
@@ -399,6 +401,11 @@ namespace MELTETIX.ModooPos.App.ui {
                             }
                         }
                     }
+                    else
+                    {
+                        MELTETIX.ModooPos.App.common.MessageBox.Error(this, string.Format("{0} 주문을 저장 할 수 없습니다.\r\n주문을 확인 하십시오.", orderSheetOrder.Name));
+                        return;
+                    }
 
                     if (_subMain != null)
                     {
@@ -410,9 +417,8 @@ namespace MELTETIX.ModooPos.App.ui {
                         windowBringToTop();
                     }
 
-                    // Delivery-app history is written even if the order save failed. Printing,
-                    // notifying other terminals, sound and the agency call run only when this
-                    // history insert succeeds.
+                    // Printing, notifying other terminals, sound and the agency call run only when
+                    // this history insert succeeds.
                     var reval2 = manager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, deliveryAppOrder);
                     if (reval2 < 0)
                     {

@@ -649,7 +649,12 @@ namespace MELTETIX.ModooPos.App.ui
                     ToastsManager.toastsError("쿠팡이츠 주문 상품을 확인 할 수 없습니다.", 10000);
                 }
 
-                if (_dao.SaveOrderInfor(ref order, false) && order.OrderGoodsList != null)
+                if (!_dao.SaveOrderInfor(ref order, false))
+                {
+                    MELTETIX.ModooPos.App.common.MessageBox.Error(this, "쿠팡이츠 주문을 저장 할 수 없습니다.\r\n쿠팡이츠 주문을 확인 하십시오.");
+                    return;
+                }
+                if (order.OrderGoodsList != null)
                 {
                     foreach (var goods in order.OrderGoodsList)
                     {
