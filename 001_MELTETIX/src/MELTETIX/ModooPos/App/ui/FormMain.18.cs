@@ -364,7 +364,7 @@ namespace MELTETIX.ModooPos.App.ui
         {
             if (m.Msg == 0x0084) // WM_NCHITTEST
             {
-                Point p = new Point(m.LParam.ToInt32());
+                Point p = new Point(unchecked((int)m.LParam.ToInt64()));
 
                 // A hit test on a child window is retargeted to this form's handle.
                 if (Handle != m.HWnd)
@@ -375,7 +375,7 @@ namespace MELTETIX.ModooPos.App.ui
                     m.LParam = (IntPtr)((p.X << 16) | p.Y);
                 }
 
-                Point a = new Point(m.LParam.ToInt32());
+                Point a = new Point(unchecked((int)m.LParam.ToInt64()));
             }
 
             // Width in pixels of the invisible resize band along each edge of the borderless
@@ -383,7 +383,7 @@ namespace MELTETIX.ModooPos.App.ui
             const int _formSizeBorder = 16;
             if (m.Msg == 0x0200) // WM_MOUSEMOVE
             {
-                Point p = new Point(m.LParam.ToInt32());
+                Point p = new Point(unchecked((int)m.LParam.ToInt64()));
 
                 if (Handle != m.HWnd)
                 {
