@@ -165,7 +165,15 @@ namespace QUADARIO.CydeNia.App
                 {
                     if (!String.IsNullOrEmpty(o.OrderIconFilePathName))
                     {
-                        Image image = Image.FromFile(o.OrderIconFilePathName);
+                        Image image = null;
+                        try
+                        {
+                            image = Image.FromFile(o.OrderIconFilePathName);
+                        }
+                        catch (Exception)
+                        {
+                            image = null;
+                        }
                         if (image != null)
                         {
                             // The index is taken before Add so that it equals the position the

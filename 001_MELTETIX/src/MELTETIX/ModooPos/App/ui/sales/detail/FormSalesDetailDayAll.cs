@@ -240,7 +240,15 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
                 {
                     if (string.IsNullOrEmpty(o.OrderIconFilePathName) == false)
                     {
-                        var OrderFormImage = System.Drawing.Image.FromFile(o.OrderIconFilePathName);
+                        System.Drawing.Image OrderFormImage = null;
+                        try
+                        {
+                            OrderFormImage = System.Drawing.Image.FromFile(o.OrderIconFilePathName);
+                        }
+                        catch (Exception)
+                        {
+                            OrderFormImage = null;
+                        }
                         if (OrderFormImage !=  null)
                         {
                             // The index is taken before the image is added, so it equals the
