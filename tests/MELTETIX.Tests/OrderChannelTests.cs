@@ -174,6 +174,23 @@ namespace MELTETIX.Tests
         }
 
         /// <summary>
+        /// A company that prints two receipts per order: its two pages are joined into one order.
+        /// </summary>
+        [Fact]
+        public void OrderSheetOfTwoPagesIsJoinedAndStored()
+        {
+            QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.invalidate();
+            Settings.findOrderAppLinked("BAEMIN").Use = true;
+            QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.getServiceCompany("BAEMIN").Company.order_receipt_count = 2;
+            byte[] cut = new byte[] { 0x1D, 0x56, 0x00 };
+            string sheet1 = "[배달의민족] 주문전표\n주문번호 : OS0002\n연락처 : 010-7777-9999\n주소 : 서울특별시 강남구 테헤란로 152\n결제 : 선결제\n";
+            string sheet2 = "김치찌개 1 8,000\n합계 : 8,000\n";
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", Encoding.GetEncoding(949).GetBytes(sheet1).Concat(cut).ToArray());
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", Encoding.GetEncoding(949).GetBytes(sheet2).Concat(cut).ToArray());
+            Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = 'OS0002'")));
+        }
+
+        /// <summary>
         /// With the external POS linked as FormMain_Load links it, an app order from the notification socket with goods new to
         /// the shop is confirmed and stored with its goods lines, the goods are registered at the POS, and 배달 완료 writes the
         /// sales file with those lines.
