@@ -174,6 +174,21 @@ namespace MELTETIX.Tests
         }
 
         /// <summary>
+        /// A 배민주문접수PC Lite order whose memo holds the shared-entrance password keeps it in the rider's memo.
+        /// </summary>
+        [Fact]
+        public void BmagentOrderKeepsTheEntrancePasswordInTheRiderMemo()
+        {
+            var order = Newtonsoft.Json.JsonConvert.DeserializeObject<MELTETIX.ModooPos.App.baemin.model.OrderData>(
+                "{\"orderNo\":\"BM0001\",\"orderStatus\":\"RECEIPT\",\"serviceType\":\"BAEMIN\",\"deliveryType\":\"DELIVERY\","
+                + "\"ItemInfo\":{\"Items\":[{\"name\":\"김치찌개\",\"quantity\":1,\"price\":8000,\"options\":[]}],\"paymentType\":\"PREPAID\",\"amountTotal\":8000},"
+                + "\"customerInfo\":{\"addressRoad\":\"서울특별시 강남구 테헤란로 152\",\"addressDetail\":\"101호\",\"phoneNo\":\"050-1234-5678\"},"
+                + "\"memo\":{\"delivery\":\"문 앞\",\"entrancePassword\":\"1234#\"},\"shopInfo\":{\"shopNo\":\"111\",\"shopName\":\"가게\"}}");
+            Assert.Equal(0, MainFormEvents.Bmagent(BmagentParm1.PlaceOrder, order));
+            Assert.Equal("배달요청 : 문 앞\r\n공동현관 비밀번호 : 1234#", scalar("select ORDER_MEMO_RIDER from `Order` where ORDER_NO_SUB = 'BM0001'"));
+        }
+
+        /// <summary>
         /// A company that prints two receipts per order: its two pages are joined into one order.
         /// </summary>
         [Fact]
