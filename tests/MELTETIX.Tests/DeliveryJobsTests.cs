@@ -100,6 +100,38 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
+        public void AnUnpaidDeliverySettledAfterItsAmountBoxIsClosedKeepsWhatWasPaid()
+        {
+            using (var screen = new ShopScreen(Day))
+            {
+                string no = _dao.SelectData("Manager.SelectMaxEmployeeNo", null)[0]["SEQ"].ToString();
+                Assert.True(_dao.InsertDeliveryMan(new DeliveryMan { EMPLOYEE_NO = no, EMPLOYEE_NAME = "정산기사", EMPLOYEE_WORK = "Y", EMPLOYEE_TYPE = "E" }));
+                var order = new Order { ORDER_UUID = "u-unpaid", ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D", ORDER_STATUS = "S", PAYMENT_METHOD = "N", AMOUNT = 20000, PAYMENT = 20000 };
+                Assert.True(_dao.SaveOrderInfor(ref order));
+                // As the payment method box records a part payment (15,000 of 20,000 paid, 미수), and 배달 출발 with the courier.
+                Assert.True(_dao.UpdateData("Delivery.UpdateStatus", new Hashtable { { "ORDER_NO", order.ORDER_NO }, { "PAID", 15000 }, { "UNPAID", 5000 }, { "PAYMENT_METHOD", "N" } }));
+                Assert.True(_dao.DeliveryStart(new Hashtable { { "ORDER_NO", order.ORDER_NO }, { "DELIVERY_MAN", no }, { "ORDER_STATUS", "D" } }));
+
+                // 배달 정산: the order is picked, 미수 pressed and its amount box closed with no amount, then 완료.
+                using (var form = new FormDeliveryProc(no, "정산기사"))
+                {
+                    screen.Answer = box =>
+                    {
+                        if (!(box is FormInputPhoneNum)) return false;
+                        box.Close();
+                        return true;
+                    };
+                    form.Show();
+                    ShopScreen.Field<ListView>(form, "listViewDelSalesClose").Items.Cast<ListViewItem>().Single(i => ((Order)i.Tag).ORDER_NO == order.ORDER_NO).Selected = true;
+                    ShopScreen.Click(form, "imgradioBtnUnpaid_Click");
+                    ShopScreen.Click(form, "btnDelFin_Click");
+                }
+                Order done = _dao.SelectOrderByOrderID(order.ORDER_NO);
+                Assert.Equal("F N 15000 5000", done.ORDER_STATUS + " " + done.PAYMENT_METHOD + " " + done.PAID + " " + done.UNPAID);
+            }
+        }
+
+        [Fact]
         public void MergedTablesStayMergedWhenOneIsMovedToAnEmptyTable()
         {
             Assert.True(_dao.TFloor_InsertData(new TFloor { floor_id = "mf", floor_name = "2층", display_order = 2, floor_rows = 2, floor_cols = 2 }));
