@@ -96,6 +96,19 @@ namespace MELTETIX.Tests
                     Assert.Equal(call, received);
                 }
             }
+
+            // Two calls that come in one read are both raised.
+            var both = new BlockingCollection<string>();
+            using (var pair = new PtyPair())
+            using (var cid = new CIDManager())
+            {
+                cid.PhoneCallCome += (channel, phone) => both.Add(channel + " " + phone);
+                Assert.Equal(0, cid.open(CTI130.DEVICE_NAME, pair.ProgramEnd, 19200, Parity.None, 8, StopBits.One, null));
+                pair.Write(Encoding.GetEncoding(28591).GetBytes("\u00021I01012345678       \u0003\u00021I01098765432       \u0003"));
+                Assert.True(both.TryTake(out string first, 10000), "no first call");
+                Assert.True(both.TryTake(out string second, 10000), "no second call");
+                Assert.Equal("1 010-1234-5678, 1 010-9876-5432", first + ", " + second);
+            }
         }
 
         [Fact]
