@@ -120,7 +120,7 @@ namespace MELTETIX.Tests
     }
 
     /// <summary>
-    /// Issue 5: what a caller asks of each API client reaches a local listener as the method, path, headers and body it asked for.
+    /// What a caller asks of each API client reaches a local listener as the method, path, headers and body it asked for.
     /// </summary>
     public sealed class ApiClientTests : IDisposable
     {

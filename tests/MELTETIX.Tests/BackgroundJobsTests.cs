@@ -18,7 +18,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J26, J28-J31: the jobs behind the sign-in and the settings screen: owner stats, the point expiry date, the
+    /// The jobs behind the sign-in and the settings screen: owner stats, the point expiry date, the
     /// delivery-men filter, the settings backup time and the KFTC control registration.
     /// </summary>
     public sealed class BackgroundJobsTests : IClassFixture<StandInServerFixture>, IDisposable

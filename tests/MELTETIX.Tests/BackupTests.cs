@@ -13,7 +13,7 @@ using UserSettings = MELTETIX.ModooPos.App.Properties.Settings;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J2 and J30: the local backup on exit, and a backup made and restored from the 백업/복구 tab.
+    /// The local backup on exit, and a backup made and restored from the 백업/복구 tab.
     /// </summary>
     public sealed class BackupTests : IDisposable
     {

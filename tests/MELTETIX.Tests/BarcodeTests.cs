@@ -17,7 +17,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J16: a barcode scanner's keys on the order screen add the goods of that barcode, and the customer screen is sent
+    /// A barcode scanner's keys on the order screen add the goods of that barcode, and the customer screen is sent
     /// the bill (CustomerScreenClient, to the customer screen program on 127.0.0.1:62346).
     /// </summary>
     public sealed class BarcodeTests : IDisposable

@@ -9,7 +9,7 @@ using UserSettings = MELTETIX.ModooPos.App.Properties.Settings;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J18: 설정 → 주문 연동 → 배달의 민족 연결 (com0com) makes the capture port pair through com0com's setupc (its
+    /// 설정 → 주문 연동 → 배달의 민족 연결 (com0com) makes the capture port pair through com0com's setupc (its
     /// stand-in stubs/Vendor/com0com, which the build puts beside the program), shows the OUT end to give the delivery
     /// app and saves both ends. Reading a paper from the IN end is SerialDeviceTests' (DeviceTests.cs).
     /// </summary>

@@ -12,7 +12,7 @@ namespace MELTETIX.Tests
 {
     /// <summary>
     /// The dashboard's figures as its Load handler fills them from the shop DB (HOME is a temporary directory, test.sh),
-    /// and again after the close (Issue 27: its cash is the paid cash, its counts follow the close).
+    /// and again after the close (its cash is the paid cash, its counts follow the close).
     /// </summary>
     public sealed class DashboardTests
     {

@@ -19,7 +19,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 18 (delivery man and plate recovery, merge and move), through the program's own code against the stand-in
+    /// Delivery man and plate recovery, merge and move, through the program's own code against the stand-in
     /// server, on the shop DB made from the template.
     /// </summary>
     public sealed class DeliveryJobsTests : IClassFixture<StandInServerFixture>, IDisposable

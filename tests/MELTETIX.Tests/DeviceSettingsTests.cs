@@ -12,7 +12,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J31: device settings made on the settings screen (printer, cash drawer, order server) are saved to the settings
+    /// Device settings made on the settings screen (printer, cash drawer, order server) are saved to the settings
     /// file and shown again by the screen after the next start reads the file.
     /// </summary>
     public sealed class DeviceSettingsTests : IDisposable

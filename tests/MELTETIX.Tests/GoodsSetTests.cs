@@ -15,7 +15,7 @@ using FormWaitJob = QUADARIO.CydeNia.App.FormWaitJob;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issues 17, 27: goods made on 상품 등록 (FormSettingGoodsSet's handlers) with their kitchen printer, saved to the
+    /// Goods made on 상품 등록 (FormSettingGoodsSet's handlers) with their kitchen printer, saved to the
     /// stand-in server and brought back through FormMain's goods sync (서버에서 가져오기). The kitchen sheet of their
     /// printer is OrderCancelPrintDiscountTests'.
     /// </summary>

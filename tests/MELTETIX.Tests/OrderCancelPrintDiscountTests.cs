@@ -20,7 +20,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 18 part A: the order detail's cancel, its prints, the discount dialog, the waiting number of a re-order and
+    /// The order detail's cancel, its prints, the discount dialog, the waiting number of a re-order and
     /// the printer jobs, through the forms' handlers and the managers they call, on a fresh copy of the template DB.
     /// Printers write to the BXLAPI stand-in's folder (PRINTER_OUTPUT_DIR). HOME must be a temporary directory (test.sh).
     /// </summary>
@@ -97,7 +97,7 @@ namespace MELTETIX.Tests
         }
 
         /// <summary>
-        /// Issues 17, 27: the kitchen sheet holds the goods whose printer 상품 등록 set to printer 1, not those set to 출력 안함;
+        /// The kitchen sheet holds the goods whose printer 상품 등록 set to printer 1, not those set to 출력 안함;
         /// the bill holds them all.
         /// </summary>
         [Fact]

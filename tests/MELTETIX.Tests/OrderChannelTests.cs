@@ -22,7 +22,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 20: the order channels as FormMain joins them, against the stand-in server. The account is put on a paid plan,
+    /// The order channels as FormMain joins them, against the stand-in server. The account is put on a paid plan,
     /// with an order-app company, RMS and NOR, by the test's own admin call; the day is open and the dashboard's 주문 접수
     /// opens the order server, RMS and NOR; what they send reaches FormMain's own handlers and lands in the shop DB.
     /// </summary>

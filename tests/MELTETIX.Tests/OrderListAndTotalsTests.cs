@@ -16,7 +16,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 27: the order detail's option lines, a takeout row of the order list, UNPAID of a paid order and the totals
+    /// The order detail's option lines, a takeout row of the order list, UNPAID of a paid order and the totals
     /// of a re-order, through the forms' own handlers (the dashboard's cash and counts around the close are DashboardTests').
     /// </summary>
     public sealed class OrderListAndTotalsTests : IDisposable

@@ -11,7 +11,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J3: the order list of the main window by channel: the tab counts for table, takeout and delivery orders, and the
+    /// The order list of the main window by channel: the tab counts for table, takeout and delivery orders, and the
     /// rows of the delivery and takeout tabs.
     /// </summary>
     public sealed class OrderListTests : IDisposable

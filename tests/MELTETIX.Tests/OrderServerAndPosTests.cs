@@ -25,7 +25,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 27: the order screen's 배달료 조회 for an address picked by its road name, and an order paper's goods that the
+    /// The order screen's 배달료 조회 for an address picked by its road name, and an order paper's goods that the
     /// external POS registers.
     /// </summary>
     public sealed class OrderServerAndPosTests : IClassFixture<StandInServerFixture>, IDisposable

@@ -13,7 +13,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J13: a phone order from a caller the shop does not know yet; the next call from the same number finds him, his
+    /// A phone order from a caller the shop does not know yet; the next call from the same number finds him, his
     /// address and his orders.
     /// </summary>
     public sealed class PhoneOrderTests : IDisposable

@@ -13,7 +13,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J24: the main window's minute tick fetches the server's pop-up notice on a worker and shows it on the window's own
+    /// The main window's minute tick fetches the server's pop-up notice on a worker and shows it on the window's own
     /// thread; one marked "다시 보지 않기" is not shown again.
     /// </summary>
     public sealed class PopupNoticeTests : IClassFixture<StandInServerFixture>, IDisposable

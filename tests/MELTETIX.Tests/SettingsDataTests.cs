@@ -12,7 +12,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// J29: the shop's own data on the settings screen (설정): delivery men, memos, and floors with their tables, saved
+    /// The shop's own data on the settings screen (설정): delivery men, memos, and floors with their tables, saved
     /// there and read back by the next opening of the screen.
     /// </summary>
     public sealed class SettingsDataTests : IClassFixture<StandInServerFixture>, IDisposable

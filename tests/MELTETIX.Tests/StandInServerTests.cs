@@ -11,7 +11,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 10: with the stand-in server running, the program's clients make their calls and get answers.
+    /// With the stand-in server running, the program's clients make their calls and get answers.
     /// </summary>
     public sealed class StandInServerTests : IClassFixture<StandInServerFixture>, IDisposable
     {

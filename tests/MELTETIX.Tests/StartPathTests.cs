@@ -15,7 +15,7 @@ using Images = MELTETIX.ModooPos.App.ui.common.Images;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 11: a first start through the steps Program.Main joins, in its order, against the stand-in server. Program.Main
+    /// A first start through the steps Program.Main joins, in its order, against the stand-in server. Program.Main
     /// itself ends in FormMain and holds Windows-only steps (registry .NET check, OCX, CID registration, auto-updates), so the
     /// test calls the methods it calls: provisioning, settings load, template DB copy and migration, images, then FormLogin
     /// shown as a dialog and signed in through its own login button.

@@ -17,7 +17,7 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 18 (J8) through the TurtleTool-style agency as FormMain links it (initDeliveryAgency, on the paid plan only):
+    /// Rider calls through the TurtleTool-style agency as FormMain links it (initDeliveryAgency, on the paid plan only):
     /// its mapper gives the V1 models, which the program asks for when the agency's mode is "V1", and its status changes
     /// come as V1 notifications (RecvOrder) to FormMain's notification handler. FormMain runs on a UI thread of its
     /// own, as Program.Main runs it.

@@ -5,7 +5,7 @@ using UserSettings = MELTETIX.ModooPos.App.Properties.Settings;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// Issue 16: a user setting changed on the settings screen and saved as FormManager.savePropertiesSettings saves it is
+    /// A user setting changed on the settings screen and saved as FormManager.savePropertiesSettings saves it is
     /// read back by the next start (a new instance of the program's settings class), with the settings that were left at
     /// their defaults still at their defaults. HOME is a temporary directory (test.sh), so user.config starts empty.
     /// </summary>
