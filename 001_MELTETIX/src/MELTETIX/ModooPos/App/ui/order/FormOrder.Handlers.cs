@@ -8,7 +8,7 @@ using QUADARIO.CydeNia.App.V2.Model;
 namespace MELTETIX.ModooPos.App.ui.order
 {
     /// <summary>
-    /// 디자이너(FormOrder.7.cs)가 연결한 이벤트와 주문 편집 가능 여부 확인.
+    /// 디자이너(FormOrder.Designer.cs)가 연결한 이벤트와 주문 편집 가능 여부 확인.
     /// </summary>
     public partial class FormOrder
     {
