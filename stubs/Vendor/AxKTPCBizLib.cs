@@ -1,7 +1,7 @@
 // Stand-in for the KT phone service ActiveX control (AxKTPCBizLib.AxKTPCBizX, the AxImp wrapper
 // of KTPCBiz.ocx) that joins the shop's KT line to report incoming calls. No KT service is reached:
 // logging in accepts only the account this stand-in is configured with (CID_ACCOUNT, see
-// AxHostStandIn.cs), and while logged in each call given through the call file is raised as a
+// AxControlStandIn.cs), and while logged in each call given through the call file is raised as a
 // ringing OnCidEvent.
 using Vendor.StandIn;
 

@@ -1,7 +1,7 @@
 // Stand-in for the LG U+ phone service ActiveX control (AxLGUBASEOPENAPILib.AxLGUBaseOpenApi, the
 // AxImp wrapper of LGUBaseOpenApi.ocx). It is hosted on the main form to log in to the shop's
 // LG U+ line; here no service is reached: logging in accepts only the account this stand-in is
-// configured with (CID_ACCOUNT, see AxHostStandIn.cs) and answers through OnLogin, and while logged
+// configured with (CID_ACCOUNT, see AxControlStandIn.cs) and answers through OnLogin, and while logged
 // in each call given through the call file is raised as OnRing.
 using Vendor.StandIn;
 

@@ -1,5 +1,5 @@
 // Stand-in for the multi-line caller ID ActiveX control (AxMULTICIDLib.AxMulticid, the AxImp
-// wrapper of Multicid.ocx) that reads the USB CID boxes. The call file (see AxHostStandIn.cs)
+// wrapper of Multicid.ocx) that reads the USB CID boxes. The call file (see AxControlStandIn.cs)
 // stands in for one box on slot 0: while the file exists the slot reports a box, and each call
 // given through it is raised as CidMsgRx in the box's ASCII message form. No ring, hook or device
 // event is raised.
