@@ -241,7 +241,7 @@ namespace DeliveryAgency
                 mCount = getCount(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate);
                 mPageInfo = new PageInfo(mCount, PAGE_PER_COUNT);
 
-                mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, 0, PAGE_PER_COUNT);
+                mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, 1, PAGE_PER_COUNT);
                 fillData(mResponse, mCount, PAGE_PER_COUNT);
 
                 fillData(mResponse);
@@ -266,10 +266,9 @@ namespace DeliveryAgency
             // thread; it is reset to the default afterward.
             Cursor.Current = Cursors.WaitCursor;
 
-            // The value passed as the page argument is an item offset, not a page number: page 3
-            // at ten per page gives (3 - 1) * 10 = 20. The first lookup passes 0, the first
-            // page's offset.
-            int page = (mPageInfo.mCurPage - 1) * mPageInfo.mItemPerPage;
+            // The page argument is the page number, as the reply's page and totalPage are: page 3
+            // asks for the third page. The first lookup asks for page 1.
+            int page = mPageInfo.mCurPage;
 
             mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, page, PAGE_PER_COUNT);
             fillData(mResponse, mCount, PAGE_PER_COUNT);
@@ -288,7 +287,7 @@ namespace DeliveryAgency
 
             Cursor.Current = Cursors.WaitCursor;
 
-            int page = (mPageInfo.mCurPage - 1) * mPageInfo.mItemPerPage;
+            int page = mPageInfo.mCurPage;
 
             mResponse = getList(GlobalValue.LoginID, Settings.DefaultDeliveryAgencyID, mStartDate, mEndDate, page, PAGE_PER_COUNT);
             fillData(mResponse, mCount, PAGE_PER_COUNT);
