@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using System.Net;
-using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.posSync;
@@ -18,7 +15,7 @@ namespace MELTETIX.Tests
     public sealed class PosSyncTests : IDisposable
     {
         private readonly ShopScreen _screen = new ShopScreen("20261102");
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly Listener _listener = new Listener();
         private readonly List<string> _executed = new List<string>();
         private readonly bool _use = Settings.Data.PosSyncServer.use;
         private readonly string _url = Settings.Data.PosSyncServer.sync_server_url;
@@ -26,40 +23,22 @@ namespace MELTETIX.Tests
 
         public PosSyncTests()
         {
-            int port = new Random().Next(40000, 50000);
-            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            _listener.Start();
-            new Thread(() =>
+            _listener.Reply = seen =>
             {
-                while (_listener.IsListening)
+                if (seen.Path != "/execute")
                 {
-                    try
-                    {
-                        HttpListenerContext context = _listener.GetContext();
-                        int status = 200;
-                        if (context.Request.Url.AbsolutePath == "/execute")
-                        {
-                            lock (_executed) _executed.Add(context.Request.QueryString["query"]);
-                            status = _executeStatus;
-                        }
-                        context.Response.StatusCode = status;
-                        byte[] reply = Encoding.UTF8.GetBytes("{}");
-                        context.Response.OutputStream.Write(reply, 0, reply.Length);
-                        context.Response.Close();
-                    }
-                    catch (Exception)
-                    {
-                        return;
-                    }
+                    return Tuple.Create(200, "{}");
                 }
-            }) { IsBackground = true }.Start();
+                lock (_executed) _executed.Add(seen.Query["query"]);
+                return Tuple.Create(_executeStatus, "{}");
+            };
             Settings.Data.PosSyncServer.use = true;
-            Settings.Data.PosSyncServer.sync_server_url = "http://127.0.0.1:" + port;
+            Settings.Data.PosSyncServer.sync_server_url = _listener.BaseUrl.TrimEnd('/');
         }
 
         public void Dispose()
         {
-            _listener.Stop();
+            _listener.Dispose();
             Settings.Data.PosSyncServer.use = _use;
             Settings.Data.PosSyncServer.sync_server_url = _url;
             _screen.Dispose();
