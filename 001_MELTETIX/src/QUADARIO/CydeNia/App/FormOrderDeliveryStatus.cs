@@ -165,15 +165,7 @@ namespace QUADARIO.CydeNia.App
                 {
                     if (!String.IsNullOrEmpty(o.OrderIconFilePathName))
                     {
-                        Image image = null;
-                        try
-                        {
-                            image = Image.FromFile(o.OrderIconFilePathName);
-                        }
-                        catch (Exception)
-                        {
-                            image = null;
-                        }
+                        Image image = TRControls.TRControlUtils.loadImage(o.OrderIconFilePathName);
                         if (image != null)
                         {
                             // The index is taken before Add so that it equals the position the

@@ -43,18 +43,9 @@ namespace MELTETIX.ModooPos.App.ui.main
                 {
                     if (!String.IsNullOrEmpty(t.OrderIconFilePathName))
                     {
-                        // Image.FromFile throws on a missing or unreadable file rather than
-                        // returning null, so such a platform is skipped and the rest of the loop
-                        // and the redraw below still run.
-                        Image tIconImage = null;
-                        try
-                        {
-                            tIconImage = Image.FromFile(t.OrderIconFilePathName);
-                        }
-                        catch (Exception)
-                        {
-                            tIconImage = null;
-                        }
+                        // A missing or unreadable icon file gives null, so such a platform is
+                        // skipped and the rest of the loop and the redraw below still run.
+                        Image tIconImage = TRControls.TRControlUtils.loadImage(t.OrderIconFilePathName);
 
                         if (tIconImage != null)
                         {

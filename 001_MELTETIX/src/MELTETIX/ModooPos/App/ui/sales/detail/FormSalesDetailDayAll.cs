@@ -240,15 +240,7 @@ namespace MELTETIX.ModooPos.App.ui.sales.detail
                 {
                     if (string.IsNullOrEmpty(o.OrderIconFilePathName) == false)
                     {
-                        System.Drawing.Image OrderFormImage = null;
-                        try
-                        {
-                            OrderFormImage = System.Drawing.Image.FromFile(o.OrderIconFilePathName);
-                        }
-                        catch (Exception)
-                        {
-                            OrderFormImage = null;
-                        }
+                        System.Drawing.Image OrderFormImage = TRControls.TRControlUtils.loadImage(o.OrderIconFilePathName);
                         if (OrderFormImage !=  null)
                         {
                             // The index is taken before the image is added, so it equals the
