@@ -52,6 +52,24 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Tests
         }
 
         [Fact]
+        public void OptionBeforeAnyMenuRowIsSkipped()
+        {
+            var order = BaeminOrderParser.parser(Paper.Ansi(
+                "사전결제 여부: O [매장용]",
+                "주문번호 : B1AB00CDEF12",
+                "메뉴 수량 금액",
+                "+ 양념소스 500",
+                MenuRow,
+                "합계 : 18,000"), out _);
+
+            Assert.Equal("B1AB00CDEF12", order.orderNumber);
+            var menu = Assert.Single(order.listMenu);
+            Assert.Equal(("후라이드치킨", 1, 18000, 18000), (menu.name, menu.quantity, menu.amount, menu.price));
+            Assert.Null(menu.subMenu);
+            Assert.Equal(18000, order.amount);
+        }
+
+        [Fact]
         public void SlipWithUnknownPaymentIsStillRead()
         {
             var order = BaeminOrderParser.parser(Paper.Ansi(

@@ -573,7 +573,7 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
                                                                         }
                                                                     }
 
-                                                                    if (matchSubMenu != null && matchSubMenu.Success)
+                                                                    if (matchSubMenu != null && matchSubMenu.Success && menu != null)
                                                                     {
                                                                         if (menu.subMenu == null)
                                                                         {
