@@ -131,6 +131,20 @@ namespace MELTETIX.Tests
             }
         }
 
+        /// <summary>
+        /// A Ddangyo order comes with a relay number (050) of its own; at the address of a customer with a real phone it is
+        /// that customer's order, as FormMain takes the customer for it.
+        /// </summary>
+        [Fact]
+        public void DdangyoOrderWithANewRelayNumberIsMatchedToTheRealPhoneCustomerAtItsAddress()
+        {
+            var manager = new Module.DeliveryAppOrderAnalysis.Ddangyo.DdangyoOrderManager();
+            Assert.True(manager.saveMybellCustomer(new Customer { CUSTOMER_TEL_NUM = "01055556666", CUSTOMER_NAME = "단골" }, "서울시 강남구 역삼동 2-2", "테헤란로 2") >= 0);
+
+            var paper = new Module.DeliveryAppOrderAnalysis.Model.DeliveryAppOrderPaper { phone = "050-7777-8888", landLotBasedAddress = "서울시 강남구 역삼동 2-2", roadNameAddress = "테헤란로 2" };
+            Assert.Equal("01055556666", manager.findMybellCustomer(paper)?.CUSTOMER_TEL_NUM);
+        }
+
         [Fact]
         public void MergedTablesStayMergedWhenOneIsMovedToAnEmptyTable()
         {

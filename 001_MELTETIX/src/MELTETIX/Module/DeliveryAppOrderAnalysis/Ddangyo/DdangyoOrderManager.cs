@@ -481,17 +481,16 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo
             {
                 Customer customerByPhone = findMybellCustomerByPhone(orderPaper.phone);
 
-                // No address fallback runs when the phone itself matches nobody. A new customer is
-                // saved by the caller instead.
-                if (customerByPhone == null)
+                // A real phone that matches nobody is a new customer, saved by the caller instead.
+                if (customerByPhone == null && this.isNormalPhone(orderPaper.phone))
                 {
                     return null;
                 }
 
                 // Relay numbers can differ per order. For those, an earlier customer with a real
                 // phone at the same address is preferred when one exists. Otherwise the
-                // relay-number customer is still returned.
-                bool isNormalPhone = this.isNormalPhone(customerByPhone.CUSTOMER_TEL_NUM);
+                // relay-number customer is still returned, or null when none is stored.
+                bool isNormalPhone = customerByPhone != null && this.isNormalPhone(customerByPhone.CUSTOMER_TEL_NUM);
 
                 if (isNormalPhone)
                 {
