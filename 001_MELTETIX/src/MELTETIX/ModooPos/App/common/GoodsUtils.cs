@@ -2422,9 +2422,9 @@ namespace MELTETIX.ModooPos.App.common
                     return orderGoods;
                 }
 
-                // ToList copies the list only, so removing entries does not change the caller's
-                // list.
-                List<V2OrderGoods> filterOrderGoods = orderGoods.ToList();
+                // Filtering works on copies of the items, as the Order version does, so neither
+                // removed entries nor replaced options change the caller's list.
+                List<V2OrderGoods> filterOrderGoods = orderGoods.Select(g => (V2OrderGoods)g.Clone()).ToList();
                 List<V2OrderGoods> removeOrderGoods = new List<V2OrderGoods>();
                 filterOrderGoods?.ForEach(g =>
                 {
