@@ -858,11 +858,11 @@ namespace MELTETIX.ModooPos.App.orderServer
 
                 if (String.IsNullOrEmpty(orderPaper.phone) == false)
                 {
-                    // When a phone is given and no customer has it, the search stops here; the
-                    // address search is not tried.
+                    // When a real phone is given and no customer has it, the search stops here; an
+                    // unknown relay number goes on to the address search.
                     customer = this.findMybellCustomerByPhone(orderPaper.phone);
 
-                    if (customer == null)
+                    if (customer == null && this.isNormalPhone(orderPaper.phone))
                     {
                         return null;
                     }
@@ -870,7 +870,7 @@ namespace MELTETIX.ModooPos.App.orderServer
                     // A found customer with a 050 or short number is not returned at once; an
                     // address match with a normal number is preferred, and this customer is only
                     // the fallback.
-                    Boolean isNormal = this.isNormalPhone(customer.CUSTOMER_TEL_NUM);
+                    Boolean isNormal = customer != null && this.isNormalPhone(customer.CUSTOMER_TEL_NUM);
                     if (isNormal) return customer;
                 }
 

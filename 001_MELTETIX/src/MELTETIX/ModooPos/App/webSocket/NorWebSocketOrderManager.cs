@@ -682,12 +682,12 @@ namespace MELTETIX.ModooPos.App.webSocket
                 if (!string.IsNullOrEmpty(orderPaper.phone))
                 {
                     customer = this.findMybellCustomerByPhone(orderPaper.phone);
-                    if (customer == null)
+                    if (customer == null && this.isNormalPhone(orderPaper.phone))
                     {
                         return null;
                     }
 
-                    bool isNormalPhone = this.isNormalPhone(customer.CUSTOMER_TEL_NUM);
+                    bool isNormalPhone = customer != null && this.isNormalPhone(customer.CUSTOMER_TEL_NUM);
                     if (isNormalPhone)
                     {
                         return customer;

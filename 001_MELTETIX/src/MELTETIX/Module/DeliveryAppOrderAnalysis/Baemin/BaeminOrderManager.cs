@@ -462,14 +462,14 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin
             try
             {
                 var customerByTelNum = findMybellCustomerByPhone(orderPaper.phone);
-                if (customerByTelNum == null)
+                if (customerByTelNum == null && isNormalPhone(orderPaper.phone))
                 {
                     return null;
                 }
 
                 // A customer found by phone with a normal number is returned directly. Otherwise
                 // the address match is tried, and it wins only if its own number is normal.
-                var normalPhone = isNormalPhone(customerByTelNum.CUSTOMER_TEL_NUM);
+                var normalPhone = customerByTelNum != null && isNormalPhone(customerByTelNum.CUSTOMER_TEL_NUM);
                 if (normalPhone)
                 {
                     return customerByTelNum;

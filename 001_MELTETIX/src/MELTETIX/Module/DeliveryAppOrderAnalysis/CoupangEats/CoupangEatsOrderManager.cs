@@ -483,12 +483,12 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.CoupangEats
             try
             {
                 Customer customer = findMybellCustomerByPhone(orderPaper.phone);
-                if (customer == null)
+                if (customer == null && isNormalPhone(orderPaper.phone))
                 {
                     return null;
                 }
 
-                bool isNormal = isNormalPhone(customer.CUSTOMER_TEL_NUM);
+                bool isNormal = customer != null && isNormalPhone(customer.CUSTOMER_TEL_NUM);
                 if (isNormal)
                 {
                     return customer;

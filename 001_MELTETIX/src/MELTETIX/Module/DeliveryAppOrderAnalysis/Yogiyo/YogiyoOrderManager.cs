@@ -482,13 +482,13 @@ namespace MELTETIX.Module.DeliveryAppOrderAnalysis.Yogiyo
             {
                 Customer customer1 = this.findMybellCustomerByPhone(orderPaper.phone);
 
-                // With no phone match the address is never searched.
-                if(customer1 == null)
+                // A real phone that matches nobody is a new customer; a relay number goes on to the address search.
+                if(customer1 == null && this.isNormalPhone(orderPaper.phone))
                 {
                     return null;
                 }
 
-                bool isNormalPhone1 = this.isNormalPhone(customer1.CUSTOMER_TEL_NUM);
+                bool isNormalPhone1 = customer1 != null && this.isNormalPhone(customer1.CUSTOMER_TEL_NUM);
                 if(isNormalPhone1 == true)
                 {
                     return customer1;

@@ -495,16 +495,17 @@ namespace QUADARIO.CydeNia.App.OrderApp.General
         /// <summary>
         /// Returns the customer found by the order's phone unless that stored number is a relay or
         /// short number. In that case it returns a customer at the same address who has a real
-        /// phone, if one exists. It returns null only when the phone itself is unknown.
+        /// phone, if one exists. It returns null when a real phone is unknown, or when an unknown relay
+        /// number finds no such customer.
         /// </summary>
         public Customer findMybellCustomer(DeliveryAppOrderPaper orderPaper)
         {
             try
             {
                 Customer customerByPhone = findMybellCustomerByPhone(orderPaper.phone);
-                if (customerByPhone == null) return null;
+                if (customerByPhone == null && isNormalPhone(orderPaper.phone)) return null;
 
-                bool bNormal = isNormalPhone(customerByPhone.CUSTOMER_TEL_NUM);
+                bool bNormal = customerByPhone != null && isNormalPhone(customerByPhone.CUSTOMER_TEL_NUM);
                 if (bNormal)
                 {
                     return customerByPhone;
