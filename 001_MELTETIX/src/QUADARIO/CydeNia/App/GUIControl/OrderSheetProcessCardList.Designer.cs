@@ -41,6 +41,7 @@ namespace QUADARIO.CydeNia.App.GUIControl
             this.panelBody.Name = "panelBody";
             this.panelBody.Size = new System.Drawing.Size(460, 240);
             this.panelBody.TabIndex = 2;
+            this.panelBody.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.panelBody_MouseWheel);
             // 
             // verticalScrollBar
             // 
@@ -59,6 +60,8 @@ namespace QUADARIO.CydeNia.App.GUIControl
             this.verticalScrollBar.TabIndex = 3;
             this.verticalScrollBar.TrackColor = System.Drawing.Color.FromArgb(217, 219, 227);
             this.verticalScrollBar.Value = 0;
+            this.verticalScrollBar.Scroll += new System.EventHandler(this.verticalScrollBar_Scroll);
+            this.verticalScrollBar.SizeChanged += new System.EventHandler(this.verticalScrollBar_SizeChanged);
             // 
             // OrderSheetProcessCardList
             // 
