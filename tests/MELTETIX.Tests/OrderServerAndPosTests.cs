@@ -19,14 +19,16 @@ using MELTETIX.ModooPos.App.ui.order;
 using Newtonsoft.Json.Linq;
 using QUADARIO.CydeNia.App.OrderSheetProcess;
 using QUADARIO.CydeNia.App.OrderSheetProcess.Model;
+using QUADARIO.CydeNia.App.Model;
 using QUADARIO.CydeNia.App.POS;
+using QUADARIO.CydeNia.App.V2.Model;
 using Xunit;
 
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// The order screen's 배달료 조회 for an address picked by its road name, and an order paper's goods that the
-    /// external POS registers.
+    /// The order screen's 배달료 조회 for an address picked by its road name, an order paper's goods that the
+    /// external POS registers, and the sales files written for it.
     /// </summary>
     public sealed class OrderServerAndPosTests : IClassFixture<StandInServerFixture>, IDisposable
     {
@@ -96,6 +98,49 @@ namespace MELTETIX.Tests
                 {
                     Assert.Contains("갈비탕", JObject.Parse(web.DownloadString(_server.BaseUrl + "admin/pos"))["goods"].Select(o => (string)o["goodsNm"]));
                 }
+            }
+            finally
+            {
+                Program.gPosInterworking = null;
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ATakeoutSaleAndAStoreSaleReachTheExternalPosWithTheirOrderTypes()
+        {
+            // The till's order types: 1 delivery, 2 takeout, 3 store.
+            var sales = salesFiles(
+                new Order { ORDER_NO = "20261215010011", ORDER_TYPE = "D", ORDER_TYPE_SUB = "T", ORDER_DATE = new DateTime(2026, 12, 15, 12, 0, 0), AMOUNT = 9000, PAYMENT = 9000, PAID = 9000, PAYMENT_METHOD = "S" },
+                new Order { ORDER_NO = "20261215010012", ORDER_TYPE = "S", ORDER_DATE = new DateTime(2026, 12, 15, 12, 5, 0), AMOUNT = 9000, PAYMENT = 9000, PAID = 9000, PAYMENT_METHOD = "S" });
+            Assert.Equal(new[] { "0011 2", "0012 3" }, sales.Values.Select(o => (string)o["BillNo"] + " " + (string)o["Details"][0]["PackFg"]).OrderBy(o => o));
+        }
+
+        private Dictionary<string, JObject> salesFiles(params Order[] orders)
+        {
+            string cwd = Environment.CurrentDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "astems-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "c:", "Garrilio", "Sales"));
+            File.WriteAllText(Path.Combine(dir, "c:", "Garrilio", "interworking.json"),
+                "{\"pos\":{\"token\":\"YOUR_INTERWORKING_TOKEN\"},\"shop\":{\"id\":\"MS01\"},\"setting\":{\"isUseShopOrder\":true},\"url\":\"" + _server.BaseUrl + "astems\"}");
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                // Mono makes c:\Garrilio\Sales a folder of that name but writes its files under c:/Garrilio/Sales (README).
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ln", "-s c:/Garrilio/Sales c:\\\\Garrilio\\\\Sales") { UseShellExecute = false }).WaitForExit();
+                Program.gPosInterworking = "astems";
+                Program.gPosManager = new PosManager(new Form());
+                Assert.Equal(0, Program.gPosManager.initialize());
+                foreach (Order order in orders)
+                {
+                    order.OrderGoodsList = new List<V2OrderGoods> { new V2OrderGoods { ORDER_NO = order.ORDER_NO, NAME = "비빔밥", RELATION_CODE = "000001", QUANTITY = 1, PRICE = order.AMOUNT, AMOUNT = order.AMOUNT } };
+                    Assert.Equal(0, Program.gPosManager.sendSalesInformation(order, 1));
+                }
+                // Each file by its folder and name, as the external POS reads them.
+                string sales = Path.Combine("c:", "Garrilio", "Sales");
+                return Directory.GetFiles(sales, "S*.json", SearchOption.AllDirectories)
+                    .ToDictionary(f => f.Substring(sales.Length + 1), f => JObject.Parse(File.ReadAllText(f)));
             }
             finally
             {

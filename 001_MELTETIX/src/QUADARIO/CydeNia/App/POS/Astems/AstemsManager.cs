@@ -356,12 +356,11 @@ namespace QUADARIO.CydeNia.App.POS.Astems
             */
             try
             {
-                // The sub type is checked first, so a togo order gives "3" whatever ORDER_TYPE
-                // says; the file comment lists 3 as store and 2 as takeaway, which this mapping
-                // does not follow.
+                // The sub type is checked first, so a togo order gives "2" whatever ORDER_TYPE
+                // says.
                 if(string.Compare("T", order.ORDER_TYPE_SUB) == 0)
                 {
-                    return "3";
+                    return "2";
                 }
                 else if(string.Compare("D", order.ORDER_TYPE) == 0)
                 {
@@ -369,7 +368,7 @@ namespace QUADARIO.CydeNia.App.POS.Astems
                 }
                 else if (string.Compare("S", order.ORDER_TYPE) == 0)
                 {
-                    return "2";
+                    return "3";
                 }
             }
             catch (Exception ex)
