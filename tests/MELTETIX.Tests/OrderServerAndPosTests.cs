@@ -117,6 +117,13 @@ namespace MELTETIX.Tests
             Assert.Equal(new[] { "0011 2", "0012 3" }, sales.Values.Select(o => (string)o["BillNo"] + " " + (string)o["Details"][0]["PackFg"]).OrderBy(o => o));
         }
 
+        [Fact]
+        public void ASaleSentAgainForAnEarlierDayIsNamedForThatDayInItsFolder()
+        {
+            var sales = salesFiles(new Order { ORDER_NO = "20261201010021", ORDER_TYPE = "S", ORDER_DATE = new DateTime(2026, 12, 1, 21, 0, 0), AMOUNT = 9000, PAYMENT = 9000, PAID = 9000, PAYMENT_METHOD = "S" });
+            Assert.Equal("20261201/S20261201MS01990021.json", sales.Keys.Single().Replace('\\', '/'));
+        }
+
         private Dictionary<string, JObject> salesFiles(params Order[] orders)
         {
             string cwd = Environment.CurrentDirectory;

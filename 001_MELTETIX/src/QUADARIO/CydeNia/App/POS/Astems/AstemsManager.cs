@@ -162,15 +162,13 @@ namespace QUADARIO.CydeNia.App.POS.Astems
         }
 
         /// <summary>
-        /// The date part comes from the current clock, not the order date, so an order written
-        /// after midnight gets the next day's prefix while sendSalesInformation puts it in the
-        /// folder for salesDate.
+        /// The date part is salesDate, the date of the folder sendSalesInformation puts the file in.
         /// </summary>
-        private string getSalesInformaionFileName(QUADARIO.CydeNia.App.Model.Order order)
+        private string getSalesInformaionFileName(DateTime salesDate, QUADARIO.CydeNia.App.Model.Order order)
         {
             try
             {
-                string yyyyMMdd = DateTime.Now.ToString("yyyyMMdd");
+                string yyyyMMdd = salesDate.ToString("yyyyMMdd");
                 string BillNo = getBillNo(order);
 
                 // Example: 20211201 + MS_NO "001" + "99" + bill "0002" gives "S2021120100199
@@ -829,7 +827,7 @@ namespace QUADARIO.CydeNia.App.POS.Astems
                     Slips = slipList
                 };
                         
-                string saleInformaionFileName = getSalesInformaionFileName(order);
+                string saleInformaionFileName = getSalesInformaionFileName(salesDate, order);
                 string path = Path.Combine(saleDatePath, saleInformaionFileName);
 
                 var json = JsonConvert.SerializeObject(saleInfo);
