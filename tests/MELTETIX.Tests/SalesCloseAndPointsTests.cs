@@ -213,6 +213,23 @@ namespace MELTETIX.Tests
         }
 
         [Fact]
+        public void AnOrderModifiedBelowTheRewardMinimumLosesThePointsItEarned()
+        {
+            const string phone = "01066667777";
+            AppSettings.Default.RD_USE_REWARD_SYSTEM = true;
+            AppSettings.Default.RD_REWARD_RATIO = 10;
+            AppSettings.Default.RD_REWARD_MIN_MONEY = 10000;
+            var order = new Order { ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), CUSTOMER_TEL_NUM = phone, PAYMENT_METHOD = "S", PAYMENT = 15000 };
+            Assert.True(new MypointMgr(_dao).ChargeMyPoint(order, false));
+            Assert.Equal(1500, MypointMgr.SUM_RewardPoint(_dao, phone));
+
+            // The order is modified to 8,000 won, below the minimum.
+            order.PAYMENT = 8000;
+            Assert.False(new MypointMgr(_dao).ChargeMyPoint(order, true));
+            Assert.Equal(0, MypointMgr.SUM_RewardPoint(_dao, phone));
+        }
+
+        [Fact]
         public void CloseSendsTheSalesDataToTheProvisionedAddress()
         {
             var bodies = new List<string>();

@@ -52,11 +52,6 @@ namespace QUADARIO.CydeNia.App
             if (!MELTETIX.ModooPos.App.Properties.Settings.Default.RD_USE_REWARD_SYSTEM)
                 return false; // 미사용 시 처리 없이 리턴
 
-            // The minimum is checked against the full PAYMENT, even for mixed payments that earn
-            // on one part only.
-            if (pOrder.PAYMENT < MELTETIX.ModooPos.App.Properties.Settings.Default.RD_REWARD_MIN_MONEY)
-                return false; // 최소 주문금액 이하
-
             // In modify mode the order's existing point row is deleted first so that saving again
             // does not award twice; it is deleted even when the order no longer qualifies.
             if (IsModifyMode)
@@ -68,6 +63,11 @@ namespace QUADARIO.CydeNia.App
                     this.mDao.DeleteData("Point.DeleteOrderPointItem", htbParam);
                 }
             }
+
+            // The minimum is checked against the full PAYMENT, even for mixed payments that earn
+            // on one part only.
+            if (pOrder.PAYMENT < MELTETIX.ModooPos.App.Properties.Settings.Default.RD_REWARD_MIN_MONEY)
+                return false; // 최소 주문금액 이하
 
             int nPoint = 0;
             var bHaveToSave = HaveToSave(pOrder, out nPoint);
