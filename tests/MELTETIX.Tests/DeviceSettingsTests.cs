@@ -7,6 +7,7 @@ using MELTETIX.ModooPos.App.Printer;
 using MELTETIX.ModooPos.App.model.openapi.acct.data;
 using MELTETIX.ModooPos.App.ui.settings;
 using MELTETIX.ModooPos.App.ui.settings.device.printDevice;
+using QUADARIO.CydeNia.App.Payment;
 using Xunit;
 
 namespace MELTETIX.Tests
@@ -83,6 +84,21 @@ namespace MELTETIX.Tests
             {
                 Assert.Equal(new object[] { "127.0.0.2", true }, new object[] { ShopScreen.Field<TextBox>(manager, "textBoxOrderServerIpAddress").Text, ShopScreen.Field<CheckBox>(manager, "checkBoxUseOrderServer").Checked });
             }
+        }
+
+        [Fact]
+        public void AMultiVanTerminalRejectedForItsMissingNumberLeavesTheMultiVanSettingAsItWas()
+        {
+            // JTNet's multi-VAN daemon chosen and the restart agreed to, with no terminal number given.
+            using (FormManager manager = SettingsDataTests.OpenSettings("tabPageMgrDevice"))
+            {
+                ShopScreen.Field<ListBox>(manager, "m_lboxCompany").SelectedIndex = (int)EPAYMENT_DEVICE_COMPANY.JT_NET;
+                ShopScreen.Field<RadioButton>(manager, "m_PaymentDetailDeviceInfoRadio02").Checked = true;
+                ShopScreen.Click(manager, "m_SavePaymentSettingBtn_Click");
+            }
+            Assert.Contains("다중밴 설정이 변경되었습니다.\r\n결제기 설정 저장 후 프로그램이 재시작 됩니다.\r\n계속하시겠습니까?", _screen.Dialogs);
+            Assert.Contains("단말기 번호를 입력 해 주세요.", ShopScreen.Toasts());
+            Assert.Equal(new object[] { false, 0 }, new object[] { Settings.Data.Payment.USE_MULTI_VAN, Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX });
         }
     }
 }

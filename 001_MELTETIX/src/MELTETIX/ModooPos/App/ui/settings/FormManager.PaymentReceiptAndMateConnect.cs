@@ -117,10 +117,6 @@ namespace MELTETIX.ModooPos.App.ui.settings
                     isRestart = true;
                 }
 
-                // The flag is stored before the per-company checks below. A later validation
-                // return keeps this new value in memory without saving it and without a restart.
-                Settings.Data.Payment.USE_MULTI_VAN = sPaymentCompanyInfo.multiVan;
-
                 // The case numbers are list box positions in the company list. Each one checks the
                 // terminal number only for the sub-type named in its strExtCode.
                 switch (m_lboxCompany.SelectedIndex)
@@ -229,8 +225,9 @@ namespace MELTETIX.ModooPos.App.ui.settings
                         break;
                 }
 
-                // The company and sub index are written only after every validation has passed, so
-                // a rejected save never changes the selected device.
+                // The company, sub index and multi-VAN flag are written only after every validation
+                // has passed, so a rejected save never changes the selected device.
+                Settings.Data.Payment.USE_MULTI_VAN = sPaymentCompanyInfo.multiVan;
                 Settings.Data.Payment.PAYMENT_DEVICE_COMPANY_INDEX = m_lboxCompany.SelectedIndex;
                 Settings.Data.Payment.PAYMENT_DEVICE_NAME_SUB_INDEX = GetDetailDeviceInfoRadioSelectedIndex();
 
