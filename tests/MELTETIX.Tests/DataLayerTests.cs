@@ -219,5 +219,17 @@ namespace MELTETIX.Tests
             Assert.True(_dao.UpdateAllGoodsForSale());
             Assert.Empty(_dao.selectGoodsOutOfStock());
         }
+
+        [Fact]
+        public void TheFullGoodsResetBeforeAPosSyncTakesTheGoodsOptionsWithTheGoods()
+        {
+            Assert.Equal(0, _dao.V2InsertGoodsCategory("v2c1", "", "분식"));
+            Assert.Equal(0, _dao.V2InsertGoods("v2g1", "v2c1", "", "떡볶이", 5000));
+            Assert.Equal(0, _dao.V2InsertGoodsOption("v2o1", "v2c1", "", "치즈 추가", 1000, "v2g1"));
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { _dao.V2SelectGoodsCategoryCount(), _dao.V2SelectGoodsCount(), _dao.V2SelectGoodsOptionCount() });
+
+            Assert.Equal(0, _dao.V2ResetGoodsCategory());
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { _dao.V2SelectGoodsCategoryCount(), _dao.V2SelectGoodsCount(), _dao.V2SelectGoodsOptionCount() });
+        }
     }
 }

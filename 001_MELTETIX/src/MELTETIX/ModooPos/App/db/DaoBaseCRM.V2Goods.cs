@@ -305,9 +305,13 @@ namespace MELTETIX.ModooPos.App.db
         {
             try
             {
-            // A null parameter object is passed so the mapped delete runs with no filter; the
-            // intent per the summary is to remove every goods row before every category.
-            if (V2DeleteGoods(null) < 0)
+            // A null parameter object is passed so each mapped delete runs with no filter: every
+            // goods option, then every goods row, then every category.
+            if (V2DeleteGoodsOption(null) < 0)
+			{
+				return -10;
+			}
+			else if (V2DeleteGoods(null) < 0)
 			{
 				return -1;
 			}
