@@ -487,9 +487,9 @@ namespace MELTETIX.LanroVia.App.ui.sales.detail
         /// <param name="p_ListViewItem"></param>
         private void UpdateOrderData(ListViewItem p_ListViewItem)
         {
-            // A row opens a dialog only when its Tag is not null. If the Tag is null, the click
-            // does nothing.
-            V_ORDER_GOODS_DETAIL p_V_ORDER_GOODS_DETAIL = (V_ORDER_GOODS_DETAIL)p_ListViewItem.Tag;
+            // A row opens a dialog only when its Tag holds an order goods detail. The order list's
+            // rows hold their day-summary record, so for them no dialog opens.
+            V_ORDER_GOODS_DETAIL p_V_ORDER_GOODS_DETAIL = p_ListViewItem.Tag as V_ORDER_GOODS_DETAIL;
             if (p_V_ORDER_GOODS_DETAIL != null)
             {
                 FormDayAllDetail p_FormDayAllDetail = new FormDayAllDetail(p_V_ORDER_GOODS_DETAIL);
