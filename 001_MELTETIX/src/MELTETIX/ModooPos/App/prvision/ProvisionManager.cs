@@ -15,8 +15,8 @@ namespace MELTETIX.ModooPos.App.prvision
         }
         private static readonly List<ProvisionServer> _servers = new List<ProvisionServer>()
         {
-            new ProvisionServer() { url = "http://pv.service.example/pos23.release", timeout = 5000 },
-            new ProvisionServer() { url = "http://pv2.service.example/pos23.release", timeout = 30000 },
+            new ProvisionServer() { url = "https://pv.service.example/pos23.release", timeout = 5000 },
+            new ProvisionServer() { url = "https://pv2.service.example/pos23.release", timeout = 30000 },
         };
 
         public static ProvisionData Provision { get; private set; } = ProvisionData.getDefault();
