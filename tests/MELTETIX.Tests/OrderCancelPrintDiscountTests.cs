@@ -129,6 +129,25 @@ namespace MELTETIX.Tests
             Assert.Contains("콜라", jobs[1]);
         }
 
+        /// <summary>
+        /// The same goods list is filtered for each kitchen printer in turn: a side dish linked to goods of printer 2
+        /// leaves printer 1's slip and still reaches printer 2's.
+        /// </summary>
+        [Fact]
+        public void EachKitchenPrinterFiltersTheGoodsListWithItsOwnLinkedOptions()
+        {
+            var goods = new List<TGoods> { new TGoods { goods_id = "k1", goods_name = "비빔밥", goods_pids = "1" }, new TGoods { goods_id = "k2", goods_name = "된장국", goods_pids = "2" } };
+            GlobalValue.Goods = goods;
+            var orderGoods = new List<V2OrderGoods>
+            {
+                new V2OrderGoods { GOODS_ID = "k1", NAME = "비빔밥", QUANTITY = 1, options = new List<V2OrderGoodsOption> { new V2OrderGoodsOption { GOODS_OPTION_ID = "o1", NAME = "계란" }, new V2OrderGoodsOption { GOODS_OPTION_ID = "o2", NAME = "된장국", LINK_GOODS_ID = "k2" } } },
+            };
+
+            Func<int, string> slip = printNo => string.Join(" ", GoodsUtils.filterPrintOrderGoods(orderGoods, goods, printNo).Select(g => g.NAME + ":" + string.Join(",", g.options.Select(o => o.NAME))));
+            Assert.Equal("비빔밥:계란", slip(1));
+            Assert.Equal("비빔밥:된장국", slip(2));
+        }
+
         [Fact]
         public void DiscountOfThreeThousandWonIsTakenAndPointsOnAlcoholAreRefused()
         {
