@@ -140,6 +140,27 @@ namespace MELTETIX.Tests
             Assert.Equal(400, (int)refused["results"][0]["ack"]["status"]);
         }
 
+        /// <summary>
+        /// A table order that comes while no sales day is open cannot be stored: the order server hears 300, not 200.
+        /// </summary>
+        [Fact]
+        public void OrderServerOrderThatCannotBeStoredIsRefused()
+        {
+            Assert.True(ShopScreen.WaitFor(() => _server.Admin("clients")["order"].Count() == 1), _server.Admin("clients").ToString());
+            TSalesClose day = GlobalValue.SalesClose;
+            GlobalValue.SalesClose = null;
+            try
+            {
+                JObject placed = _server.Admin("order", new { table_id = "oc_t2", items = new[] { new { goods_id = "oc_g", quantity = 1 } } });
+                Assert.Equal(300, (int)placed["results"][0]["ack"]["status"]);
+                Assert.Equal(0L, Convert.ToInt64(scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", (string)placed["orders"][0]["order_id"])));
+            }
+            finally
+            {
+                GlobalValue.SalesClose = day;
+            }
+        }
+
         [Fact]
         public void RmsAndNorOrdersArriveThroughFormMain()
         {
