@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MELTETIX.ModooPos.App.common;
 using MELTETIX.ModooPos.App.db;
@@ -16,8 +18,9 @@ using Xunit;
 namespace MELTETIX.Tests
 {
     /// <summary>
-    /// The order detail's option lines, a takeout row of the order list, UNPAID of a paid order and the totals
-    /// of a re-order, through the forms' own handlers (the dashboard's cash and counts around the close are DashboardTests').
+    /// The order detail's option lines, a takeout row of the order list, UNPAID of a paid order, the totals
+    /// of a re-order and a line of the order screen ordered again (메뉴 주문), through the forms' own handlers
+    /// (the dashboard's cash and counts around the close are DashboardTests').
     /// </summary>
     public sealed class OrderListAndTotalsTests : IDisposable
     {
@@ -128,6 +131,48 @@ namespace MELTETIX.Tests
                 ShopScreen.Click(order, "buttonOrderHistory_Click");
                 Assert.Equal(new[] { "8,000", "0", "8,000" }, new[] { "labelSummaryTotalAmount", "labelSummaryAmountDue", "labelSummaryPayment" }.Select(l => ShopScreen.Field<Label>(order, l).Text));
             }
+        }
+
+        private static V2OrderGoods line(string sub, params V2OrderGoodsOption[] options)
+        {
+            var goods = new V2OrderGoods { ORDER_ITEM_ID = Guid.NewGuid().ToString("N"), GOODS_ID = "g1", NAME = "Burger", ORDER_TYPE_SUB = sub, QUANTITY = 1, PRICE = 9000,
+                goods = new TGoods { goods_id = "g1", goods_category_id = "c1" }, options = options.ToList() };
+            goods.calculate();
+            return goods;
+        }
+
+        private static V2OrderGoodsOption cheese(string required = "N")
+        {
+            return new V2OrderGoodsOption { GOODS_ID = "g1", GOODS_OPTION_ID = "o1", GOODS_OPTION_REQUIRED = required, NAME = "Cheese", QUANTITY = 1, PRICE = 1000 };
+        }
+
+        /// <summary>
+        /// The order screen holding the lines (its menu is the shop's, on which Burger is not), with one of them ordered
+        /// again through 메뉴 주문 as its 확인 takes it; the order's lines after it.
+        /// </summary>
+        private List<V2OrderGoods> orderAgain(V2OrderGoods[] lines, int index, string check = "showOrderMenu")
+        {
+            ShopScreen.SeedMenu("생수", 1000, "");
+            _screen.Answer = box =>
+            {
+                if (!(box is OrderMenu)) return false;
+                ShopScreen.Click(box, "buttonOk_Click");
+                return true;
+            };
+            using (var form = new FormOrder(null, FormOrder.ReceiptOfOrderType.DELIVERY, GlobalValue.OrderDisplayMenus.OrderDisplayCategoryList, null))
+            {
+                var order = new Order { OrderGoodsList = lines.ToList() };
+                typeof(FormOrder).GetField("_order", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, order);
+                if (check == "showOrderMenu") ShopScreen.Call(form, check, new ListViewItem { Tag = new FormOrder.OrderGoodsListItem { OrderGoods = lines[index] } });
+                else ShopScreen.Call(form, check);
+                return order.OrderGoodsList;
+            }
+        }
+
+        [Fact]
+        public void TheOptionCheckPassesALineWhoseGoodsIsNoLongerOnTheMenu()
+        {
+            orderAgain(new[] { line("", cheese()) }, 0, "changeNotValidOrderGoodsLv");
         }
     }
 }

@@ -53,7 +53,7 @@ namespace MELTETIX.ModooPos.App.ui.order
                 var displayGoods = displayCategory?.GoodsList
                     ?.Where(o => o.Goods != null && string.Compare(o.Goods.goods_id, g.goods.goods_id) == 0)
                     .FirstOrDefault();
-                var validation = OrderUtils.validationOrderGoods(g, displayGoods.GoodsOptionCategories, out var errorMessage);
+                var validation = OrderUtils.validationOrderGoods(g, displayGoods?.GoodsOptionCategories, out var errorMessage);
             }
         }
 
@@ -75,7 +75,7 @@ namespace MELTETIX.ModooPos.App.ui.order
             // The order is left untouched unless the dialog returns OK.
             if (orderMenu.ShowDialog(this) == DialogResult.OK)
             {
-                var optionCategories = displayGoods.GoodsOptionCategories;
+                var optionCategories = displayGoods?.GoodsOptionCategories;
 
                 var v2OrderGoods = orderMenu.selectedGoods;
 
