@@ -174,5 +174,13 @@ namespace MELTETIX.Tests
         {
             orderAgain(new[] { line("", cheese()) }, 0, "changeNotValidOrderGoodsLv");
         }
+
+        [Fact]
+        public void ATakeoutLineOrderedAgainWithItsOptionJoinsTheLineWithThatOption()
+        {
+            V2OrderGoods plain = line("T"), withCheese = line("T", cheese());
+            orderAgain(new[] { plain, withCheese }, 1);
+            Assert.Equal(new[] { 1, 2 }, new[] { plain.QUANTITY, withCheese.QUANTITY });
+        }
     }
 }

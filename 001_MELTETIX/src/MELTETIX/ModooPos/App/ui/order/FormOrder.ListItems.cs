@@ -81,7 +81,7 @@ namespace MELTETIX.ModooPos.App.ui.order
 
                 //같은 상품이 있는지 체크
                 var existedV2OrderGoods = _order.OrderGoodsList.FindAll(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID) && string.Compare(o.ORDER_TYPE_SUB, "T") == 0)
-                    .Where(o => o.options.All(a => v2OrderGoods.options.Any(b => string.Compare(a.GOODS_OPTION_ID, b.GOODS_OPTION_ID) == 0))).FirstOrDefault();
+                    .Where(o => o.options.Count == v2OrderGoods.options.Count && o.options.All(a => v2OrderGoods.options.Any(b => string.Compare(a.GOODS_OPTION_ID, b.GOODS_OPTION_ID) == 0))).FirstOrDefault();
 
                 // This second lookup finds items whose ORDER_TYPE_SUB is not "T". An item matches
                 // when each of its options appears among the new item's options, so an existing
