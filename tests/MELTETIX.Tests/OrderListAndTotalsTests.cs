@@ -182,5 +182,14 @@ namespace MELTETIX.Tests
             orderAgain(new[] { plain, withCheese }, 1);
             Assert.Equal(new[] { 1, 2 }, new[] { plain.QUANTITY, withCheese.QUANTITY });
         }
+
+        [Fact]
+        public void ADutchPayLineOrderedAgainIsAddedAsALineOfItsOwn()
+        {
+            V2OrderGoods dutch = line("", cheese("Y"));
+            dutch.ORDER_TYPE = TGoods.EOrderType.dutch_pay.ToString();
+            List<V2OrderGoods> lines = orderAgain(new[] { dutch }, 0);
+            Assert.Equal(new[] { 1, 1 }, lines.Select(g => g.options.Single().QUANTITY));
+        }
     }
 }

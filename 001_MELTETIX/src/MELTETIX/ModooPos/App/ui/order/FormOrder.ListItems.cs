@@ -111,14 +111,15 @@ namespace MELTETIX.ModooPos.App.ui.order
                 }
 
                 // This runs only for dutch_pay items that found a non-"T" match. Each required
-                // option takes the quantity of the "T" item found above and is then recalculated.
+                // option takes the quantity of the "T" item found above, or its own when none was
+                // found and it was added, and is then recalculated.
                 if (string.Compare(v2OrderGoods.ORDER_TYPE, TGoods.EOrderType.dutch_pay.ToString()) == 0 && existedV2OrderGoods2 != null)
                 {
                     foreach (var x in v2OrderGoods.options)
                     {
                         if (StringUtils.isUse(x.GOODS_OPTION_REQUIRED, false))
                         {
-                            x.QUANTITY = existedV2OrderGoods.QUANTITY;
+                            x.QUANTITY = (existedV2OrderGoods ?? v2OrderGoods).QUANTITY;
                             x.calcuate();
                         }
                     }
