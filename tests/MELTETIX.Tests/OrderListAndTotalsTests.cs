@@ -40,7 +40,8 @@ namespace MELTETIX.Tests
                 ORDER_STATUS = paid ? "F" : "S", PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = tel, AMOUNT = amount, PAYMENT = amount, PAID = paid ? amount : 0, ORDER_DATE = DateTime.Now };
             // A paid order's payment is written as the payment paths write it.
             Assert.True(_dao.SaveOrderInfor(ref order) && (!paid || _dao.UpdatePaymentInfoToOrder(order)));
-            var goods = new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "Burger", QUANTITY = 1, PRICE = amount, AMOUNT = amount, TOTAL_AMOUNT = amount, DISPLAY_ORDER = 1 };
+            var goods = new V2OrderGoods { ORDER_NO = order.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "Burger", QUANTITY = 1, PRICE = amount, AMOUNT = amount, TOTAL_AMOUNT = amount,
+                DISCOUNTED_TOTAL_AMOUNT = amount, DISPLAY_ORDER = 1 };
             if (option != null)
             {
                 option.ORDER_NO = order.ORDER_NO;
@@ -130,6 +131,25 @@ namespace MELTETIX.Tests
                 Assert.True(ShopScreen.WaitFor(() => ShopScreen.Field<bool>(order, "_isShown")));
                 ShopScreen.Click(order, "buttonOrderHistory_Click");
                 Assert.Equal(new[] { "8,000", "0", "8,000" }, new[] { "labelSummaryTotalAmount", "labelSummaryAmountDue", "labelSummaryPayment" }.Select(l => ShopScreen.Field<Label>(order, l).Text));
+            }
+        }
+
+        [Fact]
+        public void AnOrderWithADiscountedMenuShowsAndTakesTheDiscountedAmountToReceive()
+        {
+            // a delivery app's order whose menu of 10,000 sells at 9,000
+            var app = new Order { ORDER_UUID = Guid.NewGuid().ToString("N"), ORDER_NO = OrderUtils.generateOrderNo(_dao, "D"), SALES_DATE = Day, ORDER_TYPE = "D", ORDER_STATUS = "S",
+                PAYMENT_METHOD = "S", CUSTOMER_TEL_NUM = "01012345678", AMOUNT = 10000, PAYMENT = 9000, ORDER_DATE = DateTime.Now };
+            Assert.True(_dao.SaveOrderInfor(ref app));
+            Assert.Equal(0, _dao.V2SaveOrderGoods(new V2OrderGoods { ORDER_NO = app.ORDER_NO, ORDER_ITEM_ID = "i1", GOODS_ID = "g1", NAME = "Burger", QUANTITY = 1, PRICE = 10000, AMOUNT = 10000,
+                TOTAL_AMOUNT = 10000, DISCOUNTED_AMOUNT = 9000, DISCOUNTED_TOTAL_AMOUNT = 9000, DISPLAY_ORDER = 1 }));
+            using (var form = new FormOrder(null, FormOrder.ReceiptOfOrderType.DELIVERY, null, null))
+            {
+                form.SetModifyOrder(OrderUtils.getOrder(_dao, app.ORDER_NO));
+                Assert.Equal(new[] { "1,000", "9,000", "10,000", "9,000" }, new[] { "labelOrderListDiscount", "labelOrderListPayment", "labelSummaryTotalAmount", "labelSummaryPayment" }.Select(l => ShopScreen.Field<Label>(form, l).Text));
+                // 결제 asks the terminal for what the screen shows
+                ShopScreen.Call(form, "RecalacPayment");
+                Assert.Equal(9000, ShopScreen.Field<Order>(form, "_order").PAYMENT);
             }
         }
 

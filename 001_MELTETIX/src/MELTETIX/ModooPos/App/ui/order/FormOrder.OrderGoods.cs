@@ -85,10 +85,10 @@ namespace MELTETIX.ModooPos.App.ui.order
 
         private void RecalacPayment()
         {
-            // AMOUNT is the gross goods total; PAYMENT subtracts the total discount and points but
-            // not money already paid in.
+            // AMOUNT is the gross goods total; PAYMENT is the goods' total after their automatic
+            // discounts, less the order discount and points but not money already paid in.
             _order.AMOUNT = (int)calculateTotalAmount(_order.OrderGoodsList);
-            _order.PAYMENT = _order.AMOUNT - _order.DiscountTotalAmount - _order.MPAIDPOINT;
+            _order.PAYMENT = (int)calculateTotalPayment(_order.OrderGoodsList) - _order.DiscountTotalAmount - _order.MPAIDPOINT;
         }
 
         private void resetOrderTotal()
@@ -178,13 +178,13 @@ namespace MELTETIX.ModooPos.App.ui.order
                 payment -= order.MPAIDPOINT;
             }
 
-            // Remaining payment starts from the gross amount, not from the auto-discounted
-            // payment, and also subtracts money already paid in; with amount 20,000, manual 2,000,
-            // points 1,000 and 5,000 paid in, 12,000 is shown.
-            int remainPayment = amount - manualDiscountAmount - pointAmount - amountDue;
+            // Remaining payment is what is left after the automatic and manual discounts, points
+            // and money already paid in; with amount 20,000, automatic 1,000, manual 2,000, points
+            // 1,000 and 5,000 paid in, 11,000 is shown.
+            int remainPayment = amount - discountAmount - manualDiscountAmount - pointAmount - amountDue;
 
             // PAYMENT keeps the auto discount, manual discount and points but not the amount paid
-            // in, so it can differ from the remaining payment shown in the summary.
+            // in, so it differs from the remaining payment shown in the summary by that amount.
             order.PAYMENT = payment;
 
             // 주문금액 
