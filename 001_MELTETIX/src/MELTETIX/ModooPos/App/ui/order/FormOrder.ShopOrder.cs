@@ -404,11 +404,12 @@ namespace MELTETIX.ModooPos.App.ui.order
             // CheckOrderStatus matches on this field to reload the table's order.
             _order.CUSTOMER_TEL_NUM = _table.table_id;
 
-            // The total is recomputed from the goods list on every save. Payment is the total
-            // minus discount and used points, for example 20,000 - 2,000 - 500 = 17,500.
+            // The total is recomputed from the goods list on every save. Payment is the goods'
+            // total after their automatic discounts minus discount and used points, for example
+            // 20,000 - 2,000 - 500 = 17,500.
             _order.AMOUNT = (int)calculateTotalAmount(_order.OrderGoodsList);
 
-            var amount = _order.AMOUNT - _order.DiscountTotalAmount - _order.MPAIDPOINT;
+            var amount = (int)calculateTotalPayment(_order.OrderGoodsList) - _order.DiscountTotalAmount - _order.MPAIDPOINT;
             if (_order.PAYMENT != amount) _order.PAYMENT = amount;
 
             _order.ORDER_TYPE = "S";
