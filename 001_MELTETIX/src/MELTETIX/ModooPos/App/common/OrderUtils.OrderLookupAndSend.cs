@@ -215,8 +215,8 @@ namespace MELTETIX.ModooPos.App.common
             {
                 if ( orderGoods != null )
                 {
-                    // A null category list also ends up false here, because a null Count makes the
-                    // comparison false and the lookup then falls to the final return.
+                    // A null category list fails this comparison too, but then has nothing to check
+                    // below, so it ends up true as well.
                     if ( goodsOptionCategories?.Count < 1 )
                     {
                         return true;
