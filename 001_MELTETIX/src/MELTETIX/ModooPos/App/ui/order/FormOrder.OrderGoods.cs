@@ -181,7 +181,7 @@ namespace MELTETIX.ModooPos.App.ui.order
             // Remaining payment is what is left after the automatic and manual discounts, points
             // and money already paid in; with amount 20,000, automatic 1,000, manual 2,000, points
             // 1,000 and 5,000 paid in, 11,000 is shown.
-            int remainPayment = amount - discountAmount - manualDiscountAmount - pointAmount - amountDue;
+            int remainPayment = payment - amountDue;
 
             // PAYMENT keeps the auto discount, manual discount and points but not the amount paid
             // in, so it differs from the remaining payment shown in the summary by that amount.

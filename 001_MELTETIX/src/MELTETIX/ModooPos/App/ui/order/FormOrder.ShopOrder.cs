@@ -407,10 +407,7 @@ namespace MELTETIX.ModooPos.App.ui.order
             // The total is recomputed from the goods list on every save. Payment is the goods'
             // total after their automatic discounts minus discount and used points, for example
             // 20,000 - 2,000 - 500 = 17,500.
-            _order.AMOUNT = (int)calculateTotalAmount(_order.OrderGoodsList);
-
-            var amount = (int)calculateTotalPayment(_order.OrderGoodsList) - _order.DiscountTotalAmount - _order.MPAIDPOINT;
-            if (_order.PAYMENT != amount) _order.PAYMENT = amount;
+            RecalacPayment();
 
             _order.ORDER_TYPE = "S";
             // A status that is already set is never overwritten here, so a saved order keeps its
