@@ -180,6 +180,44 @@ namespace MELTETIX.Tests
             Assert.Equal(request, scalar("select ORDER_MEMO_STORE from `Order` where ORDER_NO_SUB = @p0", (string)longNor["order"]["order_id"]));
         }
 
+        /// <summary>
+        /// With the order dialog on, a Baemin slip that comes while the dialog of the order before is open neither gets
+        /// that order processed again nor is dropped when the dialog closes: each order is stored once.
+        /// </summary>
+        [Fact]
+        public void BaeminSlipArrivingWhileAnOrderDialogIsOpenIsStoredOnce()
+        {
+            Func<string, string, byte[]> slip = (copy, no) => new byte[] { 0x1B, 0x40 }.Concat(Encoding.GetEncoding(949).GetBytes("사전결제 여부: O [" + copy + "]\n포장 접수 번호 " + no
+                + "\n주문번호 : B1AB00CDEF" + no + "\n연락처: 010-1111-2222\n메뉴 수량 금액\n후라이드치킨              1   18,000\n합계 : 18,000\n")).Concat(new byte[] { 0x1D, 0x56, 0x01 }).ToArray();
+            // Whether an order dialog is open; closes it when asked.
+            Func<bool, bool> dialog = close => (bool)_main.Invoke((Func<bool>)(() =>
+            {
+                var open = System.Windows.Forms.Application.OpenForms.OfType<MELTETIX.ModooPos.App.ui.popup.FormOrderAppInfomation>().FirstOrDefault();
+                if (close) open?.Close();
+                return open != null;
+            }));
+            bool shown = Settings.Data.ShowPopup.show_order_receive;
+            Settings.Data.ShowPopup.show_order_receive = true;
+            try
+            {
+                // Order 91's store slip completes it; its dialog stays open while order 92's customer slip comes.
+                _main.ReceivedPageBaeminEventHandler(slip("고객용", "91"));
+                Thread first = new Thread(() => _main.ReceivedPageBaeminEventHandler(slip("매장용", "91")));
+                first.Start();
+                Assert.True(ShopScreen.WaitFor(() => dialog(false)));
+                _main.ReceivedPageBaeminEventHandler(slip("고객용", "92"));
+                Assert.True(dialog(true));
+                first.Join();
+                // Order 92 has no store slip: it is processed, and its dialog closed, when the wait for one ends.
+                ShopScreen.WaitFor(() => dialog(true));
+            }
+            finally
+            {
+                Settings.Data.ShowPopup.show_order_receive = shown;
+            }
+            Assert.Equal("1 1", scalar("select (select count(*) from `Order` where ORDER_NO_SUB = 'B1AB00CDEF91') || ' ' || (select count(*) from `Order` where ORDER_NO_SUB = 'B1AB00CDEF92')"));
+        }
+
         [Fact]
         public void OrderSheetIsProcessedAndStored()
         {

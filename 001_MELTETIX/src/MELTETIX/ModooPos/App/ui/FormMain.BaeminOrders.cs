@@ -336,14 +336,15 @@ namespace MELTETIX.ModooPos.App.ui
         /// </summary>
         private void receiveBaeminLasterOrder()
         {
-            // The pending order is processed and then the slot is cleared. A slip that arrives
-            // afterwards starts a new order instead of attaching to one that is already saved.
-            if (mBaeminLastOrder != null)
-            {
-                receiveBaeminOrder(mBaeminLastOrder);
-                mBaeminLastOrder = null;
-            }
+            // The slot is cleared before the pending order is processed, not after. A slip that
+            // arrives while this order's dialog is open then starts a new pending order instead of
+            // processing this one again, and that new order is kept when this one returns.
+            var lastOrder = mBaeminLastOrder;
             mBaeminLastOrder = null;
+            if (lastOrder != null)
+            {
+                receiveBaeminOrder(lastOrder);
+            }
         }
 
 
@@ -393,13 +394,11 @@ namespace MELTETIX.ModooPos.App.ui
                             mBaeminLastOrder.customer = orderPaper;
                             stopBaeminOrderTimer();
                             receiveBaeminLasterOrder();
-                            mBaeminLastOrder = null;
                         }
                         else
                         {
                             stopBaeminOrderTimer();
-                            receiveBaeminLasterOrder();
-                            mBaeminLastOrder = null;
+                            var lastOrder = mBaeminLastOrder;
                             mBaeminLastOrder = new MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin.Model.Order()
                             {
                                 orderType = orderPaper.orderType,
@@ -408,6 +407,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 store = null
                             };
                             startBaeminOrderTimer();
+                            receiveBaeminOrder(lastOrder);
                         }
                     }
                 }
@@ -437,13 +437,11 @@ namespace MELTETIX.ModooPos.App.ui
                             mBaeminLastOrder.store = orderPaper;
                             stopBaeminOrderTimer();
                             receiveBaeminLasterOrder();
-                            mBaeminLastOrder = null;
                         }
                         else
                         {
                             stopBaeminOrderTimer();
-                            receiveBaeminLasterOrder();
-                            mBaeminLastOrder = null;
+                            var lastOrder = mBaeminLastOrder;
                             mBaeminLastOrder = new MELTETIX.Module.DeliveryAppOrderAnalysis.Baemin.Model.Order()
                             {
                                 orderType = orderPaper.orderType,
@@ -452,6 +450,7 @@ namespace MELTETIX.ModooPos.App.ui
                                 store = orderPaper
                             };
                             startBaeminOrderTimer();
+                            receiveBaeminOrder(lastOrder);
                         }
                     }
                 }
@@ -459,7 +458,6 @@ namespace MELTETIX.ModooPos.App.ui
                 {
                     stopBaeminOrderTimer();
                     receiveBaeminLasterOrder();
-                    mBaeminLastOrder = null;
                 }
             }
             catch (Exception exBaemin)
