@@ -265,6 +265,31 @@ namespace MELTETIX.Tests
         }
 
         /// <summary>
+        /// A cancelled order printed again with one page of two expires and asks whether to register it again; the next
+        /// order's two pages that come while it asks are stored as that order, not joined to the expired one.
+        /// </summary>
+        [Fact]
+        public void OrderSheetArrivingWhileAnExpiredOneAsksIsStoredOnItsOwn()
+        {
+            QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.invalidate();
+            Settings.findOrderAppLinked("BAEMIN").Use = true;
+            Func<string, byte[]> page = text => Encoding.GetEncoding(949).GetBytes(text).Concat(new byte[] { 0x1D, 0x56, 0x00 }).ToArray();
+            string head = "[배달의민족] 주문전표\n주문번호 : {0}\n연락처 : 010-7777-6666\n주소 : 서울특별시 강남구 테헤란로 152\n결제 : 선결제\n";
+            string cancelled = string.Format(head, "OS0003") + "김치찌개 2 16,000\n합계 : 16,000\n";
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page(cancelled));
+            scalar("update `Order` set ORDER_STATUS = 'C' where ORDER_NO_SUB = 'OS0003'");
+            QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.getServiceCompany("BAEMIN").Company.order_receipt_count = 2;
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page(cancelled));
+            Func<System.Windows.Forms.Form> asking = () => (System.Windows.Forms.Form)_main.Invoke((Func<System.Windows.Forms.Form>)(() =>
+                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal)));
+            Assert.True(ShopScreen.WaitFor(() => asking() != null));
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page(string.Format(head, "OS0004")));
+            _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page("김치찌개 1 8,000\n합계 : 8,000\n"));
+            _main.Invoke((Action)(() => asking().Close()));
+            Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = 'OS0004'")));
+        }
+
+        /// <summary>
         /// With the external POS linked as FormMain_Load links it, an app order from the notification socket with goods new to
         /// the shop is confirmed and stored with its goods lines, the goods are registered at the POS, and 배달 완료 writes the
         /// sales file with those lines.

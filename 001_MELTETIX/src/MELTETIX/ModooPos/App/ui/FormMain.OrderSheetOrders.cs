@@ -474,20 +474,12 @@ namespace MELTETIX.ModooPos.App.ui {
                 // Check Last All Orders
                 if (_orderSheetLastOrders.Orders.Count > 0)
                 {
-                    var removeOrders = new List<QUADARIO.CydeNia.App.OrderSheetProcess.OrderSheetOrder>();
                     // Expired multi-page orders are processed with whatever pages have arrived.
-                    // They are collected first and removed after the loop, because the list must
-                    // not change while ForEach walks it.
-                    _orderSheetLastOrders.Orders.ForEach(o =>
-                    {
-                        if (o.isExpire)
-                        {
-                            removeOrders.Add(o);
-                            receiveOrderSheetOrder(o);
-                        }
-                    });
-
+                    // They are taken out of the list before any is processed, so a page that comes
+                    // while processing shows a dialog starts a new order instead of joining one.
+                    var removeOrders = _orderSheetLastOrders.Orders.FindAll(o => o.isExpire);
                     _orderSheetLastOrders.Orders.RemoveAll(removeOrders.Contains);
+                    removeOrders.ForEach(receiveOrderSheetOrder);
                 }
 
                 // The timer keeps running only while partial orders are waiting.
