@@ -290,6 +290,31 @@ namespace MELTETIX.Tests
         }
 
         /// <summary>
+        /// 쿠팡이츠 store slips only: a cancelled order's slip printed again asks whether to register it again when the next
+        /// slip comes; a third slip that comes while it asks is stored too, not overwritten by the second.
+        /// </summary>
+        [Fact]
+        public void CoupangEatsSlipArrivingWhileAnEarlierOneAsksIsStored()
+        {
+            Func<string, byte[]> slip = no => Encoding.UTF8.GetBytes("\u001b@coupang eats [매장용]\n주문번호\n" + no
+                + "\n------------------------\n메뉴 수량 금액\n김치찌개 1 8,000\n------------------------\n주문금액 8,000\n").Concat(new byte[] { 0x1D, 0x56, 0x01 }).ToArray();
+            Func<string, bool> stored = no => Convert.ToInt64(scalar("select count(*) from `Order` where ORDER_NO_SUB = @p0", no)) > 0;
+            _main.ReceivedPageCoupangEatsEventHandler(slip("CE0001"));
+            Assert.True(ShopScreen.WaitFor(() => stored("CE0001")));
+            scalar("update `Order` set ORDER_STATUS = 'C' where ORDER_NO_SUB = 'CE0001'");
+            _main.ReceivedPageCoupangEatsEventHandler(slip("CE0001"));
+            Thread second = new Thread(() => _main.ReceivedPageCoupangEatsEventHandler(slip("CE0002")));
+            second.Start();
+            Func<System.Windows.Forms.Form> asking = () => (System.Windows.Forms.Form)_main.Invoke((Func<System.Windows.Forms.Form>)(() =>
+                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal)));
+            Assert.True(ShopScreen.WaitFor(() => asking() != null));
+            _main.ReceivedPageCoupangEatsEventHandler(slip("CE0003"));
+            _main.Invoke((Action)(() => asking().Close()));
+            second.Join();
+            Assert.True(ShopScreen.WaitFor(() => stored("CE0003")));
+        }
+
+        /// <summary>
         /// With the external POS linked as FormMain_Load links it, an app order from the notification socket with goods new to
         /// the shop is confirmed and stored with its goods lines, the goods are registered at the POS, and 배달 완료 writes the
         /// sales file with those lines.

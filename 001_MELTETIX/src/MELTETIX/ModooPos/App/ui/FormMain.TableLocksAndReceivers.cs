@@ -483,10 +483,12 @@ namespace MELTETIX.ModooPos.App.ui
                 return;
             }
 
-            // 대기중인 주문에 같은 종류의 주문서가 이미 있으면 그 주문을 먼저 접수
+            // 대기중인 주문에 같은 종류의 주문서가 이미 있으면 그 주문을 꺼내 두고, 이 주문서를 대기시킨 뒤 접수
+            CoupangEatsModel.Order previous = null;
             if (mCoupangEatsLastOrder != null && (isStore ? mCoupangEatsLastOrder.store : mCoupangEatsLastOrder.customer) != null)
             {
-                flushCoupangEatsOrder();
+                previous = mCoupangEatsLastOrder;
+                mCoupangEatsLastOrder = null;
             }
             if (mCoupangEatsLastOrder == null)
             {
@@ -511,6 +513,10 @@ namespace MELTETIX.ModooPos.App.ui
                 mCoupangEatsOrerTimer = new Timer() { Interval = 3000 };
                 mCoupangEatsOrerTimer.Tick += (sender, e) => flushCoupangEatsOrder();
                 mCoupangEatsOrerTimer.Start();
+            }
+            if (previous != null)
+            {
+                receiveCoupangEatsOrder(previous);
             }
         }
 
