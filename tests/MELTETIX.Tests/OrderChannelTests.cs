@@ -375,5 +375,45 @@ namespace MELTETIX.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A Ddangyo slip that comes from the port while the question about a lone slip of an order seen before is open
+        /// (its pairing window ran out) waits for its own window: each order is stored once, none again and none lost.
+        /// </summary>
+        [Fact]
+        public void DdangyoSlipThatComesWhileAnOrderAsksIsStoredOnce()
+        {
+            Func<string, byte[]> slip = no => Encoding.UTF8.GetBytes("\x1B@[땡겨요] 배달 (매장용)\n가게명 땡겨요치킨\n주문번호 " + no
+                + "\n주문일자 2024.01.01 12:00\n[고객 연락처]\n050-1234-5678\n메뉴명 수량 금액\n----\n후라이드치킨 1 18,000\n----\n합계(결제완료) 18,000\n\x1DV\x01");
+            // DG4201 was registered before and is gone: its slip asks whether to register it again.
+            var seen = new MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order { store = MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo.DdangyoOrderParser.parser(slip("DG4201"), out _) };
+            Assert.True(new MELTETIX.Module.DeliveryAppOrderAnalysis.Ddangyo.DdangyoOrderManager().insertDeliveryAppHistory("D4201", "05012345678", seen) >= 0);
+            byte[] next = slip("DG4202");
+            System.Windows.Forms.Timer watch = null;
+            _main.Invoke((Action)(() =>
+            {
+                // While the question is open DG4202's slip comes from a thread of its own, as from the port; then the open
+                // questions are answered Yes.
+                watch = new System.Windows.Forms.Timer { Interval = 500 };
+                watch.Tick += (s, e) =>
+                {
+                    var boxes = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList();
+                    byte[] page = next;
+                    if (boxes.Count > 0 && page != null)
+                    {
+                        next = null;
+                        new Thread(() => _main.ReceivedPageDdangyoEventHandler(page)).Start();
+                    }
+                    else
+                        boxes.ForEach(b => b.Controls.OfType<System.Windows.Forms.Button>().First(y => y.Text == "Yes").PerformClick());
+                };
+                watch.Start();
+            }));
+            _main.ReceivedPageDdangyoEventHandler(slip("DG4201"));
+            Func<object> stored = () => scalar("select group_concat(n, ', ') from (select ORDER_NO_SUB || ' ' || count(*) n from `Order` where ORDER_NO_SUB like 'DG420_' group by ORDER_NO_SUB order by ORDER_NO_SUB)");
+            ShopScreen.WaitFor(() => "DG4201 1, DG4202 1".Equals(stored()));
+            _main.Invoke((Action)watch.Dispose);
+            Assert.Equal("DG4201 1, DG4202 1", stored());
+        }
     }
 }

@@ -270,18 +270,18 @@ namespace MELTETIX.ModooPos.App.ui
             }
         }
         /// <summary>
-        /// Processes the pending order, if any, and always clears it so the same slips are never
-        /// processed twice.
+        /// Processes the pending order, if any, after clearing it, so a slip or timer tick that
+        /// comes while its processing shows a dialog neither processes it again nor has the order
+        /// it starts cleared afterwards.
         /// </summary>
         private void receiveDdangyoLasterOrder()
         {
-            if (mDdangyoLastOrder != null)
-            {
-                receiveDdangyoOrder(mDdangyoLastOrder);
-                mDdangyoLastOrder = null;
-            }
-
+            Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order lastOrder = mDdangyoLastOrder;
             mDdangyoLastOrder = null;
+            if (lastOrder != null)
+            {
+                receiveDdangyoOrder(lastOrder);
+            }
         }
 
         /// <summary>
@@ -336,17 +336,13 @@ namespace MELTETIX.ModooPos.App.ui
 
                             stopDdangyoOrderTimer();
                             receiveDdangyoLasterOrder();
-
-                            mDdangyoLastOrder = null;
                         }
                         else
                         {
                             // A second customer slip arrived before any store slip, so the earlier
                             // one is processed alone rather than being overwritten and lost.
                             stopDdangyoOrderTimer();
-                            receiveDdangyoLasterOrder();
-
-                            mDdangyoLastOrder = null;
+                            Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order lastOrder = mDdangyoLastOrder;
 
                             mDdangyoLastOrder = new Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order
                             {
@@ -355,6 +351,7 @@ namespace MELTETIX.ModooPos.App.ui
                             };
 
                             startDdangyoOrderTimer();
+                            receiveDdangyoOrder(lastOrder);
                         }
                     }
                 }
@@ -385,17 +382,13 @@ namespace MELTETIX.ModooPos.App.ui
 
                             stopDdangyoOrderTimer();
                             receiveDdangyoLasterOrder();
-
-                            mDdangyoLastOrder = null;
                         }
                         else
                         {
                             // Two store slips in a row: the first is processed alone so it is not
                             // replaced by the second.
                             stopDdangyoOrderTimer();
-                            receiveDdangyoLasterOrder();
-
-                            mDdangyoLastOrder = null;
+                            Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order lastOrder = mDdangyoLastOrder;
 
                             mDdangyoLastOrder = new Module.DeliveryAppOrderAnalysis.Ddangyo.Model.Order
                             {
@@ -404,6 +397,7 @@ namespace MELTETIX.ModooPos.App.ui
                             };
 
                             startDdangyoOrderTimer();
+                            receiveDdangyoOrder(lastOrder);
                         }
                     }
                 }
@@ -415,8 +409,6 @@ namespace MELTETIX.ModooPos.App.ui
                     {
                         stopDdangyoOrderTimer();
                         receiveDdangyoLasterOrder();
-
-                        mDdangyoLastOrder = null;
                     }
                 }
             }
