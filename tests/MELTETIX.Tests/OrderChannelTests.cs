@@ -73,6 +73,13 @@ namespace MELTETIX.Tests
             }
         }
 
+        /// <summary>The dialog that the main window shows modally now, or null; looked up on its thread.</summary>
+        private System.Windows.Forms.Form openDialog()
+        {
+            return (System.Windows.Forms.Form)_main.Invoke((Func<System.Windows.Forms.Form>)(() =>
+                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal)));
+        }
+
         /// <summary>
         /// A signed-in main POS with an open day, one table and a goods set uploaded to the account, then 주문 접수.
         /// </summary>
@@ -280,12 +287,10 @@ namespace MELTETIX.Tests
             scalar("update `Order` set ORDER_STATUS = 'C' where ORDER_NO_SUB = 'OS0003'");
             QUADARIO.CydeNia.App.OrderSheetProcess.OrderPlatform.getServiceCompany("BAEMIN").Company.order_receipt_count = 2;
             _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page(cancelled));
-            Func<System.Windows.Forms.Form> asking = () => (System.Windows.Forms.Form)_main.Invoke((Func<System.Windows.Forms.Form>)(() =>
-                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal)));
-            Assert.True(ShopScreen.WaitFor(() => asking() != null));
+            Assert.True(ShopScreen.WaitFor(() => openDialog() != null));
             _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page(string.Format(head, "OS0004")));
             _main.ReceivedPageOrderSheetProcessEventHandler("BAEMIN", "배달의민족", page("김치찌개 1 8,000\n합계 : 8,000\n"));
-            _main.Invoke((Action)(() => asking().Close()));
+            _main.Invoke((Action)(() => openDialog().Close()));
             Assert.Equal(8000L, Convert.ToInt64(scalar("select AMOUNT from `Order` where ORDER_NO_SUB = 'OS0004'")));
         }
 
@@ -305,11 +310,9 @@ namespace MELTETIX.Tests
             _main.ReceivedPageCoupangEatsEventHandler(slip("CE0001"));
             Thread second = new Thread(() => _main.ReceivedPageCoupangEatsEventHandler(slip("CE0002")));
             second.Start();
-            Func<System.Windows.Forms.Form> asking = () => (System.Windows.Forms.Form)_main.Invoke((Func<System.Windows.Forms.Form>)(() =>
-                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal)));
-            Assert.True(ShopScreen.WaitFor(() => asking() != null));
+            Assert.True(ShopScreen.WaitFor(() => openDialog() != null));
             _main.ReceivedPageCoupangEatsEventHandler(slip("CE0003"));
-            _main.Invoke((Action)(() => asking().Close()));
+            _main.Invoke((Action)(() => openDialog().Close()));
             second.Join();
             Assert.True(ShopScreen.WaitFor(() => stored("CE0003")));
         }
